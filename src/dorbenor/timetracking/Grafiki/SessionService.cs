@@ -1,0 +1,70 @@
+using System;
+using dorbenor.timetracking.Grafiki.Services;
+using Soneta.Business;
+using Soneta.Kalend;
+using Soneta.Kalend.KalendModule;
+
+namespace dorbenor.timetracking.Grafiki
+{
+    class SessionService : ISessionListener
+    {
+
+        private void Deleting(DzienKalendarzaBaseRow row)
+        {
+            // Deleting a calendar day tied to an accepted request is refused by throwing, which
+            // stops the delete.
+            if(DzienWolnyService.ZaakceptowanyWniosek(row))
+                throw new Exception("Nie mozesz usunąć dnia jest zaakceptowany wniosek!");
+        }
+
+        void Target(DzienKalendarzaBaseRow row, ref DefinicjaDnia def)
+        {
+            DzienWolnyService.ZmianaDnia(row, "Before");
+        }
+
+        public void BusinessCommit(Session session)
+        {
+            // The handlers are re-registered on every commit and save; nothing here removes
+            // earlier registrations, so repeats may accumulate.
+            DzienKalendarzaBaseSchema.AddDefinicjaBeforeEdit(Target);
+        }
+
+        public void Created(Session session)
+        {
+        }
+
+        public void OnAdded(Row row)
+        {
+        }
+
+        public void OnDeleted(Row row)
+        {
+        }
+
+        public void OnDeleting(Row row)
+        {
+        }
+
+        public void OnLoaded(Row row)
+        {
+        }
+
+        public void Saved(Session session)
+        {
+            DzienKalendarzaBaseSchema.AddOnDeleting(Deleting);
+            DzienKalendarzaBaseSchema.AddDefinicjaBeforeEdit(Target);
+        }
+
+        public void Saving(Session session)
+        {
+        }
+
+        public void ServerSaved(Session session)
+        {
+        }
+
+        public void ServerSaving(Session session)
+        {
+        }
+    }
+}

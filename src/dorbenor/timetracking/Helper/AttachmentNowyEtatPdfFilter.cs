@@ -1,0 +1,71 @@
+using System;
+using System.Linq;
+using dorbenor.timetracking.Model;
+using Soneta.Business;
+using Soneta.Business.Db;
+using Soneta.Business.UI;
+
+
+namespace dorbenor.timetracking.Helper
+{
+    public class AttachmentNowyEtatPdfFilter : IFieldExtender
+    {
+        private NowyEtat nn;
+        public AttachmentNowyEtatPdfFilter(NowyEtat zas)
+        {
+            nn = zas;
+        }
+
+        public object FieldUpdated(string fieldName, object value, Context cx, Exception exception)
+        {
+            // Runs before the field name and exception checks, so a null value throws; the test
+            // matches ".pdf" anywhere in the name and is case-sensitive.
+            if (!((Soneta.Business.NamedStream)value).FileName.Contains(".pdf"))
+            {
+                return new MessageBoxInformation("", "Niepoprawne rozszerzenie pliku");
+            }
+
+            if (fieldName != "Data" || exception != null)
+            {
+                return null;
+            }
+
+            return this.Import((NamedStream)value);
+        }
+
+        public object Go()
+        {
+            return this.Import(null);
+        }
+
+        private object Import(NamedStream nstream)
+        {
+            using (ITransaction result = nn.Session.Logout(true))
+            {
+                // Stored with the Graphic attachment type although only PDFs pass the filter.
+                var res2 = new Attachment(nn, AttachmentType.Graphic);
+                
+                ((Soneta.Business.Table)BusinessModule.GetInstance(((Soneta.Business.Row)nn).Session).Attachments).AddRow(res2);
+                // Go passes null here, creating an attachment without content.
+                res2.DataStream = nstream;
+                result.CommitUI();
+                return null;
+            }
+        }
+
+        public string CaptionHtml
+        {
+            get
+            { 
+                return "Wskaż plik załącznika...";
+            }
+        }
+
+        public NamedStream Data { get; set; }
+
+        public bool DisableFilePreselection
+        {
+            get => false;
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using Soneta.Business;
+using Soneta.Core;
+using Soneta.Kadry;
+using Soneta.Types;
+using dorbenor.timetracking.Enums;
+
+namespace dorbenor.timetracking.Model
+{
+    /// <summary>
+    /// Full request with the approval and cancellation workflow. Each Akcja step has a matching
+    /// Walidacja for checks that may be run before it.
+    /// </summary>
+    public interface IWniosek : IWniosekRow, IDokumentRozszerzony, IDokument, IRow, ISessionable, IWniosekStatus<StatusWniosku>, IWniosekPracownik, IWniosekKierownik, IWniosekDodatkowyKierownik
+    {
+        bool WniosekStandard { get; set; }
+
+        StatusWniosku StatusWniosku { get; set; }
+        bool BylaDodatkowaAkceptacja { get; set; }
+        bool BylaDodatkowaAkceptacjaAnulowanie { get; set; }
+        MemoText Komentarz { get; set; }
+        MemoText HistoriaKomentarzy { get; set; }
+        Pracownik AnulowanieKierownik { get; set; }
+
+        /// <summary>
+        /// Non-null once cancellation has started; OpenProcesManager shows such requests as
+        /// cancellations.
+        /// </summary>
+        Soneta.Workflow.WFWorkflow AnulowanieWFWorkflow { get; set; }
+
+        Soneta.Workflow.WFWorkflow WFWorkflow { get; set; }
+
+        Soneta.Kadry.Pracownik Pracownik { get; }
+        Soneta.Kadry.Pracownik Kierownik { get; }
+
+        FromTo OkresRoliczeniowy { get; set; }
+        Date Dzien { get; set; }
+        Time OdGodz { get; set; }
+        Time OdGodzDay { get; set; }
+        Time Czas { get; set; }
+
+        #region Implementacja akcji - workflow   
+
+        void AkcjaDoAkceptacji();
+
+        void WalidacjaDoAkceptacji();
+      
+        void AkcjaZaakceptuj();
+
+        void WalidacjaZaakceptuj();
+
+        void AkcjaOdrzuc();
+
+        void WalidacjaOdrzuc();
+
+
+        /// <summary>
+        /// Reject-and-delete step, with no separate validation.
+        /// </summary>
+        void AkcjaUsuńOdrzuć();
+
+
+
+        void AkcjaAnulowanieDoAkceptacji();
+
+        void WalidacjaAnulowanieDoAkceptacji();
+
+        void AkcjaAnulujAkceptacja();
+
+        void WalidacjaAnulowanieAkceptacja();
+
+        void AkcjaAnulujOdrzuć();
+
+        void WalidacjaAnulowanieOdrzuc();
+
+        #endregion // Implementacja akcji - workflow
+
+    }
+
+}

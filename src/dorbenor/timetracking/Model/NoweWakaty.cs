@@ -1,0 +1,15 @@
+using dorbenor.timetracking.Model.Helpers;
+using Soneta.Business;
+using Soneta.Types;
+using TimeTrackingModule;
+using Soneta.Kadry.Zaswiadczenia;
+
+namespace dorbenor.timetracking.Model;
+
+/// <summary>
+/// Table class for vacancies; all behaviour comes from NowyWakatTable.
+/// </summary>
+public class NoweWakaty : NowyWakatTable
+{
+
+}

@@ -1,0 +1,15 @@
+using Soneta.Business;
+using Soneta.Core;
+using dorbenor.timetracking.Attrybuty;
+
+namespace dorbenor.timetracking.Model
+{
+    /// <summary>
+    /// Empty subclass binding the generated private-exit table type.
+    /// </summary>
+    public class WyjPrywatne : TimeTrackingModule.WyjsciePrywatneTable
+    {
+    }
+
+
+}

@@ -1,0 +1,19 @@
+using Soneta.Business;
+using Soneta.Types;
+using System.Data.Common;
+using TimeTrackingModule;
+using TimeTrackingModule.Tables;
+using TimeTrackingModule.Utils;
+
+namespace dorbenor.timetracking.Model
+{
+    /// <summary>
+    /// Table class for request change entries; adds nothing to its base.
+    /// </summary>
+    public class ZmianyWnioski : ZmianyWniosekTable
+    {
+        public ZmianyWnioski()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using Soneta.Business;
+using TimeTrackingModule;
+
+namespace dorbenor.timetracking.Model
+{
+    /// <summary>
+    /// Table class for employment change history; adds no members to ZmianaZatrudnienTable.
+    /// </summary>
+    public class ZmianyZatrudnien : ZmianaZatrudnienTable
+    {
+        public ZmianyZatrudnien()
+        {
+        }
+    }
+}

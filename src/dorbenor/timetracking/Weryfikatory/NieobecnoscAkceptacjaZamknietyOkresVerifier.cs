@@ -1,0 +1,81 @@
+using Soneta.Types;
+using Soneta.Business;
+using Soneta.Kadry;
+using dorbenor.timetracking.Model;
+using System;
+using Soneta.Kadry.Config;
+using dorbenor.timetracking.Core;
+using dorbenor.timetracking.core.Helper;
+
+namespace dorbenor.timetracking.Weryfikatory
+{
+    /// <summary>
+    /// Blocks accepting an absence that starts in a payroll period that is already closed.
+    /// </summary>
+    public class NieobecnoscAkceptacjaZamknietyOkresVerifier : RowVerifier
+    {
+        RejestracjaNieobecnosci lv;
+        const string PropName = "Dzien";
+
+        public string GetHREmail { get { return lv.Session.TimeTrackingCoreConfig().HREmail; } }
+        public string DzienBlokady { get { return GlobalHelper.DzienBlokady(lv.Session).ToString(); } }
+
+        public override string Description
+        {
+            get { return Komunikat(); }
+        }
+
+        private string Komunikat()
+        {
+            return this.KomunikatBledu;
+        }
+
+        public string KomunikatBledu { get; set; }
+        protected override bool IsValid()
+        {
+            TimeTrackingCoreConfig c = lv.Session.TimeTrackingCoreConfig();
+            // Two modes. Either a lock day counted relative to the month of the absence start, or
+            // a plain rule that only absences from today onward are allowed.
+            if (!c.BlokadaWnioskuWedługBiezacegoMiesiaca)
+            {
+                KomunikatBledu = String.Format(Strings.Ver_ClosedPeriodAcept, DzienBlokady, GetHREmail);
+                int b = dorbenor.timetracking.core.Helper.GlobalHelper.DzienBlokady(lv.Session);
+                Interpretacja i = dorbenor.timetracking.core.Helper.GlobalHelper.RodzajBlokady(lv.Session);
+                Date a = Date.SysToday;
+                switch (i)
+                {
+                    case Interpretacja.OdPierwszegoDnia:
+                        // Example with lock day 5 and an absence starting 14 March: the request
+                        // stays acceptable while today is before 6 March.
+                        return lv.WnisekNieobecnosc.Okres.From.FirstDayMonth() + b > a;
+                    case Interpretacja.DoOstatniegoDnia:
+                        // Counted back from month end. With b = 5 and a March start, today must be
+                        // before 26 March.
+                        return lv.WnisekNieobecnosc.Okres.From.LastDayMonth() - b > a;
+                    case Interpretacja.NastepnyDzienMiesiaca:
+                        // Counted into the following month. With b = 5 and a March start, today
+                        // must be before 6 April.
+                        return lv.WnisekNieobecnosc.Okres.From.AddMonths(1).FirstDayMonth() + b > a;
+                    default:
+                        return true;
+                }
+            }
+            else
+            {
+                KomunikatBledu = string.Format(Strings.Ver_ClosedPeriodAceptWgMiesiaca, c.HREmail);
+                // An absence starting today is still allowed.
+                return lv.WnisekNieobecnosc.Okres.From >= Date.Today;
+            }
+        }
+
+        public override VerifierType Type
+        {
+            get { return VerifierType.Error; }
+        }
+
+        protected override bool IsAccept(object data, string property, VerifierAction action)
+        {
+            return Object.Equals(data, this.Row) && property == PropName;
+        }
+    }
+}

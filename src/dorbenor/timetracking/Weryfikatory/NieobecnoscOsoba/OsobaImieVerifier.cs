@@ -1,0 +1,35 @@
+using Soneta.Business;
+using Soneta.Types;
+using dorbenor.timetracking.Model;
+using Soneta.Kadry;
+using System;
+
+namespace dorbenor.timetracking.Weryfikatory.NieobecnoscOsoba
+{
+    public class OsobaImieVerifier : RowVerifier<RejestracjaNieobecnosci>
+    {
+        public OsobaImieVerifier(RejestracjaNieobecnosci row) : base(row)
+        {
+        }
+
+        public override string Description
+        {
+            get { return "Wypełnij pole imię"; }
+        }
+
+        /// <summary>
+        /// Only the unpaid care leave definition, matched by its exact name, requires a first name.
+        /// </summary>
+        protected override bool IsValid()
+        {
+            if (Row.DefinicjaNieobecnosci.Nazwa != "Urlop opiekuńczy niepł. (art 173.1 kp)") return true;
+            if (string.IsNullOrEmpty(Row.OsobaImie)) return false;
+            return true;
+        }
+
+        public override VerifierType Type
+        {
+            get { return VerifierType.Warning; }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using Soneta.Types;
+using Soneta.Kadry;
+using Soneta.Business;
+using dorbenor.timetracking.Model;
+using System.Linq;
+using System;
+using dorbenor.timetracking.Interface;
+using dorbenor.timetracking.core.Helper;
+
+namespace dorbenor.timetracking.Weryfikatory
+{
+    /// <summary>
+    /// Warning for overtime by an employee with a disability degree on that day.
+    /// </summary>
+    public class NiepelnosprawnyNadgodzinyVerifier : RowVerifier
+    {
+        IWniosek ly;
+        const string PropName = "Dzien";
+
+        public override string Description
+        {
+            get { return Strings.Ver_NadgodzinyNiepelnosprawny; }
+        }
+
+        protected override bool IsValid()
+        {
+            // The disability record is read as of the request day.
+            FromTo o = ly.Pracownik[ly.Dzien].StopienNiepelnosp.Okres;
+            // Passes when there is no degree, or when the degree's validity period does not cover
+            // the request day.
+            return ly.Pracownik[ly.Dzien].StopienNiepelnosp.Stopien == StNiepełnosprawności.BezStopniaNiepełnosprawności || !o.Contains(ly.Dzien);
+        }
+
+        public override VerifierType Type
+        {
+            get { return VerifierType.Warning; }
+        }
+
+        protected override bool IsAccept(object data, string property, VerifierAction action)
+        {
+            return Object.Equals(data, this.Row) && property == PropName;
+        }
+    }
+}

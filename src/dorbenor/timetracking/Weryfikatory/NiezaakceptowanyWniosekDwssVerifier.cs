@@ -1,0 +1,56 @@
+using Soneta.Business;
+using Soneta.Tools;
+using System;
+using System.Linq;
+using dorbenor.timetracking.Model;
+using dorbenor.timetracking.Enums;
+
+namespace dorbenor.timetracking.Weryfikatory
+{
+    /// <summary>
+    /// Blocks a day-off-for-holiday request while another new request for the same employee and
+    /// Saturday date is still pending.
+    /// </summary>
+    public class NiezaakceptowanyWniosekDwssVerifier : RowVerifier
+    {
+        IWniosek lz;
+        const string PropName = "DzienSob";
+
+        public override string Description
+        {
+            get { return CoreTools.Translate("Jest niezaakceptowany wniosek o dzien wolny za świeto"); }
+        }
+
+        protected override bool IsValid()
+        {
+            bool invalid = true;
+            // Handles the employee and manager variants separately, because each kind is kept in
+            // its own table.
+            if (this.lz is DzienWolnySwSobota d)
+            {
+                RowCondition cond = new FieldCondition.Equal(nameof(DzienWolnySwSobota.StatusWniosku), StatusWniosku.Nowy);
+                // The check runs on a row of the same table, so a row that is itself still new is
+                // found by its own lookup.
+                invalid = !TimeTrackingModule.GetInstance(lz.Session).DzienWolnySwSob.WgPracownikDzienSob[d.Pracownik, d.DzienSob][cond].Any();
+            }
+            else if(this.lz.GetType() == typeof(DzienWolnySwKierownik))
+            {
+                DzienWolnySwKierownik kier = (DzienWolnySwKierownik)this.lz;
+                RowCondition cond = new FieldCondition.Equal(nameof(DzienWolnySwKierownik.StatusWniosku), StatusWniosku.Nowy);
+                invalid = !TimeTrackingModule.GetInstance(lz.Session).DzienWolnySwKier.WgPracownikDzienSob[kier.Pracownik, kier.DzienSob][cond].Any();
+            }
+                // Other request types pass.
+                return invalid;                        
+        }
+
+        public override VerifierType Type
+        {
+            get { return VerifierType.Error; }
+        }
+
+        protected override bool IsAccept(object data, string property, VerifierAction action)
+        {
+            return Object.Equals(data, this.Row) && property == PropName;
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using Soneta.Business;
+using Soneta.Kadry;
+using Soneta.Types;
+using dorbenor.timetracking.Model;
+
+namespace dorbenor.timetracking.Weryfikatory
+{
+    /// <summary>
+    /// The upper bonus amount of a vacancy may be left empty, but once given it must be in PLN.
+    /// </summary>
+    public class WalutaPremiaDoZmianaWakatuVerifier : RowVerifier<ZmianaWakatu>
+    {
+        public WalutaPremiaDoZmianaWakatuVerifier(ZmianaWakatu row) : base(row, "PremiaDo") { }
+
+        public override string Description
+        {
+            get
+            {
+                return Strings.Ver_Waluta;
+            }
+        }
+
+        protected override bool IsValid()
+        {
+            // An empty amount passes, so this check does not make the bonus required.
+            if (Row.PremiaDo == Currency.Empty)
+                return true;
+            else
+                return Row.PremiaDo.Symbol == "PLN";
+        }
+
+        public override VerifierType Type
+        {
+            get
+            {
+                return VerifierType.Error;
+            }
+        }
+    }
+}
