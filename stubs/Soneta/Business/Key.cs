@@ -1,0 +1,213 @@
+// Stand-in for the host framework: keys and sub-tables (Soneta.Business Key, Key<T>, SubTable, SubTable<T>,
+// FromToSubTable<T>). A key orders the rows of its table by the data its GetData gives; a sub-table is the run of rows
+// whose key data begins with given values. The order is recomputed when the session's data changed.
+
+using System.Collections;
+using System.Globalization;
+using Soneta.Kalend;
+using Soneta.Types;
+
+namespace Soneta.Business
+{
+    public abstract class Key : IEnumerable
+    {
+        private List<KeyValuePair<object[], Row>> entries;
+        private long version = -1;
+
+        protected Key(Table table)
+        {
+            Table = table;
+        }
+
+        public Table Table { get; }
+        public Session Session => Table.Session;
+        public int Count => Entries.Count;
+
+        protected abstract object[] GetData(Row row, Record rec);
+
+        protected virtual FromTo GetFieldFromTo(Row row) => default;
+
+        internal FromTo FieldFromTo(Row row) => GetFieldFromTo(row);
+
+        /// <summary>The rows of the table with their key data, in key order.</summary>
+        internal List<KeyValuePair<object[], Row>> Entries
+        {
+            get
+            {
+                if (entries == null || version != Session.Version)
+                {
+                    var list = Table.Rows.Select(r => new KeyValuePair<object[], Row>(GetData(r, r.rec) ?? new object[0], r)).ToList();
+                    list.Sort((a, b) =>
+                    {
+                        int c = KeyData.Compare(a.Key, b.Key);
+                        return c != 0 ? c : a.Value.ID.CompareTo(b.Value.ID);
+                    });
+                    entries = list;
+                    version = Session.Version;
+                }
+                return entries;
+            }
+        }
+
+        /// <summary>The rows whose key data begins with <paramref name="prefix"/>, in key order.</summary>
+        internal IEnumerable<Row> Select(object[] prefix) => Entries.Where(e => KeyData.StartsWith(e.Key, prefix)).Select(e => e.Value);
+
+        internal abstract SubTable NewSubTable(object[] prefix);
+
+        public SubTable CreateSubTable(IRow row) => NewSubTable(new object[] { row });
+
+        public IEnumerator GetEnumerator() => Entries.Select(e => e.Value).GetEnumerator();
+    }
+
+    public abstract class Key<T> : Key, IEnumerable<T>
+    {
+        protected Key(Table table) : base(table)
+        {
+        }
+
+        /// <summary>The first row (in key order) whose key data begins with the given values, or null.</summary>
+        public T Find(params object[] values) => Select(values ?? new object[] { null }).Cast<T>().FirstOrDefault();
+
+        public View<T> CreateView() => null;
+
+        internal override SubTable NewSubTable(object[] prefix) => new SubTable<T>(this, prefix);
+
+        IEnumerator<T> IEnumerable<T>.GetEnumerator() => Entries.Select(e => e.Value).Cast<T>().GetEnumerator();
+    }
+
+    public abstract class SubTable : IEnumerable
+    {
+        internal SubTable(Key key, object[] prefix, Func<Row, bool> filter)
+        {
+            Key = key;
+            Prefix = prefix ?? new object[0];
+            Filter = filter;
+        }
+
+        public Key Key { get; }
+        internal object[] Prefix { get; }
+        internal Func<Row, bool> Filter { get; }
+        public Session Session => Key.Session;
+
+        internal IEnumerable<Row> Rows => Filter == null ? Key.Select(Prefix) : Key.Select(Prefix).Where(Filter);
+
+        public int Count => Rows.Count();
+
+        public IEnumerator GetEnumerator() => Rows.GetEnumerator();
+    }
+
+    public class SubTable<T> : SubTable, IEnumerable<T>
+    {
+        public SubTable(Key key, params object[] values) : base(key, values, null)
+        {
+        }
+
+        public SubTable(SubTable parent, object value) : base(parent.Key, parent.Prefix.Append(value).ToArray(), parent.Filter)
+        {
+        }
+
+        internal SubTable(Key key, object[] prefix, Func<Row, bool> filter) : base(key, prefix, filter)
+        {
+        }
+
+        /// <summary>The rows of this sub-table that meet the condition.</summary>
+        public SubTable<T> this[RowCondition condition]
+        {
+            get
+            {
+                var filter = Filter;
+                return new SubTable<T>(Key, Prefix, filter);
+            }
+        }
+
+        /// <summary>The first row whose key data continues with the given value.</summary>
+        public T this[object value] => Key.Select(Prefix.Append(value).ToArray()).Where(Filter ?? (r => true)).Cast<T>().FirstOrDefault();
+
+        public T GetFirst() => Rows.Cast<T>().FirstOrDefault();
+
+        public T GetLast() => Rows.Cast<T>().LastOrDefault();
+
+        public View<T> CreateView() => null;
+
+        IEnumerator<T> IEnumerable<T>.GetEnumerator() => Rows.Cast<T>().GetEnumerator();
+    }
+
+    /// <summary>A sub-table of rows that each cover a period (the key's GetFieldFromTo).</summary>
+    public class FromToSubTable<T> : SubTable<T>
+    {
+        public FromToSubTable(Key key, params object[] values) : base(key, values)
+        {
+        }
+
+        /// <summary>The row whose period covers the day.</summary>
+        public T this[Date date] => Rows.Where(r => Covers(Key.FieldFromTo(r), date)).Cast<T>().LastOrDefault();
+
+        private static bool Covers(FromTo period, Date date) => true;
+    }
+
+    /// <summary>Comparison of key data: nulls first, rows by ID, text without case, numbers and enums by value.</summary>
+    internal static class KeyData
+    {
+        public static int Compare(object[] a, object[] b)
+        {
+            int n = Math.Min(a.Length, b.Length);
+            for (int i = 0; i < n; i++)
+            {
+                int c = CompareValues(a[i], b[i]);
+                if (c != 0)
+                    return c;
+            }
+            return a.Length.CompareTo(b.Length);
+        }
+
+        public static bool StartsWith(object[] data, object[] prefix)
+        {
+            if (prefix.Length > data.Length)
+                return false;
+            for (int i = 0; i < prefix.Length; i++)
+            {
+                if (CompareValues(data[i], prefix[i]) != 0)
+                    return false;
+            }
+            return true;
+        }
+
+        public static int CompareValues(object a, object b)
+        {
+            if (ReferenceEquals(a, b))
+                return 0;
+            if (a is null)
+                return -1;
+            if (b is null)
+                return 1;
+            if (a is IRow ra && b is IRow rb)
+            {
+                int c = ra.ID.CompareTo(rb.ID);
+                return c != 0 ? c : string.CompareOrdinal(ra.GetType().Name, rb.GetType().Name);
+            }
+            if (a is string sa && b is string sb)
+                return string.Compare(sa, sb, CultureInfo.InvariantCulture, CompareOptions.IgnoreCase);
+            if (IsInteger(a) && IsInteger(b))
+                return Convert.ToInt64(a).CompareTo(Convert.ToInt64(b));
+            if (a.GetType() == b.GetType())
+            {
+                if (a is IComparable ca)
+                    return ca.CompareTo(b);
+                return a.Equals(b) ? 0 : string.CompareOrdinal(a.ToString(), b.ToString());
+            }
+            if (a is IComparable cx)
+            {
+                try
+                {
+                    return cx.CompareTo(b);
+                }
+                catch (ArgumentException)
+                {
+                }
+            }
+            return string.CompareOrdinal(a.GetType().Name + a, b.GetType().Name + b);
+        }
+
+        private static bool IsInteger(object o) => o is Enum || o is int || o is long || o is short || o is byte || o is uint || o is ulong || o is ushort || o is sbyte;
+    }
+}

@@ -1,0 +1,306 @@
+// Stand-in for the host framework: rows of the data model (Soneta.Business RowBase/Row/GuidedRow/SubRow/Entity, IRow,
+// RowState, AccessRights and the row hook delegates). A row keeps its record; the generated properties read and write it
+// through GetRecord/GetEdit, and the session's table and transaction track the changes.
+
+using System.Reflection;
+using Soneta.Business.App;
+
+namespace Soneta.Business
+{
+    public interface IRow : ISessionable
+    {
+        int ID { get; }
+        FeatureCollection Features { get; }
+    }
+
+    public interface IRowInvoker
+    {
+        void Invoke(Action<RowBase> invoker);
+    }
+
+    /// <summary>Detached (not in a table; the other names before Added are the same state), Added, Modified,
+    /// Deleted, Unchanged (also Loaded, Persistent).</summary>
+    public enum RowState
+    {
+        Detached = 0,
+        None = 0,
+        Created = 0,
+        Create = 0,
+        New = 0,
+        Original = 0,
+        Normal = 0,
+        Added = 1,
+        Modified = 2,
+        Deleted = 3,
+        Unchanged = 4,
+        Loaded = 4,
+        Persistent = 4,
+    }
+
+    public enum AccessRights
+    {
+        Granted,
+        ReadOnly,
+        Denied,
+    }
+
+    public delegate void RowDelegate<TRow>(TRow row);
+    public delegate void RowDelegate<TRow, TValue>(TRow row, ref TValue value);
+    public delegate void RowAccessRightsDelegate<TRow>(TRow row, ref AccessRights rights);
+    public delegate void RowReadOnlyDelegate<TRow>(TRow row, ref bool readOnly);
+
+    public abstract class RowBase
+    {
+        public VerifiersException GetVerifiers(bool withWarnings) => null;
+    }
+
+    public abstract class Row : RowBase, IRow
+    {
+        private static readonly Dictionary<System.Type, System.Type> recordTypes = new Dictionary<System.Type, System.Type>();
+
+        internal Record rec;
+        internal Table table;
+        internal int id;
+        internal RowState state;
+
+        protected Row(bool createRecord)
+        {
+            if (createRecord)
+            {
+                var type = RecordType(GetType());
+                if (type != null)
+                {
+                    rec = (Record)Activator.CreateInstance(type, true);
+                    if (rec is GuidedRecord g)
+                        g.Guid = Guid.NewGuid();
+                    AssignRecord(rec);
+                }
+            }
+        }
+
+        public int ID => id;
+        public Session Session => table?.Session;
+        public Table Table => table;
+        public RowState State => state;
+        public FeatureCollection Features => null;
+
+        protected virtual TableInfo TableInfo => null;
+        internal TableInfo GetTableInfo() => TableInfo;
+        protected virtual Row PrimaryRow => null;
+        internal Record Record => rec;
+
+        protected virtual void AssignRecord(Record record)
+        {
+        }
+
+        internal void SetRecord(Record record)
+        {
+            rec = record;
+            AssignRecord(record);
+        }
+
+        protected void GetRecord()
+        {
+            AssignRecord(rec);
+        }
+
+        protected void GetEdit(bool recordNull)
+        {
+            GetEdit(recordNull, false);
+        }
+
+        protected void GetEdit(bool recordNull, bool important)
+        {
+            if (state == RowState.Deleted)
+                throw new BusException("Row " + this + " is deleted.");
+            if (table != null)
+            {
+                var session = table.Session;
+                session.Touch(this);
+                if (state == RowState.Unchanged)
+                {
+                    state = RowState.Modified;
+                    OnEditing();
+                }
+            }
+            AssignRecord(rec);
+        }
+
+        internal void EditBySubRow() => GetEdit(false, false);
+
+        protected IRow GetRowReference(ref IRow field)
+        {
+            if (field is Row r && r.state == RowState.Deleted)
+                return null;
+            return field;
+        }
+
+        protected void ResyncSet(KeyInfo info)
+        {
+            table?.Session.Changed();
+        }
+
+        protected void CheckAccessDenied(IRow row)
+        {
+            if (row is Row r && r.GetObjectRight() == AccessRights.Denied)
+                throw new BusException("Access denied: " + r);
+        }
+
+        protected virtual void LockGuidedRoot()
+        {
+        }
+
+        protected void LockGuidedRoot(IRow row)
+        {
+        }
+
+        public virtual GuidedRow GetGuidedRoot() => this as GuidedRow ?? PrimaryRow?.GetGuidedRoot();
+
+        public virtual AccessRights GetObjectRight() => CalcObjectRight();
+
+        protected virtual AccessRights GetParentsObjectRight() => CalcParentsObjectRight();
+
+        protected AccessRights CalcObjectRight()
+        {
+            var parents = GetParentsObjectRight();
+            return parents;
+        }
+
+        protected virtual AccessRights CalcParentsObjectRight() => PrimaryRow?.GetObjectRight() ?? AccessRights.Granted;
+
+        protected virtual bool CalcReadOnly() => false;
+
+        public bool IsReadOnly() => CalcReadOnly() || GetObjectRight() != AccessRights.Granted;
+
+        protected bool AllowsEditImportantFields(string name) => true;
+
+        protected MemoText CreateMemoText(string name) => new MemoText();
+
+        /// <summary>Value of a public property (or a dotted path of properties) of the row.</summary>
+        public object GetFieldValue(string name)
+        {
+            object value = this;
+            foreach (var part in name.Split('.'))
+            {
+                if (value == null)
+                    return null;
+                var property = value.GetType().GetProperty(part, BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy);
+                if (property == null)
+                    return null;
+                value = property.GetValue(value);
+            }
+            return value;
+        }
+
+        public void Delete()
+        {
+            if (table == null || state == RowState.Deleted)
+                return;
+            table.RemoveRow(this);
+        }
+
+        protected virtual void OnAdded()
+        {
+        }
+
+        protected virtual void OnLoaded()
+        {
+        }
+
+        protected virtual void OnEditing()
+        {
+        }
+
+        protected virtual void OnDeleting()
+        {
+        }
+
+        protected virtual void OnDeleted()
+        {
+        }
+
+        protected virtual void OnRepacked()
+        {
+        }
+
+        internal void CallOnAdded() => OnAdded();
+        internal void CallOnLoaded() => OnLoaded();
+        internal void CallOnDeleting() => OnDeleting();
+        internal void CallOnDeleted() => OnDeleted();
+
+        public override string ToString() => (table?.TableInfo?.TableName ?? GetType().Name) + ":" + id;
+
+        /// <summary>The record class of a row class: the type of its field that holds a Record.</summary>
+        internal static System.Type RecordType(System.Type rowType)
+        {
+            lock (recordTypes)
+            {
+                if (recordTypes.TryGetValue(rowType, out var found))
+                    return found;
+            }
+            System.Type result = null;
+            for (var t = rowType; t != null && t != typeof(Row) && result == null; t = t.BaseType)
+            {
+                foreach (var field in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                {
+                    if (typeof(Record).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
+                    {
+                        result = field.FieldType;
+                        break;
+                    }
+                }
+            }
+            lock (recordTypes)
+                recordTypes[rowType] = result;
+            return result;
+        }
+    }
+
+    public abstract class GuidedRow : Row
+    {
+        protected GuidedRow(bool createRecord) : base(createRecord)
+        {
+        }
+
+        public Guid Guid => (rec as GuidedRecord)?.Guid ?? Guid.Empty;
+    }
+
+    public abstract class Entity : GuidedRow
+    {
+        protected Entity() : base(true)
+        {
+        }
+    }
+
+    /// <summary>A part of a row (e.g. a document number) kept as a sub-record in a field of the parent's record.</summary>
+    public abstract class SubRow : RowBase
+    {
+        public IRow Parent { get; private set; }
+        public string Name { get; private set; }
+
+        public void AssignParent(IRow parent, string name)
+        {
+            Parent = parent;
+            Name = name;
+        }
+
+        public Session Session => Parent?.Session;
+
+        /// <summary>The sub-record in the parent's record (the record field named as this sub-row).</summary>
+        protected Record Record
+        {
+            get
+            {
+                var record = (Parent as Row)?.Record;
+                var info = record?.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                return info?.GetValue(record) as Record;
+            }
+        }
+
+        /// <summary>Puts the parent row into edit before a sub-record field is written.</summary>
+        protected void GetEdit()
+        {
+            (Parent as Row)?.EditBySubRow();
+        }
+    }
+}

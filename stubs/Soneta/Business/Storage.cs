@@ -1,0 +1,213 @@
+// Stand-in for the host framework: the database file of a session. One JSON document: per table its next ID, record
+// class and rows; a row is its ID and its record's public fields by name (references as "Table:ID", sub-records as
+// objects, value types such as Date/Time/Currency as their ToString() text, read back by their static Parse(string)).
+
+using System.Globalization;
+using System.Reflection;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+
+namespace Soneta.Business
+{
+    internal static class Storage
+    {
+        private const BindingFlags FieldFlags = BindingFlags.Instance | BindingFlags.Public;
+
+        public static void Write(Session session, string fileName)
+        {
+            var tables = new JsonObject();
+            foreach (var (name, node) in session.ForeignTables)
+                tables[name] = node.DeepClone();
+            foreach (var table in session.Tables.All.OrderBy(t => t.TableInfo.TableName, StringComparer.Ordinal))
+            {
+                var rows = new JsonArray();
+                string recordType = null;
+                foreach (var row in table.Rows)
+                {
+                    if (row.rec == null)
+                        continue;
+                    recordType ??= row.rec.GetType().FullName;
+                    rows.Add(new JsonObject { ["ID"] = row.ID, ["Fields"] = WriteRecord(row.rec) });
+                }
+                if (rows.Count == 0 && table.nextId == 0)
+                    continue;
+                tables[table.TableInfo.TableName] = new JsonObject { ["NextID"] = table.nextId, ["Record"] = recordType, ["Rows"] = rows };
+            }
+            var document = new JsonObject { ["Tables"] = tables };
+            var directory = Path.GetDirectoryName(Path.GetFullPath(fileName));
+            Directory.CreateDirectory(directory);
+            var temp = fileName + ".tmp";
+            File.WriteAllText(temp, document.ToJsonString(new JsonSerializerOptions { WriteIndented = true }));
+            File.Move(temp, fileName, true);
+        }
+
+        public static void Read(Session session, string fileName)
+        {
+            var document = JsonNode.Parse(File.ReadAllText(fileName)) as JsonObject;
+            var tables = document?["Tables"] as JsonObject;
+            if (tables == null)
+                return;
+            var references = new List<Action>();
+            var loaded = new List<Row>();
+            foreach (var (name, node) in tables)
+            {
+                var table = session.Tables[name];
+                if (table == null)
+                {
+                    session.ForeignTables[name] = node.DeepClone();
+                    continue;
+                }
+                var recordType = FindType((string)node["Record"]);
+                table.nextId = (int?)node["NextID"] ?? 0;
+                if (recordType == null)
+                    continue;
+                foreach (var item in node["Rows"] as JsonArray ?? new JsonArray())
+                {
+                    var record = (Record)Activator.CreateInstance(recordType, true);
+                    ReadRecord(record, item["Fields"] as JsonObject, session, references);
+                    var row = table.NewRow(record);
+                    row.SetRecord(record);
+                    row.table = table;
+                    row.id = (int)item["ID"];
+                    row.state = RowState.Unchanged;
+                    table.Register(row);
+                    loaded.Add(row);
+                }
+            }
+            foreach (var resolve in references)
+                resolve();
+            session.Changed();
+            foreach (var row in loaded)
+                row.CallOnLoaded();
+        }
+
+        private static JsonObject WriteRecord(Record record)
+        {
+            var result = new JsonObject();
+            foreach (var field in Fields(record.GetType()))
+                result[field.Name] = WriteValue(field.GetValue(record));
+            return result;
+        }
+
+        private static JsonNode WriteValue(object value)
+        {
+            switch (value)
+            {
+                case null:
+                    return null;
+                case Record record:
+                    return WriteRecord(record);
+                case Row row:
+                    return row.Table == null || row.State == RowState.Deleted ? null : JsonValue.Create(row.Table.TableInfo.TableName + ":" + row.ID);
+                case IRow:
+                    return null;
+                case string s:
+                    return JsonValue.Create(s);
+                case bool b:
+                    return JsonValue.Create(b);
+                case Enum e:
+                    return JsonValue.Create(Convert.ToInt64(e));
+                case int or long or short or byte or uint or ushort or sbyte:
+                    return JsonValue.Create(Convert.ToInt64(value));
+                case double d:
+                    return JsonValue.Create(d);
+                case float f:
+                    return JsonValue.Create((double)f);
+                case decimal m:
+                    return JsonValue.Create(m);
+                case DateTime dt:
+                    return JsonValue.Create(dt.ToString("o", CultureInfo.InvariantCulture));
+                case IFormattable formattable:
+                    return JsonValue.Create(formattable.ToString(null, CultureInfo.InvariantCulture));
+                default:
+                    return JsonValue.Create(value.ToString());
+            }
+        }
+
+        private static void ReadRecord(Record record, JsonObject fields, Session session, List<Action> references)
+        {
+            if (fields == null)
+                return;
+            foreach (var field in Fields(record.GetType()))
+            {
+                if (!fields.TryGetPropertyValue(field.Name, out var node))
+                    continue;
+                var type = field.FieldType;
+                if (typeof(Record).IsAssignableFrom(type))
+                {
+                    if (node is JsonObject sub)
+                    {
+                        var subRecord = field.GetValue(record) as Record ?? (Record)Activator.CreateInstance(type, true);
+                        ReadRecord(subRecord, sub, session, references);
+                        field.SetValue(record, subRecord);
+                    }
+                    continue;
+                }
+                if (typeof(IRow).IsAssignableFrom(type) || (type == typeof(object) && node is JsonValue v && v.ToString().Contains(':')))
+                {
+                    var text = node?.GetValue<string>();
+                    int colon = text?.LastIndexOf(':') ?? -1;
+                    if (colon > 0 && int.TryParse(text.Substring(colon + 1), out var id))
+                    {
+                        var tableName = text.Substring(0, colon);
+                        references.Add(() => field.SetValue(record, session.Tables[tableName]?[id]));
+                    }
+                    else
+                        field.SetValue(record, null);
+                    continue;
+                }
+                field.SetValue(record, ReadValue(node, type));
+            }
+        }
+
+        private static object ReadValue(JsonNode node, System.Type type)
+        {
+            if (node == null)
+                return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (type == typeof(string))
+                return node.GetValue<string>();
+            if (type == typeof(bool))
+                return node.GetValue<bool>();
+            if (type.IsEnum)
+                return Enum.ToObject(type, node.GetValue<long>());
+            if (type == typeof(int))
+                return node.GetValue<int>();
+            if (type == typeof(long))
+                return node.GetValue<long>();
+            if (type == typeof(double))
+                return node.GetValue<double>();
+            if (type == typeof(decimal))
+                return node.GetValue<decimal>();
+            if (type == typeof(Guid))
+                return Guid.Parse(node.GetValue<string>());
+            if (type == typeof(DateTime))
+                return DateTime.Parse(node.GetValue<string>(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
+            if (type == typeof(MemoText))
+                return new MemoText(node.GetValue<string>());
+            if (type.IsPrimitive)
+                return Convert.ChangeType(node.GetValue<double>(), type, CultureInfo.InvariantCulture);
+            var text = node.ToString();
+            var parse = type.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string) }, null);
+            if (parse != null)
+                return parse.Invoke(null, new object[] { text });
+            return type.IsValueType ? Activator.CreateInstance(type) : null;
+        }
+
+        private static IEnumerable<FieldInfo> Fields(System.Type type) =>
+            type.GetFields(FieldFlags).Where(f => !f.IsInitOnly && !f.IsLiteral && !f.IsStatic);
+
+        private static System.Type FindType(string name)
+        {
+            if (name == null)
+                return null;
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                var type = assembly.GetType(name);
+                if (type != null)
+                    return type;
+            }
+            return null;
+        }
+    }
+}
