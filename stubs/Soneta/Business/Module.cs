@@ -118,23 +118,25 @@ namespace Soneta.Business.App
 
     public class TableInfo
     {
-        /// <summary>
-        /// tableType: the concrete table class; rowTypes: for tables whose CreateRow calls base.CreateRow(int, creator),
-        /// the row class for each subtype number (index).
-        /// </summary>
-        public TableInfo(ModuleInfo module, string tableName, System.Type tableType, params System.Type[] rowTypes)
+        /// <summary>tableType: the concrete table class (created by each session with its parameterless constructor).</summary>
+        public TableInfo(ModuleInfo module, string tableName, System.Type tableType)
         {
             Module = module;
             TableName = tableName;
             TableType = tableType;
-            RowTypes = rowTypes;
             module?.Tables.Add(this);
+        }
+
+        /// <summary>For tables whose CreateRow calls base.CreateRow(subtype, creator): the row class of a subtype number.</summary>
+        public void SetRowType(int subtype, System.Type rowType)
+        {
+            RowTypes[subtype] = rowType;
         }
 
         public ModuleInfo Module { get; }
         public string TableName { get; }
         public System.Type TableType { get; }
-        public System.Type[] RowTypes { get; }
+        public Dictionary<int, System.Type> RowTypes { get; } = new Dictionary<int, System.Type>();
 
         public static TableInfo Find(string tableName)
         {

@@ -137,13 +137,15 @@ namespace Soneta.Business
 
         protected virtual Row CreateRow(RowCreator creator) => CreateRow(0, creator);
 
-        /// <summary>The row of subtype number <paramref name="type"/>: TableInfo.RowTypes[type].</summary>
+        /// <summary>A row of the class that TableInfo.SetRowType gave for the subtype number.</summary>
         protected Row CreateRow(int type, RowCreator creator)
         {
-            var types = TableInfo?.RowTypes;
-            if (types == null || type < 0 || type >= types.Length || types[type] == null)
+            if (TableInfo == null || !TableInfo.RowTypes.TryGetValue(type, out var rowType))
                 throw new BusException("No row class for subtype " + type + " of table " + TableInfo);
-            return (Row)Activator.CreateInstance(types[type], true);
+            var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            if (rowType.GetConstructor(flags, null, new[] { typeof(RowCreator) }, null) != null)
+                return (Row)Activator.CreateInstance(rowType, flags, null, new object[] { creator }, null);
+            return (Row)Activator.CreateInstance(rowType, true);
         }
 
         protected virtual void PrepareNames(StringBuilder names, string divider)
