@@ -6,7 +6,6 @@ namespace dorbenor.timetracking
 {
     namespace Model
     {
-        [System.CodeDom.Compiler.GeneratedCode("Soneta.CodeGenerators", "4")]
         public partial class TimeTrackingModule : Soneta.Business.Module
         {
             public static partial class TimeTrackingConfigSchema

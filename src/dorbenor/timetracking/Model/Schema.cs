@@ -19,7 +19,6 @@ using Soneta.Core;
 
 namespace dorbenor.timetracking.Model
 {
-  [GeneratedCode("Soneta.CodeGenerators", "4")]
   public partial class TimeTrackingModule : Module
   {
   #region Modules LimitDef

@@ -11,10 +11,8 @@ namespace dorbenor.timetracking.Model {
 	using Soneta.Business.Db;
 
 	#region TimeTrackingModule
-	[GeneratedCode("Soneta.CodeGenerators", "4")]
 	public partial class TimeTrackingModule : Module {
 		#region SalonWydzialuRow
-		[Caption("Salony wydziału")]
 		public abstract partial class SalonWydzialuRow : GuidedRow {
 
 			#region SalonWydzialuRow.Salon

@@ -23,7 +23,6 @@ namespace dorbenor.timetracking.Model
             /// Cached storage for this row. It stays null until a getter calls GetRecord or a
             /// setter calls GetEdit, so every accessor must check it before use.
             /// </summary>
-            private TimeTrackingModule.OdbiorNadgodzinRecord record;
             
             [System.ComponentModel.BrowsableAttribute(false)]
             public new TimeTrackingModule Module

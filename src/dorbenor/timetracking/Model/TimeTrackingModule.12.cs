@@ -11,7 +11,6 @@ using dorbenor.timetracking.Core;
 
 namespace dorbenor.timetracking.Model
 {
-  [System.CodeDom.Compiler.GeneratedCode("Soneta.CodeGenerators", "4")]
   public partial class TimeTrackingModule : Soneta.Business.Module
   {
     public static partial class OdbiorNadgodzinSchema {

@@ -20,7 +20,6 @@ namespace dorbenor.timetracking.Model
             /// every setter passes record == null to GetEdit so the edit copy is created before any
             /// field is written.
             /// </summary>
-            private OdbiorNadgodzinKierownikRecord record;
 
             [Description("Określa proces workflow który obsługuje wniosek")]
             [Category("Ogólne")]

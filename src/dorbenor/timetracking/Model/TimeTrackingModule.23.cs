@@ -9,7 +9,6 @@ namespace dorbenor.timetracking.Model
     
         public abstract partial class RejestracjaNieobecnosciRow : Soneta.Business.GuidedRow, Soneta.Business.IRowInvoker
         {
-            private TimeTrackingModule.RejestracjaNieobecnosciRecord @record;
 
             [Soneta.Types.CaptionAttribute("Przyczyna")]
             public Soneta.Business.MemoText OsobaPrzyczyna

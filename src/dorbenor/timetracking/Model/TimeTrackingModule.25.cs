@@ -5,7 +5,6 @@ using Soneta.Types;
 namespace dorbenor.timetracking.Model
 {
 	#region TimeTrackingModule
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
 	public partial class TimeTrackingModule : Soneta.Business.Module
 	{
 		#region DzienWolnySwKierownikSchema

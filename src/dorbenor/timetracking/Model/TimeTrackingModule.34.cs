@@ -15,7 +15,6 @@ namespace dorbenor.timetracking.Model
     /// <summary>
     /// Moduł biznesowy logiczny.
     /// </summary>
-    [GeneratedCode("Soneta.CodeGenerators", "4")]
     public partial class TimeTrackingModule : Module
     {
         #region WorkTimeInternSchema

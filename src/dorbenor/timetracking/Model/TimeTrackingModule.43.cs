@@ -23,7 +23,6 @@ namespace dorbenor.timetracking.Model {
   using Soneta.Reports;
   using dorbenor.timetracking.Enums;
   
-  [GeneratedCode("Soneta.CodeGenerators", "4")]
   public partial class TimeTrackingModule : Module {
 
     public static partial class ZatrudnienieWewnSchema {

@@ -550,7 +550,6 @@ namespace dorbenor.timetracking.Model
         [Caption("Zmiana warunków zatrudnienia")]
         public abstract partial class ZmianaZatrudnienRow : GuidedRow, IRowInvoker
         {
-            private ZmianaZatrudnienRecord _record;
 
             public const int SymbolLength = 10;
             public const int RodzajZatrudnieniaLength = 255;
@@ -567,8 +566,8 @@ namespace dorbenor.timetracking.Model
             /// </summary>
             protected override void AssignRecord(Record rec)
             {
-                _record = (ZmianaZatrudnienRecord)rec;
-                ((CoreModule.NumerDokumentuRow)Numer).AssignRecord(_record?.Numer);
+                record = (ZmianaZatrudnienRecord)rec;
+                ((CoreModule.NumerDokumentuRow)Numer).AssignRecord(record?.Numer);
             }
 
             private void initializer()
@@ -599,7 +598,7 @@ namespace dorbenor.timetracking.Model
             {
                 initializer();
                 GetRecord();
-                _record.Definicja = definicja;
+                record.Definicja = definicja;
             }
 
             protected override Row PrimaryRow
@@ -614,9 +613,9 @@ namespace dorbenor.timetracking.Model
                 get
                 {
                     // The record may not be attached yet, so it is fetched on the first read.
-                    if (_record == null)
+                    if (record == null)
                         GetRecord();
-                    return _record.Symbol;
+                    return record.Symbol;
                 }
                 set
                 {
@@ -633,8 +632,8 @@ namespace dorbenor.timetracking.Model
                         throw new ValueToLongException(this, "Symbol", SymbolLength);
                     // Edit mode is entered only after validation, so a rejected value leaves the
                     // row unchanged.
-                    GetEdit(_record == null, false);
-                    _record.Symbol = value;
+                    GetEdit(record == null, false);
+                    record.Symbol = value;
                     ZmianaZatrudnienSchema.SymbolAfterEdit?.Invoke((ZmianaZatrudnien)this);
                 }
             }
@@ -647,9 +646,9 @@ namespace dorbenor.timetracking.Model
             {
                 get
                 {
-                    if (_record == null)
+                    if (record == null)
                         GetRecord();
-                    return _record.Data;
+                    return record.Data;
                 }
                 set
                 {
@@ -660,8 +659,8 @@ namespace dorbenor.timetracking.Model
                     // rejected.
                     if (value == Date.MinValue)
                         throw new RequiredException(this, "Data");
-                    GetEdit(_record == null, false);
-                    _record.Data = value;
+                    GetEdit(record == null, false);
+                    record.Data = value;
                     ZmianaZatrudnienSchema.DataAfterEdit?.Invoke((ZmianaZatrudnien)this);
                 }
             }

@@ -10,7 +10,6 @@ using System.Reflection;
 
 namespace dorbenor.timetracking.Model
 { 
-    [GeneratedCode("Soneta.CodeGenerators", "4")]
     public partial class TimeTrackingModule : Soneta.Business.Module
     {
         public static partial class ZmianaZatrudnienSchema

@@ -20,7 +20,6 @@ using Soneta.Zaloguj;
 namespace dorbenor.timetracking.Model
 {
     /// <summary>Moduł TimeTrackingModule</summary>
-    [System.CodeDom.Compiler.GeneratedCode("Soneta.CodeGenerators", "4")]
     public partial class TimeTrackingModule : Module
     {
         #region Anonymous classes

@@ -199,7 +199,6 @@ namespace dorbenor.timetracking.Model {
         this.Numer.AssignParent(this, "Numer");
       }
 
-      public OdbiorNadgodzin OdbiorNadgodzin { get; set; }
       /// <summary>
       /// Used when the framework loads an existing row. base(false) marks the row as not new, so
       /// the record is assigned later through AssignRecord.

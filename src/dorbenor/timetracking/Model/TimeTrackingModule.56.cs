@@ -20,7 +20,6 @@ namespace dorbenor.timetracking.Model;
 using dorbenor.timetracking.Enums;
 using Soneta.Workflow;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
 public partial class TimeTrackingModule : Soneta.Business.Module
 {
 		

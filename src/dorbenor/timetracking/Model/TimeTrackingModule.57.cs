@@ -23,7 +23,6 @@ namespace dorbenor.timetracking.Model
   using dorbenor.timetracking.Extensions;
   using dorbenor.timetracking.Validators;
 
-  [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
   public partial class  TimeTrackingModule : Soneta.Business.Module {
     public abstract partial class  PodrozeSluzboweTable : Soneta.Business.GuidedTable {
       public TimeTrackingModule Module {

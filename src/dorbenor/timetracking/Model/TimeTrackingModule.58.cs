@@ -14,7 +14,6 @@ namespace dorbenor.timetracking.Model
 	using System.Runtime.CompilerServices;
 	using Soneta.Core;
 
-	[System.CodeDom.Compiler.GeneratedCode("Soneta.CodeGenerators", "4")]
 	public partial class TimeTrackingModule : Soneta.Business.Module
 	{
 

@@ -8,7 +8,6 @@ using dorbenor.timetracking.Enums;
 
 namespace dorbenor.timetracking.Model {
 
-  [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
   public partial class TimeTrackingModule : Module
   {
     public static partial class RejestracjaNadgodzinSchema

@@ -24,7 +24,6 @@ namespace dorbenor.timetracking.Model  {
   using TimeTracking_NowyWakat = dorbenor.timetracking.Model.TimeTrackingModule.NowyWakatRecord;
 
 
-  [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
   public partial class TimeTrackingModule : Soneta.Business.Module {
 	
 		public abstract partial class NowyWakatTable : Soneta.Business.GuidedTable {

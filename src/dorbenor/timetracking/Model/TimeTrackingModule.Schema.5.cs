@@ -28,7 +28,6 @@ namespace dorbenor.timetracking.Model
     /// <summary>
     /// Moduł &apos;TimeTracking (TimeTracking)&apos;.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
     public partial class TimeTrackingModule : Soneta.Business.Module
     {
         public static partial class ZatrudnienieZewnSchema

@@ -58,16 +58,6 @@ namespace dorbenor.timetracking.Model
         public static partial class NowyWakatSchema
         {
             //Definicje metod do podpinania zdarzeń z rekordu, głównie do kolumn obliczalnych
-            public static void AddSamochodSluzbowyKwotaBeforeEdit(Soneta.Business.RowDelegate<NowyWakatRow, dorbenor.timetracking.Enums.SamochodSluzbowyKwota> value) { SamochodSluzbowyKwotaBeforeEdit += value; }
-            public static void AddSamochodSluzbowyKwotaAfterEdit(Soneta.Business.RowDelegate<NowyWakatRow> value) { SamochodSluzbowyKwotaAfterEdit += value; }
-            public static void AddSamochodSluzbowyOdBeforeEdit(Soneta.Business.RowDelegate<NowyWakatRow, Soneta.Types.Date> value) { SamochodSluzbowyOdBeforeEdit += value; }
-            public static void AddSamochodSluzbowyOdAfterEdit(Soneta.Business.RowDelegate<NowyWakatRow> value) { SamochodSluzbowyOdAfterEdit += value; }
-            public static void AddUzasadnienieBeforeEdit(Soneta.Business.RowDelegate<NowyWakatRow, Soneta.Business.MemoText> value) { UzasadnienieBeforeEdit += value; }
-            public static void AddUzasadnienieAfterEdit(Soneta.Business.RowDelegate<NowyWakatRow> value) { UzasadnienieAfterEdit += value; }
-            public static void AddWakatBudzetBeforeEdit(Soneta.Business.RowDelegate<NowyWakatRow, bool> value) { WakatBudzetBeforeEdit += value; }
-            public static void AddWakatBudzetAfterEdit(Soneta.Business.RowDelegate<NowyWakatRow> value) { WakatBudzetAfterEdit += value; }
-            public static void AddWakatBeforeEdit(Soneta.Business.RowDelegate<NowyWakatRow, WakatBudzet> value) { WakatBeforeEdit += value; }
-            public static void AddWakatAfterEdit(Soneta.Business.RowDelegate<NowyWakatRow> value) { WakatAfterEdit += value; }
 
             //Definicje metod do podpinania zdarzeń z rekordu, głównie do zdarzeń samej tabelki
             public static void AddOnLoaded(Soneta.Business.RowDelegate<NowyWakatRow> value) { OnLoaded += value; }
@@ -81,7 +71,6 @@ namespace dorbenor.timetracking.Model
             public static void AddOnCalcReadOnly(Soneta.Business.RowReadOnlyDelegate<NowyWakatRow> value) { OnCalcReadOnly += value; }
         }    
         
-        [Soneta.Types.Caption("Zamiana wakatu")]
         public abstract partial class ZmianaWakatuRow : Soneta.Business.GuidedRow, Soneta.Business.IRowInvoker
         {
             ZmianaWakatuRecord record;

@@ -1,6 +1,5 @@
 namespace dorbenor.timetracking.Model
 {
-  [System.CodeDom.Compiler.GeneratedCode("Soneta.CodeGenerators", "4")]
   public partial class TimeTrackingModule : Soneta.Business.Module
   {
     public static partial class StartHourSchema

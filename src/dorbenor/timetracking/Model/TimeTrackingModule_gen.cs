@@ -3,7 +3,6 @@ namespace dorbenor.timetracking.Model {
   /// <summary>
   /// Kontener danych, w którym wszystkie obiekty mają unikalny identyfikator i mogą się wzajemnie referencjonować.
   /// </summary>
-  [System.CodeDom.Compiler.GeneratedCode("Soneta.CodeGenerators", "4")]
   public partial class TimeTrackingModule : Soneta.Business.Module {
     
     public static partial class StartHourTakeOverSchema {

@@ -13,7 +13,6 @@ using AttributesModel = Soneta.Business;
 using AttributesTypes = Soneta.Types;
 namespace dorbenor.timetracking.Model
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
     public partial class TimeTrackingModule : Soneta.Business.Module
     {
         #region DzienWolnySwSobota

@@ -14,7 +14,6 @@ namespace dorbenor.timetracking.Model {
 			/// Holds the field values of this row and stays null until GetRecord or GetEdit fills
 			/// it. Access it only through the properties.
 			/// </summary>
-			private dorbenor.timetracking.Model.TimeTrackingModule.ZatrudnienieZewnRecord record;
 			#endregion
 			#region Properties
 			#region GodzinowaStawka

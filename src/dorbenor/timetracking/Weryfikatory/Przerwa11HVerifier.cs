@@ -35,6 +35,14 @@ namespace dorbenor.timetracking.Weryfikatory
             _strefyDni = new List<Strefy>();
         }
 
+        public Przerwa11HVerifier(IDoba<T> row)
+            : base(row)
+        {
+            _listOfError = new Hashtable();
+            _strefyDni = new List<Strefy>();
+            _wniosek = row;
+        }
+
         public override VerifierType Type
         {
             get { return VerifierType.Warning; }

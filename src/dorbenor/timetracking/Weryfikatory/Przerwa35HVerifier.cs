@@ -18,6 +18,13 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private IDoba<T> na;
 
+        public Przerwa35HVerifier(IDoba<T> row)
+            : base(row)
+        {
+            _strefyDni = new List<Strefy>();
+            na = row;
+        }
+
         public override VerifierType Type
         {
             get { return VerifierType.WarningOnSave; }
