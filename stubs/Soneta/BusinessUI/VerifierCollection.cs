@@ -1,14 +1,62 @@
 // Stand-in for the host framework: the verifiers of a session (Session.Verifiers). The save runs OnSaving().
 
+using System.Collections;
+
 namespace Soneta.Business
 {
-    public partial class VerifierCollection
+    public partial class VerifierCollection : IEnumerable<Verifier>
     {
+        private readonly List<Verifier> items = new List<Verifier>();
+
         public VerifierCollection(Session session) { Session = session; }
 
         public Session Session { get; }
 
+        public int Count => items.Count;
+
+        /// <summary>Adds a verifier; one of the same type, row and key is replaced.</summary>
+        public void Add(Verifier verifier)
+        {
+            if (verifier == null)
+                return;
+            items.RemoveAll(v => v.GetType() == verifier.GetType() && Equals(v.Source, verifier.Source) && Equals(v.Key, verifier.Key));
+            items.Add(verifier);
+        }
+
+        public bool Remove(Verifier verifier) => items.Remove(verifier);
+
+        /// <summary>Verifiers of rows that are no longer in the session are dropped.</summary>
+        private List<Verifier> Live()
+        {
+            items.RemoveAll(v => !IsLive(v.Source));
+            return items.ToList();
+        }
+
+        private static bool IsLive(object source) => true;
+
+        /// <summary>The verifiers that fail now (errors and, when asked, warnings).</summary>
+        public Verifier[] Invalid(bool withWarnings) => Live().Where(v => (withWarnings || v.IsError) && !v.Validate()).ToArray();
+
+        /// <summary>The failing verifiers of one row, as RowBase.GetVerifiers returns them.</summary>
+        public VerifiersException GetVerifiers(object row, bool withWarnings) =>
+            new VerifiersException(Invalid(withWarnings).Where(v => Equals(v.Source, row)).ToArray());
+
+        /// <summary>Runs every verifier; the result is read with Invalid/VerifyAllErrors.</summary>
+        public void ValidateVerifiers() => Invalid(true);
+
+        /// <summary>Throws VerifiersException when an error-type verifier fails; warnings do not stop.</summary>
+        public void VerifyAllErrors()
+        {
+            var errors = Invalid(false);
+            if (errors.Length > 0)
+                throw new VerifiersException(errors);
+        }
+
         /// <summary>Called by Session.Save before changes are applied; throws when a verifier reports an error.</summary>
-        internal void OnSaving() { }
+        internal void OnSaving() => VerifyAllErrors();
+
+        public IEnumerator<Verifier> GetEnumerator() => items.ToList().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -1,0 +1,118 @@
+// Stand-in for the host framework: Soneta.Business.App login and database (Login, Operator, Database, IDatabaseInitializer,
+// BusApplication, WFTaskProgress). A login stands for one database file; each CreateSession opens a new session on it.
+
+using Soneta.Business.Licence;
+
+namespace Soneta.Business.App
+{
+    public partial class Login
+    {
+        public Login(string fileName)
+        {
+            Database = new Database(this, fileName);
+        }
+
+        public Database Database { get; }
+
+        public string UserName { get; set; } = "Administrator";
+
+        /// <summary>The operator logged in (none in the console host unless set).</summary>
+        public Operator Operator { get; set; }
+
+        public bool IsWebUser => false;
+
+        /// <summary>The web user of the login; Host is the employee the user stands for (null when not set).</summary>
+        public WebUser WebUserInstance { get; } = new WebUser();
+
+        public WebUser WebUserOperatingInstance => null;
+
+        /// <summary>Licences by program part: none.</summary>
+        public LicenceCounts LicencjeNet { get; } = new LicenceCounts();
+
+        public Session CreateSession() => CreateSession(false, false, null);
+
+        public Session CreateSession(bool readOnly, bool config) => CreateSession(readOnly, config, null);
+
+        public Session CreateSession(bool readOnly, bool config, string name)
+        {
+            var session = new Session(Database.FileName) { Login = this, ReadOnly = readOnly };
+            UI.HostServices.OnSessionCreated(session);
+            return session;
+        }
+
+        public override string ToString() => UserName;
+    }
+
+    public partial class WebUser
+    {
+        public Row Host { get; set; }
+
+        public bool HasLicence(LicencjaProgramu licence) => false;
+    }
+
+    public partial class LicenceCounts
+    {
+        public int this[LicencjaProgramu licence] => 0;
+    }
+
+    public partial class Database
+    {
+        internal Database(Login login, string fileName)
+        {
+            Login = login;
+            FileName = fileName;
+        }
+
+        public Login Login { get; }
+        public string FileName { get; }
+        public string Name => FileName == null ? "memory" : Path.GetFileNameWithoutExtension(FileName);
+
+        public Connection OpenConnection(DatabaseType type) => new Connection(Login.CreateSession(true, false));
+
+        public Connection OpenConnectionWithTransaction() => OpenConnection(DatabaseType.Logical);
+
+        public Connection OpenConnectionWithTransaction(DatabaseType type) => OpenConnection(type);
+
+        public override string ToString() => Name;
+    }
+
+    public enum DatabaseType
+    {
+        Logical,
+        SqlServer,
+    }
+
+    /// <summary>Runs once when a database is created or upgraded; version is the database's version (0: new).</summary>
+    public partial interface IDatabaseInitializer
+    {
+        void Initialize(Login login, int version);
+    }
+
+    public partial class Operator
+    {
+        public Operator(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+
+        public override string ToString() => Name;
+    }
+
+    public partial class BusApplication : IServiceProvider
+    {
+        public static BusApplication Instance { get; } = new BusApplication();
+
+        public bool Is365 => false;
+
+        public object GetService(System.Type serviceType) => null;
+    }
+
+    public enum WFTaskProgress
+    {
+        Nie = 0,
+        WTrakcie = 1,
+        Wykonane = 2,
+    }
+}
