@@ -35,9 +35,7 @@ namespace Soneta.Business.App
 
         public Session CreateSession(bool readOnly, bool config, string name)
         {
-            var session = new Session(Database.FileName) { Login = this, ReadOnly = readOnly };
-            UI.HostServices.OnSessionCreated(session);
-            return session;
+            return new Session(Database.FileName) { Login = this, ReadOnly = readOnly };
         }
 
         public override string ToString() => UserName;
@@ -88,9 +86,10 @@ namespace Soneta.Business.App
         void Initialize(Login login, int version);
     }
 
-    public partial class Operator
+    /// <summary>A user of the program (the host's operators table is not kept: operators are made by the host program).</summary>
+    public partial class Operator : Row
     {
-        public Operator(string name)
+        public Operator(string name) : base(false)
         {
             Name = name;
         }

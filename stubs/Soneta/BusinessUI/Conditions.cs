@@ -157,11 +157,9 @@ namespace Soneta.Business
     /// <summary>Reading row values by a dotted property name, and comparing them.</summary>
     internal static class RowValues
     {
-        /// <summary>Finds the rows of a table by its name in the session of a row; set by the data-model core.</summary>
-        internal static Func<object, string, IEnumerable<object>> TableRowsOf;
-
+        /// <summary>The rows of a table, by its name, in the session of a row.</summary>
         public static IEnumerable<object> TableRows(object row, string tableName) =>
-            TableRowsOf?.Invoke(row, tableName) ?? Enumerable.Empty<object>();
+            ((IEnumerable)(row as ISessionable)?.Session?.Tables[tableName])?.Cast<object>() ?? Enumerable.Empty<object>();
 
         public static IEnumerable<object> Get(object row, string path)
         {

@@ -280,8 +280,6 @@ namespace Soneta.Business.UI
                 call(listener);
         }
 
-        internal static void OnSessionCreated(Session session) => Notify(l => l.Created(session));
-
         private static void Call(object target, string method, params object[] args)
         {
             var m = target.GetType().GetInterfaces().SelectMany(i => i.GetMethods()).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length)

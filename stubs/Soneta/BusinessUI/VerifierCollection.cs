@@ -32,7 +32,8 @@ namespace Soneta.Business
             return items.ToList();
         }
 
-        private static bool IsLive(object source) => true;
+        private bool IsLive(object source) =>
+            source is not Row row || row.Session == Session && row.State != RowState.Deleted && row.Table[row.ID] == row;
 
         /// <summary>The verifiers that fail now (errors and, when asked, warnings).</summary>
         public Verifier[] Invalid(bool withWarnings) => Live().Where(v => (withWarnings || v.IsError) && !v.Validate()).ToArray();
