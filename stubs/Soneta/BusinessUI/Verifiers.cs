@@ -7,8 +7,6 @@ namespace Soneta.Business
 {
     public abstract partial class Verifier
     {
-        private static readonly string[] notErrors = { "Warning", "WarningOnSave", "Information", "Report" };
-
         protected Verifier(object source, object key)
         {
             Source = source;
@@ -23,10 +21,10 @@ namespace Soneta.Business
 
         public virtual string Description => GetType().Name;
 
-        public virtual VerifierType Type => Enum.TryParse("Error", out VerifierType t) ? t : default;
+        public virtual VerifierType Type => VerifierType.Error;
 
         /// <summary>False for warnings and information: they do not stop a save.</summary>
-        public bool IsError => !notErrors.Contains(Type.ToString());
+        public bool IsError => Type is not (VerifierType.Warning or VerifierType.WarningOnSave or VerifierType.Information or VerifierType.Report);
 
         protected abstract bool IsValid();
 
