@@ -36,7 +36,7 @@ namespace Soneta.Business
             {
                 if (entries == null || version != Session.Version)
                 {
-                    var list = Table.Rows.Select(r => new KeyValuePair<object[], Row>(GetData(r, r.rec) ?? new object[0], r)).ToList();
+                    var list = Table.Rows.Select(r => new KeyValuePair<object[], Row>(Data(r), r)).ToList();
                     list.Sort((a, b) =>
                     {
                         int c = KeyData.Compare(a.Key, b.Key);
@@ -49,6 +49,19 @@ namespace Soneta.Business
             }
         }
 
+        /// <summary>The key data of a row; a row whose data cannot be computed (e.g. a missing part) matches no prefix.</summary>
+        private object[] Data(Row row)
+        {
+            try
+            {
+                return GetData(row, row.rec) ?? new object[0];
+            }
+            catch (NullReferenceException)
+            {
+                return new object[0];
+            }
+        }
+
         /// <summary>The rows whose key data begins with <paramref name="prefix"/>, in key order.</summary>
         internal IEnumerable<Row> Select(object[] prefix) => Entries.Where(e => KeyData.StartsWith(e.Key, prefix)).Select(e => e.Value);
 
@@ -56,7 +69,7 @@ namespace Soneta.Business
 
         public SubTable CreateSubTable(IRow row) => NewSubTable(new object[] { row });
 
-        public IEnumerator GetEnumerator() => Entries.Select(e => e.Value).GetEnumerator();
+        public IEnumerator GetEnumerator() => Entries.Select(e => e.Value).ToList().GetEnumerator();
     }
 
     public abstract class Key<T> : Key, IEnumerable<T>
@@ -72,7 +85,7 @@ namespace Soneta.Business
 
         internal override SubTable NewSubTable(object[] prefix) => new SubTable<T>(this, prefix);
 
-        IEnumerator<T> IEnumerable<T>.GetEnumerator() => Entries.Select(e => e.Value).Cast<T>().GetEnumerator();
+        public new IEnumerator<T> GetEnumerator() => Entries.Select(e => e.Value).Cast<T>().ToList().GetEnumerator();
     }
 
     public abstract class SubTable : IEnumerable
@@ -93,7 +106,7 @@ namespace Soneta.Business
 
         public int Count => Rows.Count();
 
-        public IEnumerator GetEnumerator() => Rows.GetEnumerator();
+        public IEnumerator GetEnumerator() => Rows.ToList().GetEnumerator();
     }
 
     public class SubTable<T> : SubTable, IEnumerable<T>
@@ -116,7 +129,9 @@ namespace Soneta.Business
             get
             {
                 var filter = Filter;
-                return new SubTable<T>(Key, Prefix, filter);
+                if (condition == null)
+                    return new SubTable<T>(Key, Prefix, filter);
+                return new SubTable<T>(Key, Prefix, filter == null ? r => condition.IsTrue(r) : r => filter(r) && condition.IsTrue(r));
             }
         }
 
@@ -129,7 +144,7 @@ namespace Soneta.Business
 
         public View<T> CreateView() => null;
 
-        IEnumerator<T> IEnumerable<T>.GetEnumerator() => Rows.Cast<T>().GetEnumerator();
+        public new IEnumerator<T> GetEnumerator() => Rows.Cast<T>().ToList().GetEnumerator();
     }
 
     /// <summary>A sub-table of rows that each cover a period (the key's GetFieldFromTo).</summary>
@@ -142,7 +157,7 @@ namespace Soneta.Business
         /// <summary>The row whose period covers the day.</summary>
         public T this[Date date] => Rows.Where(r => Covers(Key.FieldFromTo(r), date)).Cast<T>().LastOrDefault();
 
-        private static bool Covers(FromTo period, Date date) => true;
+        private static bool Covers(FromTo period, Date date) => period.Contains(date);
     }
 
     /// <summary>Comparison of key data: nulls first, rows by ID, text without case, numbers and enums by value.</summary>

@@ -62,6 +62,7 @@ namespace Soneta.Business
         internal Table table;
         internal int id;
         internal RowState state;
+        internal FeatureCollection features;
 
         protected Row(bool createRecord)
         {
@@ -82,7 +83,7 @@ namespace Soneta.Business
         public Session Session => table?.Session;
         public Table Table => table;
         public RowState State => state;
-        public FeatureCollection Features => null;
+        public FeatureCollection Features => features ??= new FeatureCollection(this);
 
         protected virtual TableInfo TableInfo => null;
         internal TableInfo GetTableInfo() => TableInfo;

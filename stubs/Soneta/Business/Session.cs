@@ -174,7 +174,7 @@ namespace Soneta.Business
 
         public object GetService(System.Type type) => type.IsInstanceOfType(this) ? this : null;
 
-        public Context GetEmptyContext() => null;
+        public Context GetEmptyContext() => Context.Empty.Clone(this);
 
         public void Dispose()
         {

@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using Soneta.Types;
 
 namespace Soneta.Business
 {
@@ -27,7 +28,15 @@ namespace Soneta.Business
                     if (row.rec == null)
                         continue;
                     recordType ??= row.rec.GetType().FullName;
-                    rows.Add(new JsonObject { ["ID"] = row.ID, ["Fields"] = WriteRecord(row.rec) });
+                    var item = new JsonObject { ["ID"] = row.ID, ["Fields"] = WriteRecord(row.rec) };
+                    if (row.features != null && row.features.Values.Count > 0)
+                    {
+                        var features = new JsonObject();
+                        foreach (var (name, value) in row.features.Values)
+                            features[name] = WriteTyped(value);
+                        item["Features"] = features;
+                    }
+                    rows.Add(item);
                 }
                 if (rows.Count == 0 && table.nextId == 0)
                     continue;
@@ -37,7 +46,7 @@ namespace Soneta.Business
             var directory = Path.GetDirectoryName(Path.GetFullPath(fileName));
             Directory.CreateDirectory(directory);
             var temp = fileName + ".tmp";
-            File.WriteAllText(temp, document.ToJsonString(new JsonSerializerOptions { WriteIndented = true }));
+            File.WriteAllText(temp, document.ToJsonString(new JsonSerializerOptions { WriteIndented = true, Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping }));
             File.Move(temp, fileName, true);
         }
 
@@ -70,6 +79,11 @@ namespace Soneta.Business
                     row.table = table;
                     row.id = (int)item["ID"];
                     row.state = RowState.Unchanged;
+                    if (item["Features"] is JsonObject features)
+                    {
+                        foreach (var (featureName, value) in features)
+                            ReadTyped(value, session, references, v => row.Features[featureName] = v);
+                    }
                     table.Register(row);
                     loaded.Add(row);
                 }
@@ -143,21 +157,64 @@ namespace Soneta.Business
                     }
                     continue;
                 }
-                if (typeof(IRow).IsAssignableFrom(type) || (type == typeof(object) && node is JsonValue v && v.ToString().Contains(':')))
-                {
-                    var text = node?.GetValue<string>();
-                    int colon = text?.LastIndexOf(':') ?? -1;
-                    if (colon > 0 && int.TryParse(text.Substring(colon + 1), out var id))
-                    {
-                        var tableName = text.Substring(0, colon);
-                        references.Add(() => field.SetValue(record, session.Tables[tableName]?[id]));
-                    }
-                    else
-                        field.SetValue(record, null);
-                    continue;
-                }
-                field.SetValue(record, ReadValue(node, type));
+                ReadInto(node, type, session, references, v => field.SetValue(record, v));
             }
+        }
+
+        /// <summary>Reads a value of the type; references to rows are set once every table is read.</summary>
+        private static void ReadInto(JsonNode node, System.Type type, Session session, List<Action> references, Action<object> set)
+        {
+            if (typeof(IRow).IsAssignableFrom(type))
+            {
+                var text = node?.GetValue<string>();
+                int colon = text?.LastIndexOf(':') ?? -1;
+                if (colon > 0 && int.TryParse(text.Substring(colon + 1), out var id))
+                {
+                    var tableName = text.Substring(0, colon);
+                    references.Add(() => set(session.Tables[tableName]?[id]));
+                }
+                else
+                    set(null);
+                return;
+            }
+            set(ReadValue(node, type));
+        }
+
+        /// <summary>A value of any type (a feature's value): its type name and its value.</summary>
+        private static JsonNode WriteTyped(object value)
+        {
+            if (value == null)
+                return null;
+            if (value is HistoryFeature history)
+            {
+                var items = new JsonArray();
+                foreach (var date in history.Dates)
+                    items.Add(new JsonObject { ["Date"] = date.ToString(), ["Value"] = WriteTyped(history[date]) });
+                return new JsonObject { ["Type"] = typeof(HistoryFeature).FullName, ["History"] = items };
+            }
+            return new JsonObject { ["Type"] = value.GetType().FullName, ["Value"] = WriteValue(value) };
+        }
+
+        private static void ReadTyped(JsonNode node, Session session, List<Action> references, Action<object> set)
+        {
+            var type = FindType((string)node?["Type"]);
+            if (type == null)
+            {
+                set(null);
+                return;
+            }
+            if (type == typeof(HistoryFeature))
+            {
+                var history = new HistoryFeature();
+                set(history);
+                foreach (var item in node["History"] as JsonArray ?? new JsonArray())
+                {
+                    var date = Date.Parse((string)item["Date"]);
+                    ReadTyped(item["Value"], session, references, v => history[date] = v);
+                }
+                return;
+            }
+            ReadInto(node["Value"], type, session, references, set);
         }
 
         private static object ReadValue(JsonNode node, System.Type type)

@@ -154,7 +154,7 @@ namespace Soneta.Business
 
         public IQueryable<T> AsQuery<T>() => Rows.OfType<T>().AsQueryable();
 
-        public IEnumerator GetEnumerator() => Rows.GetEnumerator();
+        public IEnumerator GetEnumerator() => Rows.ToList().GetEnumerator();
 
         public override string ToString() => TableInfo?.TableName ?? GetType().Name;
     }
@@ -163,7 +163,7 @@ namespace Soneta.Business
     {
         public new T this[int id] => (T)base[id];
 
-        IEnumerator<T> IEnumerable<T>.GetEnumerator() => Rows.Cast<T>().GetEnumerator();
+        public new IEnumerator<T> GetEnumerator() => Rows.Cast<T>().ToList().GetEnumerator();
     }
 
     public abstract class GuidedTable : Table
@@ -179,6 +179,6 @@ namespace Soneta.Business
     {
         public new T this[int id] => (T)base[id];
 
-        IEnumerator<T> IEnumerable<T>.GetEnumerator() => Rows.Cast<T>().GetEnumerator();
+        public new IEnumerator<T> GetEnumerator() => Rows.Cast<T>().ToList().GetEnumerator();
     }
 }
