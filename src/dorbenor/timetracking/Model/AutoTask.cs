@@ -8,12 +8,12 @@ using System.Runtime.ExceptionServices;
 using dorbenor.timetracking.AutoTaskProcess;
 using dorbenor.timetracking.Enums;
 
-namespace dorbenor.timetracking.Model
+namespace dorbenor.timetracking.Core
 {
     /// <summary>
     /// Scheduled job definition; each TypZadania value maps to one process class in CreateProcess.
     /// </summary>
-    public class AutoTask : TimeTrackingModule.AutoTaskRow, IDefinicjaDokumentu, ISessionable
+    public class AutoTask : TimeTrackingCoreModule.AutoTaskRow, IDefinicjaDokumentu, ISessionable
     {
         public TypDokumentu Typ
         {

@@ -4,13 +4,14 @@ using Soneta.Tools;
 using Soneta.Types;
 using Soneta.Core;
 using dorbenor.timetracking.Enums;
+using dorbenor.timetracking.Model;
 
-namespace dorbenor.timetracking.Model
+namespace dorbenor.timetracking.Core
 {
     /// <summary>
     /// Log entry for one run of an AutoTask.
     /// </summary>
-    public class AutoTaskLog : TimeTrackingModule.AutoTaskLogRow, IDokument
+    public class AutoTaskLog : TimeTrackingCoreModule.AutoTaskLogRow, IDokument
     {
         public AutoTaskLog(RowCreator creator) : base(creator)
         {

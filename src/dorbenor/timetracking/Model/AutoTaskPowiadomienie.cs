@@ -8,11 +8,11 @@ using dorbenor.timetracking.AutoTaskProcess;
 using dorbenor.timetracking.AutoTaskProcess.OpenProcesManagerNotification;
 using dorbenor.timetracking.Enums;
 
-namespace dorbenor.timetracking.Model
+namespace dorbenor.timetracking.Core
 {
-    public class AutoTaskPowiadom : TimeTrackingModule.AutoTaskPowiadomienieTable { }
+    public class AutoTaskPowiadom : TimeTrackingCoreModule.AutoTaskPowiadomienieTable { }
 
-    public class AutoTaskPowiadomienie : TimeTrackingModule.AutoTaskPowiadomienieRow
+    public class AutoTaskPowiadomienie : TimeTrackingCoreModule.AutoTaskPowiadomienieRow
     {
         public AutoTaskPowiadomienie(RowCreator creator) : base(creator)
         {

@@ -3,13 +3,11 @@ using Soneta.Business;
 using Soneta.Business.App;
 using System;
 using System.Linq;
+using dorbenor.timetracking.Model;
 
-namespace dorbenor.timetracking.Model
+namespace dorbenor.timetracking.Core
 {
-    using AutoTask = TimeTrackingModule.AutoTaskRow;
-    using AutoTaskPowiadomienie = TimeTrackingModule.AutoTaskPowiadomienieRow;
-
-    public class AutoTasks : TimeTrackingModule.AutoTaskTable
+    public class AutoTasks : TimeTrackingCoreModule.AutoTaskTable
     {
         public AutoTasks() { }
 

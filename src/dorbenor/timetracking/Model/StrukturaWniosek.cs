@@ -5,13 +5,14 @@ using Soneta.Business.UI;
 using System;
 using System.Linq;
 using Soneta.Types;
-using static TimeTrackingModule;
+using static dorbenor.timetracking.Core.TimeTrackingCoreModule;
+using dorbenor.timetracking.Model;
 using Soneta.Workflow;
 using Soneta.Business.App;
 using System.Data;
 using System.Collections.Generic;
 
-namespace dorbenor.timetracking.Model
+namespace dorbenor.timetracking.Core
 {
     public class StrukturaWniosek : StrukturaWniosekRow
     {

@@ -15,13 +15,14 @@ using dorbenor.timetracking.WewExceptions;
 using Soneta.CRM;
 using System.Linq.Expressions;
 using dorbenor.timetracking.Helper;
+using dorbenor.timetracking.Core;
 
-namespace dorbenor.timetracking.Model
+namespace dorbenor.timetracking.Core
 {
     #region DefWniosku
     
 
-    public class DefWniosku : TimeTrackingModule.DefWnioskuRow, IDefinicjaDokumentu
+    public class DefWniosku : TimeTrackingCoreModule.DefWnioskuRow, IDefinicjaDokumentu
     {
         public Soneta.Core.TypDokumentu Typ
         {
@@ -208,12 +209,12 @@ namespace dorbenor.timetracking.Model
         }
     }
 
-    public class DefWnioski : TimeTrackingModule.DefWnioskuTable
+    public class DefWnioski : TimeTrackingCoreModule.DefWnioskuTable
     {
 
     }
 
-    public class DefWnioskuKalendarz : TimeTrackingModule.DefWnioskuKalendarzRow
+    public class DefWnioskuKalendarz : TimeTrackingCoreModule.DefWnioskuKalendarzRow
     {
         public DefWnioskuKalendarz(RowCreator creator) : base(creator)
         {
@@ -239,6 +240,10 @@ namespace dorbenor.timetracking.Model
 
     #endregion DefWniosku
 
+}
+
+namespace dorbenor.timetracking.Model
+{
     #region DniPracyExt
 
     public class DniPracyExt : TimeTrackingModule.DzienPracyExtTable
@@ -335,7 +340,7 @@ namespace dorbenor.timetracking.Model
     #endregion DniPracyExt
 
     #region DefWnioskiKal
-    public class DefWnioskiKal: TimeTrackingModule.DefWnioskuKalendarzTable
+    public class DefWnioskiKal: TimeTrackingCoreModule.DefWnioskuKalendarzTable
     {
 
     }
@@ -343,7 +348,7 @@ namespace dorbenor.timetracking.Model
     #endregion
 
     #region Dzial
-    public class Dzial : TimeTrackingModule.DzialRow
+    public class Dzial : TimeTrackingCoreModule.DzialRow
     {
         public Dzial()
         {
@@ -358,7 +363,7 @@ namespace dorbenor.timetracking.Model
     #endregion Dzial
 
     #region DzialPracownicy
-    public class DzialPracownicy : TimeTrackingModule.DzialPracownikTable
+    public class DzialPracownicy : TimeTrackingCoreModule.DzialPracownikTable
     {
         public DzialPracownicy()
         {
@@ -366,7 +371,7 @@ namespace dorbenor.timetracking.Model
         }
     }
 
-    public class DzialPracownik : TimeTrackingModule.DzialPracownikRow
+    public class DzialPracownik : TimeTrackingCoreModule.DzialPracownikRow
 	{
         TypPracownikaDzialu _typPracownikaDzialu;
 
@@ -420,7 +425,7 @@ namespace dorbenor.timetracking.Model
 
     #region Dzialy
 
-    public class Dzialy : TimeTrackingModule.DzialTable
+    public class Dzialy : TimeTrackingCoreModule.DzialTable
     {
         public Dzialy()
         {
@@ -460,7 +465,7 @@ namespace dorbenor.timetracking.Model
 
     #region PoziomStruktur 
 
-    public class PoziomStruktury : TimeTrackingModule.PoziomStrukturaTable
+    public class PoziomStruktury : TimeTrackingCoreModule.PoziomStrukturaTable
     {
         public PoziomStruktury() : base()
         {
@@ -470,7 +475,7 @@ namespace dorbenor.timetracking.Model
         
     }
 
-    public class PoziomStruktura : TimeTrackingModule.PoziomStrukturaRow
+    public class PoziomStruktura : TimeTrackingCoreModule.PoziomStrukturaRow
     {
         public PoziomStruktura() : base()
         {
@@ -498,25 +503,29 @@ namespace dorbenor.timetracking.Model
     #endregion PoziomStruktur
 
     #region Powiadomienia
-    public class PowiadomWnioski : TimeTrackingModule.PowiadomienieWniosekTable { }
+    public class PowiadomWnioski : TimeTrackingCoreModule.PowiadomienieWniosekTable { }
     #endregion
 
     #region TimeTrackingModule
 
+}
+
+namespace dorbenor.timetracking.Core
+{
     #region AutoTasksLog
-    public class AutoTasksLog : TimeTrackingModule.AutoTaskLogTable
+    public class AutoTasksLog : TimeTrackingCoreModule.AutoTaskLogTable
     {
     }
     #endregion
 
     #region DefPrzyczyna
 
-    public class DefPrzyczyn :  TimeTrackingModule.DefPrzyczynyTable
+    public class DefPrzyczyn :  TimeTrackingCoreModule.DefPrzyczynyTable
     {
 
     }
 
-    public class DefPrzyczyny : TimeTrackingModule.DefPrzyczynyRow
+    public class DefPrzyczyny : TimeTrackingCoreModule.DefPrzyczynyRow
     {
         public DefPrzyczyny(RowCreator creator) : base(creator)
         {
@@ -533,6 +542,10 @@ namespace dorbenor.timetracking.Model
         }
     }
     #endregion
+}
+
+namespace dorbenor.timetracking.Model
+{
     #region LogPowiadomienia
     public class LogiPowiadomien : TimeTrackingModule.LogPowiadomienTable { }
     public class LogPowiadomien : TimeTrackingModule.LogPowiadomienRow

@@ -1,0 +1,170 @@
+// Generated-style code of the add-on's core module (dorbenor.timetracking.Core): the module, its tables and key infos.
+using Soneta.Business;
+using Soneta.Business.App;
+
+[assembly: Module(typeof(dorbenor.timetracking.Core.TimeTrackingCoreModule))]
+
+namespace dorbenor.timetracking.Core
+{
+    [System.CodeDom.Compiler.GeneratedCode("Soneta.CodeGenerators", "4")]
+    public partial class TimeTrackingCoreModule : Module
+    {
+        private static ModuleInfo moduleInfo;
+        private dorbenor.timetracking.Model.TimeTrackingModule moduleTimeTracking;
+
+        public static readonly TableInfo DefWnioskiTableInfo;
+        private static KeyInfo keyInfoDefWnioskuWgSymbol;
+        private static KeyInfo keyInfoDefWnioskuWgDefWfWorkflow;
+
+        public static readonly TableInfo DefWnioskiKalTableInfo;
+        private static KeyInfo keyInfoDefWnioskuKalendarzWgDefWniosku;
+
+        public static readonly TableInfo DefPrzyczynTableInfo;
+        private static KeyInfo keyInfoDefPrzyczynyWgDefinicja;
+
+        public static readonly TableInfo DefObiegowElemsTableInfo;
+        private static KeyInfo keyInfoDefObiegowkaElemWgDefinicja;
+
+        public static readonly TableInfo PowiadomWnioskiTableInfo;
+        private static KeyInfo keyInfoPowiadomienieWniosekWgDefinicja;
+        private static KeyInfo keyInfoPowiadomienieWniosekWgDefinicjaKrok;
+
+        public static readonly TableInfo DzialyTableInfo;
+        private static KeyInfo keyInfoDzialWgNazwa;
+
+        public static readonly TableInfo DzialPracownicyTableInfo;
+        private static KeyInfo keyInfoDzialPracownikWgDzial;
+        private static KeyInfo keyInfoDzialPracownikWgPracownik;
+
+        public static readonly TableInfo DzialyWydzialuTableInfo;
+        private static KeyInfo keyInfoDzialWydzialuWgWydzialDzial;
+
+        public static readonly TableInfo PracownicyExtTableInfo;
+        private static KeyInfo keyInfoPracownikExtWgHost;
+
+        public static readonly TableInfo PracownikZakladyTableInfo;
+        private static KeyInfo keyInfoPracownikZakladWgZaklad;
+
+        public static readonly TableInfo PoziomStrukturyTableInfo;
+        private static KeyInfo keyInfoPoziomStrukturaWgNazwa;
+
+        public static readonly TableInfo StrukturyWniosekTableInfo;
+        private static KeyInfo keyInfoStrukturaWniosekWgPracownik;
+        private static KeyInfo keyInfoStrukturaWniosekWgKierownik;
+        private static KeyInfo keyInfoStrukturaWniosekWgPoziom;
+
+        public static readonly TableInfo AutoTasksTableInfo;
+        private static KeyInfo keyInfoAutoTaskWgSymbol;
+
+        public static readonly TableInfo AutoTaskPowiadomTableInfo;
+        private static KeyInfo keyInfoAutoTaskPowiadomienieWgAutoTask;
+
+        public static readonly TableInfo AutoTasksLogTableInfo;
+        private static KeyInfo keyInfoAutoTaskLogWgAutoTask;
+
+        public static readonly TableInfo ZmianyIWnioskiTableInfo;
+        private static KeyInfo keyInfoZmianyIWniosekWgWniosek;
+
+        public static readonly TableInfo CoreConfigTableInfo;
+
+        public static TimeTrackingCoreModule GetInstance(ISessionable session)
+        {
+            return (TimeTrackingCoreModule)session?.Session?.Modules[moduleInfo];
+        }
+
+        private TimeTrackingCoreModule(Session session) : base(session)
+        {
+        }
+
+        [System.ComponentModel.Browsable(false)]
+        public dorbenor.timetracking.Model.TimeTrackingModule TimeTracking
+        {
+            get { return moduleTimeTracking ?? (moduleTimeTracking = dorbenor.timetracking.Model.TimeTrackingModule.GetInstance(Session)); }
+        }
+
+        public dorbenor.timetracking.Core.DefWnioski DefWnioski
+        {
+            get { return (dorbenor.timetracking.Core.DefWnioski)Session.Tables[DefWnioskiTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Model.DefWnioskiKal DefWnioskiKal
+        {
+            get { return (dorbenor.timetracking.Model.DefWnioskiKal)Session.Tables[DefWnioskiKalTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.DefPrzyczyn DefPrzyczyn
+        {
+            get { return (dorbenor.timetracking.Core.DefPrzyczyn)Session.Tables[DefPrzyczynTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.DefObiegowElems DefObiegowElems
+        {
+            get { return (dorbenor.timetracking.Core.DefObiegowElems)Session.Tables[DefObiegowElemsTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Model.PowiadomWnioski PowiadomWnioski
+        {
+            get { return (dorbenor.timetracking.Model.PowiadomWnioski)Session.Tables[PowiadomWnioskiTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Model.Dzialy Dzialy
+        {
+            get { return (dorbenor.timetracking.Model.Dzialy)Session.Tables[DzialyTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Model.DzialPracownicy DzialPracownicy
+        {
+            get { return (dorbenor.timetracking.Model.DzialPracownicy)Session.Tables[DzialPracownicyTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.DzialyWydzialu DzialyWydzialu
+        {
+            get { return (dorbenor.timetracking.Core.DzialyWydzialu)Session.Tables[DzialyWydzialuTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.PracownicyExt PracownicyExt
+        {
+            get { return (dorbenor.timetracking.Core.PracownicyExt)Session.Tables[PracownicyExtTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.PracownikZaklady PracownikZaklady
+        {
+            get { return (dorbenor.timetracking.Core.PracownikZaklady)Session.Tables[PracownikZakladyTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Model.PoziomStruktury PoziomStruktury
+        {
+            get { return (dorbenor.timetracking.Model.PoziomStruktury)Session.Tables[PoziomStrukturyTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.StrukturyWniosek StrukturyWniosek
+        {
+            get { return (dorbenor.timetracking.Core.StrukturyWniosek)Session.Tables[StrukturyWniosekTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.AutoTasks AutoTasks
+        {
+            get { return (dorbenor.timetracking.Core.AutoTasks)Session.Tables[AutoTasksTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.AutoTaskPowiadom AutoTaskPowiadom
+        {
+            get { return (dorbenor.timetracking.Core.AutoTaskPowiadom)Session.Tables[AutoTaskPowiadomTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.AutoTasksLog AutoTasksLog
+        {
+            get { return (dorbenor.timetracking.Core.AutoTasksLog)Session.Tables[AutoTasksLogTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.ZmianyIWnioski ZmianyIWnioski
+        {
+            get { return (dorbenor.timetracking.Core.ZmianyIWnioski)Session.Tables[ZmianyIWnioskiTableInfo]; }
+        }
+
+        public dorbenor.timetracking.Core.CoreConfig CoreConfig
+        {
+            get { return (dorbenor.timetracking.Core.CoreConfig)Session.Tables[CoreConfigTableInfo]; }
+        }
+    }
+}
