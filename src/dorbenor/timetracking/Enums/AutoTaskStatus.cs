@@ -18,7 +18,10 @@ namespace dorbenor.timetracking.Enums
         Poprawne,
         [Caption("Zawiera błędy")]
         Bledne,
-        
+        [Caption("Poprawnie")]
+        Poprawnie = Poprawne,
+        [Caption("Poprawnie zbledami")]
+        PoprawnieZBledami = Bledne,
     }
 
 }

@@ -20,6 +20,8 @@ namespace dorbenor.timetracking.Enums
         Tak,
         [Caption("Nie")]
         Nie,
+        [Caption("Brak")]
+        Brak = 3,
     }
 
 }

@@ -23,7 +23,10 @@ namespace dorbenor.timetracking.Enums
 
         [Caption("Inne")]
         Other = 2,
-
+        [Caption("Dom")]
+        Dom = 3,
+        [Caption("Inny")]
+        Inny = Other,
     }
 
 }

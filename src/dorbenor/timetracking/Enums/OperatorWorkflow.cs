@@ -20,6 +20,28 @@ namespace dorbenor.timetracking.Enums
         Kierownik,
         [Caption("Dodatkowy kierownik")]
         DodatkowyKierownik,
+        [Caption("Admin")]
+        Admin = 3,
+        [Caption("Operator")]
+        Operator = 4,
+        [Caption("Operator admin")]
+        OperatorAdmin = 5,
+        [Caption("Pracownik 2")]
+        Pracownik2 = 6,
+        [Caption("HR")]
+        HR = 7,
+        [Caption("Pracownik 3")]
+        Pracownik3 = 8,
+        [Caption("Kierkowniki")]
+        Kierkowniki = 9,
+        [Caption("Kadry")]
+        Kadry = 10,
+        [Caption("Dzial IT")]
+        DzialIT = 11,
+        [Caption("Dzial ksiegowosci")]
+        DzialKsiegowosci = 12,
+        [Caption("Dzial magazynu")]
+        DzialMagazynu = 13,
     }
 
 }

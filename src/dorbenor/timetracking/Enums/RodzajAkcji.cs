@@ -18,6 +18,8 @@ namespace dorbenor.timetracking.Enums
         Odbior,
         [Caption("Wypłata")]
         Wyplata,
+        [Caption("Hybrydowa")]
+        Hybrydowa = 2,
     }
 
 }

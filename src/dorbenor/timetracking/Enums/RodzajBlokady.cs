@@ -20,6 +20,14 @@ namespace dorbenor.timetracking.Enums
         PrzedKońcem,
         [Caption("Od początku następnego miesiąca")]
         OdPoczątkuNastępnego,
+        [Caption("Od 1 wblokugh zpop msc")]
+        Od1WBlokughZPopMsc = 3,
+        [Caption("Od last day in msc")]
+        OdLastDayInMsc = 4,
+        [Caption("Od 1 dnia po przejsciu az koniec miesiaca")]
+        Od1DniaPoPrzejsciuAzKoniecMiesiaca = 5,
+        [Caption("Brak")]
+        Brak = 6,
     }
 
 }

@@ -27,7 +27,28 @@ namespace dorbenor.timetracking.Enums
         RozliczenieWyjscia,
         [Caption("Przeniesienie wyjścia prywatnego")]
         PrzeniesienieWyjscia,
-
+        [Caption("Nowy nowy srodowy")]
+        NowyNowySrodowy = 6,
+        [Caption("Nowy nowy srodowy 2")]
+        NowyNowySrodowy2 = 7,
+        [Caption("Dni")]
+        Dni = 8,
+        [Caption("Ewidencja")]
+        Ewidencja = 9,
+        [Caption("Nierozliczone")]
+        Nierozliczone = 10,
+        [Caption("Strefa")]
+        Strefa = 11,
+        [Caption("Zwykle")]
+        Zwykle = 12,
+        [Caption("Przeniesienie nadgodzin")]
+        PrzeniesienieNadgodzin = 13,
+        [Caption("Rozliczeniowa")]
+        Rozliczeniowa = 14,
+        [Caption("Przeniesienie nadg")]
+        PrzeniesienieNadg = 15,
+        [Caption("Rozliczająca")]
+        Rozliczająca = 16,
     }
 
 }

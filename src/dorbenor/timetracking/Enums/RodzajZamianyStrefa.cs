@@ -21,5 +21,15 @@ namespace dorbenor.timetracking.Enums
         Czesciowe,
         [Caption("Brak")]
         Brak,
+        [Caption("Nie rozliczony")]
+        NieRozliczony = 3,
+        [Caption("Bezplatny")]
+        Bezplatny = 4,
+        [Caption("Wybor okresu")]
+        WyborOkresu = 5,
+        [Caption("Niepelnie")]
+        Niepelnie = 6,
+        [Caption("Tak")]
+        Tak = 7,
     }
 }

@@ -11,5 +11,7 @@ namespace dorbenor.timetracking.Enums
         ZatrudnienieZewnetrzne,
         [Caption("Przejecie pracownika innego działu")]
         PrzejeciePracownika,
+        [Caption("Nowe zatrudnienie")]
+        NoweZatrudnienie = 2,
     }
 }

@@ -20,6 +20,12 @@ namespace dorbenor.timetracking.Enums
         Dodatkowa,
         [Caption("Razem")]
         Razem,
+        [Caption("Zwykly kier")]
+        ZwyklyKier = 3,
+        [Caption("Bezwarunkowa")]
+        Bezwarunkowa = 4,
+        [Caption("Kier moze zatwierdzac samemu")]
+        KierMozeZatwierdzacSamemu = 5,
     }
     /// <summary>
     /// Values start at 1, so 0 is no decision.
@@ -38,7 +44,15 @@ namespace dorbenor.timetracking.Enums
         ZaakceptujAnulowanie = 4,
 
         [Caption("Odrzuć anulowanie")]
-        OdrzucAnulowanie = 5
+        OdrzucAnulowanie = 5,
+        [Caption("Zaakceptuj zmiane")]
+        ZaakceptujZmiane = 6,
+        [Caption("Odrzuć zmiane")]
+        OdrzućZmiane = 7,
+        [Caption("Odrzuć")]
+        Odrzuć = Odrzuc,
+        [Caption("Odrzuć anulowanie")]
+        OdrzućAnulowanie = OdrzucAnulowanie,
     }
 
 }

@@ -20,6 +20,26 @@ namespace dorbenor.timetracking.Enums
         Pelen,
         [Caption("Niepełen etat")]
         NiePelen,
+        [Caption("Wszystkie")]
+        Wszystkie = 3,
+        [Caption("Pelny")]
+        Pelny = 4,
+        [Caption("Niepelny")]
+        Niepelny = 5,
+        [Caption("Full")]
+        Full = 6,
+        [Caption("Zerowe")]
+        Zerowe = 7,
+        [Caption("Reduced")]
+        Reduced = 8,
+        [Caption("Sztywny")]
+        Sztywny = 9,
+        [Caption("Ruchomy")]
+        Ruchomy = 10,
+        [Caption("Submin")]
+        Submin = 11,
+        [Caption("None")]
+        None = 12,
     }
 
 }

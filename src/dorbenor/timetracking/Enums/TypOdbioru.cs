@@ -16,7 +16,27 @@ namespace dorbenor.timetracking.Enums
   {
         [Caption("Odbiór godzin")] Godziny = 1,
 
-        [Caption("Odbiór dnia")] Dni = 2
+        [Caption("Odbiór dnia")] Dni = 2,
+        [Caption("Calodniowy")]
+        Calodniowy = 3,
+        [Caption("Godzinowy")]
+        Godzinowy = 4,
+        [Caption("Dni normy")]
+        DniNormy = 5,
+        [Caption("Wcalym dniu")]
+        WCalymDniu = 6,
+        [Caption("Na podstawie dyspozycyjnosci")]
+        NaPodstawieDyspozycyjnosci = 7,
+        [Caption("Wpodanych godzinach")]
+        WPodanychGodzinach = 8,
+        [Caption("Całodzienny")]
+        Całodzienny = 9,
+        [Caption("Dobowy")]
+        Dobowy = 10,
+        [Caption("Default")]
+        Default = 11,
+        [Caption("Wczesniejszy czas pracy")]
+        WczesniejszyCzasPracy = 12,
     }
 
 }

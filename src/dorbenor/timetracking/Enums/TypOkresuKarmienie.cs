@@ -19,7 +19,15 @@ namespace dorbenor.timetracking.Enums
         [Caption("Kolejny okres")]
         KolejnyOkres = 2,
         [Caption("Zakonczenie")]
-        Zakonczenie
+        Zakonczenie,
+        [Caption("Przedłużenie")]
+        Przedłużenie = 4,
+        [Caption("Rozpoczęcie")]
+        Rozpoczęcie = 5,
+        [Caption("None")]
+        None = 6,
+        [Caption("Zakończenie")]
+        Zakończenie = Zakonczenie,
     }
 
 }

@@ -18,6 +18,28 @@ namespace dorbenor.timetracking.Enums
         Kierownik,
         [Caption("Dział")]
         Dzial,
+        [Caption("SDC")]
+        SDC = 2,
+        [Caption("Hierarchiczna")]
+        Hierarchiczna = 3,
+        [Caption("Wf urlop wychowawczy")]
+        WfUrlopWychowawczy = 4,
+        [Caption("Specjalista")]
+        Specjalista = 5,
+        [Caption("Poziom")]
+        Poziom = 6,
+        [Caption("Struktura")]
+        Struktura = 7,
+        [Caption("Dzialow")]
+        Dzialow = 8,
+        [Caption("Obiegowka")]
+        Obiegowka = 9,
+        [Caption("Zatrudnieni modyfikacja zapotrzebowania")]
+        ZatrudnieniModyfikacjaZapotrzebowania = 10,
+        [Caption("Wirtualny")]
+        Wirtualny = 11,
+        [Caption("Grupy")]
+        Grupy = 12,
     }
 
 }

@@ -28,7 +28,23 @@ namespace dorbenor.timetracking.Enums
         [Caption("Odbiór nadgodzin na wniosek kierownika")]
         OdbiorNadgodzinKier= 5,
         [Caption("Rejestracja nieobecności")]
-        RejestracjaNieobecnosci = 6
+        RejestracjaNieobecnosci = 6,
+        [Caption("Start hour")]
+        StartHour = 7,
+        [Caption("Wyj prywatne")]
+        WyjPrywatne = 8,
+        [Caption("Odpracowanie wyj prywatnego")]
+        OdpracowanieWyjPrywatnego = 9,
+        [Caption("Odbior nadgodzin kierownik")]
+        OdbiorNadgodzinKierownik = 10,
+        [Caption("Przeniesienie nadgodzin")]
+        PrzeniesienieNadgodzin = 11,
+        [Caption("Start time")]
+        StartTime = 12,
+        [Caption("Podroze sluzbowe")]
+        PodrozeSluzbowe = 13,
+        [Caption("Wolne podroze sluzbowe")]
+        WolnePodrozeSluzbowe = 14,
     }
 
 }

@@ -17,7 +17,21 @@ namespace dorbenor.timetracking.Enums
         [Caption("Zamiana nadgodzin")]
         Nadgodziny,
         [Caption("Przeniesienie wyjść prywatnych")]
-        WyjsciaPrywatne
+        WyjsciaPrywatne,
+        [Caption("Godzinom")]
+        Godzinom = 2,
+        [Caption("Zadeklarowane")]
+        Zadeklarowane = 3,
+        [Caption("Przeniesienie")]
+        Przeniesienie = 4,
+        [Caption("Przeniesienie odpracowan przezdniówki")]
+        PrzeniesienieOdpracowanPrzezdniówki = 5,
+        [Caption("Zamiana nadgodzin")]
+        ZamianaNadgodzin = Nadgodziny,
+        [Caption("Przeniesienie wyjsc prywatnych")]
+        PrzeniesienieWyjscPrywatnych = WyjsciaPrywatne,
+        [Caption("Przeniesnienie")]
+        Przeniesnienie = Przeniesienie,
     }
 
 }

@@ -17,7 +17,11 @@ namespace dorbenor.timetracking.Enums
         [Caption("Tylko do wybranego kierownika")]
         MailWybranyKierownik,
         [Caption("Wszystkich kierowników")]
-        MailWszyscyKierownicy
+        MailWszyscyKierownicy,
+        [Caption("Standardowe")]
+        Standardowe = 2,
+        [Caption("Powiadomienie pracownik zmieniajacy notatka zamiast kierownik wniosku")]
+        PowiadomieniePracownikZmieniajacyNotatkaZamiastKierownikWniosku = 3,
     }
 
 }
