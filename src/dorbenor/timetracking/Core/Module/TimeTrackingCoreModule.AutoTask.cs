@@ -547,11 +547,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.AutoTask();
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.AutoTasksTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

@@ -521,11 +521,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.AutoTaskLog(creator);
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.AutoTasksLogTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

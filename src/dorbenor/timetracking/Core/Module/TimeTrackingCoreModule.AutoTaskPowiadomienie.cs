@@ -481,11 +481,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.AutoTaskPowiadomienie(creator);
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.AutoTaskPowiadomTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

@@ -350,11 +350,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.DefObiegowkaElem(creator);
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.DefObiegowElemsTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

@@ -286,11 +286,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.DefPrzyczyny(creator);
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.DefPrzyczynTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

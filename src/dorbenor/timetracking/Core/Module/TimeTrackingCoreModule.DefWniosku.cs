@@ -58,7 +58,7 @@ namespace dorbenor.timetracking.Core
             public dorbenor.timetracking.Enums.TypEtatu TypEtatu;
             public dorbenor.timetracking.Enums.TypPrzeniesieniaNadgodzin TypPrzeniesieniaNadgodzin;
             public dorbenor.timetracking.Enums.TypRejestracjiNadgodzin TypRejestracjiNadgodzin;
-            public dorbenor.timetracking.Core.TypRejestracjiCzasu TypRejestracjiCzasu;
+            public dorbenor.timetracking.Enums.TypRejestracjiCzasu TypRejestracjiCzasu;
             public dorbenor.timetracking.Enums.RodzajWnioskuDwss RodzajWnioskuDwss;
             public dorbenor.timetracking.Enums.RozszerzonePowiadomienia RozszezonePowiadomia;
             public dorbenor.timetracking.Enums.WniosekPowiadomieMail RozszezonePowiadomiaMail;
@@ -117,7 +117,7 @@ namespace dorbenor.timetracking.Core
                 TypEtatu = (dorbenor.timetracking.Enums.TypEtatu)creator.Read_int();
                 TypPrzeniesieniaNadgodzin = (dorbenor.timetracking.Enums.TypPrzeniesieniaNadgodzin)creator.Read_int();
                 TypRejestracjiNadgodzin = (dorbenor.timetracking.Enums.TypRejestracjiNadgodzin)creator.Read_int();
-                TypRejestracjiCzasu = (dorbenor.timetracking.Core.TypRejestracjiCzasu)creator.Read_int();
+                TypRejestracjiCzasu = (dorbenor.timetracking.Enums.TypRejestracjiCzasu)creator.Read_int();
                 RodzajWnioskuDwss = (dorbenor.timetracking.Enums.RodzajWnioskuDwss)creator.Read_int();
                 RozszezonePowiadomia = (dorbenor.timetracking.Enums.RozszerzonePowiadomienia)creator.Read_int();
                 RozszezonePowiadomiaMail = (dorbenor.timetracking.Enums.WniosekPowiadomieMail)creator.Read_int();
@@ -134,7 +134,7 @@ namespace dorbenor.timetracking.Core
             internal static RowDelegate<DefWnioskuRow> NazwaEnAfterEdit;
             internal static RowDelegate<DefWnioskuRow, dorbenor.timetracking.Enums.TypDefinicji> TypDefinicjiBeforeEdit;
             internal static RowDelegate<DefWnioskuRow> TypDefinicjiAfterEdit;
-            internal static RowDelegate<DefWnioskuRow, Soneta.Workflow.WFDefinition> DefWfWorkflowBeforeEdit;
+            internal static RowDelegate<DefWnioskuRow, Soneta.Workflow.Config.WFDefinition> DefWfWorkflowBeforeEdit;
             internal static RowDelegate<DefWnioskuRow> DefWfWorkflowAfterEdit;
             internal static RowDelegate<DefWnioskuRow, bool> CzyMailKierownikBeforeEdit;
             internal static RowDelegate<DefWnioskuRow> CzyMailKierownikAfterEdit;
@@ -198,7 +198,7 @@ namespace dorbenor.timetracking.Core
             internal static RowDelegate<DefWnioskuRow> TypPrzeniesieniaNadgodzinAfterEdit;
             internal static RowDelegate<DefWnioskuRow, dorbenor.timetracking.Enums.TypRejestracjiNadgodzin> TypRejestracjiNadgodzinBeforeEdit;
             internal static RowDelegate<DefWnioskuRow> TypRejestracjiNadgodzinAfterEdit;
-            internal static RowDelegate<DefWnioskuRow, dorbenor.timetracking.Core.TypRejestracjiCzasu> TypRejestracjiCzasuBeforeEdit;
+            internal static RowDelegate<DefWnioskuRow, dorbenor.timetracking.Enums.TypRejestracjiCzasu> TypRejestracjiCzasuBeforeEdit;
             internal static RowDelegate<DefWnioskuRow> TypRejestracjiCzasuAfterEdit;
             internal static RowDelegate<DefWnioskuRow, dorbenor.timetracking.Enums.RodzajWnioskuDwss> RodzajWnioskuDwssBeforeEdit;
             internal static RowDelegate<DefWnioskuRow> RodzajWnioskuDwssAfterEdit;
@@ -256,9 +256,9 @@ namespace dorbenor.timetracking.Core
                 TypDefinicjiAfterEdit = (RowDelegate<DefWnioskuRow>)Delegate.Combine(TypDefinicjiAfterEdit, value);
             }
 
-            public static void AddDefWfWorkflowBeforeEdit(RowDelegate<DefWnioskuRow, Soneta.Workflow.WFDefinition> value)
+            public static void AddDefWfWorkflowBeforeEdit(RowDelegate<DefWnioskuRow, Soneta.Workflow.Config.WFDefinition> value)
             {
-                DefWfWorkflowBeforeEdit = (RowDelegate<DefWnioskuRow, Soneta.Workflow.WFDefinition>)Delegate.Combine(DefWfWorkflowBeforeEdit, value);
+                DefWfWorkflowBeforeEdit = (RowDelegate<DefWnioskuRow, Soneta.Workflow.Config.WFDefinition>)Delegate.Combine(DefWfWorkflowBeforeEdit, value);
             }
 
             public static void AddDefWfWorkflowAfterEdit(RowDelegate<DefWnioskuRow> value)
@@ -576,9 +576,9 @@ namespace dorbenor.timetracking.Core
                 TypRejestracjiNadgodzinAfterEdit = (RowDelegate<DefWnioskuRow>)Delegate.Combine(TypRejestracjiNadgodzinAfterEdit, value);
             }
 
-            public static void AddTypRejestracjiCzasuBeforeEdit(RowDelegate<DefWnioskuRow, dorbenor.timetracking.Core.TypRejestracjiCzasu> value)
+            public static void AddTypRejestracjiCzasuBeforeEdit(RowDelegate<DefWnioskuRow, dorbenor.timetracking.Enums.TypRejestracjiCzasu> value)
             {
-                TypRejestracjiCzasuBeforeEdit = (RowDelegate<DefWnioskuRow, dorbenor.timetracking.Core.TypRejestracjiCzasu>)Delegate.Combine(TypRejestracjiCzasuBeforeEdit, value);
+                TypRejestracjiCzasuBeforeEdit = (RowDelegate<DefWnioskuRow, dorbenor.timetracking.Enums.TypRejestracjiCzasu>)Delegate.Combine(TypRejestracjiCzasuBeforeEdit, value);
             }
 
             public static void AddTypRejestracjiCzasuAfterEdit(RowDelegate<DefWnioskuRow> value)
@@ -790,13 +790,13 @@ namespace dorbenor.timetracking.Core
             }
 
             [Caption("Definicja procesu")]
-            public Soneta.Workflow.WFDefinition DefWfWorkflow
+            public Soneta.Workflow.Config.WFDefinition DefWfWorkflow
             {
                 get
                 {
                     if (record == null)
                         GetRecord();
-                    return (Soneta.Workflow.WFDefinition)GetRowReference(ref record.DefWfWorkflow);
+                    return (Soneta.Workflow.Config.WFDefinition)GetRowReference(ref record.DefWfWorkflow);
                 }
                 set
                 {
@@ -1405,7 +1405,7 @@ namespace dorbenor.timetracking.Core
             }
 
             [Caption("TypRejestracjiCzasu")]
-            public dorbenor.timetracking.Core.TypRejestracjiCzasu TypRejestracjiCzasu
+            public dorbenor.timetracking.Enums.TypRejestracjiCzasu TypRejestracjiCzasu
             {
                 get
                 {
@@ -1476,10 +1476,10 @@ namespace dorbenor.timetracking.Core
                 }
             }
 
-            [ChildTable("DefWnioskuKalendarz", "dorbenor.timetracking.Model.DefWnioskuKalendarz", "DefWniosku")]
-            public SubTable<dorbenor.timetracking.Model.DefWnioskuKalendarz> DefWnioskuKalendarz
+            [ChildTable("DefWnioskuKalendarz", "dorbenor.timetracking.Core.DefWnioskuKalendarz", "DefWniosku")]
+            public SubTable<dorbenor.timetracking.Core.DefWnioskuKalendarz> DefWnioskuKalendarz
             {
-                get { return (SubTable<dorbenor.timetracking.Model.DefWnioskuKalendarz>)((Key)Module.DefWnioskiKal.WgDefWniosku).CreateSubTable(this); }
+                get { return (SubTable<dorbenor.timetracking.Core.DefWnioskuKalendarz>)((Key)Module.DefWnioskiKal.WgDefWniosku).CreateSubTable(this); }
             }
 
             [ChildTable("DefObiegowkaElem", "dorbenor.timetracking.Core.DefObiegowkaElem", "Definicja")]
@@ -1629,11 +1629,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.DefWniosku();
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.DefWnioskiTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {
@@ -1732,7 +1727,7 @@ namespace dorbenor.timetracking.Core
                     return new object[] { ((DefWnioskuRecord)rec).DefWfWorkflow };
                 }
 
-                public dorbenor.timetracking.Core.DefWniosku this[Soneta.Workflow.WFDefinition defwfworkflow]
+                public dorbenor.timetracking.Core.DefWniosku this[Soneta.Workflow.Config.WFDefinition defwfworkflow]
                 {
                     get { return (dorbenor.timetracking.Core.DefWniosku)Find(defwfworkflow); }
                 }

@@ -17,7 +17,7 @@ namespace dorbenor.timetracking.Core
             [ParentTable("DefWniosku")]
             public IRow DefWniosku;
             [Required]
-            [ParentTable("Kalendarz")]
+            [ParentTable("KalendarzBase")]
             public IRow Kalendarz;
 
             public override Record Clone()
@@ -36,7 +36,7 @@ namespace dorbenor.timetracking.Core
 
         public static partial class DefWnioskuKalendarzSchema
         {
-            internal static RowDelegate<DefWnioskuKalendarzRow, Soneta.Kalend.Kalendarz> KalendarzBeforeEdit;
+            internal static RowDelegate<DefWnioskuKalendarzRow, Soneta.Kalend.KalendarzBase> KalendarzBeforeEdit;
             internal static RowDelegate<DefWnioskuKalendarzRow> KalendarzAfterEdit;
             internal static RowDelegate<DefWnioskuKalendarzRow> OnLoaded;
             internal static RowDelegate<DefWnioskuKalendarzRow> OnAdded;
@@ -48,9 +48,9 @@ namespace dorbenor.timetracking.Core
             internal static RowAccessRightsDelegate<DefWnioskuKalendarzRow> OnCalcParentsObjectRight;
             internal static RowReadOnlyDelegate<DefWnioskuKalendarzRow> OnCalcReadOnly;
 
-            public static void AddKalendarzBeforeEdit(RowDelegate<DefWnioskuKalendarzRow, Soneta.Kalend.Kalendarz> value)
+            public static void AddKalendarzBeforeEdit(RowDelegate<DefWnioskuKalendarzRow, Soneta.Kalend.KalendarzBase> value)
             {
-                KalendarzBeforeEdit = (RowDelegate<DefWnioskuKalendarzRow, Soneta.Kalend.Kalendarz>)Delegate.Combine(KalendarzBeforeEdit, value);
+                KalendarzBeforeEdit = (RowDelegate<DefWnioskuKalendarzRow, Soneta.Kalend.KalendarzBase>)Delegate.Combine(KalendarzBeforeEdit, value);
             }
 
             public static void AddKalendarzAfterEdit(RowDelegate<DefWnioskuKalendarzRow> value)
@@ -151,13 +151,13 @@ namespace dorbenor.timetracking.Core
 
             [Caption("Kalendarz")]
             [Required]
-            public Soneta.Kalend.Kalendarz Kalendarz
+            public Soneta.Kalend.KalendarzBase Kalendarz
             {
                 get
                 {
                     if (record == null)
                         GetRecord();
-                    return (Soneta.Kalend.Kalendarz)GetRowReference(ref record.Kalendarz);
+                    return (Soneta.Kalend.KalendarzBase)GetRowReference(ref record.Kalendarz);
                 }
                 set
                 {
@@ -269,34 +269,29 @@ namespace dorbenor.timetracking.Core
                 get { return (TimeTrackingCoreModule)base.Module; }
             }
 
-            public IQueryable<dorbenor.timetracking.Model.DefWnioskuKalendarz> AsQuery()
+            public IQueryable<dorbenor.timetracking.Core.DefWnioskuKalendarz> AsQuery()
             {
-                return AsQuery<dorbenor.timetracking.Model.DefWnioskuKalendarz>();
+                return AsQuery<dorbenor.timetracking.Core.DefWnioskuKalendarz>();
             }
 
-            public new dorbenor.timetracking.Model.DefWnioskuKalendarz this[int id]
+            public new dorbenor.timetracking.Core.DefWnioskuKalendarz this[int id]
             {
-                get { return (dorbenor.timetracking.Model.DefWnioskuKalendarz)base[id]; }
+                get { return (dorbenor.timetracking.Core.DefWnioskuKalendarz)base[id]; }
             }
 
-            public new dorbenor.timetracking.Model.DefWnioskuKalendarz[] this[int[] ids]
+            public new dorbenor.timetracking.Core.DefWnioskuKalendarz[] this[int[] ids]
             {
-                get { return (dorbenor.timetracking.Model.DefWnioskuKalendarz[])base[ids]; }
+                get { return (dorbenor.timetracking.Core.DefWnioskuKalendarz[])base[ids]; }
             }
 
-            public new dorbenor.timetracking.Model.DefWnioskuKalendarz this[Guid guid]
+            public new dorbenor.timetracking.Core.DefWnioskuKalendarz this[Guid guid]
             {
-                get { return (dorbenor.timetracking.Model.DefWnioskuKalendarz)base[guid]; }
+                get { return (dorbenor.timetracking.Core.DefWnioskuKalendarz)base[guid]; }
             }
 
             protected override Row CreateRow(RowCreator creator)
             {
-                return new dorbenor.timetracking.Model.DefWnioskuKalendarz(creator);
-            }
-
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.DefWnioskiKalTableInfo; }
+                return new dorbenor.timetracking.Core.DefWnioskuKalendarz(creator);
             }
 
             [Soneta.Langs.TranslateIgnore]
@@ -310,7 +305,7 @@ namespace dorbenor.timetracking.Core
                 names.Append("Kalendarz");
             }
 
-            public class WgDefWnioskuKey : Key<dorbenor.timetracking.Model.DefWnioskuKalendarz>
+            public class WgDefWnioskuKey : Key<dorbenor.timetracking.Core.DefWnioskuKalendarz>
             {
                 internal WgDefWnioskuKey(Table table) : base(table) { }
 
@@ -319,9 +314,9 @@ namespace dorbenor.timetracking.Core
                     return new object[] { ((DefWnioskuKalendarzRecord)rec).DefWniosku, row.ID };
                 }
 
-                public SubTable<dorbenor.timetracking.Model.DefWnioskuKalendarz> this[dorbenor.timetracking.Core.DefWniosku defwniosku]
+                public SubTable<dorbenor.timetracking.Core.DefWnioskuKalendarz> this[dorbenor.timetracking.Core.DefWniosku defwniosku]
                 {
-                    get { return new SubTable<dorbenor.timetracking.Model.DefWnioskuKalendarz>(this, (object)defwniosku); }
+                    get { return new SubTable<dorbenor.timetracking.Core.DefWnioskuKalendarz>(this, (object)defwniosku); }
                 }
             }
         }

@@ -316,11 +316,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Model.Dzial();
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.DzialyTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

@@ -380,11 +380,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Model.DzialPracownik();
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.DzialPracownicyTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

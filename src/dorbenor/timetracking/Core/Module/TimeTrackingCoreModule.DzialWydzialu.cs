@@ -397,11 +397,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.DzialWydzialu();
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.DzialyWydzialuTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

@@ -438,11 +438,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Model.PowiadomienieWniosek(creator);
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.PowiadomWnioskiTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {
@@ -494,9 +489,9 @@ namespace dorbenor.timetracking.Core
                     get { return new SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek>(this, new object[] { definicja, krok }); }
                 }
 
-                public SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek> this[dorbenor.timetracking.Core.DefWniosku definicja, dorbenor.timetracking.Enums.KrokiWorkflow krok, dorbenor.timetracking.Enums.OperatorWorkflow operator]
+                public SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek> this[dorbenor.timetracking.Core.DefWniosku definicja, dorbenor.timetracking.Enums.KrokiWorkflow krok, dorbenor.timetracking.Enums.OperatorWorkflow @operator]
                 {
-                    get { return new SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek>(this, new object[] { definicja, krok, operator }); }
+                    get { return new SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek>(this, new object[] { definicja, krok, @operator }); }
                 }
             }
         }

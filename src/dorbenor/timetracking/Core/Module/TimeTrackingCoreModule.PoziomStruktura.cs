@@ -406,11 +406,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Model.PoziomStruktura();
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.PoziomStrukturyTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

@@ -339,11 +339,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.PracownikExt();
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.PracownicyExtTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

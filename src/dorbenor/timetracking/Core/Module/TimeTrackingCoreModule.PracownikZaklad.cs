@@ -313,11 +313,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.PracownikZaklad();
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.PracownikZakladyTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

@@ -395,11 +395,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.StrukturaWniosek(creator);
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.StrukturyWniosekTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

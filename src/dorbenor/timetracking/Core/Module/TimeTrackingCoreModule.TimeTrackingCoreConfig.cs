@@ -417,11 +417,6 @@ namespace dorbenor.timetracking.Core
                 return new dorbenor.timetracking.Core.TimeTrackingCoreConfig();
             }
 
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.CoreConfigTableInfo; }
-            }
-
             [Soneta.Langs.TranslateIgnore]
             protected sealed override void PrepareNames(StringBuilder names, string divider)
             {

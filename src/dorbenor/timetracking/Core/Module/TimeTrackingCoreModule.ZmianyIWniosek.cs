@@ -31,7 +31,7 @@ namespace dorbenor.timetracking.Core
             public override void Load(RecordReader creator)
             {
                 Guid = creator.Read_guid();
-                Wniosek = creator.Read_Row();
+                Wniosek = creator.Read_Row(string.Empty);
                 Zmieniajacy = creator.Read_Row("Pracownicy");
                 ZmieniajacyOpis = creator.Read_string();
                 StatusWniosku = (dorbenor.timetracking.Enums.StatusWniosku)creator.Read_int();
@@ -424,11 +424,6 @@ namespace dorbenor.timetracking.Core
             protected override Row CreateRow(RowCreator creator)
             {
                 return new dorbenor.timetracking.Core.ZmianyIWniosek();
-            }
-
-            protected override TableInfo TableInfo
-            {
-                get { return TimeTrackingCoreModule.ZmianyIWnioskiTableInfo; }
             }
 
             [Soneta.Langs.TranslateIgnore]

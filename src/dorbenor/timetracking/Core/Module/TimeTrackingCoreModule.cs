@@ -67,6 +67,66 @@ namespace dorbenor.timetracking.Core
 
         public static readonly TableInfo CoreConfigTableInfo;
 
+        static TimeTrackingCoreModule()
+        {
+            moduleInfo = new ModuleInfo(typeof(TimeTrackingCoreModule), "TimeTrackingCore");
+
+            DefWnioskiTableInfo = new TableInfo(moduleInfo, "DefWnioski", typeof(dorbenor.timetracking.Core.DefWnioski));
+            keyInfoDefWnioskuWgSymbol = new KeyInfo(DefWnioskiTableInfo, "WgSymbol", typeof(DefWnioskuTable.WgSymbolKey));
+            keyInfoDefWnioskuWgDefWfWorkflow = new KeyInfo(DefWnioskiTableInfo, "WgDefWfWorkflow", typeof(DefWnioskuTable.WgDefWfWorkflowKey));
+
+            DefWnioskiKalTableInfo = new TableInfo(moduleInfo, "DefWnioskiKal", typeof(dorbenor.timetracking.Model.DefWnioskiKal));
+            keyInfoDefWnioskuKalendarzWgDefWniosku = new KeyInfo(DefWnioskiKalTableInfo, "WgDefWniosku", typeof(DefWnioskuKalendarzTable.WgDefWnioskuKey));
+
+            DefPrzyczynTableInfo = new TableInfo(moduleInfo, "DefPrzyczyn", typeof(dorbenor.timetracking.Core.DefPrzyczyn));
+            keyInfoDefPrzyczynyWgDefinicja = new KeyInfo(DefPrzyczynTableInfo, "WgDefinicja", typeof(DefPrzyczynyTable.WgDefinicjaKey));
+
+            DefObiegowElemsTableInfo = new TableInfo(moduleInfo, "DefObiegowElems", typeof(dorbenor.timetracking.Core.DefObiegowElems));
+            keyInfoDefObiegowkaElemWgDefinicja = new KeyInfo(DefObiegowElemsTableInfo, "WgDefinicja", typeof(DefObiegowkaElemTable.WgDefinicjaKey));
+
+            PowiadomWnioskiTableInfo = new TableInfo(moduleInfo, "PowiadomWnioski", typeof(dorbenor.timetracking.Model.PowiadomWnioski));
+            keyInfoPowiadomienieWniosekWgDefinicja = new KeyInfo(PowiadomWnioskiTableInfo, "WgDefinicja", typeof(PowiadomienieWniosekTable.WgDefinicjaKey));
+            keyInfoPowiadomienieWniosekWgDefinicjaKrok = new KeyInfo(PowiadomWnioskiTableInfo, "WgDefinicjaKrok", typeof(PowiadomienieWniosekTable.WgDefinicjaKrokKey));
+
+            DzialyTableInfo = new TableInfo(moduleInfo, "Dzialy", typeof(dorbenor.timetracking.Model.Dzialy));
+            keyInfoDzialWgNazwa = new KeyInfo(DzialyTableInfo, "WgNazwa", typeof(DzialTable.WgNazwaKey));
+
+            DzialPracownicyTableInfo = new TableInfo(moduleInfo, "DzialPracownicy", typeof(dorbenor.timetracking.Model.DzialPracownicy));
+            keyInfoDzialPracownikWgDzial = new KeyInfo(DzialPracownicyTableInfo, "WgDzial", typeof(DzialPracownikTable.WgDzialKey));
+            keyInfoDzialPracownikWgPracownik = new KeyInfo(DzialPracownicyTableInfo, "WgPracownik", typeof(DzialPracownikTable.WgPracownikKey));
+
+            DzialyWydzialuTableInfo = new TableInfo(moduleInfo, "DzialyWydzialu", typeof(dorbenor.timetracking.Core.DzialyWydzialu));
+            keyInfoDzialWydzialuWgWydzialDzial = new KeyInfo(DzialyWydzialuTableInfo, "WgWydzialDzial", typeof(DzialWydzialuTable.WgWydzialDzialKey));
+
+            PracownicyExtTableInfo = new TableInfo(moduleInfo, "PracownicyExt", typeof(dorbenor.timetracking.Core.PracownicyExt));
+            keyInfoPracownikExtWgHost = new KeyInfo(PracownicyExtTableInfo, "WgHost", typeof(PracownikExtTable.WgHostKey));
+
+            PracownikZakladyTableInfo = new TableInfo(moduleInfo, "PracownikZaklady", typeof(dorbenor.timetracking.Core.PracownikZaklady));
+            keyInfoPracownikZakladWgZaklad = new KeyInfo(PracownikZakladyTableInfo, "WgZaklad", typeof(PracownikZakladTable.WgZakladKey));
+
+            PoziomStrukturyTableInfo = new TableInfo(moduleInfo, "PoziomStruktury", typeof(dorbenor.timetracking.Model.PoziomStruktury));
+            keyInfoPoziomStrukturaWgNazwa = new KeyInfo(PoziomStrukturyTableInfo, "WgNazwa", typeof(PoziomStrukturaTable.WgNazwaKey));
+
+            StrukturyWniosekTableInfo = new TableInfo(moduleInfo, "StrukturyWniosek", typeof(dorbenor.timetracking.Core.StrukturyWniosek));
+            keyInfoStrukturaWniosekWgPracownik = new KeyInfo(StrukturyWniosekTableInfo, "WgPracownik", typeof(StrukturaWniosekTable.WgPracownikKey));
+            keyInfoStrukturaWniosekWgKierownik = new KeyInfo(StrukturyWniosekTableInfo, "WgKierownik", typeof(StrukturaWniosekTable.WgKierownikKey));
+            keyInfoStrukturaWniosekWgPoziom = new KeyInfo(StrukturyWniosekTableInfo, "WgPoziom", typeof(StrukturaWniosekTable.WgPoziomKey));
+
+            AutoTasksTableInfo = new TableInfo(moduleInfo, "AutoTasks", typeof(dorbenor.timetracking.Core.AutoTasks));
+            keyInfoAutoTaskWgSymbol = new KeyInfo(AutoTasksTableInfo, "WgSymbol", typeof(AutoTaskTable.WgSymbolKey));
+
+            AutoTaskPowiadomTableInfo = new TableInfo(moduleInfo, "AutoTaskPowiadom", typeof(dorbenor.timetracking.Core.AutoTaskPowiadom));
+            keyInfoAutoTaskPowiadomienieWgAutoTask = new KeyInfo(AutoTaskPowiadomTableInfo, "WgAutoTask", typeof(AutoTaskPowiadomienieTable.WgAutoTaskKey));
+
+            AutoTasksLogTableInfo = new TableInfo(moduleInfo, "AutoTasksLog", typeof(dorbenor.timetracking.Core.AutoTasksLog));
+            keyInfoAutoTaskLogWgAutoTask = new KeyInfo(AutoTasksLogTableInfo, "WgAutoTask", typeof(AutoTaskLogTable.WgAutoTaskKey));
+
+            ZmianyIWnioskiTableInfo = new TableInfo(moduleInfo, "ZmianyIWnioski", typeof(dorbenor.timetracking.Core.ZmianyIWnioski));
+            keyInfoZmianyIWniosekWgWniosek = new KeyInfo(ZmianyIWnioskiTableInfo, "WgWniosek", typeof(ZmianyIWniosekTable.WgWniosekKey));
+
+            CoreConfigTableInfo = new TableInfo(moduleInfo, "CoreConfig", typeof(dorbenor.timetracking.Core.CoreConfig));
+        }
+
         public static TimeTrackingCoreModule GetInstance(ISessionable session)
         {
             return (TimeTrackingCoreModule)session?.Session?.Modules[moduleInfo];

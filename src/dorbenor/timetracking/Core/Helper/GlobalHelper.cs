@@ -1,0 +1,44 @@
+using dorbenor.timetracking.Core;
+using Soneta.Business;
+
+namespace dorbenor.timetracking.core.Helper
+{
+    /// <summary>
+    /// How the day that closes a month for requests is counted (TimeTrackingCoreConfig.RodzajBlokady).
+    /// </summary>
+    public enum Interpretacja
+    {
+        Dzien,
+        OdPoczatkuMiesiaca,
+        PrzedKoncemMiesiaca,
+        NastepnyMiesiac,
+        OdPierwszegoDnia,
+        DoOstatniegoDnia,
+        NastepnyDzienMiesiaca,
+        OdKoncaMiesiaca,
+        OdKoncaOd2Miesiaca,
+        doODnia,
+        dooddnia,
+        odatygodniaalist
+    }
+
+    /// <summary>
+    /// Settings of the core configuration that the verifiers read.
+    /// </summary>
+    public static class GlobalHelper
+    {
+        /// <summary>Number of days of the closing rule; 0 without a configuration.</summary>
+        public static int DzienBlokady(this Session session)
+        {
+            var config = session.TimeTrackingCoreConfig();
+            return config == null ? 0 : config.DzienBlokady;
+        }
+
+        /// <summary>How DzienBlokady is counted; Dzien without a configuration.</summary>
+        public static Interpretacja RodzajBlokady(this Session session)
+        {
+            var config = session.TimeTrackingCoreConfig();
+            return config == null ? Interpretacja.Dzien : config.RodzajBlokady;
+        }
+    }
+}
