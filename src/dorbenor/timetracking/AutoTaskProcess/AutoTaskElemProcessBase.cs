@@ -8,6 +8,7 @@ using System.Data.Common;
 using System.Diagnostics;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using dorbenor.timetracking.Core;
 
 namespace dorbenor.timetracking.AutoTaskProcess;
 

@@ -2,6 +2,7 @@ using Soneta.Business;
 using Soneta.Core;
 using Soneta.Workflow;
 using System;
+using dorbenor.timetracking.Core;
 
 namespace dorbenor.timetracking.Model
 {

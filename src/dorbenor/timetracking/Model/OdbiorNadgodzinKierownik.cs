@@ -13,7 +13,6 @@ using Soneta.Types;
 using Soneta.Workflow;
 using Soneta.Workflow.Config;
 using dorbenor.timetracking.Core;
-using dorbenor.timetracking.Core.Source.Weryfikatory;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Module.Model;

@@ -27,7 +27,6 @@ using Soneta.Workflow.Config;
 using dorbenor.timetracking.Week;
 using dorbenor.timetracking.Enums;
 using Soneta.Business.LookupInfo;
-using dorbenor.timetracking.Core.Analizer;
 using dorbenor.timetracking.Wniosek;
 using dorbenor.timetracking.Weryfikatory;
 using dorbenor.timetracking.ISenior;

@@ -13,7 +13,6 @@ namespace dorbenor.timetracking.Model
   using Soneta.Administracja;
   using Soneta.Waluty;
   using dorbenor.timetracking.Core;
-  using ElementWniosku = dorbenor.timetracking.Core.ElementWniosku;
   using DefWniosku = dorbenor.timetracking.Core.DefWniosku;
   using Soneta.Workflow;
   using dorbenor.timetracking.Model.Service;

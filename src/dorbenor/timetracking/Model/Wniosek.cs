@@ -8,6 +8,7 @@ using Soneta.Kadry;
 using Soneta.Kalendarz;
 using Soneta.Types;
 using Soneta.Web.Business.Kadry;
+using dorbenor.timetracking.Core;
 
 namespace dorbenor.timetracking.Model {
   public class Wniosek<T> : IWniosekConfig, IKierownikWniosek where T : IWniosek {

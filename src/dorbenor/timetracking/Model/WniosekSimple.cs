@@ -4,6 +4,7 @@ using dorbenor.timetracking.Struktura;
 using Soneta.Kadry;
 using Soneta.Kalendarz;
 using Soneta.Web.Business.Kadry;
+using dorbenor.timetracking.Core;
 
 namespace dorbenor.timetracking.Model {
   public class WniosekSimple<T> where T : IWniosekSimple {

@@ -10,7 +10,6 @@ using System.Linq;
 using dorbenor.timetracking.Weryfikatory;
 using Soneta.Workflow;
 using NLog;
-using dorbenor.timetracking.core.Interface.Wrappers;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.pracazdalna.Logging;

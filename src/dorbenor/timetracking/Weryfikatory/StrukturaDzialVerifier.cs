@@ -2,6 +2,7 @@ using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Model;
 using Soneta.Business;
 using Soneta.Types;
+using dorbenor.timetracking.Core;
 
 namespace dorbenor.timetracking.Weryfikatory;
 

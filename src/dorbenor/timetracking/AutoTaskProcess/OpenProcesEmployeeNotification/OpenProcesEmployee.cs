@@ -1,6 +1,5 @@
 using System.Linq;
 using dorbenor.timetracking.Core;
-using dorbenor.timetracking.core.Enums;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Model;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using dorbenor.timetracking.Automations.Limits.Interfaces;
-using dorbenor.timetracking.Core.CustomExceptions;
 using Soneta.Business;
 using Soneta.Kadry;
 using Soneta.Kalend;
