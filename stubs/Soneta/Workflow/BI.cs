@@ -1,0 +1,28 @@
+// Stand-in for the host framework: Soneta.BI form results and navigator context (what a worker action returns to open a form).
+
+using Soneta.Business;
+
+namespace Soneta.BI
+{
+    public class FormPageInfo
+    {
+        public FormPageInfo(string pageName)
+        {
+            PageName = pageName;
+        }
+
+        public string PageName { get; }
+    }
+
+    public class FormActionResult
+    {
+        public object EditValue { get; set; }
+        public FormPageInfo[] Pages { get; set; }
+        public Func<Context, object> CommittingHandler { get; set; }
+    }
+
+    public interface INavigatorContext
+    {
+        object[] SelectedRows { get; }
+    }
+}
