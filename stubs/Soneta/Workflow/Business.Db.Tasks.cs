@@ -4,6 +4,7 @@
 
 using Soneta.Business.App;
 using Soneta.Workflow;
+using Soneta.Workflow.Config;
 
 namespace Soneta.Business.Db
 {
