@@ -5,5 +5,4 @@ namespace Soneta.Core
 {
     public partial class Umowa { }
     public partial class BadanieLekarskie { }
-    public partial class PracownikExt { }
 }
