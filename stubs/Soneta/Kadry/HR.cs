@@ -13,7 +13,7 @@ namespace Soneta.HR
     public partial class HRModule : Module
     {
         internal static readonly ModuleInfo moduleInfo = new ModuleInfo(typeof(HRModule), "HR");
-        internal static readonly TableInfo tiDefStanowisk = new TableInfo(moduleInfo, "DefStanowisk", typeof(DefinicjaStanowiskaTable), typeof(DefinicjaStanowiska));
+        internal static readonly TableInfo tiDefStanowisk = new TableInfo(moduleInfo, "DefStanowisk", typeof(DefinicjaStanowiskaTable));
         internal static readonly KeyInfo kiDefStanowiskWgNazwa = new KeyInfo(tiDefStanowisk, "WgNazwa", typeof(DefinicjaStanowiskaTable.WgNazwaKey));
 
         protected HRModule(Session session) : base(session)
@@ -26,6 +26,8 @@ namespace Soneta.HR
 
         public class DefinicjaStanowiskaTable : GuidedTable, IEnumerable<DefinicjaStanowiska>
         {
+            protected override Row CreateRow(RowCreator creator) => new DefinicjaStanowiska();
+
             public new DefinicjaStanowiska this[int id] => (DefinicjaStanowiska)base[id];
             public WgNazwaKey WgNazwa => (WgNazwaKey)Session.Keys[kiDefStanowiskWgNazwa];
 

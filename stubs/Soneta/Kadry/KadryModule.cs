@@ -14,13 +14,13 @@ namespace Soneta.Kadry
     public partial class KadryModule : Module
     {
         internal static readonly ModuleInfo moduleInfo = new ModuleInfo(typeof(KadryModule), "Kadry");
-        internal static readonly TableInfo tiPracownicy = new TableInfo(moduleInfo, "Pracownicy", typeof(PracownikTable), typeof(Pracownik), typeof(PracownikFirmy));
-        internal static readonly TableInfo tiPracHistorie = new TableInfo(moduleInfo, "PracHistorie", typeof(PracHistoriaTable), typeof(PracHistoria));
-        internal static readonly TableInfo tiUmowy = new TableInfo(moduleInfo, "Umowy", typeof(UmowaTable), typeof(Umowa));
-        internal static readonly TableInfo tiUmowaHistorie = new TableInfo(moduleInfo, "UmowaHistorie", typeof(UmowaHistoriaTable), typeof(UmowaHistoria));
-        internal static readonly TableInfo tiWydzialy = new TableInfo(moduleInfo, "Wydzialy", typeof(WydzialTable), typeof(Wydzial));
-        internal static readonly TableInfo tiWnioskiUrlopowe = new TableInfo(moduleInfo, "WnioskiUrlopowe", typeof(WniosekUrlopowyTable), typeof(WniosekUrlopowy));
-        internal static readonly TableInfo tiBadaniaLekarskie = new TableInfo(moduleInfo, "BadaniaLekarskie", typeof(BadanieLekarskieTable), typeof(BadanieLekarskie));
+        internal static readonly TableInfo tiPracownicy = new TableInfo(moduleInfo, "Pracownicy", typeof(PracownikTable));
+        internal static readonly TableInfo tiPracHistorie = new TableInfo(moduleInfo, "PracHistorie", typeof(PracHistoriaTable));
+        internal static readonly TableInfo tiUmowy = new TableInfo(moduleInfo, "Umowy", typeof(UmowaTable));
+        internal static readonly TableInfo tiUmowaHistorie = new TableInfo(moduleInfo, "UmowaHistorie", typeof(UmowaHistoriaTable));
+        internal static readonly TableInfo tiWydzialy = new TableInfo(moduleInfo, "Wydzialy", typeof(WydzialTable));
+        internal static readonly TableInfo tiWnioskiUrlopowe = new TableInfo(moduleInfo, "WnioskiUrlopowe", typeof(WniosekUrlopowyTable));
+        internal static readonly TableInfo tiBadaniaLekarskie = new TableInfo(moduleInfo, "BadaniaLekarskie", typeof(BadanieLekarskieTable));
 
         internal static readonly KeyInfo kiPracownicyWgKodu = new KeyInfo(tiPracownicy, "WgKodu", typeof(PracownikTable.WgKoduKey));
         internal static readonly KeyInfo kiPracownicyWgNazwiska = new KeyInfo(tiPracownicy, "WgNazwiska", typeof(PracownikTable.WgNazwiskaKey));
@@ -46,7 +46,7 @@ namespace Soneta.Kadry
         public WydzialTable Wydzialy => (WydzialTable)Session.Tables[tiWydzialy];
         public WniosekUrlopowyTable WnioskiUrlopowe => (WniosekUrlopowyTable)Session.Tables[tiWnioskiUrlopowe];
         public BadanieLekarskieTable BadaniaLekarskie => (BadanieLekarskieTable)Session.Tables[tiBadaniaLekarskie];
-        public KalendModule Kalend => KalendModule.GetInstance(Session);
+        public KalendModule Kalend => (KalendModule)(object)Session.Modules.GetModule(typeof(KalendModule));
         private KadryConfig config;
 
         public KadryConfig Config => config ??= new KadryConfig();
@@ -59,8 +59,15 @@ namespace Soneta.Kadry
 
         #region Tables
 
-        public class PracownikTable : GuidedTable, IEnumerable<Pracownik>
+        /// <summary>The table of persons (employees are the persons the module keeps).</summary>
+        public abstract class OsobaTable : GuidedTable
         {
+        }
+
+        public class PracownikTable : OsobaTable, IEnumerable<Pracownik>
+        {
+            protected override Row CreateRow(RowCreator creator) => new PracownikFirmy();
+
             public new Pracownik this[int id] => (Pracownik)base[id];
             public new Pracownik this[Guid guid] => (Pracownik)base[guid];
             public WgKoduKey WgKodu => (WgKoduKey)Session.Keys[kiPracownicyWgKodu];
@@ -69,14 +76,11 @@ namespace Soneta.Kadry
             public WgKoduKey WgWlasciciel => WgKodu;
 
             /// <summary>Persons who have a civil contract (Umowa) in the period; with etat=false those without an etat then.</summary>
-            public IEnumerable<Pracownik> GetZleceniobiorcy(FromTo okres, bool etat)
-            {
-                foreach (Pracownik p in WgKodu)
-                {
-                    if (p.Umowy.Any(u => u.Okres.IsIntersected(okres)) && (etat || !p.JestZatrudnionyNaEtat(okres)))
-                        yield return p;
-                }
-            }
+            public IEnumerable<Pracownik> GetZleceniobiorcy(FromTo okres, bool etat) =>
+                WgKodu.Where(p => p.Umowy.Any(u => u.Okres.IsIntersected(okres)) && (etat || !p.JestZatrudnionyNaEtat(okres))).ToList();
+
+            /// <summary>Persons with an etat in the period.</summary>
+            public IEnumerable<Pracownik> GetNaEtatach(FromTo okres) => WgKodu.Where(p => p.JestZatrudnionyNaEtat(okres)).ToList();
 
             IEnumerator<Pracownik> IEnumerable<Pracownik>.GetEnumerator() => Rows.Cast<Pracownik>().GetEnumerator();
 
@@ -114,6 +118,8 @@ namespace Soneta.Kadry
 
         public class PracHistoriaTable : Table<PracHistoria>
         {
+            protected override Row CreateRow(RowCreator creator) => new PracHistoria();
+
             public WgPracownikKey WgPracownik => (WgPracownikKey)Session.Keys[kiPracHistorieWgPracownik];
 
             public class WgPracownikKey : Key<PracHistoria>
@@ -132,6 +138,8 @@ namespace Soneta.Kadry
 
         public class UmowaTable : GuidedTable, IEnumerable<Umowa>
         {
+            protected override Row CreateRow(RowCreator creator) => new Umowa();
+
             public new Umowa this[int id] => (Umowa)base[id];
             public WgPracownikKey WgPracownik => (WgPracownikKey)Session.Keys[kiUmowyWgPracownik];
 
@@ -151,6 +159,8 @@ namespace Soneta.Kadry
 
         public class UmowaHistoriaTable : Table<UmowaHistoria>
         {
+            protected override Row CreateRow(RowCreator creator) => new UmowaHistoria();
+
             public WgUmowaKey WgUmowa => (WgUmowaKey)Session.Keys[kiUmowaHistorieWgUmowa];
 
             public class WgUmowaKey : Key<UmowaHistoria>
@@ -169,6 +179,8 @@ namespace Soneta.Kadry
 
         public class WydzialTable : GuidedTable, IEnumerable<Wydzial>
         {
+            protected override Row CreateRow(RowCreator creator) => new Wydzial();
+
             public new Wydzial this[int id] => (Wydzial)base[id];
             public WgKoduKey WgKodu => (WgKoduKey)Session.Keys[kiWydzialyWgKodu];
             public WgParentKey WgParent => (WgParentKey)Session.Keys[kiWydzialyWgParent];
@@ -200,6 +212,8 @@ namespace Soneta.Kadry
 
         public class WniosekUrlopowyTable : GuidedTable, IEnumerable<WniosekUrlopowy>
         {
+            protected override Row CreateRow(RowCreator creator) => new WniosekUrlopowy();
+
             public new WniosekUrlopowy this[int id] => (WniosekUrlopowy)base[id];
             public WgPracownikKey WgPracownik => (WgPracownikKey)Session.Keys[kiWnioskiUrlopoweWgPracownik];
 
@@ -219,6 +233,8 @@ namespace Soneta.Kadry
 
         public class BadanieLekarskieTable : GuidedTable, IEnumerable<BadanieLekarskie>
         {
+            protected override Row CreateRow(RowCreator creator) => new BadanieLekarskie();
+
             public new BadanieLekarskie this[int id] => (BadanieLekarskie)base[id];
             public WgTerminuKey WgTerminu => (WgTerminuKey)Session.Keys[kiBadaniaLekarskieWgTerminu];
 

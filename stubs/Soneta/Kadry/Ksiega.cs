@@ -52,8 +52,8 @@ namespace Soneta.Ksiega
     public partial class KsiegaModule : Module
     {
         internal static readonly ModuleInfo moduleInfo = new ModuleInfo(typeof(KsiegaModule), "Ksiega");
-        internal static readonly TableInfo tiDefSlownikow = new TableInfo(moduleInfo, "DefSlownikow", typeof(DefinicjaSlownikaTable), typeof(DefinicjaSlownika));
-        internal static readonly TableInfo tiElemSlownikow = new TableInfo(moduleInfo, "ElemSlownikow", typeof(ElemSlownikaTable), typeof(ElemSlownika));
+        internal static readonly TableInfo tiDefSlownikow = new TableInfo(moduleInfo, "DefSlownikow", typeof(DefinicjaSlownikaTable));
+        internal static readonly TableInfo tiElemSlownikow = new TableInfo(moduleInfo, "ElemSlownikow", typeof(ElemSlownikaTable));
         internal static readonly KeyInfo kiDefSlownikowWgNazwy = new KeyInfo(tiDefSlownikow, "WgNazwy", typeof(DefinicjaSlownikaTable.WgNazwyKey));
         internal static readonly KeyInfo kiElemSlownikowWgDefinicja = new KeyInfo(tiElemSlownikow, "WgDefinicja", typeof(ElemSlownikaTable.WgDefinicjaKey));
 
@@ -68,6 +68,8 @@ namespace Soneta.Ksiega
 
         public class DefinicjaSlownikaTable : GuidedTable, IEnumerable<DefinicjaSlownika>
         {
+            protected override Row CreateRow(RowCreator creator) => new DefinicjaSlownika();
+
             public new DefinicjaSlownika this[int id] => (DefinicjaSlownika)base[id];
             public WgNazwyKey WgNazwy => (WgNazwyKey)Session.Keys[kiDefSlownikowWgNazwy];
 
@@ -87,6 +89,8 @@ namespace Soneta.Ksiega
 
         public class ElemSlownikaTable : GuidedTable, IEnumerable<ElemSlownika>
         {
+            protected override Row CreateRow(RowCreator creator) => new ElemSlownika();
+
             public new ElemSlownika this[int id] => (ElemSlownika)base[id];
             public WgDefinicjaKey WgDefinicja => (WgDefinicjaKey)Session.Keys[kiElemSlownikowWgDefinicja];
 

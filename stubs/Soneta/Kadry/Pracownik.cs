@@ -55,7 +55,7 @@ namespace Soneta.Kadry
         public string ImięNazwisko => (Imie + " " + Nazwisko).Trim();
         public string NazwiskoImię => (Nazwisko + " " + Imie).Trim();
 
-        public KalkulatorPracownika Czasy => new KalkulatorPracownika(this);
+        public KalkulatorPracownika Czasy => (KalkulatorPracownika)Activator.CreateInstance(typeof(KalkulatorPracownika), this);
 
         public IEnumerable<PodzielnikKosztow> Podzielniki => Okresy.RowsOf(Session, "Podzielniki").Where(r => Okresy.Same(r.GetFieldValue("Zrodlo"), this)).Cast<PodzielnikKosztow>();
 
@@ -75,7 +75,7 @@ namespace Soneta.Kadry
                 if (!Okresy.Pusty(zatr) && !Okresy.Pusty(Okresy.Iloczyn(zatr, okres)) && !Okresy.Pusty(h.Etat.EfektywnyOkres))
                     return zatr;
             }
-            foreach (var u in Umowy)
+            foreach (Umowa u in Umowy)
             {
                 if (!Okresy.Pusty(Okresy.Iloczyn(u.Okres, okres)))
                     return u.Okres;
@@ -190,9 +190,9 @@ namespace Soneta.Kadry
             set => historia.Edit().EtatWydzial = value;
         }
 
-        public Kalendarz Kalendarz
+        public Soneta.Kalend.Kalendarz Kalendarz
         {
-            get => (Kalendarz)Rec.EtatKalendarz;
+            get => (Soneta.Kalend.Kalendarz)Rec.EtatKalendarz;
             set => historia.Edit().EtatKalendarz = (IRow)(object)value;
         }
 
@@ -434,8 +434,8 @@ namespace Soneta.Kadry
             }
         }
 
-        public UrlopWypoczynkowy UrlopWypoczynkowy => new UrlopWypoczynkowy(this);
-        public UrlopOkolicznosciowy UrlopOkolicznosciowy => new UrlopOkolicznosciowy(this);
+        public UrlopWypoczynkowyInfo UrlopWypoczynkowy => new UrlopWypoczynkowyInfo(this);
+        public UrlopOkolicznosciowyInfo UrlopOkolicznosciowy => new UrlopOkolicznosciowyInfo(this);
 
         public PrzyczynaUrlopu PrzyczynaUrlopu => Rec.PrzyczynaUrlopu;
 
@@ -445,11 +445,11 @@ namespace Soneta.Kadry
 
         public override string ToString() => Pracownik + " " + Definicja + " " + Okres;
 
-        public class UrlopWypoczynkowy
+        public class UrlopWypoczynkowyInfo
         {
             private readonly WniosekUrlopowy wniosek;
 
-            internal UrlopWypoczynkowy(WniosekUrlopowy wniosek)
+            internal UrlopWypoczynkowyInfo(WniosekUrlopowy wniosek)
             {
                 this.wniosek = wniosek;
             }
@@ -461,11 +461,11 @@ namespace Soneta.Kadry
             }
         }
 
-        public class UrlopOkolicznosciowy
+        public class UrlopOkolicznosciowyInfo
         {
             private readonly WniosekUrlopowy wniosek;
 
-            internal UrlopOkolicznosciowy(WniosekUrlopowy wniosek)
+            internal UrlopOkolicznosciowyInfo(WniosekUrlopowy wniosek)
             {
                 this.wniosek = wniosek;
             }
@@ -485,10 +485,21 @@ namespace Soneta.Kadry
         {
             public WniosekUrlopowy WniosekUrlopowy { get; set; }
 
-            private IEnumerable<LimitNieobecnosci> Limity => WniosekUrlopowy.Pracownik.Limity
-                .Where(l => l.Okres.Contains(WniosekUrlopowy.Okres.From) && l.Definicja == WniosekUrlopowy.Definicja.Limit);
+            /// <summary>The employee's limits of the request's kind valid on its first day (rows of the calendar module).</summary>
+            private IEnumerable<Row> Limity
+            {
+                get
+                {
+                    var w = WniosekUrlopowy;
+                    var definicja = ((Row)(object)w.Definicja)?.GetFieldValue("Limit");
+                    return Okresy.RowsOf(w.Session, "LimNieobecnosci").Where(l => Okresy.Same(l.GetFieldValue("Pracownik"), w.Pracownik)
+                        && l.GetFieldValue("Okres") is FromTo o && o.Contains(w.Okres.From) && definicja != null && Equals(l.GetFieldValue("Definicja"), definicja));
+                }
+            }
 
-            public double PozostajeDni => Limity.Sum(l => (double)l.Limit) - WniosekUrlopowy.IlośćDni;
+            /// <summary>Limit less the days used; the request's days count too while it has no absences yet.</summary>
+            public double PozostajeDni => Limity.Sum(l => Okresy.Liczba(l.GetFieldValue("Limit")) - Okresy.Liczba(l.GetFieldValue("Wykorzystane")))
+                - (WniosekUrlopowy.Nieobecności.Any() ? 0 : WniosekUrlopowy.IlośćDni);
 
             public Time PozostajeGodz => Time.Zero;
         }
@@ -524,6 +535,8 @@ namespace Soneta.Kadry
         public IEnumerable<T> GetIntersectedRows(FromTo okres) => this.Cast<T>().Where(h => h.Aktualnosc.IsIntersected(okres)).ToList();
 
         public T GetNext() => this.Cast<T>().FirstOrDefault();
+
+        public new IEnumerator<T> GetEnumerator() => ((IEnumerable<T>)this).GetEnumerator();
 
         /// <summary>The record that begins on the day: the record valid then is split and its copy from the day is added.</summary>
         public T Update(Date data)
@@ -598,6 +611,8 @@ namespace Soneta.Kadry
         };
 
         public static bool Same(object a, IRow b) => a is IRow r && b != null && r.ID == b.ID && r.GetType() == b.GetType() || ReferenceEquals(a, b);
+
+        public static double Liczba(object value) => value is IConvertible c && value is not string ? c.ToDouble(null) : 0;
 
         public static IEnumerable<Row> RowsOf(Session session, string tableName) => session?.Tables[tableName]?.Cast<Row>() ?? Enumerable.Empty<Row>();
 
