@@ -118,12 +118,17 @@ namespace Soneta.Business.App
 
     public class TableInfo
     {
-        /// <summary>tableType: the concrete table class (created by each session with its parameterless constructor).</summary>
-        public TableInfo(ModuleInfo module, string tableName, System.Type tableType)
+        /// <summary>
+        /// tableType: the concrete table class (created by each session with its parameterless constructor); rowTypes: the row
+        /// class of subtype 0, 1, ... (what the default CreateRow builds).
+        /// </summary>
+        public TableInfo(ModuleInfo module, string tableName, System.Type tableType, params System.Type[] rowTypes)
         {
             Module = module;
             TableName = tableName;
             TableType = tableType;
+            for (int i = 0; i < rowTypes.Length; i++)
+                RowTypes[i] = rowTypes[i];
             module?.Tables.Add(this);
         }
 
