@@ -18,6 +18,12 @@ namespace Soneta.Business
         void Invoke(Action<RowBase> invoker);
     }
 
+    /// <summary>A row that runs an action on its record (the generated Record(...) extensions).</summary>
+    public interface IRecordInvoker<TRow, TResult>
+    {
+        TResult InvokeAction(object action, Action<Record, object> invoke);
+    }
+
     /// <summary>Detached (not in a table; the other names before Added are the same state), Added, Modified,
     /// Deleted, Unchanged (also Loaded, Persistent).</summary>
     public enum RowState
