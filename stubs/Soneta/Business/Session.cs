@@ -92,8 +92,8 @@ namespace Soneta.Business
         public KeyCollection Keys { get; }
         public VerifierCollection Verifiers { get; }
 
-        /// <summary>Tables of the file whose module is not loaded: written back unchanged.</summary>
-        internal Dictionary<string, System.Text.Json.Nodes.JsonNode> ForeignTables { get; } = new Dictionary<string, System.Text.Json.Nodes.JsonNode>();
+        /// <summary>Rows deleted since the last save.</summary>
+        internal List<Row> DeletedRows { get; } = new List<Row>();
 
         public event EventHandler Disposed;
         public event EventHandler Changes;
@@ -152,6 +152,10 @@ namespace Soneta.Business
             }
             Verifiers.OnSaving();
             var changed = ChangedRows.ToList();
+            var deleted = DeletedRows.Where(r => r.State == RowState.Deleted).ToList();
+            if (FileName != null && !ReadOnly)
+                Storage.Write(this, FileName, changed, deleted);
+            DeletedRows.Clear();
             foreach (var row in changed)
                 row.state = RowState.Unchanged;
             foreach (var row in changed)
@@ -159,8 +163,6 @@ namespace Soneta.Business
                 if (row is ICommittable c)
                     c.OnCommitted(context);
             }
-            if (FileName != null && !ReadOnly)
-                Storage.Write(this, FileName);
             Changes?.Invoke(this, EventArgs.Empty);
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for the host framework: the database file of a session. One JSON document: per table its next ID, record
-// class and rows; a row is its ID and its record's public fields by name (references as "Table:ID", sub-records as
+// class and rows; a save writes only the rows the session changed or deleted. A row is its ID and its record's public fields by name (references as "Table:ID", sub-records as
 // objects, value types such as Date/Time/Currency as their ToString() text, read back by their static Parse(string)).
 
 using System.Globalization;
@@ -14,40 +14,78 @@ namespace Soneta.Business
     {
         private const BindingFlags FieldFlags = BindingFlags.Instance | BindingFlags.Public;
 
-        public static void Write(Session session, string fileName)
+        /// <summary>Next IDs per database file and table, shared by the sessions of the process (IDs stay unique).</summary>
+        private static readonly Dictionary<string, Dictionary<string, int>> nextIds = new Dictionary<string, Dictionary<string, int>>();
+
+        public static int NextId(Session session, Table table)
         {
-            var tables = new JsonObject();
-            foreach (var (name, node) in session.ForeignTables)
-                tables[name] = node.DeepClone();
-            foreach (var table in session.Tables.All.OrderBy(t => t.TableInfo.TableName, StringComparer.Ordinal))
+            if (session.FileName == null)
+                return ++table.nextId;
+            lock (nextIds)
             {
-                var rows = new JsonArray();
-                string recordType = null;
-                foreach (var row in table.Rows)
-                {
-                    if (row.rec == null)
-                        continue;
-                    recordType ??= row.rec.GetType().FullName;
-                    var item = new JsonObject { ["ID"] = row.ID, ["Fields"] = WriteRecord(row.rec) };
-                    if (row.features != null && row.features.Values.Count > 0)
-                    {
-                        var features = new JsonObject();
-                        foreach (var (name, value) in row.features.Values)
-                            features[name] = WriteTyped(value);
-                        item["Features"] = features;
-                    }
-                    rows.Add(item);
-                }
-                if (rows.Count == 0 && table.nextId == 0)
-                    continue;
-                tables[table.TableInfo.TableName] = new JsonObject { ["NextID"] = table.nextId, ["Record"] = recordType, ["Rows"] = rows };
+                var ids = Ids(session.FileName);
+                ids.TryGetValue(table.TableInfo.TableName, out var id);
+                id = Math.Max(id, table.nextId) + 1;
+                ids[table.TableInfo.TableName] = id;
+                table.nextId = id;
+                return id;
             }
-            var document = new JsonObject { ["Tables"] = tables };
+        }
+
+        private static Dictionary<string, int> Ids(string fileName)
+        {
+            var key = Path.GetFullPath(fileName);
+            if (!nextIds.TryGetValue(key, out var ids))
+                nextIds[key] = ids = new Dictionary<string, int>();
+            return ids;
+        }
+
+        /// <summary>Writes the changed and deleted rows into the file; rows the session did not change stay as the file has them.</summary>
+        public static void Write(Session session, string fileName, IEnumerable<Row> changed, IEnumerable<Row> deleted)
+        {
+            var document = File.Exists(fileName) ? JsonNode.Parse(File.ReadAllText(fileName)) as JsonObject : null;
+            var tables = document?["Tables"] as JsonObject ?? new JsonObject();
+            var changedByTable = changed.Where(r => r.rec != null).ToLookup(r => r.Table);
+            var deletedByTable = deleted.ToLookup(r => r.Table);
+            foreach (var table in session.Tables.All)
+            {
+                var name = table.TableInfo.TableName;
+                var old = tables[name] as JsonObject;
+                if (old == null && !changedByTable[table].Any())
+                    continue;
+                var rows = new SortedDictionary<int, JsonNode>();
+                foreach (var item in old?["Rows"] as JsonArray ?? new JsonArray())
+                    rows[(int)item["ID"]] = item.DeepClone();
+                foreach (var row in deletedByTable[table])
+                    rows.Remove(row.ID);
+                string recordType = (string)old?["Record"];
+                foreach (var row in changedByTable[table])
+                {
+                    recordType ??= row.rec.GetType().FullName;
+                    rows[row.ID] = WriteRow(row);
+                }
+                int nextId = Math.Max((int?)old?["NextID"] ?? 0, table.nextId);
+                tables[name] = new JsonObject { ["NextID"] = nextId, ["Record"] = recordType, ["Rows"] = new JsonArray(rows.Values.ToArray()) };
+            }
+            var result = new JsonObject { ["Tables"] = tables.DeepClone() };
             var directory = Path.GetDirectoryName(Path.GetFullPath(fileName));
             Directory.CreateDirectory(directory);
             var temp = fileName + ".tmp";
-            File.WriteAllText(temp, document.ToJsonString(new JsonSerializerOptions { WriteIndented = true, Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping }));
+            File.WriteAllText(temp, result.ToJsonString(new JsonSerializerOptions { WriteIndented = true, Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping }));
             File.Move(temp, fileName, true);
+        }
+
+        private static JsonObject WriteRow(Row row)
+        {
+            var item = new JsonObject { ["ID"] = row.ID, ["Fields"] = WriteRecord(row.rec) };
+            if (row.features != null && row.features.Values.Count > 0)
+            {
+                var features = new JsonObject();
+                foreach (var (name, value) in row.features.Values)
+                    features[name] = WriteTyped(value);
+                item["Features"] = features;
+            }
+            return item;
         }
 
         public static void Read(Session session, string fileName)
@@ -62,12 +100,15 @@ namespace Soneta.Business
             {
                 var table = session.Tables[name];
                 if (table == null)
-                {
-                    session.ForeignTables[name] = node.DeepClone();
                     continue;
-                }
                 var recordType = FindType((string)node["Record"]);
                 table.nextId = (int?)node["NextID"] ?? 0;
+                lock (nextIds)
+                {
+                    var ids = Ids(fileName);
+                    ids.TryGetValue(name, out var id);
+                    ids[name] = Math.Max(id, table.nextId);
+                }
                 if (recordType == null)
                     continue;
                 foreach (var item in node["Rows"] as JsonArray ?? new JsonArray())

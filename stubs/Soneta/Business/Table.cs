@@ -85,7 +85,7 @@ namespace Soneta.Business
             if (row.rec == null)
                 row.SetRecord(NewRecord(row.GetType()));
             row.table = this;
-            row.id = ++nextId;
+            row.id = Storage.NextId(Session, this);
             row.state = RowState.Detached;
             Session.Touch(row);
             row.state = RowState.Added;
@@ -128,6 +128,7 @@ namespace Soneta.Business
             Session.Touch(row);
             Unregister(row);
             row.state = RowState.Deleted;
+            Session.DeletedRows.Add(row);
             Session.Changed();
             row.CallOnDeleted();
         }
