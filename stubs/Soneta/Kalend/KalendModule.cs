@@ -30,6 +30,9 @@ namespace Soneta.Kalend
 
         internal static readonly KeyInfo kiKalendarzNazwa = new KeyInfo(tiKalendarze, "WgNazwy", typeof(KalendarzTable.TypNazwaKey));
         internal static readonly KeyInfo kiDefinicjaDniaKod = new KeyInfo(tiDefinicjeDni, "WgKodu", typeof(KodKey<DefinicjaDnia>));
+        internal static readonly KeyInfo kiDefinicjaDniaNazwa = new KeyInfo(tiDefinicjeDni, "WgNazwy", typeof(NazwaKey<DefinicjaDnia>));
+        internal static readonly KeyInfo kiDefNieobecnosciNazwa = new KeyInfo(tiDefNieobecnosci, "WgNazwy", typeof(NazwaKey<DefinicjaNieobecnosci>));
+        internal static readonly KeyInfo kiDefNieobecnosciLimit = new KeyInfo(tiDefNieobecnosci, "WgLimit", typeof(DefinicjaNieobecnosciTable.LimitKey));
         internal static readonly KeyInfo kiDefinicjaStrefyKod = new KeyInfo(tiDefinicjeStref, "WgKodu", typeof(KodKey<DefinicjaStrefy>));
         internal static readonly KeyInfo kiDzienKalendarzaKalendarz = new KeyInfo(tiDniKalendarza, "WgKalendarz", typeof(DzienKalendarzaTable.KalendarzKey));
         internal static readonly KeyInfo kiDzienKalendarzaPracownik = new KeyInfo(tiDniKalendarza, "WgPracownik", typeof(DzienKalendarzaTable.PracownikKey));
@@ -92,7 +95,9 @@ namespace Soneta.Kalend
 
             protected override object[] GetData(Row row, Record rec) => new object[] { (string)row.GetFieldValue("Nazwa") ?? "" };
 
-            public T this[object nazwa] => Find(nazwa?.ToString() ?? "");
+            public T this[string nazwa] => Find(nazwa ?? "");
+
+            public IEnumerable<T> this[RowCondition condition] => this.Cast<T>().Where(r => condition == null || condition.IsTrue(r)).ToList();
         }
 
         #endregion
@@ -129,6 +134,7 @@ namespace Soneta.Kalend
         public class DefinicjaDniaTable : Table<DefinicjaDnia>
         {
             public KodKey<DefinicjaDnia> WgKodu => (KodKey<DefinicjaDnia>)Session.Keys[kiDefinicjaDniaKod];
+            public NazwaKey<DefinicjaDnia> WgNazwy => (NazwaKey<DefinicjaDnia>)Session.Keys[kiDefinicjaDniaNazwa];
 
             protected override Row CreateRow(RowCreator creator) => new DefinicjaDnia();
         }
@@ -253,6 +259,21 @@ namespace Soneta.Kalend
         public class DefinicjaNieobecnosciTable : Table<DefinicjaNieobecnosci>
         {
             public KodKey<DefinicjaNieobecnosci> WgKodu => (KodKey<DefinicjaNieobecnosci>)Session.Keys[kiDefNieobecnosciKod];
+            public NazwaKey<DefinicjaNieobecnosci> WgNazwy => (NazwaKey<DefinicjaNieobecnosci>)Session.Keys[kiDefNieobecnosciNazwa];
+            public LimitKey WgLimit => (LimitKey)Session.Keys[kiDefNieobecnosciLimit];
+
+            public class LimitKey : Key<DefinicjaNieobecnosci>
+            {
+                public LimitKey(Table table) : base(table)
+                {
+                }
+
+                protected override object[] GetData(Row row, Record rec) => new object[] { ((DefinicjaNieobecnosciRecord)rec).Limit };
+
+                public SubTable<DefinicjaNieobecnosci> this[DefinicjaLimitu limit] => new SubTable<DefinicjaNieobecnosci>(this, limit);
+            }
+
+            public View<DefinicjaNieobecnosci> CreateView() => new View<DefinicjaNieobecnosci>(Session, this);
 
             protected override Row CreateRow(RowCreator creator) => new DefinicjaNieobecnosci();
         }
@@ -330,14 +351,14 @@ namespace Soneta.Kalend
                 public LimitySubTable this[Pracownik pracownik, DefinicjaLimitu definicja] => new LimitySubTable(this, pracownik, definicja);
             }
 
-            /// <summary>Limits of one employee and definition; [Date] and [FromTo] give the limit whose period covers them.</summary>
+            /// <summary>Limits of one employee and definition; [Date] gives the limit whose period covers it, [FromTo] those that meet it.</summary>
             public class LimitySubTable : FromToSubTable<LimitNieobecnosci>
             {
                 public LimitySubTable(Key key, params object[] values) : base(key, values)
                 {
                 }
 
-                public LimitNieobecnosci this[FromTo okres] => this.Cast<LimitNieobecnosci>().LastOrDefault(l => l.Okres.Contains(okres.From) && l.Okres.Contains(okres.To));
+                public IEnumerable<LimitNieobecnosci> this[FromTo okres] => this.Cast<LimitNieobecnosci>().Where(l => l.Okres * okres != FromTo.Empty).ToList();
             }
         }
 
@@ -438,6 +459,8 @@ namespace Soneta.Kalend
 
     public static class StaticsKalendModule
     {
-        public static KalendModule GetKalend(this Session session) => KalendModule.GetInstance(session);
+        public static KalendModule GetKalend(this Session session) => Soneta.Kalend.KalendModule.GetInstance(session);
+
+        public static KalendModule KalendModule(this Session session) => Soneta.Kalend.KalendModule.GetInstance(session);
     }
 }

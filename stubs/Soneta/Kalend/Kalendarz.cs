@@ -119,6 +119,8 @@ namespace Soneta.Kalend
 
         public bool IsReadOnlyCzas() => setCzas == null;
 
+        public bool IsReadOnlyDoGodziny() => setCzas == null;
+
         public override string ToString() => OdGodziny + " " + Czas;
     }
 
@@ -298,8 +300,8 @@ namespace Soneta.Kalend
         }
     }
 
-    /// <summary>The days of a calendar, by date.</summary>
-    public class KalendarzDni
+    /// <summary>The days of a calendar, by date; enumerates its stored days.</summary>
+    public class KalendarzDni : IEnumerable<DzienKalendarza>
     {
         private readonly Kalendarz kalendarz;
 
@@ -319,6 +321,11 @@ namespace Soneta.Kalend
                 return dzien ?? new DzienKalendarza(kalendarz, data, kalendarz.DomyslnaDefinicja(data));
             }
         }
+
+        public IEnumerator<DzienKalendarza> GetEnumerator() =>
+            (kalendarz?.Session == null ? Enumerable.Empty<DzienKalendarza>() : KalendModule.GetInstance(kalendarz.Session).DniKalendarza.WgKalendarz[kalendarz].ToList()).GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class KalendarzBase : KalendModule.KalendarzBaseRow
@@ -446,6 +453,7 @@ namespace Soneta.Kalend
 
             public Time Od { get; }
             public Time DoUI { get; }
+            public Time Do => DoUI;
         }
 
         public class NadgodzinyInfo
@@ -881,6 +889,16 @@ namespace Soneta.Kalend
         /// <summary>Worked time: the zones that count as working time.</summary>
         public Time Czas => Strefy.Where(s => s.Definicja == null || s.Definicja.Wchodzi).Aggregate(Time.Zero, (sum, s) => sum + s.Czas);
 
+        /// <summary>Start of the first zone that counts as working time (Empty when none).</summary>
+        public Time OdGodziny
+        {
+            get
+            {
+                var strefy = Strefy.Where(s => (s.Definicja == null || s.Definicja.Wchodzi) && s.OdGodziny != Time.Empty).ToList();
+                return strefy.Count > 0 ? strefy.Min(s => s.OdGodziny) : Time.Empty;
+            }
+        }
+
         /// <summary>Time of the zones of a code.</summary>
         public Time CzasStrefa(string kod) => Strefy.Where(s => s.Definicja?.Kod == kod).Aggregate(Time.Zero, (sum, s) => sum + s.Czas);
 
@@ -895,6 +913,22 @@ namespace Soneta.Kalend
             strefa.Definicja = definicja;
             strefa.OdGodziny = odGodziny;
             strefa.Czas = czas;
+            return strefa;
+        }
+
+        /// <summary>Adds a zone with the days (NDODni) or the time (NDOCzas) it gives off in the "NDO" features.</summary>
+        public StrefaPracy DodajStrefeNdo(string kod, Time czas, Time odGodziny, Time? ndoCzas = null, int ndoDni = 0)
+        {
+            var strefa = DodajStrefe(kod, czas, odGodziny);
+            if (strefa.Features == null)
+                return strefa;
+            if (ndoDni != 0)
+            {
+                strefa.Features["NDODni"] = ndoDni;
+                strefa.Features["NDOCzas"] = Time.Zero;
+            }
+            else if (ndoCzas != null)
+                strefa.Features["NDOCzas"] = ndoCzas.Value;
             return strefa;
         }
 

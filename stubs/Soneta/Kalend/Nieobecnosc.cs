@@ -15,6 +15,9 @@ namespace Soneta.Kalend
     {
         public string Kod;
         public string Nazwa;
+        public string Skrot;
+        public bool Blokada;
+        public bool WniosekUrlopowy;
         public TypOkresuNieobecności TypOkresu;
         public PrzyczynaNieobecnosci Przyczyna;
         public IRow Limit;
@@ -31,6 +34,8 @@ namespace Soneta.Kalend
         public PrzyczynaZwolnienia PrzyczynaZwolnienia;
         public ZwolnienieKwarantanna Kwarantanna;
         public bool Rozliczona;
+        public bool Korygowana;
+        public IRow Zrodlo;
     }
 
     public class DefinicjaLimituRecord : Record
@@ -81,6 +86,37 @@ namespace Soneta.Kalend
             {
                 GetEdit(false);
                 record.Nazwa = value;
+            }
+        }
+
+        public string Skrot
+        {
+            get => record.Skrot ?? "";
+            set
+            {
+                GetEdit(false);
+                record.Skrot = value;
+            }
+        }
+
+        public bool Blokada
+        {
+            get => record.Blokada;
+            set
+            {
+                GetEdit(false);
+                record.Blokada = value;
+            }
+        }
+
+        /// <summary>True when leave requests may use the definition.</summary>
+        public bool WniosekUrlopowy
+        {
+            get => record.WniosekUrlopowy;
+            set
+            {
+                GetEdit(false);
+                record.WniosekUrlopowy = value;
             }
         }
 
@@ -224,6 +260,34 @@ namespace Soneta.Kalend
             var plan = new KalkulatorPlanu(pracownik)[Okres.From].Czas;
             return plan != Time.Zero && Czas >= plan;
         }
+
+        /// <summary>True for an hourly absence (shown in hours).</summary>
+        public bool IsVisibleNaGodziny() => Definicja?.TypOkresu == TypOkresuNieobecności.Godzinowy;
+
+        /// <summary>True when the absence corrects another one.</summary>
+        public bool Korygowana
+        {
+            get => record.Korygowana;
+            set
+            {
+                GetEdit(false);
+                record.Korygowana = value;
+            }
+        }
+
+        /// <summary>What the absence was registered from (e.g. the employee, a leave request).</summary>
+        public IRow Zrodlo
+        {
+            get => GetRowReference(ref record.Zrodlo);
+            set
+            {
+                GetEdit(false);
+                record.Zrodlo = value;
+            }
+        }
+
+        /// <summary>Payroll elements settled from the absence (the stand-in settles none).</summary>
+        public IEnumerable<object> Elementy => Enumerable.Empty<object>();
 
         public UrlopInfo Urlop => new UrlopInfo(record.PrzyczynaUrlopu);
 
@@ -439,6 +503,8 @@ namespace Soneta.Kalend
         public int Wykorzystane => record.Wykorzystane;
 
         public int Pozostalo => Limit + Zmiana - Wykorzystane;
+
+        public int PozostaloDni => Pozostalo;
 
         /// <summary>Recomputes the used amount from the employee's absences counted against this limit within its period.</summary>
         public void Przelicz()
