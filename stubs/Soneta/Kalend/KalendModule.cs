@@ -155,7 +155,7 @@ namespace Soneta.Kalend
             protected override Row CreateRow(RowCreator creator)
             {
                 var record = creator.Record as DzienKalendarzaBaseRecord;
-                return record?.Pracownik != null ? new DzienPlanu() : new DzienKalendarza();
+                return record != null && (record.Plan || record.Pracownik != null) ? new DzienPlanu() : new DzienKalendarza();
             }
 
             public class KalendarzKey : Key<DzienKalendarza>

@@ -53,6 +53,7 @@ namespace Soneta.Kalend
 
     public class DzienKalendarzaBaseRecord : Record
     {
+        public bool Plan;
         public IRow Kalendarz;
         public IRow Pracownik;
         public Date Data;
@@ -743,9 +744,10 @@ namespace Soneta.Kalend
     {
         public DzienPlanu()
         {
+            Rec.Plan = true;
         }
 
-        public DzienPlanu(Pracownik pracownik, Date data)
+        public DzienPlanu(Pracownik pracownik, Date data) : this()
         {
             Rec.Pracownik = pracownik;
             Rec.Data = data;
