@@ -81,7 +81,7 @@ namespace Soneta.Business
         /// <summary>The first row (in key order) whose key data begins with the given values, or null.</summary>
         public T Find(params object[] values) => Select(values ?? new object[] { null }).Cast<T>().FirstOrDefault();
 
-        public View<T> CreateView() => null;
+        public View<T> CreateView() => new View<T>(Session, Entries.Select(e => e.Value).ToList());
 
         internal override SubTable NewSubTable(object[] prefix) => new SubTable<T>(this, prefix);
 
@@ -142,7 +142,7 @@ namespace Soneta.Business
 
         public T GetLast() => Rows.Cast<T>().LastOrDefault();
 
-        public View<T> CreateView() => null;
+        public View<T> CreateView() => new View<T>(Session, Rows.ToList());
 
         public new IEnumerator<T> GetEnumerator() => Rows.Cast<T>().ToList().GetEnumerator();
     }
