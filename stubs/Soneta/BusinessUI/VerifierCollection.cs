@@ -36,11 +36,14 @@ namespace Soneta.Business
             source is not Row row || row.Session == Session && row.State != RowState.Deleted && row.Table[row.ID] == row;
 
         /// <summary>The verifiers that fail now (errors and, when asked, warnings).</summary>
-        public Verifier[] Invalid(bool withWarnings) => Live().Where(v => (withWarnings || v.IsError) && !v.Validate()).ToArray();
+        public Verifier[] Invalid(bool withWarnings) => Invalid(withWarnings, Live());
+
+        private static Verifier[] Invalid(bool withWarnings, IEnumerable<Verifier> verifiers) =>
+            verifiers.Where(v => (withWarnings || v.IsError) && !v.Validate()).ToArray();
 
         /// <summary>The failing verifiers of one row, as RowBase.GetVerifiers returns them.</summary>
         public VerifiersException GetVerifiers(object row, bool withWarnings) =>
-            new VerifiersException(Invalid(withWarnings).Where(v => Equals(v.Source, row)).ToArray());
+            new VerifiersException(Invalid(withWarnings, Live().Where(v => Equals(v.Source, row))));
 
         /// <summary>Runs every verifier; the result is read with Invalid/VerifyAllErrors.</summary>
         public void ValidateVerifiers() => Invalid(true);
@@ -53,8 +56,14 @@ namespace Soneta.Business
                 throw new VerifiersException(errors);
         }
 
-        /// <summary>Called by Session.Save before changes are applied; throws when a verifier reports an error.</summary>
-        internal void OnSaving() => VerifyAllErrors();
+        /// <summary>Called by Session.Save before changes are applied; throws when a verifier of a changed (added or
+        /// modified) row reports an error. Verifiers of rows the save leaves as they were are not asked.</summary>
+        internal void OnSaving()
+        {
+            var errors = Invalid(false, Live().Where(v => v.Source is not Row row || row.State is RowState.Added or RowState.Modified));
+            if (errors.Length > 0)
+                throw new VerifiersException(errors);
+        }
 
         public IEnumerator<Verifier> GetEnumerator() => items.ToList().GetEnumerator();
 
