@@ -39,7 +39,8 @@ namespace Soneta.Types
         public int Month => AsDateTime.Month;
         public int Day => AsDateTime.Day;
         public DayOfWeek DayOfWeek => AsDateTime.DayOfWeek;
-        public int DayOfYear => AsDateTime.DayOfYear;
+        public int Quarter => (Month - 1) / 3 + 1;
+        public int WeekNumber => ISOWeek.GetWeekOfYear(AsDateTime);
         public bool IsValid => this >= MinValid && this <= MaxValid;
         public Date NextDay => new Date(days + 1);
         public Date PrevDay => new Date(days - 1);

@@ -1,4 +1,4 @@
-// Stand-in for the host framework: Soneta.Tools (CoreTools, StazPracy, numbering, small enums and helpers) and Soneta.Tools.Bool.
+// Stand-in for the host framework: Soneta.Tools (CoreTools, StazPracy, small enums and helpers) and Soneta.Tools.Bool.
 
 using System.Collections;
 using System.Globalization;
@@ -136,35 +136,6 @@ namespace Soneta.Tools
         public object View { get; }
 
         public IEnumerator GetEnumerator() => list.GetEnumerator();
-    }
-
-    /// <summary>A document number as text.</summary>
-    public class Numer
-    {
-        public string NumerPelny { get; set; } = "";
-
-        public override string ToString() => NumerPelny;
-    }
-
-    /// <summary>
-    /// A numbering pattern: items separated by '/', each an expression on the document with an optional ":width"
-    /// (e.g. "Definicja.Symbol/Data.Year:4/Data.Month:2/*"); "*" is the running number. Enumerates the items.
-    /// </summary>
-    public class Numeracja : IEnumerable<string>
-    {
-        public string Wzor { get; set; } = "";
-        public bool PodczasZapisu { get; set; }
-
-        /// <summary>Whether an item of the pattern reads the given member (e.g. "Data" for "Data.Year:4").</summary>
-        public bool IsComponent(string component) =>
-            this.Any(item => item.Split(':')[0].Split('.').Contains(component));
-
-        public IEnumerator<string> GetEnumerator() =>
-            ((IEnumerable<string>)(Wzor ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries)).GetEnumerator();
-
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-
-        public override string ToString() => Wzor;
     }
 }
 

@@ -57,3 +57,27 @@ namespace Soneta.Types
         public string Column { get; }
     }
 }
+
+namespace Soneta.Types
+{
+    /// <summary>
+    /// Put on a new row when one of its important columns (those that are locked once the row is in use) is set:
+    /// warns while that column is left empty.
+    /// </summary>
+    public class ImportantColumnVerifier<T> : ColVerifier<T> where T : Row
+    {
+        public ImportantColumnVerifier(T row, string column) : base(row, column)
+        {
+        }
+
+        public override VerifierType Type => VerifierType.Warning;
+
+        public override string Description => $"Ważna kolumna '{Property}' nie jest wypełniona.";
+
+        protected override bool IsValid()
+        {
+            var value = Row.GetFieldValue(Property);
+            return value != null && value.ToString() != "";
+        }
+    }
+}
