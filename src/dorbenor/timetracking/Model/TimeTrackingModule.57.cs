@@ -13,7 +13,6 @@ namespace dorbenor.timetracking.Model
   using Soneta.Administracja;
   using Soneta.Waluty;
   using dorbenor.timetracking.Core;
-  using ElementWniosku = dorbenor.timetracking.Core.ElementWniosku;
   using DefWniosku = dorbenor.timetracking.Core.DefWniosku;
   using Soneta.Workflow;
   using dorbenor.timetracking.Model.Service;
@@ -23,7 +22,6 @@ namespace dorbenor.timetracking.Model
   using dorbenor.timetracking.Extensions;
   using dorbenor.timetracking.Validators;
 
-  [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
   public partial class  TimeTrackingModule : Soneta.Business.Module {
     public abstract partial class  PodrozeSluzboweTable : Soneta.Business.GuidedTable {
       public TimeTrackingModule Module {
