@@ -113,7 +113,12 @@ namespace Soneta.Business.UI
             var used = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             var worker = Activator.CreateInstance(action.Worker.WorkerType, true);
             foreach (var property in action.ContextProperties)
-                property.SetValue(worker, ContextValue(property.PropertyType, session, context, selected, values, used, convert));
+            {
+                var value = ContextValue(property.PropertyType, session, context, selected, values, used, convert);
+                if (property.GetCustomAttribute<ContextAttribute>().Required && (value == null || value is Array { Length: 0 }))
+                    throw new ArgumentException($"{action} needs selected rows of type {property.PropertyType.Name}");
+                property.SetValue(worker, value);
+            }
             var arguments = action.Method.GetParameters().Select(p =>
             {
                 if (values.TryGetValue(p.Name, out var text))
