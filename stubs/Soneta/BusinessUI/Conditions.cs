@@ -183,20 +183,31 @@ namespace Soneta.Business
             yield return Member(o, name);
         }
 
+        private static readonly Dictionary<(System.Type, string), MemberInfo> members = new Dictionary<(System.Type, string), MemberInfo>();
+
         public static object Member(object o, string name)
         {
             if (o is FeatureCollection features)
                 return features[name];
             var type = o.GetType();
-            var property = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(p => p.Name == name && p.GetIndexParameters().Length == 0)
-                .OrderByDescending(p => Depth(p.DeclaringType)).FirstOrDefault();
-            if (property != null)
-                return property.GetValue(o);
-            var field = type.GetField(name, BindingFlags.Public | BindingFlags.Instance);
-            if (field != null)
-                return field.GetValue(o);
-            throw new ArgumentException($"{type.Name} has no field {name}");
+            MemberInfo member;
+            lock (members)
+            {
+                if (!members.TryGetValue((type, name), out member))
+                {
+                    member = (MemberInfo)type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                        .Where(p => p.Name == name && p.GetIndexParameters().Length == 0)
+                        .OrderByDescending(p => Depth(p.DeclaringType)).FirstOrDefault()
+                        ?? type.GetField(name, BindingFlags.Public | BindingFlags.Instance);
+                    members[(type, name)] = member;
+                }
+            }
+            return member switch
+            {
+                PropertyInfo p => p.GetValue(o),
+                FieldInfo f => f.GetValue(o),
+                _ => throw new ArgumentException($"{type.Name} has no field {name}"),
+            };
         }
 
         private static int Depth(System.Type t)
