@@ -15,9 +15,13 @@ namespace Soneta.Business
         /// <summary>True when the row passes the condition.</summary>
         public abstract bool IsTrue(object row);
 
-        public static RowCondition operator &(RowCondition a, RowCondition b) => a == null ? b : b == null ? a : new Predicate(r => a.IsTrue(r) && b.IsTrue(r));
+        /// <summary>Empty (no condition, always true) joined by AND gives the other condition itself.</summary>
+        public static RowCondition operator &(RowCondition a, RowCondition b) =>
+            a == null || ReferenceEquals(a, Empty) ? b : b == null || ReferenceEquals(b, Empty) ? a : new Predicate(r => a.IsTrue(r) && b.IsTrue(r));
 
-        public static RowCondition operator |(RowCondition a, RowCondition b) => a == null ? b : b == null ? a : new Predicate(r => a.IsTrue(r) || b.IsTrue(r));
+        /// <summary>Empty joined by OR stays Empty (always true).</summary>
+        public static RowCondition operator |(RowCondition a, RowCondition b) =>
+            a == null ? b : b == null ? a : ReferenceEquals(a, Empty) || ReferenceEquals(b, Empty) ? Empty : new Predicate(r => a.IsTrue(r) || b.IsTrue(r));
 
         public static RowCondition operator !(RowCondition a) => new Predicate(r => !a.IsTrue(r));
 
