@@ -11,6 +11,11 @@ using Soneta.Config;
 
 namespace Soneta.Business.Db
 {
+    public static class StaticsBusinessModule
+    {
+        public static BusinessModule GetBusiness(this Session session) => BusinessModule.GetInstance(session);
+    }
+
     public partial class BusinessModule : Module
     {
         internal static readonly ModuleInfo moduleInfo = new ModuleInfo(typeof(BusinessModule), "Business");
@@ -21,6 +26,10 @@ namespace Soneta.Business.Db
         internal static readonly TableInfo tableInfoTaskTriggers = new TableInfo(moduleInfo, "TaskTriggers", typeof(TaskTriggerTable), typeof(TaskTrigger));
         internal static readonly TableInfo tableInfoCfgNodes = new TableInfo(moduleInfo, "CfgNodes", typeof(CfgNodeTable), typeof(CfgNode));
         internal static readonly TableInfo tableInfoCfgAttributes = new TableInfo(moduleInfo, "CfgAttributes", typeof(CfgAttributeTable), typeof(CfgAttribute));
+        internal static readonly TableInfo tableInfoFeatureDefs = new TableInfo(moduleInfo, "FeatureDefs", typeof(FeatureDefTable), typeof(FeatureDefinition));
+        internal static readonly TableInfo tableInfoDictionary = new TableInfo(moduleInfo, "Dictionary", typeof(DictionaryTable), typeof(DictionaryItem));
+        internal static readonly KeyInfo keyInfoFeatureDefWgTable = new KeyInfo(tableInfoFeatureDefs, "WgRuntimeInfoProject", typeof(FeatureDefTable.WgTableKey));
+        internal static readonly KeyInfo keyInfoDictionaryWgCategory = new KeyInfo(tableInfoDictionary, "WgParent", typeof(DictionaryTable.WgCategoryKey));
         internal static readonly KeyInfo keyInfoTaskDefinitionWgDefinition = new KeyInfo(tableInfoTaskDefinitions, "WgDefinition", typeof(TaskDefinitionTable.WgDefinitionKey));
         internal static readonly KeyInfo keyInfoTaskWgWFWorkflow = new KeyInfo(tableInfoTasks, "WgWFWorkflow", typeof(TaskTable.WgWFWorkflowKey));
         internal static readonly KeyInfo keyInfoTaskWgParent = new KeyInfo(tableInfoTasks, "WgParent", typeof(TaskTable.WgParentKey));
@@ -43,6 +52,161 @@ namespace Soneta.Business.Db
         public TaskTriggerTable TaskTriggers => (TaskTriggerTable)Session.Tables[tableInfoTaskTriggers];
         public CfgNodeTable CfgNodes => (CfgNodeTable)Session.Tables[tableInfoCfgNodes];
         public CfgAttributeTable CfgAttributes => (CfgAttributeTable)Session.Tables[tableInfoCfgAttributes];
+        public FeatureDefTable FeatureDefs => (FeatureDefTable)Session.Tables[tableInfoFeatureDefs];
+        public DictionaryTable Dictionary => (DictionaryTable)Session.Tables[tableInfoDictionary];
+
+        // The operators of the database: the one logged in (operators are not rows in the stand-in).
+        public OperatorList Operators => new OperatorList(Session);
+
+        public class OperatorList
+        {
+            private readonly Session session;
+
+            internal OperatorList(Session session)
+            {
+                this.session = session;
+            }
+
+            public IQueryable<Operator> AsQuery() => new[] { session.Login?.Operator }.Where(o => o != null).AsQueryable();
+        }
+
+        // --- Feature definitions (the names of the extra fields of tables) ---
+
+        public class FeatureDefinitionRecord : GuidedRecord
+        {
+            public string TableName = "";
+            public string Name = "";
+            public string TypeName = "";
+        }
+
+        public abstract class FeatureDefinitionRow : GuidedRow
+        {
+            private FeatureDefinitionRecord record;
+
+            protected FeatureDefinitionRow() : base(true)
+            {
+            }
+
+            protected override TableInfo TableInfo => tableInfoFeatureDefs;
+
+            protected override void AssignRecord(Record rec)
+            {
+                record = (FeatureDefinitionRecord)rec;
+            }
+
+            public string TableName
+            {
+                get => record.TableName;
+                set
+                {
+                    GetEdit(false);
+                    record.TableName = value ?? "";
+                }
+            }
+
+            public string Name
+            {
+                get => record.Name;
+                set
+                {
+                    GetEdit(false);
+                    record.Name = value ?? "";
+                }
+            }
+
+            public string TypeName
+            {
+                get => record.TypeName;
+                set
+                {
+                    GetEdit(false);
+                    record.TypeName = value ?? "";
+                }
+            }
+        }
+
+        public class FeatureDefTable : GuidedTable
+        {
+            public new FeatureDefinition this[int id] => (FeatureDefinition)base[id];
+            public WgTableKey WgRuntimeInfoProject => (WgTableKey)Session.Keys[keyInfoFeatureDefWgTable];
+
+            public IQueryable<FeatureDefinition> AsQuery() => AsQuery<FeatureDefinition>();
+
+            public class WgTableKey : Key<FeatureDefinition>
+            {
+                public WgTableKey(Table table) : base(table)
+                {
+                }
+
+                protected override object[] GetData(Row row, Record rec) => new object[] { ((FeatureDefinitionRecord)rec).TableName, ((FeatureDefinitionRecord)rec).Name };
+
+                public FeatureDefinition this[string tableName, string name] => Find(tableName, name);
+            }
+        }
+
+        // --- Dictionary (lists of values by category, e.g. "F.Zakład") ---
+
+        public class DictionaryItemRecord : GuidedRecord
+        {
+            public string Category = "";
+            public string Value = "";
+        }
+
+        public abstract class DictionaryItemRow : GuidedRow
+        {
+            private DictionaryItemRecord record;
+
+            protected DictionaryItemRow() : base(true)
+            {
+            }
+
+            protected override TableInfo TableInfo => tableInfoDictionary;
+
+            protected override void AssignRecord(Record rec)
+            {
+                record = (DictionaryItemRecord)rec;
+            }
+
+            public string Category
+            {
+                get => record.Category;
+                set
+                {
+                    GetEdit(false);
+                    record.Category = value ?? "";
+                }
+            }
+
+            public string Value
+            {
+                get => record.Value;
+                set
+                {
+                    GetEdit(false);
+                    record.Value = value ?? "";
+                }
+            }
+        }
+
+        public class DictionaryTable : GuidedTable
+        {
+            public new DictionaryItem this[int id] => (DictionaryItem)base[id];
+            public WgCategoryKey WgParent => (WgCategoryKey)Session.Keys[keyInfoDictionaryWgCategory];
+
+            // The values of a category, in order.
+            public IEnumerable<string> GetValues(string category) => WgParent.Where(d => d.Category == category).Select(d => d.Value).ToList();
+
+            public class WgCategoryKey : Key<DictionaryItem>
+            {
+                public WgCategoryKey(Table table) : base(table)
+                {
+                }
+
+                protected override object[] GetData(Row row, Record rec) => new object[] { ((DictionaryItemRecord)rec).Category, ((DictionaryItemRecord)rec).Value };
+
+                public IEnumerable<DictionaryItem> this[RowCondition condition] => this.Where(d => condition == null || condition.IsTrue(d));
+            }
+        }
 
         // The database configuration: mail settings (SMTPServer empty = no server; mail is written as files anyway).
         public BusinessConfig Config => new BusinessConfig(this);

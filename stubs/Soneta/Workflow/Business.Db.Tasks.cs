@@ -104,6 +104,16 @@ namespace Soneta.Business.Db
         public override string ToString() => (Name ?? Definition?.Name ?? "Zadanie") + (TaskUser != null ? " (" + TaskUser + ")" : "");
     }
 
+    public partial class FeatureDefinition : BusinessModule.FeatureDefinitionRow
+    {
+        public override string ToString() => TableName + "." + Name;
+    }
+
+    public partial class DictionaryItem : BusinessModule.DictionaryItemRow
+    {
+        public override string ToString() => Value;
+    }
+
     public partial class Attachment : BusinessModule.AttachmentRow
     {
         public Attachment()
