@@ -11,7 +11,7 @@ namespace dorbenor.timetracking.Model
 
         public dorbenor.timetracking.Core.StrukturyWniosek StrukturyWniosek => TimeTrackingCore.StrukturyWniosek;
 
-        public PoziomStruktury PoziomStruktury => TimeTrackingCore.PoziomStruktury;
+        public dorbenor.timetracking.Core.PoziomStruktury PoziomStruktury => TimeTrackingCore.PoziomStruktury;
 
         public PowiadomWnioski PowiadomWnioski => TimeTrackingCore.PowiadomWnioski;
     }

@@ -463,6 +463,10 @@ namespace dorbenor.timetracking.Model
 
     #endregion KonfiguracjaUI
 
+}
+
+namespace dorbenor.timetracking.Core
+{
     #region PoziomStruktur 
 
     public class PoziomStruktury : TimeTrackingCoreModule.PoziomStrukturaTable
@@ -502,6 +506,10 @@ namespace dorbenor.timetracking.Model
 
     #endregion PoziomStruktur
 
+}
+
+namespace dorbenor.timetracking.Model
+{
     #region Powiadomienia
     public class PowiadomWnioski : TimeTrackingCoreModule.PowiadomienieWniosekTable { }
     #endregion

@@ -7,6 +7,7 @@ using Soneta.Zadania;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using dorbenor.timetracking.Core;
 
 namespace dorbenor.timetracking.AutoTaskProcess.OpenProcesManagerNotification
 {

@@ -24,7 +24,7 @@ namespace dorbenor.timetracking.core.AutoTaskProcess
         public List<Pracownik> ListaPracownikowWgPoziomu { get; set; } = new List<Pracownik>();
 
         /// <summary>The structure level the manager was found at.</summary>
-        public dorbenor.timetracking.Model.PoziomStruktura PoziomStruktury { get; set; }
+        public dorbenor.timetracking.Core.PoziomStruktura PoziomStruktury { get; set; }
 
         public abstract string TableIWniosek { get; }
         public abstract string TableStartHours { get; }

@@ -283,9 +283,9 @@ namespace dorbenor.timetracking.Core
             }
 
             [Browsable(false)]
-            public new dorbenor.timetracking.Model.PoziomStruktury Table
+            public new dorbenor.timetracking.Core.PoziomStruktury Table
             {
-                get { return (dorbenor.timetracking.Model.PoziomStruktury)base.Table; }
+                get { return (dorbenor.timetracking.Core.PoziomStruktury)base.Table; }
             }
 
             [Browsable(false)]
@@ -381,29 +381,29 @@ namespace dorbenor.timetracking.Core
                 get { return (TimeTrackingCoreModule)base.Module; }
             }
 
-            public IQueryable<dorbenor.timetracking.Model.PoziomStruktura> AsQuery()
+            public IQueryable<dorbenor.timetracking.Core.PoziomStruktura> AsQuery()
             {
-                return AsQuery<dorbenor.timetracking.Model.PoziomStruktura>();
+                return AsQuery<dorbenor.timetracking.Core.PoziomStruktura>();
             }
 
-            public new dorbenor.timetracking.Model.PoziomStruktura this[int id]
+            public new dorbenor.timetracking.Core.PoziomStruktura this[int id]
             {
-                get { return (dorbenor.timetracking.Model.PoziomStruktura)base[id]; }
+                get { return (dorbenor.timetracking.Core.PoziomStruktura)base[id]; }
             }
 
-            public new dorbenor.timetracking.Model.PoziomStruktura[] this[int[] ids]
+            public new dorbenor.timetracking.Core.PoziomStruktura[] this[int[] ids]
             {
-                get { return (dorbenor.timetracking.Model.PoziomStruktura[])base[ids]; }
+                get { return (dorbenor.timetracking.Core.PoziomStruktura[])base[ids]; }
             }
 
-            public new dorbenor.timetracking.Model.PoziomStruktura this[Guid guid]
+            public new dorbenor.timetracking.Core.PoziomStruktura this[Guid guid]
             {
-                get { return (dorbenor.timetracking.Model.PoziomStruktura)base[guid]; }
+                get { return (dorbenor.timetracking.Core.PoziomStruktura)base[guid]; }
             }
 
             protected override Row CreateRow(RowCreator creator)
             {
-                return new dorbenor.timetracking.Model.PoziomStruktura();
+                return new dorbenor.timetracking.Core.PoziomStruktura();
             }
 
             [Soneta.Langs.TranslateIgnore]
@@ -423,7 +423,7 @@ namespace dorbenor.timetracking.Core
                 names.Append("PublikacjaGrafik");
             }
 
-            public class WgNazwaKey : Key<dorbenor.timetracking.Model.PoziomStruktura>
+            public class WgNazwaKey : Key<dorbenor.timetracking.Core.PoziomStruktura>
             {
                 internal WgNazwaKey(Table table) : base(table) { }
 
@@ -432,9 +432,9 @@ namespace dorbenor.timetracking.Core
                     return new object[] { ((PoziomStrukturaRecord)rec).Nazwa.TrimEnd() };
                 }
 
-                public dorbenor.timetracking.Model.PoziomStruktura this[string nazwa]
+                public dorbenor.timetracking.Core.PoziomStruktura this[string nazwa]
                 {
-                    get { return (dorbenor.timetracking.Model.PoziomStruktura)Find(nazwa); }
+                    get { return (dorbenor.timetracking.Core.PoziomStruktura)Find(nazwa); }
                 }
             }
         }

@@ -47,7 +47,7 @@ namespace dorbenor.timetracking.Core
             internal static RowDelegate<StrukturaWniosekRow> TypStrukturyAfterEdit;
             internal static RowDelegate<StrukturaWniosekRow, Soneta.Kadry.Pracownik> KierownikBeforeEdit;
             internal static RowDelegate<StrukturaWniosekRow> KierownikAfterEdit;
-            internal static RowDelegate<StrukturaWniosekRow, dorbenor.timetracking.Model.PoziomStruktura> PoziomBeforeEdit;
+            internal static RowDelegate<StrukturaWniosekRow, dorbenor.timetracking.Core.PoziomStruktura> PoziomBeforeEdit;
             internal static RowDelegate<StrukturaWniosekRow> PoziomAfterEdit;
             internal static RowDelegate<StrukturaWniosekRow, dorbenor.timetracking.Model.Dzial> DzialBeforeEdit;
             internal static RowDelegate<StrukturaWniosekRow> DzialAfterEdit;
@@ -81,9 +81,9 @@ namespace dorbenor.timetracking.Core
                 KierownikAfterEdit = (RowDelegate<StrukturaWniosekRow>)Delegate.Combine(KierownikAfterEdit, value);
             }
 
-            public static void AddPoziomBeforeEdit(RowDelegate<StrukturaWniosekRow, dorbenor.timetracking.Model.PoziomStruktura> value)
+            public static void AddPoziomBeforeEdit(RowDelegate<StrukturaWniosekRow, dorbenor.timetracking.Core.PoziomStruktura> value)
             {
-                PoziomBeforeEdit = (RowDelegate<StrukturaWniosekRow, dorbenor.timetracking.Model.PoziomStruktura>)Delegate.Combine(PoziomBeforeEdit, value);
+                PoziomBeforeEdit = (RowDelegate<StrukturaWniosekRow, dorbenor.timetracking.Core.PoziomStruktura>)Delegate.Combine(PoziomBeforeEdit, value);
             }
 
             public static void AddPoziomAfterEdit(RowDelegate<StrukturaWniosekRow> value)
@@ -233,13 +233,13 @@ namespace dorbenor.timetracking.Core
             }
 
             [Caption("Poziom")]
-            public dorbenor.timetracking.Model.PoziomStruktura Poziom
+            public dorbenor.timetracking.Core.PoziomStruktura Poziom
             {
                 get
                 {
                     if (record == null)
                         GetRecord();
-                    return (dorbenor.timetracking.Model.PoziomStruktura)GetRowReference(ref record.Poziom);
+                    return (dorbenor.timetracking.Core.PoziomStruktura)GetRowReference(ref record.Poziom);
                 }
                 set
                 {
@@ -451,7 +451,7 @@ namespace dorbenor.timetracking.Core
                     return new object[] { ((StrukturaWniosekRecord)rec).Poziom, row.ID };
                 }
 
-                public SubTable<dorbenor.timetracking.Core.StrukturaWniosek> this[dorbenor.timetracking.Model.PoziomStruktura poziom]
+                public SubTable<dorbenor.timetracking.Core.StrukturaWniosek> this[dorbenor.timetracking.Core.PoziomStruktura poziom]
                 {
                     get { return new SubTable<dorbenor.timetracking.Core.StrukturaWniosek>(this, (object)poziom); }
                 }

@@ -48,7 +48,7 @@ namespace dorbenor.timetracking.Core
             internal static RowDelegate<TimeTrackingCoreConfigRow> HREmailAfterEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow, bool> BlokadaWnioskuWedługBiezacegoMiesiacaBeforeEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> BlokadaWnioskuWedługBiezacegoMiesiacaAfterEdit;
-            internal static RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Model.PoziomStruktura> DomyslnyKierownikBeforeEdit;
+            internal static RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura> DomyslnyKierownikBeforeEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> DomyslnyKierownikAfterEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow, int> DzienBlokadyBeforeEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> DzienBlokadyAfterEdit;
@@ -94,9 +94,9 @@ namespace dorbenor.timetracking.Core
                 BlokadaWnioskuWedługBiezacegoMiesiacaAfterEdit = (RowDelegate<TimeTrackingCoreConfigRow>)Delegate.Combine(BlokadaWnioskuWedługBiezacegoMiesiacaAfterEdit, value);
             }
 
-            public static void AddDomyslnyKierownikBeforeEdit(RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Model.PoziomStruktura> value)
+            public static void AddDomyslnyKierownikBeforeEdit(RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura> value)
             {
-                DomyslnyKierownikBeforeEdit = (RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Model.PoziomStruktura>)Delegate.Combine(DomyslnyKierownikBeforeEdit, value);
+                DomyslnyKierownikBeforeEdit = (RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura>)Delegate.Combine(DomyslnyKierownikBeforeEdit, value);
             }
 
             public static void AddDomyslnyKierownikAfterEdit(RowDelegate<TimeTrackingCoreConfigRow> value)
@@ -256,13 +256,13 @@ namespace dorbenor.timetracking.Core
             }
 
             [Caption("DomyslnyKierownik")]
-            public dorbenor.timetracking.Model.PoziomStruktura DomyslnyKierownik
+            public dorbenor.timetracking.Core.PoziomStruktura DomyslnyKierownik
             {
                 get
                 {
                     if (record == null)
                         GetRecord();
-                    return (dorbenor.timetracking.Model.PoziomStruktura)GetRowReference(ref record.DomyslnyKierownik);
+                    return (dorbenor.timetracking.Core.PoziomStruktura)GetRowReference(ref record.DomyslnyKierownik);
                 }
                 set
                 {

@@ -104,7 +104,7 @@ namespace dorbenor.timetracking.Core
             PracownikZakladyTableInfo = new TableInfo(moduleInfo, "PracownikZaklady", typeof(dorbenor.timetracking.Core.PracownikZaklady));
             keyInfoPracownikZakladWgZaklad = new KeyInfo(PracownikZakladyTableInfo, "WgZaklad", typeof(PracownikZakladTable.WgZakladKey));
 
-            PoziomStrukturyTableInfo = new TableInfo(moduleInfo, "PoziomStruktury", typeof(dorbenor.timetracking.Model.PoziomStruktury));
+            PoziomStrukturyTableInfo = new TableInfo(moduleInfo, "PoziomStruktury", typeof(dorbenor.timetracking.Core.PoziomStruktury));
             keyInfoPoziomStrukturaWgNazwa = new KeyInfo(PoziomStrukturyTableInfo, "WgNazwa", typeof(PoziomStrukturaTable.WgNazwaKey));
 
             StrukturyWniosekTableInfo = new TableInfo(moduleInfo, "StrukturyWniosek", typeof(dorbenor.timetracking.Core.StrukturyWniosek));
@@ -192,9 +192,9 @@ namespace dorbenor.timetracking.Core
             get { return (dorbenor.timetracking.Core.PracownikZaklady)Session.Tables[PracownikZakladyTableInfo]; }
         }
 
-        public dorbenor.timetracking.Model.PoziomStruktury PoziomStruktury
+        public dorbenor.timetracking.Core.PoziomStruktury PoziomStruktury
         {
-            get { return (dorbenor.timetracking.Model.PoziomStruktury)Session.Tables[PoziomStrukturyTableInfo]; }
+            get { return (dorbenor.timetracking.Core.PoziomStruktury)Session.Tables[PoziomStrukturyTableInfo]; }
         }
 
         public dorbenor.timetracking.Core.StrukturyWniosek StrukturyWniosek
