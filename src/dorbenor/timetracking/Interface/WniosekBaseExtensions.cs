@@ -1,0 +1,144 @@
+using System.Linq;
+using Soneta.Business;
+using Soneta.Kadry;
+using Soneta.Types;
+using Soneta.Web.Business.Db;
+using dorbenor.timetracking.Core;
+using dorbenor.timetracking.Enums;
+using dorbenor.timetracking.Model;
+
+namespace dorbenor.timetracking.Interface
+{
+    /// <summary>
+    /// What every request shows the same way: its name, its approver, its status for e-mail, the
+    /// link, and the saving of comments and changes.
+    /// </summary>
+    public static class WniosekBaseExtensions
+    {
+        public static string Nazwa(this IWniosekBase wniosek) => wniosek.Definicja?.Nazwa ?? "";
+
+        public static string NazwaEn(this IWniosekBase wniosek) => wniosek.Definicja?.NazwaEn ?? "";
+
+        /// <summary>
+        /// The approver is the employee logged in on the web; outside the web it is the request's
+        /// manager.
+        /// </summary>
+        public static Pracownik Akceptujący(this IWniosekBase wniosek)
+            => wniosek.Session.WebOperator as Pracownik ?? (wniosek as IWniosekKierownik)?.Kierownik;
+
+        public static string AkceptującyName(this IWniosekBase wniosek) => wniosek.Akceptujący()?.ToString() ?? "";
+
+        /// <summary>
+        /// The definition's name for an accepted request, otherwise its name for a rejected one.
+        /// </summary>
+        public static string MailStatus(this IWniosekBase wniosek)
+        {
+            var status = (wniosek as IWniosekStatus<StatusWniosku>)?.StatusWniosku;
+            return status == StatusWniosku.Zaakceptowany || status == StatusWniosku.Zatwierdzony
+                ? wniosek.Definicja?.NazwaZaakceptowany
+                : wniosek.Definicja?.NazwaOdrzucony;
+        }
+
+        public static string AdresUrl(this IWniosekBase wniosek)
+        {
+            var url = WebAuthorizationModule.GetInstance(wniosek.Session).Config.Ogólne.enovaNetUrl;
+            return $"<a href=\"{url}\" > enova365 </a>";
+        }
+
+        /// <summary>
+        /// Moves the current comment into the history (one "&lt;P&gt;" paragraph, with the date,
+        /// time and approver) and clears it.
+        /// </summary>
+        public static void KomentarzSave(this IWniosekBase wniosek)
+        {
+            if (!(wniosek is IKomentarz komentarz) || komentarz.Komentarz == null || komentarz.Komentarz.IsEmpty)
+                return;
+            var tekst = string.Join(" ", komentarz.Komentarz.ToArray().Where(x => !string.IsNullOrEmpty(x)));
+            komentarz.HistoriaKomentarzy += $"<P>{Date.Today} {Time.Now} {wniosek.AkceptującyName()}: {tekst}</P>";
+            komentarz.Komentarz = new MemoText();
+        }
+
+        /// <summary>
+        /// Records the request's current status in its change history (ZmianyIWnioski), so the
+        /// status has to be set before.
+        /// </summary>
+        public static void ZmianaWniosek(this IWniosekBase wniosek)
+        {
+            var zmiana = new ZmianyIWniosek
+            {
+                Wniosek = wniosek,
+                DataZmiany = Date.Today,
+                CzasZmiany = Time.Now,
+                StatusWniosku = (wniosek as IWniosekStatus<StatusWniosku>)?.StatusWniosku ?? StatusWniosku.Nowy,
+                Zmieniajacy = wniosek.Akceptujący(),
+                ZmieniajacyOpis = wniosek.AkceptującyName(),
+            };
+            TimeTrackingCoreModule.GetInstance(wniosek.Session).ZmianyIWnioski.AddRow(zmiana);
+        }
+    }
+
+    /// <summary>
+    /// The comment texts that e-mails and forms show.
+    /// </summary>
+    public static class KomentarzExtensions
+    {
+        /// <summary>
+        /// The last non-empty comment of the history, or "".
+        /// </summary>
+        public static string MailKomentarz(this IKomentarz wniosek)
+            => wniosek.HistoriaKomentarzy?.ToArray().LastOrDefault(x => !string.IsNullOrEmpty(x)) ?? "";
+
+        /// <summary>
+        /// The last comment as plain text: paragraph tags removed, closing tags as new lines.
+        /// </summary>
+        public static string HistoriaKomentarzyField(this IKomentarz wniosek)
+            => wniosek.MailKomentarz().Replace("<P>", "").Replace("</P>", "\n");
+    }
+
+    /// <summary>
+    /// The managers of a request, from the structure (StrukturaWniosek).
+    /// </summary>
+    public static class WniosekStrukturaExtensions
+    {
+        public static Pracownik GetKierownik(this IWniosekStruktura wniosek)
+            => StrukturaWniosek.DomyslnyKierownik(wniosek.Pracownik);
+
+        /// <summary>
+        /// The manager of the request's manager, who accepts a second time; null when there is none.
+        /// </summary>
+        public static Pracownik GetKierownikPodwojnaAkceptacja(this IWniosekStruktura wniosek)
+        {
+            var kierownik = (wniosek as IWniosekKierownik)?.Kierownik;
+            if (kierownik == null)
+                return null;
+            var nastepny = StrukturaWniosek.DomyslnyKierownik(kierownik);
+            return nastepny == null || nastepny.ID == kierownik.ID ? null : nastepny;
+        }
+
+        /// <summary>
+        /// The managers who may accept the request, as a lookup keyed by Kod.
+        /// </summary>
+        public static object GetListKierownikEx(this IWniosekStruktura wniosek, bool comboBox = true)
+            => new LookupInfo.EnumerableItem("T", StrukturaWniosek.KierownicyAkceptacja(wniosek.Pracownik), "Kod") { ComboBox = comboBox };
+
+        public static object GetListAnulowanieKierownikEx(this IWniosekStruktura wniosek)
+            => wniosek.GetListKierownikEx();
+
+        /// <summary>
+        /// Who gets the workflow task: the chosen manager, or else every manager who may accept.
+        /// </summary>
+        public static System.Collections.Generic.List<ITaskUser> GetTaskKierownikExList(this IWniosekStruktura wniosek)
+        {
+            var kierownik = (wniosek as IWniosekKierownik)?.Kierownik;
+            if (kierownik != null)
+                return new System.Collections.Generic.List<ITaskUser> { kierownik };
+            return StrukturaWniosek.KierownicyAkceptacja(wniosek.Pracownik).Cast<ITaskUser>().ToList();
+        }
+
+        /// <summary>
+        /// The manager of the given employee (for an HR request: of the requester, or one level up).
+        /// </summary>
+        public static Pracownik GetKierownik(this IWniosekHr wniosek, Pracownik pracownik)
+            => pracownik == null ? null : StrukturaWniosek.DomyslnyKierownik(pracownik);
+    }
+}
