@@ -3,7 +3,7 @@ using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Model;
-using dorbenor.timetracking.Model.TimeTrackingModule;
+using static dorbenor.timetracking.Model.TimeTrackingModule;
 using Soneta.Business;
 using Soneta.Business.Db;
 using Soneta.Kalend;

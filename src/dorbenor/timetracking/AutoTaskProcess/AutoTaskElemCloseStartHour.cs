@@ -1,7 +1,7 @@
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Model;
-using dorbenor.timetracking.Model.TimeTrackingModule;
+using static dorbenor.timetracking.Model.TimeTrackingModule;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Weryfikatory;
 using Soneta.Business;

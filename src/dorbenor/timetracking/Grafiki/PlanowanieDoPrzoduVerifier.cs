@@ -2,11 +2,9 @@ using System;
 using System.Windows;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Model;
-using dorbenor.timetracking.pracazdalna.Administrator.Grafiki.Model;
 using Soneta.Business;
 using Soneta.Kadry;
 using Soneta.Types;
-using dorbenor.timetracking.Administrator.Model;
 using Soneta.Kalend;
 using Soneta.Kalend.PlanPracownika;
 

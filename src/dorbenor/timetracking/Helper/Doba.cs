@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using dorbenor.timetracking.Cache;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Model;
 using Soneta.Business;

@@ -2,7 +2,7 @@ using Soneta.Business;
 using Soneta.Business.UI;
 using Soneta.Kadry;
 using Soneta.Kalend;
-using Soneta.Kalend.KalendModule;
+using static Soneta.Kalend.KalendModule;
 using Soneta.Tools;
 using Soneta.Types;
 using Soneta.Web.Business.Workers;

@@ -3,7 +3,7 @@ using System;
 using System.Data.Common;
 using Soneta.Business;
 using Soneta.Kadry;
-using Soneta.Kadry.KadryModule;
+using static Soneta.Kadry.KadryModule;
 using Soneta.Kalend;
 using Soneta.Types;
 

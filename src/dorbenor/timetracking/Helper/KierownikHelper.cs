@@ -1,7 +1,7 @@
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Kadry;
-using Soneta.Kadry.KadryModule;
+using static Soneta.Kadry.KadryModule;
 using Soneta.Web.Business.Kadry;
 using dorbenor.timetracking;
 using dorbenor.timetracking.Enums;

@@ -9,7 +9,6 @@ using dorbenor.timetracking.Model;
 using Soneta.Kalend;
 using dorbenor.timetracking.Core;
 using Soneta.Tools;
-using dorbenor.timetracking.Extensions;
 using Soneta.Web.Business.Workers;
 
 namespace dorbenor.timetracking.Helper

@@ -7,7 +7,7 @@ using Soneta.Config;
 using Soneta.Kadry;
 using Soneta.Workflow;
 using Soneta.Workflow.Config;
-using Soneta.Workflow.WorkflowModule;
+using static Soneta.Workflow.WorkflowModule;
 namespace dorbenor.timetracking.Helper
 {
     public static class WorkflowHelper

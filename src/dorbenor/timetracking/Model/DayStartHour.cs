@@ -17,7 +17,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
-using dorbenor.timetracking.DaneDoPrezentacji;
 using Soneta.EwidencjaCzasuPracy;
 using Soneta.Instytucje;
 

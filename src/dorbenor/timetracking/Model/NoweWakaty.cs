@@ -1,7 +1,6 @@
-using dorbenor.timetracking.Model.Helpers;
 using Soneta.Business;
 using Soneta.Types;
-using TimeTrackingModule;
+using static dorbenor.timetracking.Model.TimeTrackingModule;
 using Soneta.Kadry.Zaswiadczenia;
 
 namespace dorbenor.timetracking.Model;

@@ -12,7 +12,6 @@ using System.Reflection;
 using System.Resources;
 using System.Security.Cryptography;
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.Extensions;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Utils;
 using dorbenor.timetracking.Weryfikatory;

@@ -1,6 +1,3 @@
-using dorbenor.timetracking.Entities;
-using dorbenor.timetracking.Terminarz;
-using dorbenor.timetracking.Triggers;
 using Soneta.Business;
 using Soneta.Business.App;
 using Soneta.CRM;

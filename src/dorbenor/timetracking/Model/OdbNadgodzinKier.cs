@@ -1,6 +1,4 @@
 using dorbenor.timetracking;
-using dorbenor.timetracking.Business;
-using dorbenor.timetracking.Module.BusinessObjects;
 using Soneta.Business;
 using Soneta.Business.UI;
 using Soneta.CRM;

@@ -16,7 +16,6 @@ using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Core.Source.Weryfikatory;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Interface;
-using dorbenor.timetracking.Module.Model;
 using dorbenor.timetracking.Weryfikatory;
 using System.ComponentModel;
 using dorbenor.timetracking.Helper;

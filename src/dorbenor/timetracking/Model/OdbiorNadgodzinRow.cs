@@ -1,7 +1,6 @@
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Interface;
-using dorbenor.timetracking.Interface.Helpers;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Kadry;

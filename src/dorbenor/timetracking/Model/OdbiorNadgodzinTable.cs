@@ -5,7 +5,6 @@ using System.CodeDom.Compiler;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Interface;
-using dorbenor.timetracking.Interface.Helpers;
 using Soneta.Workflow;
 
 namespace dorbenor.timetracking.Model

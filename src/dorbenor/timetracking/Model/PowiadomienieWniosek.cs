@@ -8,7 +8,6 @@ using Soneta.Kadry;
 using Soneta.Core;
 using Soneta.Business.Db;
 using dorbenor.timetracking.Core;
-using dorbenor.timetracking.Service;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Interface;
 

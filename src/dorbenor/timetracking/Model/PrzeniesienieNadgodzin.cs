@@ -9,7 +9,6 @@ using Soneta.Ksiega;
 using Soneta.Types;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.Extensions;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Weryfikatory;
 using Soneta.Business.Db;

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Soneta.Business;
-using dorbenor.timetracking.Strefy;
-using dorbenor.timetracking.Obiegowki;
 
 namespace dorbenor.timetracking.Model
 {

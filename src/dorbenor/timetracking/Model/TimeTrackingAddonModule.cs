@@ -11,7 +11,6 @@ using Soneta.Business.UI;
 using Soneta.Core;
 using Soneta.KadryPlace;
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.WewExceptions;
 using Soneta.CRM;
 using System.Linq.Expressions;
 using dorbenor.timetracking.Helper;

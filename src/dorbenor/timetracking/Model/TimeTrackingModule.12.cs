@@ -185,22 +185,22 @@ namespace dorbenor.timetracking.Model
           return (dorbenor.timetracking.Model.TimeTrackingModule)base.Module;
         }
       }
-      public System.Linq.IQueryable<dorbenor.timetracking.PrzeniesienieNadg> AsQuery() {
-        return base.AsQuery<dorbenor.timetracking.PrzeniesienieNadg>();
+      public System.Linq.IQueryable<dorbenor.timetracking.Model.PrzeniesienieNadg> AsQuery() {
+        return base.AsQuery<dorbenor.timetracking.Model.PrzeniesienieNadg>();
       }
-      public new dorbenor.timetracking.PrzeniesienieNadg this[int id] {
+      public new dorbenor.timetracking.Model.PrzeniesienieNadg this[int id] {
         get {
-          return (dorbenor.timetracking.PrzeniesienieNadg)base[id];
+          return (dorbenor.timetracking.Model.PrzeniesienieNadg)base[id];
         }
       }
-      public new dorbenor.timetracking.PrzeniesienieNadg[] this[int[] ids] {
+      public new dorbenor.timetracking.Model.PrzeniesienieNadg[] this[int[] ids] {
         get {
-          return (dorbenor.timetracking.PrzeniesienieNadg[])base[ids];
+          return (dorbenor.timetracking.Model.PrzeniesienieNadg[])base[ids];
         }
       }
-      public new dorbenor.timetracking.PrzeniesienieNadg this[System.Guid guid] {
+      public new dorbenor.timetracking.Model.PrzeniesienieNadg this[System.Guid guid] {
         get {
-          return (dorbenor.timetracking.PrzeniesienieNadg)base[guid];
+          return (dorbenor.timetracking.Model.PrzeniesienieNadg)base[guid];
         }
       }
 
@@ -274,176 +274,176 @@ namespace dorbenor.timetracking.Model
         names.Append(divider);
         names.Append("BylaDodatkowaAkceptacjaAnulowanie");
       }
-      public class DefinicjaRelation : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class DefinicjaRelation : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal DefinicjaRelation(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Definicja, row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[dorbenor.timetracking.Core.DefWniosku definicja] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[dorbenor.timetracking.Core.DefWniosku definicja] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, definicja);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, definicja);
           }
         }
       }
-      public class PracownikRelation : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class PracownikRelation : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal PracownikRelation(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Pracownik, row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, pracownik);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, pracownik);
           }
         }
       }
-      public class KierownikRelation : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class KierownikRelation : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal KierownikRelation(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Kierownik, row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik kierownik] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik kierownik] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, kierownik);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, kierownik);
           }
         }
       }
-      public class AnulowanieKierownikRelation : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class AnulowanieKierownikRelation : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal AnulowanieKierownikRelation(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).AnulowanieKierownik, row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik anulowaniekierownik] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik anulowaniekierownik] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, anulowaniekierownik);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, anulowaniekierownik);
           }
         }
       }
-      public class WFWorkflowRelation : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class WFWorkflowRelation : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal WFWorkflowRelation(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).WFWorkflow};
         }
-        public dorbenor.timetracking.PrzeniesienieNadg this[Soneta.Workflow.WFWorkflow wfworkflow] {
+        public dorbenor.timetracking.Model.PrzeniesienieNadg this[Soneta.Workflow.WFWorkflow wfworkflow] {
           get {
             return base.Find(new object[] {wfworkflow});
           }
         }
       }
-      public class AnulowanieWFWorkflowRelation : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class AnulowanieWFWorkflowRelation : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal AnulowanieWFWorkflowRelation(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).AnulowanieWFWorkflow, row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Workflow.WFWorkflow anulowaniewfworkflow] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Workflow.WFWorkflow anulowaniewfworkflow] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, anulowaniewfworkflow);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, anulowaniewfworkflow);
           }
         }
       }
-      public class WgNumerKey : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class WgNumerKey : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal WgNumerKey(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Numer.Pelny.TrimEnd(), row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[string numer_pelny] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[string numer_pelny] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, numer_pelny);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, numer_pelny);
           }
         }
       }
-      public class WgPracownikWfWorkflowKey : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class WgPracownikWfWorkflowKey : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal WgPracownikWfWorkflowKey(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Pracownik, ((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).WFWorkflow, row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, pracownik);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, pracownik);
           }
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik, Soneta.Workflow.WFWorkflow wfworkflow] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik, Soneta.Workflow.WFWorkflow wfworkflow] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, new object[] {pracownik, wfworkflow});
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, new object[] {pracownik, wfworkflow});
           }
         }
       }
-      public class WgPracownikKierownikKey : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class WgPracownikKierownikKey : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal WgPracownikKierownikKey(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Pracownik, ((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Kierownik, row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, pracownik);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, pracownik);
           }
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik, Soneta.Kadry.Pracownik kierownik] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik, Soneta.Kadry.Pracownik kierownik] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, new object[] {pracownik, kierownik});
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, new object[] {pracownik, kierownik});
           }
         }
       }
-      public class WgPracownikDzienKey : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class WgPracownikDzienKey : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal WgPracownikDzienKey(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Pracownik, ((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Dzien, row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, pracownik);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, pracownik);
           }
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik, Soneta.Types.Date dzien] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik, Soneta.Types.Date dzien] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, new object[] {pracownik, dzien});
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, new object[] {pracownik, dzien});
           }
         }
       }
-      public class WgPracownikStatusWnioskuKey : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class WgPracownikStatusWnioskuKey : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal WgPracownikStatusWnioskuKey(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Pracownik, ((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).StatusWniosku, row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, pracownik);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, pracownik);
           }
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik, dorbenor.timetracking.Enums.StatusWniosku statuswniosku] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik, dorbenor.timetracking.Enums.StatusWniosku statuswniosku] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, new object[] {pracownik, statuswniosku});
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, new object[] {pracownik, statuswniosku});
           }
         }
       }
-      public class WgPracownikDefinicjaKey : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public class WgPracownikDefinicjaKey : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal WgPracownikDefinicjaKey(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {
           return new object[] {((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Pracownik, ((dorbenor.timetracking.Model.TimeTrackingModule.PrzeniesienieNadgRecord)rec).Definicja, row.ID};
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, pracownik);
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, pracownik);
           }
         }
-        public Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik, dorbenor.timetracking.Core.DefWniosku definicja] {
+        public Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg> this[Soneta.Kadry.Pracownik pracownik, dorbenor.timetracking.Core.DefWniosku definicja] {
           get {
-            return new Soneta.Business.SubTable<dorbenor.timetracking.PrzeniesienieNadg>(this, new object[] {pracownik, definicja});
+            return new Soneta.Business.SubTable<dorbenor.timetracking.Model.PrzeniesienieNadg>(this, new object[] {pracownik, definicja});
           }
         }
       }
-      public partial class WgPracownikDefinicjaWfWorkflowKey : Soneta.Business.Key<dorbenor.timetracking.PrzeniesienieNadg> {
+      public partial class WgPracownikDefinicjaWfWorkflowKey : Soneta.Business.Key<dorbenor.timetracking.Model.PrzeniesienieNadg> {
         internal WgPracownikDefinicjaWfWorkflowKey(Soneta.Business.Table table) : base(table) {
         }
         protected override object[] GetData(Soneta.Business.Row row, Soneta.Business.Record rec) {

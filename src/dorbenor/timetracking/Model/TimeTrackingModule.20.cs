@@ -16,8 +16,6 @@ using Soneta.Ksiega;
 using Soneta.Workflow;
 using Soneta.KadryPlace;
 using Soneta.Business.Licence;
-using dorbenor.kalendext.BaseModule;
-using dorbenor.kalendext.Types;
 
 namespace dorbenor.timetracking.Model
 {

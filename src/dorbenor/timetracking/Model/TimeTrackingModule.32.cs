@@ -3,7 +3,6 @@ using Soneta.Core;
 using dorbenor.timetracking;
 using dorbenor.timetracking.Core;
 using Soneta.Types;
-using dorbenor.timetracking.BiznesObjects;
 using Soneta.Business;
 using Soneta.Business.App;
 using Soneta.Workflow;

@@ -6,7 +6,6 @@ namespace dorbenor.timetracking.Model {
   using Soneta.Business;
   using Soneta.Types;
   using dorbenor.timetracking;
-  using dorbenor.timetracking.EvoLab;
   using dorbenor.timetracking.Core;
   using dorbenor.timetracking.Enums;
 

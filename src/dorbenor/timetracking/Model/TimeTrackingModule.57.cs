@@ -13,15 +13,11 @@ namespace dorbenor.timetracking.Model
   using Soneta.Administracja;
   using Soneta.Waluty;
   using dorbenor.timetracking.Core;
-  using ElementWniosku = dorbenor.timetracking.Core.ElementWniosku;
   using DefWniosku = dorbenor.timetracking.Core.DefWniosku;
   using Soneta.Workflow;
-  using dorbenor.timetracking.Model.Service;
   using Soneta.Web.Business;
   using dorbenor.timetracking.Enums;
   using System.Data.SqlClient;
-  using dorbenor.timetracking.Extensions;
-  using dorbenor.timetracking.Validators;
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
   public partial class  TimeTrackingModule : Soneta.Business.Module {

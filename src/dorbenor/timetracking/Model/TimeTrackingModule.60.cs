@@ -8,7 +8,6 @@ using Soneta.EwidencjaCzasu;
 using System.Runtime.CompilerServices;
 using dorbenor.kalendext;
 using dorbenor.timetracking.core;
-using PracaZdalna;
 using Soneta.ZUS;
 using Soneta.Ksiega;
 using Soneta.KadryPlace;

@@ -21,7 +21,6 @@ using Soneta.Web;
 using Soneta.Web.Session;
 using Soneta.Workflow;
 using Soneta.Zaloguj;
-using dorbenor.kalendext.Kalendarz;
 
 namespace dorbenor.timetracking.Model
 {

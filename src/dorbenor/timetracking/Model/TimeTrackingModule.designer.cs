@@ -25,26 +25,6 @@ using Soneta.Misc;
 using Soneta.Rozp;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.AnalyzyIFiltry;
-using dorbenor.timetracking.Czasy;
-using dorbenor.timetracking.Grupowanie;
-using dorbenor.timetracking.Importer;
-using dorbenor.timetracking.Jobs;
-using dorbenor.timetracking.KPO;
-using dorbenor.timetracking.Menu;
-using dorbenor.timetracking.Helpers;
-using dorbenor.timetracking.Misc;
-using dorbenor.timetracking.Kadry;
-using dorbenor.timetracking.Kadry.RaportMiesieczny;
-using dorbenor.timetracking.Parametryzacje;
-using dorbenor.timetracking.Wnioski;
-using dorbenor.timetracking.Wnioski.WpisyISP;
-using dorbenor.timetracking.Wnioski.Wakaty;
-using dorbenor.timetracking.Wnioski.PracaZdalna;
-using dorbenor.timetracking.Wnioski.Urlopy;
-using dorbenor.timetracking.Wnioski.WymiarEtatu;
-using dorbenor.timetracking.Diety;
-using dorbenor.timetracking.DodatkoweNagrody;
 
 [assembly: Soneta.Business.ProgramPartAssemblyVersion(@"2026.11.4.883")]
 [assembly: Soneta.Business.ProgramPartAttribute()]

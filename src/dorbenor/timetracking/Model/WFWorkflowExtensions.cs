@@ -12,7 +12,6 @@ using Soneta.Kadry;
 using Soneta.Types;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.core.Interface.Akcje;
-using dorbenor.timetracking.Module;
 
 namespace dorbenor.timetracking.Model
 {

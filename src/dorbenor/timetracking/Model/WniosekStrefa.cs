@@ -1,5 +1,4 @@
 using Soneta.Kadry;
-using dorbenor.timetracking.PracaZdalna;
 using Soneta.Kalend;
 using dorbenor.timetracking.Helper;
 using Soneta.CRM;

@@ -3,14 +3,12 @@ using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.core.Interface.Base;
 using dorbenor.timetracking.Weryfikatory;
-using dorbenor.timetracking.Workflow;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Kadry;
 using Soneta.Kalend;
 using Soneta.Types;
 using Soneta.Workflow;
-using dorbenor.timetracking.Sys.Globals;
 
 using System;
 using System.Collections.Generic;

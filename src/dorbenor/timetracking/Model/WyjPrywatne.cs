@@ -1,6 +1,5 @@
 using Soneta.Business;
 using Soneta.Core;
-using dorbenor.timetracking.Attrybuty;
 
 namespace dorbenor.timetracking.Model
 {

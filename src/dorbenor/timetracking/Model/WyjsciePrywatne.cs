@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Core;
-using dorbenor.timetracking.Type;
 using Soneta.Business;
 using Soneta.Types;
 using Soneta.Enums;
@@ -12,10 +11,8 @@ using Soneta.Kadry;
 using Soneta.Business.UI;
 using Soneta.Workflow;
 using Soneta.Workflow.Config;
-using dorbenor.timetracking.Wnioski;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Weryfikatory;
-using dorbenor.timetracking.Archiwum;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking;
 

@@ -13,7 +13,6 @@ using NLog;
 using dorbenor.timetracking.core.Interface.Wrappers;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Core;
-using dorbenor.timetracking.pracazdalna.Logging;
 using Soneta.Tools;
 using dorbenor.timetracking.core.Interface;
 

@@ -1,8 +1,7 @@
 using System.Linq.Expressions;
 using Soneta.Business;
 using Soneta.Types;
-using TimeTrackingModule;
-using TimeTrackingModule.Module;
+using static dorbenor.timetracking.Model.TimeTrackingModule;
 
 namespace dorbenor.timetracking.Model
 {

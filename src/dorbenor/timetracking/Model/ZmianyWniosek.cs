@@ -5,9 +5,7 @@ using Soneta.Core;
 using Soneta.CRM;
 using Soneta.Kadry;
 using Soneta.Types;
-using TimeTrackingModule;
-using TimeTrackingModule.Tables;
-using TimeTrackingModule.Utils;
+using static dorbenor.timetracking.Model.TimeTrackingModule;
 
 namespace dorbenor.timetracking.Model
 {

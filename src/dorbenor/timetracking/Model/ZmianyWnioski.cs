@@ -1,9 +1,7 @@
 using Soneta.Business;
 using Soneta.Types;
 using System.Data.Common;
-using TimeTrackingModule;
-using TimeTrackingModule.Tables;
-using TimeTrackingModule.Utils;
+using static dorbenor.timetracking.Model.TimeTrackingModule;
 
 namespace dorbenor.timetracking.Model
 {

@@ -1,5 +1,5 @@
 using Soneta.Business;
-using TimeTrackingModule;
+using static dorbenor.timetracking.Model.TimeTrackingModule;
 
 namespace dorbenor.timetracking.Model
 {

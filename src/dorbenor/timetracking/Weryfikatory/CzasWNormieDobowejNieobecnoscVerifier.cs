@@ -2,7 +2,7 @@ using Soneta.Business;
 using Soneta.Kadry;
 using Soneta.Kadry.Config;
 using Soneta.Kalend;
-using Soneta.Kalend.KalendModule;
+using static Soneta.Kalend.KalendModule;
 using Soneta.Types;
 using dorbenor.timetracking.Model;
 

@@ -5,7 +5,7 @@ using dorbenor.timetracking.Model;
 using Soneta.Business;
 using Soneta.Kadry;
 using Soneta.Kalend;
-using Soneta.Kalend.KalendModule;
+using static Soneta.Kalend.KalendModule;
 using Soneta.KalendExt;
 using Soneta.Types;
 using dorbenor.timetracking.Enums;

@@ -4,7 +4,6 @@ using dorbenor.timetracking.Model;
 using System.Xml.Serialization;
 using Soneta.Commands;
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.Commands;
 using Soneta.Kalend;
 using Soneta.Types;
 

@@ -2,7 +2,7 @@ using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Model;
 using Soneta.Business;
-using Soneta.Kalend.KalendModule;
+using static Soneta.Kalend.KalendModule;
 using System.Linq;
 using Soneta.Tools;
 using Soneta.Types;

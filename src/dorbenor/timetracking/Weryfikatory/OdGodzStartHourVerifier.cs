@@ -4,9 +4,7 @@ using Soneta.Workflow;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Model;
-using dorbenor.timetracking.Model.Wnioski.WnioskiCzas;
 using dorbenor.timetracking.Interface;
-using dorbenor.timetracking.Wnioski;
 using System;
 using Soneta.Business;
 

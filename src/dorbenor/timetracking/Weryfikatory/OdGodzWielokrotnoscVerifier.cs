@@ -2,7 +2,6 @@ using Soneta.Types;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Model;
-using dorbenor.timetracking.Wnioski;
 using System;
 using Soneta.Business;
 using Soneta.Tools;

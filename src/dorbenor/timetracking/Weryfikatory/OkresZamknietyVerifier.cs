@@ -3,7 +3,7 @@ using dorbenor.timetracking.core.Helper;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Model;
 using Soneta.Business;
-using Soneta.Kalend.KalendModule;
+using static Soneta.Kalend.KalendModule;
 using Soneta.Tools;
 using Soneta.Types;
 using dorbenor.timetracking.Enums;

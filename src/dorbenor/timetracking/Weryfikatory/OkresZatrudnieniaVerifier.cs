@@ -3,7 +3,6 @@ using Soneta.Kalend;
 using Soneta.Types;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Model;
-using dorbenor.timetracking.Wnioski;
 using System;
 using System.Linq;
 using Soneta.Business;

@@ -5,7 +5,6 @@ using Soneta.Types;
 using Soneta.Workflow;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Model;
-using dorbenor.timetracking.Wnioski;
 using System;
 using System.Linq;
 using Soneta.Tools;

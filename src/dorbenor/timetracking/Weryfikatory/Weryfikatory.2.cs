@@ -1,7 +1,6 @@
 using dorbenor.timetracking.core.Interface.Base;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Model;
-using dorbenor.timetracking.pracazdalna.Interface.Row;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Ksiega;

@@ -4,8 +4,6 @@ using Soneta.Types;
 using Soneta.Workflow;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Model;
-using dorbenor.timetracking.Model.Wnioski.WnioskiCzas;
-using dorbenor.timetracking.Wnioski;
 using System;
 using System.Linq;
 

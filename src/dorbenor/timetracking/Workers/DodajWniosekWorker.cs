@@ -1,5 +1,4 @@
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.Messages;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Kadry;

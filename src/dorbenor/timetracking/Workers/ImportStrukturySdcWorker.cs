@@ -1,7 +1,6 @@
-extern alias Nowe;
-using Nowe::dorbenor.timetracking.Core;
-using Nowe::dorbenor.timetracking.core.Helper;
-using Nowe::dorbenor.timetracking.Helper;
+using dorbenor.timetracking.Core;
+using dorbenor.timetracking.core.Helper;
+using dorbenor.timetracking.Helper;
 using Soneta.Business;
 using Soneta.Kadry;
 using System;

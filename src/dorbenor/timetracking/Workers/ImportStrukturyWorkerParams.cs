@@ -1,5 +1,4 @@
-extern alias Nowe;
-using Nowe::dorbenor.timetracking.Core;
+using dorbenor.timetracking.Core;
 using Soneta.Business;
 using Soneta.Types;
 

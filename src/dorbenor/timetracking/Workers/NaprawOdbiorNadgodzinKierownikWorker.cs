@@ -1,7 +1,6 @@
-extern alias Nowe;
-using Nowe::dorbenor.timetracking.Helper;
-using Nowe::dorbenor.timetracking.Interface;
-using Nowe::dorbenor.timetracking.Model;
+using dorbenor.timetracking.Helper;
+using dorbenor.timetracking.Interface;
+using dorbenor.timetracking.Model;
 using Soneta.Business;
 using System;
 using System.Diagnostics;

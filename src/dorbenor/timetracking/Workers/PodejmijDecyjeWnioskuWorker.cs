@@ -1,9 +1,8 @@
-extern alias Nowe;
-using Nowe::dorbenor.timetracking;
-using Nowe::dorbenor.timetracking.Helper;
-using Nowe::dorbenor.timetracking.Interface;
-using Nowe::dorbenor.timetracking.Model;
-using Nowe::dorbenor.timetracking.Weryfikatory;
+using dorbenor.timetracking;
+using dorbenor.timetracking.Helper;
+using dorbenor.timetracking.Interface;
+using dorbenor.timetracking.Model;
+using dorbenor.timetracking.Weryfikatory;
 using Soneta.Business;
 using Soneta.Business.Db;
 using Soneta.Business.Forms;

@@ -1,6 +1,5 @@
-extern alias Nowe;
 using ExcelDataReader;
-using Nowe::dorbenor.timetracking.Core;
+using dorbenor.timetracking.Core;
 using Soneta.Business;
 using Soneta.Kadry;
 using System;

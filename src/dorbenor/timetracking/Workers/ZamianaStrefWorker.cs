@@ -13,7 +13,7 @@ using Soneta.Types;
 using dorbenor.timetracking.Helper;
 using Soneta.CRM;
 using dorbenor.timetracking.Enums;
-using Soneta.Business.LookupInfo;
+using static Soneta.Business.LookupInfo;
 using dorbenor.timetracking.Model;
 using Soneta.Core;
 
