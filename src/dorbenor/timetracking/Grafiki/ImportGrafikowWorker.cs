@@ -42,7 +42,7 @@ namespace dorbenor.timetracking.Grafiki
                 try
                 {
                     // Each day edits the planned calendar (KalkPlanu) using Polish culture.
-                    var grafikClass = new GrafikClass(p => p.Czasy.KalkPlanu, rekord.Pracownik, rekord.Dzien, CoreTools.CulturePL);
+                    var grafikClass = new GrafikClass(p => p.Czasy.KalkPlanu, rekord.Pracownik, rekord.Dzien, CoreTools.CulturePL, FromTo.Day(rekord.Dzien));
                     grafikClass.SetDefinicja(rekord.DefinicjaDnia);
                     grafikClass.SetOdGodziny(rekord.Od.Item1);
                     grafikClass.SetOdMaxGodziny(rekord.Od.Item2);

@@ -26,10 +26,16 @@ namespace dorbenor.timetracking.Helper
         /// <summary>
         /// Terminates the workflow; no checks on its state are made first.
         /// </summary>
-        public static void CloseWfWorkflow(WFWorkflow wfworkflow)
+        public static void CloseWfWorkflow(WFWorkflow wfworkflow, Soneta.Business.Db.TaskProgress progress)
         {
+            // The task the workflow waits on ends with the given progress; the rest is terminated.
+            Soneta.Business.Db.Task task = wfworkflow;
+            if (task != null) task.Progress = progress;
             wfworkflow.Terminate();
 
         }
+
+        public static void CloseWfWorkflow(Soneta.Business.Db.Task task, Soneta.Business.Db.TaskProgress progress)
+            => CloseWfWorkflow((WFWorkflow)task.WFWorkflow, progress);
     }
 }
