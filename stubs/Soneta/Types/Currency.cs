@@ -39,7 +39,7 @@ namespace Soneta.Types
         }
 
         public override string ToString() =>
-            Symbol.Length == 0 && value == 0 ? "" : (value.ToString("0.00##", CultureInfo.InvariantCulture) + " " + Symbol).TrimEnd();
+            Symbol.Length == 0 && value == 0 ? "" : (value.ToString("0.00##########################", CultureInfo.InvariantCulture) + " " + Symbol).TrimEnd();
 
         public int CompareTo(Currency other) => value.CompareTo(other.value);
         public int CompareTo(object obj) => obj is Currency c ? CompareTo(c) : 1;

@@ -9,9 +9,12 @@ namespace Soneta.Types
     {
         private readonly int days;
 
+        private const int MaxDays = 3652058; // 9999-12-31
+
         private Date(int days)
         {
-            this.days = days;
+            // Arithmetic past either end stops at MinValue / MaxValue.
+            this.days = Math.Clamp(days, 0, MaxDays);
         }
 
         public Date(int year, int month, int day)
@@ -26,7 +29,7 @@ namespace Soneta.Types
 
         public static Date Empty => default;
         public static Date MinValue => default;
-        public static Date MaxValue => new Date(9999, 12, 31);
+        public static Date MaxValue => new Date(MaxDays);
         public static Date MinValid => new Date(1900, 1, 1);
         public static Date MaxValid => new Date(2500, 12, 31);
         public static Date Today => new Date(DateTime.Today);

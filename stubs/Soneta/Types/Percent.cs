@@ -24,7 +24,7 @@ namespace Soneta.Types
             return new Percent(decimal.Parse(text, NumberStyles.Number, CultureInfo.InvariantCulture) / 100m);
         }
 
-        public override string ToString() => (value * 100m).ToString("0.############", CultureInfo.InvariantCulture) + "%";
+        public override string ToString() => (value * 100m).ToString("0.##########################", CultureInfo.InvariantCulture) + "%";
 
         public int CompareTo(Percent other) => value.CompareTo(other.value);
         public int CompareTo(object obj) => obj is Percent p ? CompareTo(p) : 1;
