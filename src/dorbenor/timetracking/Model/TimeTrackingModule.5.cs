@@ -6,7 +6,6 @@ namespace dorbenor.timetracking.Model {
   using Soneta.Business;
   using Soneta.Types;
   using dorbenor.timetracking;
-  using dorbenor.timetracking.EvoLab;
   using dorbenor.timetracking.Core;
   using dorbenor.timetracking.Enums;
 
@@ -199,7 +198,6 @@ namespace dorbenor.timetracking.Model {
         this.Numer.AssignParent(this, "Numer");
       }
 
-      public OdbiorNadgodzin OdbiorNadgodzin { get; set; }
       /// <summary>
       /// Used when the framework loads an existing row. base(false) marks the row as not new, so
       /// the record is assigned later through AssignRecord.

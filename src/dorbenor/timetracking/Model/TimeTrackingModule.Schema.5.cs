@@ -21,14 +21,12 @@ using Soneta.Web;
 using Soneta.Web.Session;
 using Soneta.Workflow;
 using Soneta.Zaloguj;
-using dorbenor.kalendext.Kalendarz;
 
 namespace dorbenor.timetracking.Model
 {
     /// <summary>
     /// Moduł &apos;TimeTracking (TimeTracking)&apos;.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("Soneta.CodeGenerators", "4")]
     public partial class TimeTrackingModule : Soneta.Business.Module
     {
         public static partial class ZatrudnienieZewnSchema

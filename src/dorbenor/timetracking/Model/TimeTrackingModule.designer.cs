@@ -25,26 +25,6 @@ using Soneta.Misc;
 using Soneta.Rozp;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.AnalyzyIFiltry;
-using dorbenor.timetracking.Czasy;
-using dorbenor.timetracking.Grupowanie;
-using dorbenor.timetracking.Importer;
-using dorbenor.timetracking.Jobs;
-using dorbenor.timetracking.KPO;
-using dorbenor.timetracking.Menu;
-using dorbenor.timetracking.Helpers;
-using dorbenor.timetracking.Misc;
-using dorbenor.timetracking.Kadry;
-using dorbenor.timetracking.Kadry.RaportMiesieczny;
-using dorbenor.timetracking.Parametryzacje;
-using dorbenor.timetracking.Wnioski;
-using dorbenor.timetracking.Wnioski.WpisyISP;
-using dorbenor.timetracking.Wnioski.Wakaty;
-using dorbenor.timetracking.Wnioski.PracaZdalna;
-using dorbenor.timetracking.Wnioski.Urlopy;
-using dorbenor.timetracking.Wnioski.WymiarEtatu;
-using dorbenor.timetracking.Diety;
-using dorbenor.timetracking.DodatkoweNagrody;
 
 [assembly: Soneta.Business.ProgramPartAssemblyVersion(@"2026.11.4.883")]
 [assembly: Soneta.Business.ProgramPartAttribute()]
@@ -58,16 +38,6 @@ namespace dorbenor.timetracking.Model
         public static partial class NowyWakatSchema
         {
             //Definicje metod do podpinania zdarzeń z rekordu, głównie do kolumn obliczalnych
-            public static void AddSamochodSluzbowyKwotaBeforeEdit(Soneta.Business.RowDelegate<NowyWakatRow, dorbenor.timetracking.Enums.SamochodSluzbowyKwota> value) { SamochodSluzbowyKwotaBeforeEdit += value; }
-            public static void AddSamochodSluzbowyKwotaAfterEdit(Soneta.Business.RowDelegate<NowyWakatRow> value) { SamochodSluzbowyKwotaAfterEdit += value; }
-            public static void AddSamochodSluzbowyOdBeforeEdit(Soneta.Business.RowDelegate<NowyWakatRow, Soneta.Types.Date> value) { SamochodSluzbowyOdBeforeEdit += value; }
-            public static void AddSamochodSluzbowyOdAfterEdit(Soneta.Business.RowDelegate<NowyWakatRow> value) { SamochodSluzbowyOdAfterEdit += value; }
-            public static void AddUzasadnienieBeforeEdit(Soneta.Business.RowDelegate<NowyWakatRow, Soneta.Business.MemoText> value) { UzasadnienieBeforeEdit += value; }
-            public static void AddUzasadnienieAfterEdit(Soneta.Business.RowDelegate<NowyWakatRow> value) { UzasadnienieAfterEdit += value; }
-            public static void AddWakatBudzetBeforeEdit(Soneta.Business.RowDelegate<NowyWakatRow, bool> value) { WakatBudzetBeforeEdit += value; }
-            public static void AddWakatBudzetAfterEdit(Soneta.Business.RowDelegate<NowyWakatRow> value) { WakatBudzetAfterEdit += value; }
-            public static void AddWakatBeforeEdit(Soneta.Business.RowDelegate<NowyWakatRow, WakatBudzet> value) { WakatBeforeEdit += value; }
-            public static void AddWakatAfterEdit(Soneta.Business.RowDelegate<NowyWakatRow> value) { WakatAfterEdit += value; }
 
             //Definicje metod do podpinania zdarzeń z rekordu, głównie do zdarzeń samej tabelki
             public static void AddOnLoaded(Soneta.Business.RowDelegate<NowyWakatRow> value) { OnLoaded += value; }
@@ -81,7 +51,6 @@ namespace dorbenor.timetracking.Model
             public static void AddOnCalcReadOnly(Soneta.Business.RowReadOnlyDelegate<NowyWakatRow> value) { OnCalcReadOnly += value; }
         }    
         
-        [Soneta.Types.Caption("Zamiana wakatu")]
         public abstract partial class ZmianaWakatuRow : Soneta.Business.GuidedRow, Soneta.Business.IRowInvoker
         {
             ZmianaWakatuRecord record;

@@ -10,10 +10,8 @@ using System.Linq;
 using dorbenor.timetracking.Weryfikatory;
 using Soneta.Workflow;
 using NLog;
-using dorbenor.timetracking.core.Interface.Wrappers;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Core;
-using dorbenor.timetracking.pracazdalna.Logging;
 using Soneta.Tools;
 using dorbenor.timetracking.core.Interface;
 
