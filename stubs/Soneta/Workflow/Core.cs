@@ -77,6 +77,44 @@ namespace Soneta.Core
             }
         }
 
+        public class DefinicjaNumeracjiRecord : Record
+        {
+            public string Wzor = "";
+            public bool PodczasZapisu;
+
+            public override Record Clone() => (DefinicjaNumeracjiRecord)MemberwiseClone();
+
+            public override void Load(RecordReader creator)
+            {
+                Wzor = creator.Read_string() ?? "";
+                PodczasZapisu = creator.Read_boolean();
+            }
+
+            public static void PrepareNames(StringBuilder names, string divider)
+            {
+                names.Append(divider).Append(".Wzor");
+                names.Append(divider).Append(".PodczasZapisu");
+            }
+        }
+
+        public abstract class DefinicjaNumeracjiRow : SubRow
+        {
+            private DefinicjaNumeracjiRecord record;
+
+            public void AssignRecord(Record rec)
+            {
+                record = rec as DefinicjaNumeracjiRecord;
+            }
+
+            protected DefinicjaNumeracjiRecord Rec => record ?? Record as DefinicjaNumeracjiRecord ?? (record = new DefinicjaNumeracjiRecord());
+
+            protected void Edit()
+            {
+                GetEdit();
+                record = Record as DefinicjaNumeracjiRecord ?? record;
+            }
+        }
+
         public class AdresRecord : Record
         {
             public string Ulica = "";
@@ -486,6 +524,45 @@ namespace Soneta.Core
         public override string ToString() => NumerPelny;
     }
 
+    // The numbering pattern of a document definition: items separated by '/', each an expression on the document
+    // ("Definicja.Symbol", "Data.Year:4" = width 4) or "*" where the running number goes.
+    public partial class DefinicjaNumeracji : CoreModule.DefinicjaNumeracjiRow, IEnumerable<string>
+    {
+        public string Wzor
+        {
+            get => Rec.Wzor;
+            set
+            {
+                Edit();
+                Rec.Wzor = value ?? "";
+            }
+        }
+
+        // The number is given when the document is saved (not when it is made).
+        public bool PodczasZapisu
+        {
+            get => Rec.PodczasZapisu;
+            set
+            {
+                Edit();
+                Rec.PodczasZapisu = value;
+            }
+        }
+
+        public IEnumerable<string> Items => (Wzor ?? "").Split('/');
+
+        // True when the pattern reads the field (the first part of an item's expression).
+        public bool IsComponent(string component)
+            => Items.Select(i => i.Split(':')[0]).Any(e => string.Equals(e, component, StringComparison.OrdinalIgnoreCase)
+                || e.StartsWith(component + ".", StringComparison.OrdinalIgnoreCase));
+
+        public IEnumerator<string> GetEnumerator() => Items.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        public override string ToString() => Wzor;
+    }
+
     public partial class Adres : CoreModule.AdresRow
     {
         private string Get(Func<CoreModule.AdresRecord, string> get) => get(Rec);
@@ -636,6 +713,10 @@ namespace Soneta.Core
 
     public interface IDefinicjaDokumentu
     {
+        DefinicjaNumeracji Numeracja { get; }
+        TypDokumentu Typ { get; }
+        System.Type TypDokumentu { get; }
+        string DomyślnaNumeracja { get; }
     }
 
     // A row with an automatically numbered text field.
