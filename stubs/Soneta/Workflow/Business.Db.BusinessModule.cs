@@ -426,7 +426,7 @@ namespace Soneta.Business.Db
                 {
                     GetEdit(false);
                     record.Progress = value;
-                    if (value == TaskProgress.Wykonane || value == TaskProgress.Zakończone)
+                    if (value == TaskProgress.Wykonane)
                         record.ExecutionTime = DateTime.Now;
                 }
             }

@@ -8,15 +8,15 @@ using Soneta.Workflow.Config;
 
 namespace Soneta.Business.Db
 {
+    // The numbers are those of Soneta.Business.App.WFTaskProgress (Nie = 0, WTrakcie = 1, Wykonane = 2), which SQL on [Tasks] uses.
     public enum TaskProgress
     {
         Nowe = 0,
         WTrakcie = 1,
         Wykonane = 2,
-        Zakończone = 3,
-        Anulowane = 4,
+        Zakończone = Wykonane,
         Done = Wykonane,
-        Completed = Zakończone,
+        Completed = Wykonane,
     }
 
     public enum OperatorRoleType

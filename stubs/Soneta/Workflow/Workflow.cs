@@ -278,17 +278,17 @@ namespace Soneta.Workflow
             task.Parent = previous;
             task.TaskUser = previous?.TaskUser;
             task.OperatorRoleType = previous?.OperatorRoleType ?? OperatorRoleType.Operator;
-            task.Progress = TaskProgress.Nowe;
+            task.Progress = TaskProgress.WTrakcie;
             task.SetCreated(DateTime.Now);
             IsClosed = false;
             return task;
         }
 
-        // Ends the process at once: its open tasks are cancelled.
+        // Ends the process at once: its open tasks end without a decision.
         public void Terminate()
         {
             foreach (var task in Tasks.Where(t => t.IsActiveProgress).ToList())
-                task.Progress = TaskProgress.Anulowane;
+                task.Progress = TaskProgress.Wykonane;
             Terminated = true;
             IsClosed = true;
         }
