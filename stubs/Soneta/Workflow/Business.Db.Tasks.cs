@@ -8,15 +8,15 @@ using Soneta.Workflow.Config;
 
 namespace Soneta.Business.Db
 {
+    // The numbers are those of Soneta.Business.App.WFTaskProgress (Nie = 0, WTrakcie = 1, Wykonane = 2), which SQL on [Tasks] uses.
     public enum TaskProgress
     {
         Nowe = 0,
         WTrakcie = 1,
         Wykonane = 2,
-        Zakończone = 3,
-        Anulowane = 4,
+        Zakończone = Wykonane,
         Done = Wykonane,
-        Completed = Zakończone,
+        Completed = Wykonane,
     }
 
     public enum OperatorRoleType
@@ -102,6 +102,16 @@ namespace Soneta.Business.Db
         public void SetUserDecision(string decision) => SetUserDecision(decision, null);
 
         public override string ToString() => (Name ?? Definition?.Name ?? "Zadanie") + (TaskUser != null ? " (" + TaskUser + ")" : "");
+    }
+
+    public partial class FeatureDefinition : BusinessModule.FeatureDefinitionRow
+    {
+        public override string ToString() => TableName + "." + Name;
+    }
+
+    public partial class DictionaryItem : BusinessModule.DictionaryItemRow
+    {
+        public override string ToString() => Value;
     }
 
     public partial class Attachment : BusinessModule.AttachmentRow

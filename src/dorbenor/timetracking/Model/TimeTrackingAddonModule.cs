@@ -11,7 +11,6 @@ using Soneta.Business.UI;
 using Soneta.Core;
 using Soneta.KadryPlace;
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.WewExceptions;
 using Soneta.CRM;
 using System.Linq.Expressions;
 using dorbenor.timetracking.Helper;
@@ -463,6 +462,10 @@ namespace dorbenor.timetracking.Model
 
     #endregion KonfiguracjaUI
 
+}
+
+namespace dorbenor.timetracking.Core
+{
     #region PoziomStruktur 
 
     public class PoziomStruktury : TimeTrackingCoreModule.PoziomStrukturaTable
@@ -502,6 +505,10 @@ namespace dorbenor.timetracking.Model
 
     #endregion PoziomStruktur
 
+}
+
+namespace dorbenor.timetracking.Model
+{
     #region Powiadomienia
     public class PowiadomWnioski : TimeTrackingCoreModule.PowiadomienieWniosekTable { }
     #endregion
