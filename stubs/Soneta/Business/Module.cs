@@ -152,7 +152,7 @@ namespace Soneta.Business.App
         public override string ToString() => TableName;
     }
 
-    public class KeyInfo
+    public class KeyInfo : Soneta.Workflow.InfoKeyBase
     {
         /// <summary>keyType: the key class, constructed with (Table table).</summary>
         public KeyInfo(TableInfo table, string name, System.Type keyType)

@@ -57,7 +57,8 @@ namespace Soneta.Business
 
     public abstract class RowBase
     {
-        public VerifiersException GetVerifiers(bool withWarnings) => null;
+        /// <summary>The failing verifiers of the row (with warnings or errors only).</summary>
+        public VerifiersException GetVerifiers(bool withWarnings) => (this as Row)?.Session?.Verifiers.GetVerifiers(this, withWarnings) ?? new VerifiersException();
     }
 
     public abstract class Row : RowBase, IRow
@@ -147,6 +148,16 @@ namespace Soneta.Business
             table?.Session.Changed();
         }
 
+        protected void ResyncSet(Soneta.Workflow.InfoKeyBase info)
+        {
+            table?.Session.Changed();
+        }
+
+        protected void ResyncSet(Soneta.Serialization.IKeyInfo info)
+        {
+            table?.Session.Changed();
+        }
+
         protected void CheckAccessDenied(IRow row)
         {
             if (row is Row r && r.GetObjectRight() == AccessRights.Denied)
@@ -230,10 +241,29 @@ namespace Soneta.Business
         {
         }
 
-        internal void CallOnAdded() => OnAdded();
-        internal void CallOnLoaded() => OnLoaded();
-        internal void CallOnDeleting() => OnDeleting();
-        internal void CallOnDeleted() => OnDeleted();
+        internal void CallOnAdded()
+        {
+            OnAdded();
+            Soneta.Business.UI.HostServices.Notify(l => l.OnAdded(this));
+        }
+
+        internal void CallOnLoaded()
+        {
+            OnLoaded();
+            Soneta.Business.UI.HostServices.Notify(l => l.OnLoaded(this));
+        }
+
+        internal void CallOnDeleting()
+        {
+            OnDeleting();
+            Soneta.Business.UI.HostServices.Notify(l => l.OnDeleting(this));
+        }
+
+        internal void CallOnDeleted()
+        {
+            OnDeleted();
+            Soneta.Business.UI.HostServices.Notify(l => l.OnDeleted(this));
+        }
 
         public override string ToString() => (table?.TableInfo?.TableName ?? GetType().Name) + ":" + id;
 

@@ -77,6 +77,7 @@ namespace Soneta.Business
             }
             if (fileName != null && File.Exists(fileName))
                 Storage.Read(this, fileName);
+            HostServices.Notify(l => l.Created(this));
         }
 
         public string FileName { get; }
@@ -86,7 +87,8 @@ namespace Soneta.Business
         public bool IsInternal { get; set; }
         public bool InImport => false;
         public bool ReadOnly { get; set; }
-        public Row WebOperator => null;
+        /// <summary>The employee the web user of the login stands for (null when none).</summary>
+        public Row WebOperator => Login?.WebUserInstance?.Host;
         public ModuleCollection Modules { get; }
         public TableCollection Tables { get; } = new TableCollection();
         public KeyCollection Keys { get; }
@@ -144,6 +146,7 @@ namespace Soneta.Business
 
         public void Save()
         {
+            HostServices.Notify(l => l.Saving(this));
             var context = GetEmptyContext();
             foreach (var row in ChangedRows)
             {
@@ -151,6 +154,7 @@ namespace Soneta.Business
                     c.OnCommitting(context);
             }
             Verifiers.OnSaving();
+            HostServices.Notify(l => l.ServerSaving(this));
             var changed = ChangedRows.ToList();
             var deleted = DeletedRows.Where(r => r.State == RowState.Deleted).ToList();
             if (FileName != null && !ReadOnly)
@@ -163,6 +167,8 @@ namespace Soneta.Business
                 if (row is ICommittable c)
                     c.OnCommitted(context);
             }
+            HostServices.Notify(l => l.ServerSaved(this));
+            HostServices.Notify(l => l.Saved(this));
             Changes?.Invoke(this, EventArgs.Empty);
         }
 
@@ -176,7 +182,7 @@ namespace Soneta.Business
 
         public object GetService(System.Type type) => type.IsInstanceOfType(this) ? this : null;
 
-        public Context GetEmptyContext() => Context.Empty.Clone(this);
+        public Context GetEmptyContext() => new Context(this);
 
         public void Dispose()
         {
@@ -212,6 +218,7 @@ namespace Soneta.Business
                     return;
                 done = true;
                 session.transactions.Remove(this);
+                HostServices.Notify(l => l.BusinessCommit(session));
                 // The outer transaction takes over the undo log.
                 if (session.transactions.Count > 0)
                 {
