@@ -180,6 +180,9 @@ namespace Soneta.Business
 
         public T ExecuteSpecialAccessSection<T>(Func<T> action) => action();
 
+        /// <summary>The language of the session: Polish, as the host's sessions start.</summary>
+        public System.Globalization.CultureInfo GetCultureInfo() => System.Globalization.CultureInfo.GetCultureInfo("pl-PL");
+
         public object GetService(System.Type type) => type.IsInstanceOfType(this) ? this : null;
 
         public Context GetEmptyContext() => new Context(this);
