@@ -9,7 +9,7 @@ namespace dorbenor.timetracking {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "18.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public class Strings {
+    public partial class Strings {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -908,6 +908,12 @@ namespace dorbenor.timetracking {
         public static string Ver_SH_Duty {
             get {
                 return ResourceManager.GetString("Ver_SH_Duty", resourceCulture);
+            }
+        }
+        
+        public static string Ver_SH_NieobecnoscPoCzasiePracy {
+            get {
+                return ResourceManager.GetString("Ver_SH_NieobecnoscPoCzasiePracy", resourceCulture);
             }
         }
         

@@ -43,7 +43,7 @@ namespace dorbenor.timetracking.Weryfikatory
           // The clashing request's definition name is shown in Polish when the web user's language
           // is Polish, and in English otherwise.
           string nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
 
@@ -65,7 +65,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (new FromTime(Soneta.Types.Time.Zero, record2.Czas).Contain(wniosek.OdGodz))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
@@ -88,7 +88,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (new FromTime(Soneta.Types.Time.Zero, wniosek.Czas - (new Time(24, 0) - wniosek.OdGodz)).Contain(record2.OdGodz))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
@@ -119,7 +119,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
       foreach (OdbiorNadgodzin record2 in (IEnumerable)tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
@@ -127,29 +127,29 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
         // A full-day overtime pickup blocks the whole day, even when its hours do not intersect
         // the new request.
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Var_WniosekCalodniowy));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
       foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)tt.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Var_WniosekCalodniowy));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
       foreach (WyjsciePrywatne record2 in (IEnumerable)tt.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
       foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
@@ -157,7 +157,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
       foreach (WolnePodrozSluzb record2 in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
@@ -169,7 +169,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
         else
@@ -198,13 +198,13 @@ namespace dorbenor.timetracking.Weryfikatory
 
       // Time.Empty in Przerwa1OdGodziny means the first break is not set, so it is skipped.
       if (dayStartHour.Przerwa1OdGodziny != Time.Empty && wniosekCzas.IsIntersection(new FromTime(dayStartHour.Przerwa1OdGodziny, dayStartHour.Przerwa1Czas)))
-        throw new Exception(CoreTools.Translate(String.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeStrefaKarmieniaWPodanychGodzinach)));
+        throw new Exception(CoreTools.Translate(String.Format(dorbenor.timetracking.Strings.Var_IstniejeStrefaKarmieniaWPodanychGodzinach)));
       // The second break is optional. Time.Empty means only one break is defined, and the method
       // ends.
       if (dayStartHour.Przerwa2OdGodziny == Time.Empty)
         return;
       if (wniosekCzas.IsIntersection(new FromTime(dayStartHour.Przerwa2OdGodziny, dayStartHour.Przerwa2Czas)))
-        throw new Exception(CoreTools.Translate(String.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeStrefaKarmieniaWPodanychGodzinach)));
+        throw new Exception(CoreTools.Translate(String.Format(dorbenor.timetracking.Strings.Var_IstniejeStrefaKarmieniaWPodanychGodzinach)));
     }
     /// <summary>
     /// This overload checks an absence request over its whole period Okres, not a single day,
@@ -231,7 +231,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
       foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
@@ -239,27 +239,27 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Var_WniosekCalodniowy));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
       foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Var_WniosekCalodniowy));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
       foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
       foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
@@ -267,7 +267,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
       foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
@@ -277,7 +277,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
         else
@@ -285,7 +285,7 @@ namespace dorbenor.timetracking.Weryfikatory
           // A trip free time that is not half a day clashes with the absence whenever its day lies
           // in the absence period, whatever the hours.
           if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien))
-            throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach));
+            throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach));
         }
       }
 
@@ -320,7 +320,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
       foreach (OdbiorNadgodzin record2 in (IEnumerable)tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
@@ -328,30 +328,30 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
         // This branch is only reached when the check above did not throw. Both conditions share
         // the same day test, so the request is already rejected earlier with the name-bearing
         // message.
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Var_WniosekCalodniowy));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
       foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)tt.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Var_WniosekCalodniowy));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
       foreach (WyjsciePrywatne record2 in (IEnumerable)tt.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
       foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
@@ -359,7 +359,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
       foreach (WolnePodrozSluzb record2 in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
@@ -371,7 +371,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
         else if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
@@ -411,7 +411,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
@@ -426,7 +426,7 @@ namespace dorbenor.timetracking.Weryfikatory
             if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
             {
               String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
             }
           }
           else if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
@@ -439,7 +439,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (record2.TypOdbioru == TypOdbioru.Godzinowy)
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
@@ -453,7 +453,7 @@ namespace dorbenor.timetracking.Weryfikatory
             if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
             {
               String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
             }
           }
           else if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
@@ -464,7 +464,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (record2.TypOdbioru == TypOdbioru.Godzinowy)
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
@@ -478,11 +478,11 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
         else if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach));
       }
       foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
@@ -493,7 +493,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
@@ -504,12 +504,12 @@ namespace dorbenor.timetracking.Weryfikatory
         if (record2.IloscDniOdbioruPodrozySluzbowej == "0,5" && wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
 
@@ -522,7 +522,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.DzienDrugiOdbioru)
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
     }
@@ -547,7 +547,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.ID != record2.ID && !(wniosek.DzienDrugiOdbioru != record2.Dzien))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
@@ -560,7 +560,7 @@ namespace dorbenor.timetracking.Weryfikatory
             if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
             {
               String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
             }
           }
           else
@@ -575,7 +575,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (record2.TypOdbioru == TypOdbioru.Godzinowy)
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
@@ -589,7 +589,7 @@ namespace dorbenor.timetracking.Weryfikatory
             if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
             {
               String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
             }
           }
           else if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.Dzien)
@@ -609,13 +609,13 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.ID != record2.ID && !(wniosek.DzienDrugiOdbioru != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
         else if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.Dzien)
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
       foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
@@ -625,7 +625,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.ID != record2.ID && !(wniosek.DzienDrugiOdbioru != record2.Dzien))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
@@ -638,7 +638,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.DzienDrugiOdbioru == record2.Dzien)
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
@@ -654,7 +654,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.DzienDrugiOdbioru)
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Properties.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
@@ -684,9 +684,9 @@ namespace dorbenor.timetracking.Weryfikatory
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_WniosekWdniu));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_WniosekWdniu));
               default:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
         }
@@ -700,9 +700,9 @@ namespace dorbenor.timetracking.Weryfikatory
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_WniosekWdniu));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_WniosekWdniu));
               default:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
           if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien) && record2.TypOdbioru == TypOdbioru.Calodniowy)
@@ -713,7 +713,7 @@ namespace dorbenor.timetracking.Weryfikatory
               case StatusWniosku.DoAnulowania:
                 throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
               default:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
         }
@@ -725,9 +725,9 @@ namespace dorbenor.timetracking.Weryfikatory
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_WniosekWdniu));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_WniosekWdniu));
               default:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
           if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien) && record2.TypOdbioru == TypOdbioru.Calodniowy)
@@ -738,7 +738,7 @@ namespace dorbenor.timetracking.Weryfikatory
               case StatusWniosku.DoAnulowania:
                 throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
               default:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
         }
@@ -750,9 +750,9 @@ namespace dorbenor.timetracking.Weryfikatory
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_WniosekWdniu));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_WniosekWdniu));
               default:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
         }
@@ -764,9 +764,9 @@ namespace dorbenor.timetracking.Weryfikatory
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_WniosekWdniu));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_WniosekWdniu));
               default:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
         }
@@ -782,9 +782,9 @@ namespace dorbenor.timetracking.Weryfikatory
               case StatusWniosku.DoAnulowania:
               case StatusWniosku.Wykorzystany:
               case StatusWniosku.WOdbiorze:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_WniosekWdniu));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_WniosekWdniu));
               default:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
         }
@@ -803,9 +803,9 @@ namespace dorbenor.timetracking.Weryfikatory
               case StatusWniosku.DoAnulowania:
               case StatusWniosku.Wykorzystany:
               case StatusWniosku.WOdbiorze:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_WniosekWdniu));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_WniosekWdniu));
               default:
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
         }
@@ -831,37 +831,37 @@ namespace dorbenor.timetracking.Weryfikatory
       if (wniosek is RejestracjaNadgodzin)
       {
         if (timeTrackingModule.RejNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is OdbiorNadgodzin)
       {
         if (timeTrackingModule.OdbNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is OdbiorNadgodzinKierownik)
       {
         if (timeTrackingModule.OdbNadgodzinKier.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is WyjsciePrywatne)
       {
         if (timeTrackingModule.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is OdpracowanieWyjsciaPrywatnego)
       {
         if (timeTrackingModule.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is PracaZdalna)
       {
         if (timeTrackingModule.PraZdalna.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is DzienWolnySwSobota)
       {
         if (timeTrackingModule.PraZdalna.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieZaakceptowaneWnioski));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
     }
 
@@ -949,7 +949,7 @@ namespace dorbenor.timetracking.Weryfikatory
             FromTime fromTime1 = new FromTime(record1.OdGodziny, record1.Czas);
             FromTime fromTime2 = new FromTime(wniosek.OdGodz, wniosek.Czas);
             if (fromTime1.IsIntersection(fromTime2))
-              throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_IstniejeWniosekNieobecnosc));
+              throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_IstniejeWniosekNieobecnosc));
           }
         }
       }
@@ -966,11 +966,11 @@ namespace dorbenor.timetracking.Weryfikatory
               FromTime fromTime1 = new FromTime(record2.OdGodziny, record2.Czas);
               FromTime fromTime2 = new FromTime(wniosek.OdGodz, wniosek.Czas);
               if (fromTime1.IsIntersection(fromTime2))
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_IstniejeWniosekNieobecnosc));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_IstniejeWniosekNieobecnosc));
             }
             else
             {
-              throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_IstniejeWniosekNieobecnosc));
+              throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_IstniejeWniosekNieobecnosc));
             }
           }
         }
@@ -988,11 +988,11 @@ namespace dorbenor.timetracking.Weryfikatory
               FromTime fromTime1 = new FromTime(record2.OdGodziny, record2.Czas);
               FromTime fromTime2 = new FromTime(wniosek.OdGodz, wniosek.Czas);
               if (fromTime1.IsIntersection(fromTime2))
-                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_IstniejeWniosekNieobecnosc));
+                throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_IstniejeWniosekNieobecnosc));
             }
             else
             {
-              throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_IstniejeWniosekNieobecnosc));
+              throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_IstniejeWniosekNieobecnosc));
             }
           }
         }
@@ -1010,7 +1010,7 @@ namespace dorbenor.timetracking.Weryfikatory
         // An absence of at least one day with an empty or zero norm leaves no working time that
         // day, so the request is rejected.
         if (okresNieobecności is Nieobecnosc nieobecnosc && nieobecnosc.Okres.Days >= 1 && (nieobecnosc.Norma == Time.Empty || nieobecnosc.Norma == Time.Zero))
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_JestnieobecnoscVerifier));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_JestnieobecnoscVerifier));
       }
     }
     /// <summary>
@@ -1036,7 +1036,7 @@ namespace dorbenor.timetracking.Weryfikatory
       // only an absence totalling exactly 8 h passes. The exact double comparison has no
       // tolerance.
       if (Math.Abs(num1 - num2) > 0.0)
-        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_JestnieobecnoscGodzinowaVerifier));
+        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_JestnieobecnoscGodzinowaVerifier));
     }
     /// <summary>
     /// Weryfikator sprawdza czy dana praca zawiera sie w godzinach planu dobowego.
@@ -1061,7 +1061,7 @@ namespace dorbenor.timetracking.Weryfikatory
           {
             FromTime fromTime2 = new FromTime(strefa.OdGodziny, strefa.Czas);
             if (fromTime2.IsIntersection(fromTime1))
-              throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_PracaWNormie));
+              throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_PracaWNormie));
           }
         }
       }
@@ -1071,7 +1071,7 @@ namespace dorbenor.timetracking.Weryfikatory
         // 7:00–15:00, and a request from 14:00 intersects it.
         FromTime fromTime2 = new FromTime(daySH.OdGodziny, daySH.CzasNorma);
         if (fromTime2.IsIntersection(fromTime1))
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_PracaWNormie));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_PracaWNormie));
       }
     }
     /// <summary>
@@ -1123,7 +1123,7 @@ namespace dorbenor.timetracking.Weryfikatory
         return;
       // Owed time blocks the request only on a day that is free in the employee's plan.
       if (((KalkulatorBase)((IWniosekPracownik)wniosek).Pracownik.Czasy.KalkPlanu)[dzien].Definicja.Typ == TypDnia.Wolny)
-        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieodpracowaneWyjsciePrywatne));
+        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieodpracowaneWyjsciePrywatne));
     }
 
     /// <summary>
@@ -1140,7 +1140,7 @@ namespace dorbenor.timetracking.Weryfikatory
       if (Bilans.BilansCzas(wniosek, false, true) <= Time.Zero)
         return;
       if (((KalkulatorBase)((IWniosekPracownik)wniosek).Pracownik.Czasy.KalkPlanu)[dzien].Definicja.Typ == TypDnia.Wolny)
-        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_NieodebraneNadgodziny));
+        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieodebraneNadgodziny));
     }
 
     /// <summary>
@@ -1171,14 +1171,14 @@ namespace dorbenor.timetracking.Weryfikatory
       // With no accepted exits and no declared transfers in the period, there is nothing to work
       // off.
       if (zero1 + zero3 == Time.Zero)
-        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_BrakWyjsciaPrywatnegoDoOdpracowania));
+        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_BrakWyjsciaPrywatnegoDoOdpracowania));
       foreach (OdpracowanieWyjsciaPrywatnego odpracowanieWyjsciaPrywatnego in view)
         zero2 += odpracowanieWyjsciaPrywatnego.Czas;
       // The total worked off, including this request, may not exceed the exits and transfers to
       // work off. For example, 3 h owed and 3 h worked off passes, while 4 h is rejected.
       if (zero1 + zero3 >= zero2)
         return;
-      throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_BrakWyjsciaPrywatnegoDoOdpracowania));
+      throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_BrakWyjsciaPrywatnegoDoOdpracowania));
     }
     /// <summary>
     /// Weryfikator sprawdza czy dana praca zawiera sie w godzinach normy dobowej.
@@ -1194,7 +1194,7 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         FromTime fromTime = new FromTime(strefa.OdGodziny, strefa.Czas);
         if (fromTime.IsIntersection(new FromTime(wniosek.OdGodz, wniosek.Czas)))
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_PracaWNormie));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_PracaWNormie));
       }
     }
 
@@ -1208,7 +1208,7 @@ namespace dorbenor.timetracking.Weryfikatory
       // balance remains.
       if (wniosek.Session.TimeTrackingConfig().WyjsciePrywatneBilansNadgodzin || Bilans.BilansCzas(wniosek, false, true) <= Time.Zero)
         return;
-      throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_OdbierzNadgodziny));
+      throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_OdbierzNadgodziny));
     }
 
     /// <summary>
@@ -1223,12 +1223,12 @@ namespace dorbenor.timetracking.Weryfikatory
       // A request with zero computed days skips the days check. Otherwise it may not ask for more
       // days than the balance holds.
       if (wniosek.WyliczoneDniDoOdbioru != 0 && wniosek.WyliczoneDniDoOdbioru > num)
-        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_UjemnyBilans));
+        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_UjemnyBilans));
       // A zero time amount skips the time check, so day-only requests pass here.
       if (wniosek.CzasDoOdbioru == Time.Zero)
         return;
       if (wniosek.CzasDoOdbioru > time)
-        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_UjemnyBilans));
+        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_UjemnyBilans));
     }
 
     /// <summary>
@@ -1275,7 +1275,7 @@ namespace dorbenor.timetracking.Weryfikatory
       Time time3 = time1 - time2;
       if (time3 >= Time.Zero && time3 - wniosek.Czas >= Time.Zero)
         return;
-      throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_UjemnyBilans));
+      throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_UjemnyBilans));
     }
     /// <summary>
     /// Weryfikator sprawdza czy w dany dzien istnieja wnioski na calodniowy odbior
@@ -1293,12 +1293,12 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         // An accepted pickup of one or more days already takes the whole day.
         if (record.Dzien == wniosek.Dzien && record.OdbieraneDni >= 1)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_ObiorNaCalyDzien));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_ObiorNaCalyDzien));
       }
       foreach (OdbiorNadgodzinKierownik record in viewKier.Where(x => x != wniosek).ToArray<Row>())
       {
         if (record.Dzien == wniosek.Dzien && record.OdbieraneDni >= 1)
-          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_ObiorNaCalyDzien));
+          throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_ObiorNaCalyDzien));
       }
     }
 
@@ -1336,7 +1336,7 @@ namespace dorbenor.timetracking.Weryfikatory
       // When they add up to exactly the daily norm for the employee's post on that day, no working
       // time is left. For example, 8 h of pickups and exits on an 8 h day reject the request.
       if (time == KalkulatorKodeksowy.NormaWym(((KadryModule.PracHistoriaRow)pracHistoria).Etat.Wymiar, ((KadryModule.PracHistoriaRow)pracHistoria).Etat.Kalendarz.NormaDobowa, new FromTo(wniosek.Dzien, wniosek.Dzien)).Czas)
-        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Properties.Strings.Ver_BrakPracywDniu));
+        throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_BrakPracywDniu));
     }
 
     /// <summary>
