@@ -38,7 +38,8 @@ namespace dorbenor.timetracking.Core
             public string NazwaZaakceptowany = "";
             [MaxLength(80)]
             public string NazwaOdrzucony = "";
-            public MemoText TrescOswiadczenia;
+            [MaxLength(2000)]
+            public string TrescOswiadczenia = "";
             public bool WyswietlanieKomentarzy;
             public bool KomentarzDoAkceptacji;
             public bool KomentarzOdrzuc;
@@ -79,8 +80,6 @@ namespace dorbenor.timetracking.Core
                     rec.TrescKieroDoAkc = TrescKieroDoAkc.Clone();
                 if (TrescKieroDoAkcAn != null)
                     rec.TrescKieroDoAkcAn = TrescKieroDoAkcAn.Clone();
-                if (TrescOswiadczenia != null)
-                    rec.TrescOswiadczenia = TrescOswiadczenia.Clone();
                 return rec;
             }
 
@@ -98,6 +97,7 @@ namespace dorbenor.timetracking.Core
                 TematKieroDoAkc = creator.Read_string();
                 NazwaZaakceptowany = creator.Read_string();
                 NazwaOdrzucony = creator.Read_string();
+                TrescOswiadczenia = creator.Read_string();
                 WyswietlanieKomentarzy = creator.Read_boolean();
                 KomentarzDoAkceptacji = creator.Read_boolean();
                 KomentarzOdrzuc = creator.Read_boolean();
@@ -158,7 +158,7 @@ namespace dorbenor.timetracking.Core
             internal static RowDelegate<DefWnioskuRow> NazwaZaakceptowanyAfterEdit;
             internal static RowDelegate<DefWnioskuRow, string> NazwaOdrzuconyBeforeEdit;
             internal static RowDelegate<DefWnioskuRow> NazwaOdrzuconyAfterEdit;
-            internal static RowDelegate<DefWnioskuRow, MemoText> TrescOswiadczeniaBeforeEdit;
+            internal static RowDelegate<DefWnioskuRow, string> TrescOswiadczeniaBeforeEdit;
             internal static RowDelegate<DefWnioskuRow> TrescOswiadczeniaAfterEdit;
             internal static RowDelegate<DefWnioskuRow, bool> WyswietlanieKomentarzyBeforeEdit;
             internal static RowDelegate<DefWnioskuRow> WyswietlanieKomentarzyAfterEdit;
@@ -376,9 +376,9 @@ namespace dorbenor.timetracking.Core
                 NazwaOdrzuconyAfterEdit = (RowDelegate<DefWnioskuRow>)Delegate.Combine(NazwaOdrzuconyAfterEdit, value);
             }
 
-            public static void AddTrescOswiadczeniaBeforeEdit(RowDelegate<DefWnioskuRow, MemoText> value)
+            public static void AddTrescOswiadczeniaBeforeEdit(RowDelegate<DefWnioskuRow, string> value)
             {
-                TrescOswiadczeniaBeforeEdit = (RowDelegate<DefWnioskuRow, MemoText>)Delegate.Combine(TrescOswiadczeniaBeforeEdit, value);
+                TrescOswiadczeniaBeforeEdit = (RowDelegate<DefWnioskuRow, string>)Delegate.Combine(TrescOswiadczeniaBeforeEdit, value);
             }
 
             public static void AddTrescOswiadczeniaAfterEdit(RowDelegate<DefWnioskuRow> value)
@@ -1043,19 +1043,24 @@ namespace dorbenor.timetracking.Core
             }
 
             [Caption("TrescOswiadczenia")]
-            public MemoText TrescOswiadczenia
+            [MaxLength(2000)]
+            public string TrescOswiadczenia
             {
                 get
                 {
                     if (record == null)
                         GetRecord();
-                    if (record.TrescOswiadczenia == null)
-                        record.TrescOswiadczenia = CreateMemoText("TrescOswiadczenia");
                     return record.TrescOswiadczenia;
                 }
                 set
                 {
                     DefWnioskuSchema.TrescOswiadczeniaBeforeEdit?.Invoke(this, ref value);
+                    if (value != null)
+                        value = value.TrimEnd();
+                    else
+                        value = "";
+                    if (value.Length > 2000)
+                        throw new ValueToLongException(this, nameof(TrescOswiadczenia), 2000);
                     GetEdit(record == null);
                     record.TrescOswiadczenia = value;
                     DefWnioskuSchema.TrescOswiadczeniaAfterEdit?.Invoke(this);
@@ -1655,6 +1660,8 @@ namespace dorbenor.timetracking.Core
                 names.Append("NazwaZaakceptowany");
                 names.Append(divider);
                 names.Append("NazwaOdrzucony");
+                names.Append(divider);
+                names.Append("TrescOswiadczenia");
                 names.Append(divider);
                 names.Append("WyswietlanieKomentarzy");
                 names.Append(divider);
