@@ -585,6 +585,16 @@ namespace dorbenor.timetracking.Model
             keyInfoWolnePodrozSluzbWgPracownikDefinicjaWfWorkflow = new KeyInfo(WolnePodrSluzbTableInfo, "WgPracownikDefinicjaWfWorkflow", typeof(WolnePodrozSluzbTable.WgPracownikDefinicjaWfWorkflowKey));
             keyInfoWolnePodrozSluzbNumerWgSymboluDokumentu = new KeyInfo(WolnePodrSluzbTableInfo, "NumerWgSymboluDokumentu", typeof(WolnePodrozSluzbTable.NumerWgSymboluDokumentuKey));
             keyInfoWolnePodrozSluzbNumerWgNumeruDokumentu = new KeyInfo(WolnePodrSluzbTableInfo, "NumerWgNumeruDokumentu", typeof(WolnePodrozSluzbTable.NumerWgNumeruDokumentuKey));
+
+            LogiPowiadomienTableInfo = new TableInfo(moduleInfo, "LogiPowiadomien", typeof(LogiPowiadomien));
+            keyInfoLogPowiadomienWgCzas = new KeyInfo(LogiPowiadomienTableInfo, "WgCzas", typeof(LogPowiadomienTable.WgCzasKey));
+
+            KonfiguracjeUITableInfo = new TableInfo(moduleInfo, "KonfiguracjeUI", typeof(KonfiguracjeUI));
+            keyInfoKonfiguracjaUIWgNazwa = new KeyInfo(KonfiguracjeUITableInfo, "WgNazwa", typeof(KonfiguracjaUITable.WgNazwaKey));
+
+            DniPracyExtTableInfo = new TableInfo(moduleInfo, "DniPracyExt", typeof(DniPracyExt));
+            keyInfoDzienPracyExtWgHost = new KeyInfo(DniPracyExtTableInfo, "WgHost", typeof(DzienPracyExtTable.WgHostKey));
+            keyInfoDzienPracyExtWgPracownik = new KeyInfo(DniPracyExtTableInfo, "WgPracownik", typeof(DzienPracyExtTable.WgPracownikKey));
         }
     }
 }
