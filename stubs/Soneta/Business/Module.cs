@@ -96,9 +96,13 @@ namespace Soneta.Business.App
             }
         }
 
-        /// <summary>Runs the static constructors of the modules named by [assembly: Module] in the loaded assemblies.</summary>
+        /// <summary>
+        /// Loads the assemblies of the program's folder that use this stand-in, then runs the static constructors of the
+        /// modules named by [assembly: Module] in the loaded assemblies.
+        /// </summary>
         public static void Discover()
         {
+            LoadAddOns();
             foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
                 lock (scanned)
@@ -110,6 +114,41 @@ namespace Soneta.Business.App
                     continue;
                 foreach (var attribute in assembly.GetCustomAttributes<ModuleAttribute>())
                     System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(attribute.ModuleType.TypeHandle);
+            }
+        }
+
+        private static bool addOnsLoaded;
+
+        private static void LoadAddOns()
+        {
+            lock (scanned)
+            {
+                if (addOnsLoaded)
+                    return;
+                addOnsLoaded = true;
+            }
+            var self = typeof(ModuleInfo).Assembly.GetName().Name;
+            var loaded = new HashSet<string>(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetName().Name), StringComparer.OrdinalIgnoreCase);
+            foreach (var path in Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+            {
+                try
+                {
+                    using var stream = File.OpenRead(path);
+                    using var pe = new System.Reflection.PortableExecutable.PEReader(stream);
+                    if (!pe.HasMetadata)
+                        continue;
+                    var metadata = System.Reflection.Metadata.PEReaderExtensions.GetMetadataReader(pe);
+                    if (!metadata.IsAssembly)
+                        continue;
+                    var name = metadata.GetString(metadata.GetAssemblyDefinition().Name);
+                    if (loaded.Contains(name))
+                        continue;
+                    if (metadata.AssemblyReferences.Any(h => metadata.GetString(metadata.GetAssemblyReference(h).Name) == self))
+                        Assembly.Load(new AssemblyName(name));
+                }
+                catch (Exception e) when (e is BadImageFormatException || e is IOException || e is FileLoadException)
+                {
+                }
             }
         }
 

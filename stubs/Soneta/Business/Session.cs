@@ -16,10 +16,29 @@ namespace Soneta.Business
     public class TableCollection
     {
         private readonly Dictionary<TableInfo, Table> tables = new Dictionary<TableInfo, Table>();
+        private readonly Session session;
 
-        internal void Add(TableInfo info, Table table) => tables[info] = table;
+        internal TableCollection(Session session)
+        {
+            this.session = session;
+        }
 
-        public Table this[TableInfo info] => info != null && tables.TryGetValue(info, out var table) ? table : null;
+        /// <summary>The session's table of the TableInfo (made on first use for a module registered after the session opened).</summary>
+        public Table this[TableInfo info]
+        {
+            get
+            {
+                if (info == null)
+                    return null;
+                if (!tables.TryGetValue(info, out var table) && info.TableType != null && !info.TableType.IsAbstract)
+                {
+                    table = (Table)Activator.CreateInstance(info.TableType, true);
+                    table.Init(session, info);
+                    tables[info] = table;
+                }
+                return table;
+            }
+        }
 
         public Table this[string tableName] => tables.Values.FirstOrDefault(t => string.Equals(t.TableInfo.TableName, tableName, StringComparison.OrdinalIgnoreCase));
 
@@ -67,14 +86,9 @@ namespace Soneta.Business
             Keys = new KeyCollection(this);
             Verifiers = new VerifierCollection(this);
             ModuleInfo.Discover();
+            Tables = new TableCollection(this);
             foreach (var info in ModuleInfo.All.SelectMany(m => m.Tables))
-            {
-                if (info.TableType == null || info.TableType.IsAbstract)
-                    continue;
-                var table = (Table)Activator.CreateInstance(info.TableType, true);
-                table.Init(this, info);
-                Tables.Add(info, table);
-            }
+                _ = Tables[info];
             if (fileName != null && File.Exists(fileName))
                 Storage.Read(this, fileName);
             HostServices.Notify(l => l.Created(this));
@@ -90,7 +104,7 @@ namespace Soneta.Business
         /// <summary>The employee the web user of the login stands for (null when none).</summary>
         public Row WebOperator => Login?.WebUserInstance?.Host;
         public ModuleCollection Modules { get; }
-        public TableCollection Tables { get; } = new TableCollection();
+        public TableCollection Tables { get; }
         public KeyCollection Keys { get; }
         public VerifierCollection Verifiers { get; }
 
