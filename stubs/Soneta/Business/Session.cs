@@ -76,6 +76,7 @@ namespace Soneta.Business
     public class Session : ISessionable, IDisposable
     {
         private readonly List<Transaction> transactions = new List<Transaction>();
+        private bool disposed;
 
         /// <summary>Opens a session on a database file (read when it exists; written by Save). A null file: in memory only.</summary>
         public Session(string fileName)
@@ -89,6 +90,8 @@ namespace Soneta.Business
             Tables = new TableCollection(this);
             foreach (var info in ModuleInfo.All.SelectMany(m => m.Tables))
                 _ = Tables[info];
+            if (fileName != null)
+                Storage.Opened(fileName);
             if (fileName != null && File.Exists(fileName))
                 Storage.Read(this, fileName);
             HostServices.Notify(l => l.Created(this));
@@ -203,8 +206,13 @@ namespace Soneta.Business
 
         public void Dispose()
         {
+            if (disposed)
+                return;
+            disposed = true;
             for (int i = transactions.Count - 1; i >= 0; i--)
                 transactions[i].Dispose();
+            if (FileName != null)
+                Storage.Closed(FileName);
             Disposed?.Invoke(this, EventArgs.Empty);
             Disposed = null;
         }

@@ -32,6 +32,31 @@ namespace Soneta.Business
             }
         }
 
+        private static readonly Dictionary<string, int> openSessions = new Dictionary<string, int>();
+
+        /// <summary>A session opens the database: a new database (no file, no other open session) counts IDs from 1.</summary>
+        public static void Opened(string fileName)
+        {
+            lock (nextIds)
+            {
+                var key = Path.GetFullPath(fileName);
+                openSessions.TryGetValue(key, out var count);
+                if (count == 0 && !File.Exists(fileName))
+                    nextIds.Remove(key);
+                openSessions[key] = count + 1;
+            }
+        }
+
+        public static void Closed(string fileName)
+        {
+            lock (nextIds)
+            {
+                var key = Path.GetFullPath(fileName);
+                if (openSessions.TryGetValue(key, out var count) && count > 0)
+                    openSessions[key] = count - 1;
+            }
+        }
+
         private static Dictionary<string, int> Ids(string fileName)
         {
             var key = Path.GetFullPath(fileName);
