@@ -30,7 +30,7 @@ namespace Soneta.Business
         internal FromTo FieldFromTo(Row row) => GetFieldFromTo(row);
 
         /// <summary>The rows of the table with their key data, in key order.</summary>
-        internal List<KeyValuePair<object[], Row>> Entries
+        internal virtual List<KeyValuePair<object[], Row>> Entries
         {
             get
             {
@@ -69,6 +69,9 @@ namespace Soneta.Business
 
         public SubTable CreateSubTable(IRow row) => NewSubTable(new object[] { row });
 
+        /// <summary>The key data of a row (for keys made from this one).</summary>
+        internal object[] DataOf(Row row) => GetData(row, row.rec);
+
         public IEnumerator GetEnumerator() => Entries.Select(e => e.Value).ToList().GetEnumerator();
     }
 
@@ -81,11 +84,33 @@ namespace Soneta.Business
         /// <summary>The first row (in key order) whose key data begins with the given values, or null.</summary>
         public T Find(params object[] values) => Select(values ?? new object[] { null }).Cast<T>().FirstOrDefault();
 
+        /// <summary>The same key over the rows that meet the condition.</summary>
+        public Key<T> this[RowCondition condition] => condition == null ? this : new ConditionKey<T>(this, condition);
+
+        public new SubTable<T> CreateSubTable(IRow row) => new SubTable<T>(this, row);
+
         public View<T> CreateView() => new View<T>(Session, Entries.Select(e => e.Value).ToList());
 
         internal override SubTable NewSubTable(object[] prefix) => new SubTable<T>(this, prefix);
 
         public new IEnumerator<T> GetEnumerator() => Entries.Select(e => e.Value).Cast<T>().ToList().GetEnumerator();
+    }
+
+    /// <summary>A key limited to the rows that meet a condition (Key<T>[condition]).</summary>
+    internal sealed class ConditionKey<T> : Key<T>
+    {
+        private readonly Key<T> parent;
+        private readonly RowCondition condition;
+
+        public ConditionKey(Key<T> parent, RowCondition condition) : base(parent.Table)
+        {
+            this.parent = parent;
+            this.condition = condition;
+        }
+
+        protected override object[] GetData(Row row, Record rec) => parent.DataOf(row);
+
+        internal override List<KeyValuePair<object[], Row>> Entries => parent.Entries.Where(e => condition.IsTrue(e.Value)).ToList();
     }
 
     public abstract class SubTable : IEnumerable
@@ -107,6 +132,9 @@ namespace Soneta.Business
         public int Count => Rows.Count();
 
         public IEnumerator GetEnumerator() => Rows.ToList().GetEnumerator();
+
+        /// <summary>A key as the sub-table of all its rows.</summary>
+        public static explicit operator SubTable(Key key) => key?.NewSubTable(new object[0]);
     }
 
     public class SubTable<T> : SubTable, IEnumerable<T>
@@ -139,6 +167,21 @@ namespace Soneta.Business
         public T this[object value] => Key.Select(Prefix.Append(value).ToArray()).Where(Filter ?? (r => true)).Cast<T>().FirstOrDefault();
 
         public T GetFirst() => Rows.Cast<T>().FirstOrDefault();
+
+        /// <summary>The row after the given one in key order (null after the last).</summary>
+        public T GetNext(T row)
+        {
+            var rows = Rows.ToList();
+            int i = rows.IndexOf(row as Row);
+            return i >= 0 && i + 1 < rows.Count ? (T)(object)rows[i + 1] : default;
+        }
+
+        /// <summary>Deletes every row of the sub-table.</summary>
+        public void KillAll()
+        {
+            foreach (var row in Rows.ToList())
+                row.Delete();
+        }
 
         public T GetLast() => Rows.Cast<T>().LastOrDefault();
 

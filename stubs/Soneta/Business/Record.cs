@@ -82,6 +82,17 @@ namespace Soneta.Business
             lines.Clear();
         }
 
+        public string this[int index]
+        {
+            get => lines[index];
+            set => lines[index] = value ?? "";
+        }
+
+        public void RemoveAt(int index)
+        {
+            lines.RemoveAt(index);
+        }
+
         public string[] ToArray() => lines.ToArray();
 
         public MemoText Clone() => new MemoText(ToString());
@@ -94,7 +105,7 @@ namespace Soneta.Business
 
         public static implicit operator MemoText(string text) => new MemoText(text);
 
-        public static explicit operator string(MemoText memo) => memo?.ToString();
+        public static implicit operator string(MemoText memo) => memo?.ToString();
 
         public static MemoText operator +(MemoText memo, string line)
         {
@@ -103,8 +114,5 @@ namespace Soneta.Business
             return result;
         }
 
-        public static bool operator ==(MemoText a, MemoText b) => ReferenceEquals(a, b) || (a is not null && b is not null && a.Equals(b));
-
-        public static bool operator !=(MemoText a, MemoText b) => !(a == b);
     }
 }

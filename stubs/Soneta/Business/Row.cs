@@ -136,6 +136,8 @@ namespace Soneta.Business
 
         internal void EditBySubRow() => GetEdit(false, false);
 
+        protected T GetRowReference<T>(ref IRow field) where T : class => GetRowReference(ref field) as T;
+
         protected IRow GetRowReference(ref IRow field)
         {
             if (field is Row r && r.state == RowState.Deleted)

@@ -77,6 +77,7 @@ namespace Soneta.Business
     {
         private readonly List<Transaction> transactions = new List<Transaction>();
         private bool disposed;
+        private readonly Dictionary<System.Type, object> services = new Dictionary<System.Type, object>();
 
         /// <summary>Opens a session on a database file (read when it exists; written by Save). A null file: in memory only.</summary>
         public Session(string fileName)
@@ -103,6 +104,8 @@ namespace Soneta.Business
         public Login Login { get; set; }
         public bool IsInternal { get; set; }
         public bool InImport => false;
+        /// <summary>True while a save writes its rows (between ServerSaving and ServerSaved).</summary>
+        public bool InServerSaving { get; private set; }
         public bool ReadOnly { get; set; }
         /// <summary>The employee the web user of the login stands for (null when none).</summary>
         public Row WebOperator => Login?.WebUserInstance?.Host;
@@ -145,7 +148,7 @@ namespace Soneta.Business
             return table.AddRow(row);
         }
 
-        public ITransaction Logout(bool editMode)
+        public ITransaction Logout(bool editMode = true, bool UseFeatures = false)
         {
             var t = new Transaction(this);
             transactions.Add(t);
@@ -171,11 +174,20 @@ namespace Soneta.Business
                     c.OnCommitting(context);
             }
             Verifiers.OnSaving();
-            HostServices.Notify(l => l.ServerSaving(this));
             var changed = ChangedRows.ToList();
             var deleted = DeletedRows.Where(r => r.State == RowState.Deleted).ToList();
-            if (FileName != null && !ReadOnly)
-                Storage.Write(this, FileName, changed, deleted);
+            InServerSaving = true;
+            try
+            {
+                HostServices.Notify(l => l.ServerSaving(this));
+                if (FileName != null && !ReadOnly)
+                    Storage.Write(this, FileName, changed, deleted);
+                HostServices.Notify(l => l.ServerSaved(this));
+            }
+            finally
+            {
+                InServerSaving = false;
+            }
             DeletedRows.Clear();
             foreach (var row in changed)
                 row.state = RowState.Unchanged;
@@ -184,7 +196,6 @@ namespace Soneta.Business
                 if (row is ICommittable c)
                     c.OnCommitted(context);
             }
-            HostServices.Notify(l => l.ServerSaved(this));
             HostServices.Notify(l => l.Saved(this));
             Changes?.Invoke(this, EventArgs.Empty);
         }
@@ -200,7 +211,24 @@ namespace Soneta.Business
         /// <summary>The language of the session: Polish, as the host's sessions start.</summary>
         public System.Globalization.CultureInfo GetCultureInfo() => System.Globalization.CultureInfo.GetCultureInfo("pl-PL");
 
-        public object GetService(System.Type type) => type.IsInstanceOfType(this) ? this : null;
+        /// <summary>A service of the host: the session itself, or one instance per session of a class that implements it.</summary>
+        public object GetService(System.Type type)
+        {
+            if (type == null)
+                return null;
+            if (type.IsInstanceOfType(this))
+                return this;
+            if (!services.TryGetValue(type, out var service))
+            {
+                var implementation = new[] { typeof(Session).Assembly, type.Assembly }.Distinct().SelectMany(a => a.GetTypes())
+                    .FirstOrDefault(t => type.IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface && t.GetConstructor(System.Type.EmptyTypes) != null);
+                service = implementation == null ? null : Activator.CreateInstance(implementation);
+                services[type] = service;
+            }
+            return service;
+        }
+
+        public T GetRequiredService<T>() => (T)(GetService(typeof(T)) ?? throw new InvalidOperationException("No service " + typeof(T).Name + " in the session."));
 
         public Context GetEmptyContext() => new Context(this);
 
