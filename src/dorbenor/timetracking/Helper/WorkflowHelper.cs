@@ -7,7 +7,7 @@ using Soneta.Config;
 using Soneta.Kadry;
 using Soneta.Workflow;
 using Soneta.Workflow.Config;
-using Soneta.Workflow.WorkflowModule;
+using static Soneta.Workflow.WorkflowModule;
 namespace dorbenor.timetracking.Helper
 {
     public static class WorkflowHelper
@@ -26,10 +26,16 @@ namespace dorbenor.timetracking.Helper
         /// <summary>
         /// Terminates the workflow; no checks on its state are made first.
         /// </summary>
-        public static void CloseWfWorkflow(WFWorkflow wfworkflow)
+        public static void CloseWfWorkflow(WFWorkflow wfworkflow, Soneta.Business.Db.TaskProgress progress)
         {
+            // The task the workflow waits on ends with the given progress; the rest is terminated.
+            Soneta.Business.Db.Task task = wfworkflow;
+            if (task != null) task.Progress = progress;
             wfworkflow.Terminate();
 
         }
+
+        public static void CloseWfWorkflow(Soneta.Business.Db.Task task, Soneta.Business.Db.TaskProgress progress)
+            => CloseWfWorkflow((WFWorkflow)task.WFWorkflow, progress);
     }
 }
