@@ -45,6 +45,8 @@ namespace Soneta.Types
         public int Quarter => (Month - 1) / 3 + 1;
         public int WeekNumber => ISOWeek.GetWeekOfYear(AsDateTime);
         public bool IsValid => this >= MinValid && this <= MaxValid;
+        public Date FirstWeekDay => AddDays(-(((int)DayOfWeek + 6) % 7));
+        public Date LastWeekDay => FirstWeekDay.AddDays(6);
         public Date NextDay => new Date(days + 1);
         public Date PrevDay => new Date(days - 1);
 

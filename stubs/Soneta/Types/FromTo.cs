@@ -27,6 +27,9 @@ namespace Soneta.Types
         public int Days => IsEmpty ? 0 : to - from + 1;
         public int Months => IsEmpty ? 0 : (to.Year * 12 + to.Month) - (from.Year * 12 + from.Month) + 1;
 
+        /// <summary>Both ends are set: it starts after MinValue and ends before MaxValue.</summary>
+        public bool IsClosedPeriod() => !IsEmpty && from != Date.MinValue && to != Date.MaxValue;
+
         public static FromTo Day(Date date) => new FromTo(date, date);
         public static FromTo Year(int year) => new FromTo(new Date(year, 1, 1), new Date(year, 12, 31));
         public static FromTo Year(Date date) => Year(date.Year);
