@@ -46,7 +46,7 @@ namespace Soneta.Kadry
         public WydzialTable Wydzialy => (WydzialTable)Session.Tables[tiWydzialy];
         public WniosekUrlopowyTable WnioskiUrlopowe => (WniosekUrlopowyTable)Session.Tables[tiWnioskiUrlopowe];
         public BadanieLekarskieTable BadaniaLekarskie => (BadanieLekarskieTable)Session.Tables[tiBadaniaLekarskie];
-        public KalendModule Kalend => (KalendModule)(object)Session.Modules.GetModule(typeof(KalendModule));
+        public KalendModule Kalend => KalendModule.GetInstance(Session);
         private KadryConfig config;
 
         public KadryConfig Config => config ??= new KadryConfig();

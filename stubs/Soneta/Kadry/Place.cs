@@ -1,6 +1,5 @@
 // Stand-in for the host framework: the payroll module Soneta.Place.PlaceModule with its payroll element definitions
-// (DefElementow), payslips (Wyplaty) and their elements (WypElementy), the PIT worker of a payslip, and the kinds of
-// contract of the vacancy forms.
+// (DefElementow), payslips (Wyplaty) and their elements (WypElementy), the PIT worker of a payslip.
 
 using Soneta.Business;
 using Soneta.Business.App;
@@ -11,20 +10,10 @@ using Soneta.Types;
 
 namespace Soneta.Place
 {
-    public enum RodzajUmowyNW
-    {
-        NaCzasNieOkreslony,
-        NaCzasOkreslony,
-        NaZastepstwo,
-        Doprzesniecia,
-        DoWyczerpaniaProjektu,
-        Zlecenie,
-        DzieloUH,
-    }
-
     /// <summary>An element of a dictionary that a cost split can use.</summary>
-    public interface IElementSlownika
+    public interface IElementSlownika : IRow
     {
+        string Nazwa { get; }
     }
 
     public partial class PlaceModule : Module
@@ -43,6 +32,10 @@ namespace Soneta.Place
         }
 
         public static PlaceModule GetInstance(ISessionable session) => (PlaceModule)session.Session.Modules.GetModule(typeof(PlaceModule));
+
+        private PlaceConfig config;
+
+        public PlaceConfig Config => config ??= new PlaceConfig();
 
         public DefElementow DefElementow => (DefElementow)Session.Tables[tiDefElementow];
         public WyplataTable Wyplaty => (WyplataTable)Session.Tables[tiWyplaty];
@@ -342,6 +335,34 @@ namespace Soneta.Place
                     record.Opodatkowany = value;
                 }
             }
+        }
+    }
+
+    /// <summary>The payroll settings of a session: the statutory minimum wages, each valid from a day.</summary>
+    public class PlaceConfig
+    {
+        public WynagrodzeniaConfig Wynagrodzenia { get; } = new WynagrodzeniaConfig();
+
+        public class WynagrodzeniaConfig
+        {
+            internal WynagrodzeniaConfig()
+            {
+                foreach (var (od, miesieczne, godzinowa) in new[]
+                {
+                    (new Date(2023, 1, 1), 3490m, 22.80m), (new Date(2023, 7, 1), 3600m, 23.50m), (new Date(2024, 1, 1), 4242m, 27.70m),
+                    (new Date(2024, 7, 1), 4300m, 28.10m), (new Date(2025, 1, 1), 4666m, 30.50m), (new Date(2026, 1, 1), 4806m, 31.40m),
+                })
+                {
+                    Najniższe.Set(od, miesieczne);
+                    MinimalnaStawkaGodzinowa.Set(od, godzinowa);
+                }
+            }
+
+            /// <summary>The minimum monthly wage.</summary>
+            public Soneta.Config.CfgHistoryNodeProxy<decimal> Najniższe { get; } = new Soneta.Config.CfgHistoryNodeProxy<decimal>();
+
+            /// <summary>The minimum hourly rate of civil contracts.</summary>
+            public Soneta.Config.CfgHistoryNodeProxy<decimal> MinimalnaStawkaGodzinowa { get; } = new Soneta.Config.CfgHistoryNodeProxy<decimal>();
         }
     }
 

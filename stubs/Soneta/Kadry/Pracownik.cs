@@ -55,9 +55,9 @@ namespace Soneta.Kadry
         public string ImięNazwisko => (Imie + " " + Nazwisko).Trim();
         public string NazwiskoImię => (Nazwisko + " " + Imie).Trim();
 
-        public KalkulatorPracownika Czasy => (KalkulatorPracownika)Activator.CreateInstance(typeof(KalkulatorPracownika), this);
+        public KalkulatorPracownika Czasy => new KalkulatorPracownika(this);
 
-        public IEnumerable<PodzielnikKosztow> Podzielniki => Okresy.RowsOf(Session, "Podzielniki").Where(r => Okresy.Same(r.GetFieldValue("Zrodlo"), this)).Cast<PodzielnikKosztow>();
+        public IEnumerable<PodzielnikKosztow> Podzielniki => CoreModule.GetInstance(this).PodzielKosztow.WgZrodlo[this];
 
         /// <summary>The employee's links to the elements of the subordination structure.</summary>
         public IEnumerable<Soneta.Web.Business.Kadry.PowiązanieStrukturyOrganizacyjnej> PowiązaniaStrOrg =>
@@ -440,7 +440,7 @@ namespace Soneta.Kadry
         public PrzyczynaUrlopu PrzyczynaUrlopu => Rec.PrzyczynaUrlopu;
 
         /// <summary>The employee's absences within the request's period.</summary>
-        public IEnumerable<Row> Nieobecności => Pracownik == null ? Enumerable.Empty<Row>() : Okresy.RowsOf(Session, "Nieobecnosci")
+        public IEnumerable<Row> Nieobecności => Pracownik == null ? Enumerable.Empty<Row>() : Okresy.RowsOf(Session, "NieobecnosciIdx")
             .Where(r => Okresy.Same(r.GetFieldValue("Pracownik"), Pracownik) && r.GetFieldValue("Okres") is FromTo o && !Okresy.Pusty(Okresy.Iloczyn(o, Okres)));
 
         public override string ToString() => Pracownik + " " + Definicja + " " + Okres;
@@ -485,21 +485,12 @@ namespace Soneta.Kadry
         {
             public WniosekUrlopowy WniosekUrlopowy { get; set; }
 
-            /// <summary>The employee's limits of the request's kind valid on its first day (rows of the calendar module).</summary>
-            private IEnumerable<Row> Limity
-            {
-                get
-                {
-                    var w = WniosekUrlopowy;
-                    var definicja = ((Row)(object)w.Definicja)?.GetFieldValue("Limit");
-                    return Okresy.RowsOf(w.Session, "LimNieobecnosci").Where(l => Okresy.Same(l.GetFieldValue("Pracownik"), w.Pracownik)
-                        && l.GetFieldValue("Okres") is FromTo o && o.Contains(w.Okres.From) && definicja != null && Equals(l.GetFieldValue("Definicja"), definicja));
-                }
-            }
+            /// <summary>The employee's limits of the request's kind valid on its first day.</summary>
+            private IEnumerable<LimitNieobecnosci> Limity => WniosekUrlopowy.Pracownik.Limity
+                .Where(l => l.Okres.Contains(WniosekUrlopowy.Okres.From) && l.Definicja != null && l.Definicja == WniosekUrlopowy.Definicja?.Limit);
 
-            /// <summary>Limit less the days used; the request's days count too while it has no absences yet.</summary>
-            public double PozostajeDni => Limity.Sum(l => Okresy.Liczba(l.GetFieldValue("Limit")) - Okresy.Liczba(l.GetFieldValue("Wykorzystane")))
-                - (WniosekUrlopowy.Nieobecności.Any() ? 0 : WniosekUrlopowy.IlośćDni);
+            /// <summary>What is left of the limits; the request's days count too while it has no absences yet.</summary>
+            public double PozostajeDni => Limity.Sum(l => l.Pozostalo) - (WniosekUrlopowy.Nieobecności.Any() ? 0 : WniosekUrlopowy.IlośćDni);
 
             public Time PozostajeGodz => Time.Zero;
         }
@@ -612,8 +603,6 @@ namespace Soneta.Kadry
 
         public static bool Same(object a, IRow b) => a is IRow r && b != null && r.ID == b.ID && r.GetType() == b.GetType() || ReferenceEquals(a, b);
 
-        public static double Liczba(object value) => value is IConvertible c && value is not string ? c.ToDouble(null) : 0;
-
         public static IEnumerable<Row> RowsOf(Session session, string tableName) => session?.Tables[tableName]?.Cast<Row>() ?? Enumerable.Empty<Row>();
 
         /// <summary>Copies the stored values of one record into another of the same class.</summary>
@@ -651,7 +640,7 @@ namespace Soneta.Core
         /// <summary>The settlement kind is fixed once the contract has payments (values) in its history.</summary>
         public bool IsReadOnlyRodzajRozliczenia() => Historia.Any(h => h.Wartosc != Currency.Zero) && RodzajRozliczenia != default;
 
-        public IEnumerable<PodzielnikKosztow> Podzielniki => Soneta.Kadry.Okresy.RowsOf(Session, "Podzielniki").Where(r => Soneta.Kadry.Okresy.Same(r.GetFieldValue("Zrodlo"), this)).Cast<PodzielnikKosztow>();
+        public IEnumerable<PodzielnikKosztow> Podzielniki => CoreModule.GetInstance(this).PodzielKosztow.WgZrodlo[this];
 
         public override string ToString() => Tytul ?? base.ToString();
     }
