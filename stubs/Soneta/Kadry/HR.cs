@@ -42,6 +42,8 @@ namespace Soneta.HR
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((DefinicjaStanowiskaRecord)rec).Nazwa };
 
                 public DefinicjaStanowiska this[string nazwa] => Find(nazwa);
+
+                public SubTable<DefinicjaStanowiska> this[RowCondition condition] => new SubTable<DefinicjaStanowiska>(this)[condition];
             }
         }
 

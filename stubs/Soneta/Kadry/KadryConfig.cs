@@ -1,5 +1,5 @@
-// Stand-in for the host framework: the HR settings (KadryModule.Config: KadryNET.Ogólne.StrukturaPodległości), the date
-// interpretations of Soneta.Kadry.Config and the small enums and attributes of Soneta.Kadry.
+// Stand-in for the host framework: the HR settings (KadryModule.Config: KadryNET.Ogólne.StrukturaPodległości), the
+// namespace Soneta.Kadry.Config, and the small enums and attributes of Soneta.Kadry.
 
 namespace Soneta.Kadry
 {
@@ -104,20 +104,7 @@ namespace Soneta.Kadry
 
 namespace Soneta.Kadry.Config
 {
-    /// <summary>How a lock date of a settlement period is read.</summary>
-    public enum Interpretacja
+    internal static class NamespaceMarker
     {
-        Dzien,
-        OdPierwszegoDnia,
-        OdPoczatkuMiesiaca,
-        DoOstatniegoDnia,
-        OdKoncaMiesiaca,
-        OdKoncaOd2Miesiaca,
-        PrzedKoncemMiesiaca,
-        NastepnyDzienMiesiaca,
-        NastepnyMiesiac,
-        doODnia,
-        dooddnia,
-        odatygodniaalist,
     }
 }

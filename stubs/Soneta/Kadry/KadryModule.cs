@@ -75,6 +75,8 @@ namespace Soneta.Kadry
             public WgPESELKey WgPESEL => (WgPESELKey)Session.Keys[kiPracownicyWgPESEL];
             public WgKoduKey WgWlasciciel => WgKodu;
 
+            public View<Pracownik> CreateView() => WgKodu.CreateView();
+
             /// <summary>Persons who have a civil contract (Umowa) in the period; with etat=false those without an etat then.</summary>
             public IEnumerable<Pracownik> GetZleceniobiorcy(FromTo okres, bool etat) =>
                 WgKodu.Where(p => p.Umowy.Any(u => u.Okres.IsIntersected(okres)) && (etat || !p.JestZatrudnionyNaEtat(okres))).ToList();
@@ -93,6 +95,8 @@ namespace Soneta.Kadry
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((PracownikRecord)rec).Kod };
 
                 public Pracownik this[string kod] => Find(kod);
+
+                public SubTable<Pracownik> this[RowCondition condition] => new SubTable<Pracownik>(this)[condition];
             }
 
             public class WgNazwiskaKey : Key<Pracownik>
@@ -102,6 +106,8 @@ namespace Soneta.Kadry
                 }
 
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((Pracownik)row).Nazwisko, ((Pracownik)row).Imie };
+
+                public SubTable<Pracownik> this[RowCondition condition] => new SubTable<Pracownik>(this)[condition];
             }
 
             public class WgPESELKey : Key<Pracownik>
@@ -271,6 +277,7 @@ namespace Soneta.Kadry
             public string Nazwisko;
             public string PESEL;
             public Date UrodzonyData;
+            public Date WypoczynkowyBOData;
             public string UpdateReason;
             public StNiepełnosprawności StopienNiepelnosp;
             public FromTo StopienNiepelnospOkres;
@@ -486,6 +493,8 @@ namespace Soneta.Kadry
                 get => Rec.PESEL;
                 set => Edit().PESEL = value;
             }
+
+            public WypoczynkowyBO WypoczynkowyBO => new WypoczynkowyBO(this);
 
             public string UpdateReason
             {

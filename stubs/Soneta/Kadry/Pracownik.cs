@@ -87,6 +87,10 @@ namespace Soneta.Kadry
 
         public Nieobecnosc NieobecnośćWgDaty(DateTime data) => Nieobecnosci[new Date(data.Year, data.Month, data.Day)];
 
+        /// <summary>The absences on the day (with the partial-day ones unless only whole days are asked for).</summary>
+        public IEnumerable<Nieobecnosc> NieobecnościWgDaty(Date data, bool tylkoCałodzienne) =>
+            Nieobecnosci[new FromTo(data, data)].Where(n => !tylkoCałodzienne || n.Całodzienna()).ToList();
+
         public override string ToString() => NazwiskoImię is { Length: > 0 } n ? n : Kod ?? base.ToString();
     }
 
@@ -309,6 +313,23 @@ namespace Soneta.Kadry
         {
             get => historia.Rec.DataRozwiązaniaUmowy;
             set => historia.Edit().DataRozwiązaniaUmowy = value;
+        }
+    }
+
+    /// <summary>The opening balance of the annual leave (the day from which it counts).</summary>
+    public class WypoczynkowyBO
+    {
+        private readonly KadryModule.PracHistoriaRow historia;
+
+        internal WypoczynkowyBO(KadryModule.PracHistoriaRow historia)
+        {
+            this.historia = historia;
+        }
+
+        public Date Data
+        {
+            get => historia.Rec.WypoczynkowyBOData;
+            set => historia.Edit().WypoczynkowyBOData = value;
         }
     }
 
@@ -636,6 +657,24 @@ namespace Soneta.Core
         }
 
         public Soneta.Kadry.UmowaHistoria Last => Historia.LastOrDefault();
+
+        /// <summary>The history record valid on the day (the first or the last one outside their periods).</summary>
+        public Soneta.Kadry.UmowaHistoria this[Date data]
+        {
+            get
+            {
+                var historia = Historia.ToList();
+                return historia.FirstOrDefault(h => h.Aktualnosc.Contains(data))
+                    ?? (historia.Count > 0 && data < historia[0].Aktualnosc.From ? historia[0] : historia.LastOrDefault());
+            }
+        }
+
+        /// <summary>The current amount (of the last history record).</summary>
+        public Currency Wartosc
+        {
+            get => Last?.Wartosc ?? Currency.Empty;
+            set => Last.Wartosc = value;
+        }
 
         /// <summary>The settlement kind is fixed once the contract has payments (values) in its history.</summary>
         public bool IsReadOnlyRodzajRozliczenia() => Historia.Any(h => h.Wartosc != Currency.Zero) && RodzajRozliczenia != default;
