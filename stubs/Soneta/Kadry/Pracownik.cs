@@ -11,7 +11,7 @@ using Soneta.Types;
 
 namespace Soneta.Kadry
 {
-    public class Pracownik : KadryModule.PracownikRow, IZrodloPodzielnikaKosztow, Soneta.Web.Business.Kadry.IŹródłoPowiązaniaStrukturyOrganizacyjnej
+    public class Pracownik : KadryModule.PracownikRow, IZrodloPodzielnikaKosztow, Soneta.Web.Business.Kadry.IŹródłoPowiązaniaStrukturyOrganizacyjnej, ITaskUser
     {
         /// <summary>A new employee gets its first history record, valid for all time.</summary>
         protected override void OnAdded()
@@ -579,24 +579,33 @@ namespace Soneta.Kadry
     {
         private readonly Pracownik pracownik;
         private readonly string tableName;
+        private readonly Func<Row, bool> filter;
 
-        internal PracownikRows(Pracownik pracownik, string tableName)
+        internal PracownikRows(Pracownik pracownik, string tableName, Func<Row, bool> filter = null)
         {
             this.pracownik = pracownik;
             this.tableName = tableName;
+            this.filter = filter;
         }
 
-        private IEnumerable<Row> Rows => Okresy.RowsOf(pracownik.Session, tableName).Where(r => Okresy.Same(r.GetFieldValue("Pracownik"), pracownik));
+        private IEnumerable<Row> Rows => Okresy.RowsOf(pracownik.Session, tableName)
+            .Where(r => Okresy.Same(r.GetFieldValue("Pracownik"), pracownik) && r is T && (filter == null || filter(r)));
 
         private static FromTo OkresOf(Row row) => row.GetFieldValue("Data") is Date d ? new FromTo(d, d) : row.GetFieldValue("Okres") is FromTo o ? o : FromTo.Empty;
 
+        private PracownikRows<T> Where(Func<Row, bool> f) => new PracownikRows<T>(pracownik, tableName, filter == null ? f : r => filter(r) && f(r));
+
         public T this[Date data] => Rows.Where(r => OkresOf(r).Contains(data)).OfType<T>().FirstOrDefault();
 
-        public IEnumerable<T> this[FromTo okres] => Rows.Where(r => OkresOf(r).IsIntersected(okres)).OfType<T>().ToList();
+        public PracownikRows<T> this[FromTo okres] => Where(r => OkresOf(r).IsIntersected(okres));
 
-        public IEnumerable<T> this[RowCondition condition] => Rows.Where(r => condition == null || condition.IsTrue(r)).OfType<T>().ToList();
+        public PracownikRows<T> this[RowCondition condition] => condition == null ? this : Where(r => condition.IsTrue(r));
 
-        public IEnumerator<T> GetEnumerator() => Rows.OfType<T>().GetEnumerator();
+        public T GetFirst() => this.FirstOrDefault();
+
+        public T GetLast() => this.LastOrDefault();
+
+        public IEnumerator<T> GetEnumerator() => Rows.OfType<T>().ToList().GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
