@@ -51,12 +51,6 @@ namespace Soneta.Kadry
 
         public KadryConfig Config => config ??= new KadryConfig();
 
-        public enum Constants
-        {
-            StrefyDnia,
-            Bilans,
-        }
-
         #region Tables
 
         /// <summary>The table of persons (employees are the persons the module keeps).</summary>
