@@ -13,7 +13,6 @@ using Soneta.Tools;
 using Soneta.Workflow;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
-using dorbenor.kalendext;
 using Message = Soneta.Business.Message;
 // Wygenerowany automatycznie - nie modyfikuj!!!
 using Soneta.Business.Db;

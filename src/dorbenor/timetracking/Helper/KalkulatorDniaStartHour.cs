@@ -396,7 +396,7 @@ namespace dorbenor.timetracking.Helper
 
                         // The remote-work flag is copied only when both the extension row and a
                         // start-hour entry exist.
-                        var dzienPracy = dorbenor.kalendext.Model.DzienPracyExt.GetDzienPracyExt(DzienPracy);
+                        var dzienPracy = dorbenor.timetracking.Model.DzienPracyExt.GetDzienPracyExt(DzienPracy);
                 
                         if (dzienPracy != null && _dayStartHour != null)
                         {
@@ -455,7 +455,7 @@ namespace dorbenor.timetracking.Helper
                     }
                     transaction.CommitUI();
 
-                    var dzienPracy = dorbenor.kalendext.Model.DzienPracyExt.GetDzienPracyExt(DzienPracy);
+                    var dzienPracy = dorbenor.timetracking.Model.DzienPracyExt.GetDzienPracyExt(DzienPracy);
                     if (dzienPracy != null && _dayStartHour != null)
                     {
                         dzienPracy.PracaZdalna = _dayStartHour.PracaZdalna;

@@ -9,7 +9,6 @@ using Soneta.Kadry;
 using Soneta.Place;
 using Soneta.Types;
 using Soneta.Workflow;
-using dorbenor.kalendext;
 using System.Collections.Generic;
 using System;
 using System.Linq;

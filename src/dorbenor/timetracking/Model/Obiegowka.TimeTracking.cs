@@ -16,7 +16,6 @@ using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Utils;
 using dorbenor.timetracking.Weryfikatory;
 using Soneta.CRM;
-using dorbenor.kalendext;
 using Soneta.KadryPlace;
 
 namespace dorbenor.timetracking.Model

@@ -5,7 +5,6 @@ using Soneta.Ksiega;
 using Soneta.Reporting;
 using Soneta.Tools;
 using Soneta.Zaszeregowania;
-using dorbenor.kalendext;
 
 namespace dorbenor.timetracking.Model
 {

@@ -16,7 +16,6 @@ using Soneta.CRM;
 using Soneta.Ksiega;
 using Soneta.Kalend;
 using Soneta.KadryPlace;
-using dorbenor.kalendext;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Weryfikatory;
 using Soneta.Business.UI;

@@ -3,7 +3,6 @@ using Soneta.Kadry;
 using Soneta.Kalend;
 using Soneta.Types;
 using Soneta.Workflow;
-using dorbenor.kalendext;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Helper;

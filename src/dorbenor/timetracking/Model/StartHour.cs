@@ -19,7 +19,6 @@ using dorbenor.timetracking.Enums;
 using static Soneta.Business.LookupInfo;
 using dorbenor.timetracking.Core.Analizer;
 using dorbenor.timetracking.Weryfikatory;
-using dorbenor.kalendext;
 using dorbenor.timetracking.pracazdalna;
 using Soneta.Workflow;
 

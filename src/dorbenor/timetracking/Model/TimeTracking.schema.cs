@@ -10,7 +10,6 @@ using Soneta.Langs;
 using Soneta.HR;
 using Soneta.Business.License;
 using Soneta.Core;
-using dorbenor.kalendext;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 

@@ -240,7 +240,7 @@ namespace dorbenor.timetracking.Model
 
     #region DniPracyExt
 
-    public class DniPracyExt : TimeTrackingModule.DzienPracyExtTable
+    public class DniPracyExt : dorbenor.kalendext.Model.KalendExtModule.DzienPracyExtTable
     {
         static DniPracyExt()
         {
@@ -294,7 +294,7 @@ namespace dorbenor.timetracking.Model
         }
     }
 
-    public class DzienPracyExt : TimeTrackingModule.DzienPracyExtRow
+    public class DzienPracyExt : dorbenor.kalendext.Model.KalendExtModule.DzienPracyExtRow
     {
         public DzienPracyExt()
         {

@@ -16,7 +16,6 @@ using Soneta.Ksiega;
 using Soneta.KadryPlace;
 using Soneta.Web.Business;
 
-using dorbenor.kalendext;
 
 using dorbenor.timetracking.Core;
 

@@ -10,7 +10,6 @@ namespace dorbenor.timetracking.Model {
   using Soneta.Kalendarz;
   using Soneta.Kasa;
   using Soneta.KadryPlace;
-  using dorbenor.kalendext;
   using Soneta.Ksiega;
   using Soneta.Towary;
   using Soneta.Types;

@@ -1,6 +1,5 @@
 using System.Text;
 using dorbenor.timetracking.Core;
-using dorbenor.kalendext;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Kadry;

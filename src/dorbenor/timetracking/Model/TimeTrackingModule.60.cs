@@ -6,7 +6,6 @@ using dorbenor.timetracking.Enums;
 using Soneta.CRM;
 using Soneta.EwidencjaCzasu;
 using System.Runtime.CompilerServices;
-using dorbenor.kalendext;
 using dorbenor.timetracking.core;
 using Soneta.ZUS;
 using Soneta.Ksiega;

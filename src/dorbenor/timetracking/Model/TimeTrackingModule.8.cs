@@ -8,7 +8,6 @@ using Soneta.Zasoby;
 using Soneta.EwidencjaCzasu.Projekty;
 using Soneta.ModulyDodatkowe;
 using Soneta.Administracja;
-using dorbenor.kalendext;
 using Soneta.EwidencjaCzasu;
 using Soneta.WlasnyModul;
 using Soneta.Handel;

@@ -11,7 +11,6 @@ using Soneta.Business.Db;
 using Soneta.Kadry;
 using Soneta.Workflow;
 using Soneta.Kalendarze;
-using dorbenor.kalendext;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 

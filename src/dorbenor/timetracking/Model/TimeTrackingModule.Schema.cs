@@ -13,7 +13,6 @@ using Soneta.Kalend;
 using Soneta.Workflow;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using dorbenor.kalendext;
 
 #region TimeTrackingModule.RejestracjaNieobecnosciTable
 

@@ -1,4 +1,3 @@
-using dorbenor.kalendext;
 using dorbenor.timetracking.Model;
 using Soneta.Business;
 using Soneta.Kadry;
