@@ -17,7 +17,6 @@ using Soneta.Types;
 using Soneta.Workflow.Config;
 using dorbenor.timetracking.Enums;
 using static Soneta.Business.LookupInfo;
-using dorbenor.timetracking.Core.Analizer;
 using dorbenor.timetracking.Weryfikatory;
 using dorbenor.timetracking.pracazdalna;
 using Soneta.Workflow;
