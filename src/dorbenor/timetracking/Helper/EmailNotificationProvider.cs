@@ -1,7 +1,7 @@
 using dorbenor.timetracking.Model;
 using Soneta.Business;
 using Soneta.Business.Db;
-using Soneta.Business.Db.BusinessModule;
+using static Soneta.Business.Db.BusinessModule;
 using Soneta.Business.Db.Notifications.Provider;
 using Soneta.CRM;
 using Soneta.CRM.Config;

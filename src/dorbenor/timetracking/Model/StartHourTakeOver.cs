@@ -15,7 +15,7 @@ using Soneta.Workflow;
 
 namespace dorbenor.timetracking.Model
 {
-    [Caption(Strings.Def_StartHourTakeOver)]
+    [Caption("Przejęcie start hour")]
     [Category("Deklaracje")]
     public class StartHourTakeOver : TimeTrackingModule.StartHourTakeOverRow, IWniosekBase, IKomentarz, IDokumentRozszerzony, IWniosekStatus<StatusWniosku>, IWniosekDoAkceptacjiWalidacja, IWniosekAkceptacja, IWniosekAkceptacjaWalidacja, IWniosekKierownik, IWniosekPracownik
     {

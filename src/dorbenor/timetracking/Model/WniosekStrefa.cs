@@ -80,7 +80,7 @@ public class WniosekStrefa : TimeTrackingModule.WniosekStrefaRow
         wnioskeStrefa.OdpracowanieWyjsciaPrywatnego = wniosek;
     }
 
-    public static void AddWnioskeStrefa(StrefaPracy strefa, PracaZdalna.PracaZdalna wniosek)
+    public static void AddWnioskeStrefa(StrefaPracy strefa, PracaZdalna wniosek)
     {
         var module = TimeTrackingModule.GetInstance(wniosek.Session);
         var wnioskeStrefa = new WniosekStrefa
