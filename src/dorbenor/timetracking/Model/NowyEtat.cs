@@ -17,7 +17,6 @@ using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Weryfikatory;
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.pracazdalna.Helper;
 using Soneta.Business.UI;
 
 namespace dorbenor.timetracking.Model
