@@ -217,7 +217,15 @@ namespace Soneta.Kalend
             }
 
             /// <summary>The calendar of the day: its own calendar, or for a plan day the employee's plan.</summary>
-            public KalendarzBase Kalendarz => (KalendarzBase)GetRowReference(ref record.Kalendarz) ?? KalendarzPracownika();
+            public KalendarzBase Kalendarz
+            {
+                get => (KalendarzBase)GetRowReference(ref record.Kalendarz) ?? KalendarzPracownika();
+                set
+                {
+                    GetEdit(false);
+                    record.Kalendarz = value;
+                }
+            }
 
             internal virtual KalendarzBase KalendarzPracownika() => null;
 
@@ -515,9 +523,27 @@ namespace Soneta.Kalend
             }
         }
 
-        public GodzinyPracy Praca => new GodzinyPracy(
-            () => record.OdGodziny, v => { GetEdit(false); record.OdGodziny = v; },
-            () => record.Czas == Time.Empty ? Time.Zero : record.Czas, v => { GetEdit(false); record.Czas = v; });
+        public GodzinyPracy Praca => new GodzinyPracy(() => OdGodziny, v => OdGodziny = v, () => Czas, v => Czas = v);
+
+        public Time OdGodziny
+        {
+            get => record.OdGodziny;
+            set
+            {
+                GetEdit(false);
+                record.OdGodziny = value;
+            }
+        }
+
+        public Time Czas
+        {
+            get => record.Czas == Time.Empty ? Time.Zero : record.Czas;
+            set
+            {
+                GetEdit(false);
+                record.Czas = value;
+            }
+        }
 
         /// <summary>Latest start of work (the start when not set).</summary>
         public Time WejścieDo
@@ -600,9 +626,27 @@ namespace Soneta.Kalend
             }
         }
 
-        public GodzinyPracy Praca => new GodzinyPracy(
-            () => record.OdGodziny, v => { GetEdit(false); record.OdGodziny = v; },
-            () => record.Czas == Time.Empty ? Time.Zero : record.Czas, v => { GetEdit(false); record.Czas = v; });
+        public GodzinyPracy Praca => new GodzinyPracy(() => OdGodziny, v => OdGodziny = v, () => Czas, v => Czas = v);
+
+        public Time OdGodziny
+        {
+            get => record.OdGodziny;
+            set
+            {
+                GetEdit(false);
+                record.OdGodziny = value;
+            }
+        }
+
+        public Time Czas
+        {
+            get => record.Czas == Time.Empty ? Time.Zero : record.Czas;
+            set
+            {
+                GetEdit(false);
+                record.Czas = value;
+            }
+        }
 
         public override string ToString() => Kod;
     }
@@ -753,7 +797,15 @@ namespace Soneta.Kalend
             Rec.Data = data;
         }
 
-        public Pracownik Pracownik => (Pracownik)Rec.Pracownik;
+        public Pracownik Pracownik
+        {
+            get => (Pracownik)GetRowReference(ref Rec.Pracownik);
+            set
+            {
+                GetEdit(false);
+                Rec.Pracownik = value;
+            }
+        }
 
         internal override KalendarzBase KalendarzPracownika() => new KalendarzPracownika(Pracownik, Pracownik?[Data]?.Etat?.Kalendarz);
     }
@@ -848,8 +900,25 @@ namespace Soneta.Kalend
             Rec.DefinicjaDnia = definicjaDnia;
         }
 
-        public DzienKalendarzaBase Dzien => (DzienKalendarzaBase)GetRowReference(ref Rec.Dzien);
-        public DefinicjaDnia DefinicjaDnia => (DefinicjaDnia)GetRowReference(ref Rec.DefinicjaDnia);
+        public DzienKalendarzaBase Dzien
+        {
+            get => (DzienKalendarzaBase)GetRowReference(ref Rec.Dzien);
+            set
+            {
+                GetEdit(false);
+                Rec.Dzien = value;
+            }
+        }
+
+        public DefinicjaDnia DefinicjaDnia
+        {
+            get => (DefinicjaDnia)GetRowReference(ref Rec.DefinicjaDnia);
+            set
+            {
+                GetEdit(false);
+                Rec.DefinicjaDnia = value;
+            }
+        }
     }
 
     /// <summary>A zone of an employee's work day.</summary>
@@ -866,7 +935,15 @@ namespace Soneta.Kalend
             Rec.Dzien = dzien;
         }
 
-        public DzienPracy Dzien => (DzienPracy)GetRowReference(ref Rec.Dzien);
+        public DzienPracy Dzien
+        {
+            get => (DzienPracy)GetRowReference(ref Rec.Dzien);
+            set
+            {
+                GetEdit(false);
+                Rec.Dzien = value;
+            }
+        }
     }
 
     /// <summary>A work day of an employee: the worked zones.</summary>

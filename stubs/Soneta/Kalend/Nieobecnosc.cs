@@ -465,9 +465,25 @@ namespace Soneta.Kalend
 
         protected override Soneta.Business.App.TableInfo TableInfo => KalendModule.tiLimNieobecnosci;
 
-        public Pracownik Pracownik => (Pracownik)GetRowReference(ref record.Pracownik);
+        public Pracownik Pracownik
+        {
+            get => (Pracownik)GetRowReference(ref record.Pracownik);
+            set
+            {
+                GetEdit(false);
+                record.Pracownik = value;
+            }
+        }
 
-        public DefinicjaLimitu Definicja => (DefinicjaLimitu)GetRowReference(ref record.Definicja);
+        public DefinicjaLimitu Definicja
+        {
+            get => (DefinicjaLimitu)GetRowReference(ref record.Definicja);
+            set
+            {
+                GetEdit(false);
+                record.Definicja = value;
+            }
+        }
 
         public FromTo Okres
         {
