@@ -85,7 +85,7 @@ namespace Soneta.Business
             if (row.rec == null)
                 row.SetRecord(NewRecord(row.GetType()));
             row.table = this;
-            row.id = ++nextId;
+            row.id = Storage.NextId(Session, this);
             row.state = RowState.Detached;
             Session.Touch(row);
             row.state = RowState.Added;
@@ -128,6 +128,7 @@ namespace Soneta.Business
             Session.Touch(row);
             Unregister(row);
             row.state = RowState.Deleted;
+            Session.DeletedRows.Add(row);
             Session.Changed();
             row.CallOnDeleted();
         }
@@ -154,7 +155,7 @@ namespace Soneta.Business
 
         public IQueryable<T> AsQuery<T>() => Rows.OfType<T>().AsQueryable();
 
-        public IEnumerator GetEnumerator() => Rows.GetEnumerator();
+        public IEnumerator GetEnumerator() => Rows.ToList().GetEnumerator();
 
         public override string ToString() => TableInfo?.TableName ?? GetType().Name;
     }
@@ -163,7 +164,7 @@ namespace Soneta.Business
     {
         public new T this[int id] => (T)base[id];
 
-        IEnumerator<T> IEnumerable<T>.GetEnumerator() => Rows.Cast<T>().GetEnumerator();
+        public new IEnumerator<T> GetEnumerator() => Rows.Cast<T>().ToList().GetEnumerator();
     }
 
     public abstract class GuidedTable : Table
@@ -179,6 +180,6 @@ namespace Soneta.Business
     {
         public new T this[int id] => (T)base[id];
 
-        IEnumerator<T> IEnumerable<T>.GetEnumerator() => Rows.Cast<T>().GetEnumerator();
+        public new IEnumerator<T> GetEnumerator() => Rows.Cast<T>().ToList().GetEnumerator();
     }
 }

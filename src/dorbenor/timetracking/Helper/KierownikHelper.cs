@@ -1,7 +1,7 @@
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Kadry;
-using Soneta.Kadry.KadryModule;
+using static Soneta.Kadry.KadryModule;
 using Soneta.Web.Business.Kadry;
 using dorbenor.timetracking;
 using dorbenor.timetracking.Enums;
@@ -11,6 +11,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using dorbenor.timetracking.Core;
 
 namespace dorbenor.timetracking.Helper
 {
