@@ -616,7 +616,7 @@ namespace Soneta.Kalend
                 yield return (T)e.Current;
         }
 
-        IEnumerator<T> IEnumerable<T>.GetEnumerator() => Items().GetEnumerator();
+        public new IEnumerator<T> GetEnumerator() => Items().GetEnumerator();
 
         public T GetFirst() => Items().FirstOrDefault();
 
