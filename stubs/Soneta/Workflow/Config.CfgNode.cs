@@ -105,25 +105,51 @@ namespace Soneta.Config
         public override string ToString() => Name + "=" + StoredValue;
     }
 
-    // A setting whose value changes over time: values from given days.
+    // A setting whose value changes over time: a node of the tree (by path "A/B/C") whose attributes are the values, each
+    // named by the day it applies from ("yyyy-MM-dd").
     public class CfgHistoryNodeProxy
     {
-        protected readonly SortedList<Date, object> values = new SortedList<Date, object>();
+        private readonly Session session;
+        private readonly string[] path;
+
+        public CfgHistoryNodeProxy(Session session, string path)
+        {
+            this.session = session;
+            this.path = (path ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        private CfgNode Node(bool create)
+        {
+            var node = new CfgManager(session).Root;
+            foreach (var name in path)
+            {
+                node = node.FindSubNode(name) ?? (create ? node.AddNode(name) : null);
+                if (node == null)
+                    return null;
+            }
+            return node;
+        }
+
+        private IEnumerable<KeyValuePair<Date, decimal>> Values
+            => (Node(false)?.Attributes ?? Enumerable.Empty<CfgAttribute>())
+                .Select(a => new KeyValuePair<Date, decimal>(Date.Parse(a.Name), decimal.Parse(a.StoredValue ?? "0", CultureInfo.InvariantCulture)))
+                .OrderBy(v => v.Key);
 
         // The day from which the value in force on the given day applies (Date.Empty when none).
-        public Date FindDateFrom(Date date) => values.Keys.LastOrDefault(d => d <= date);
+        public Date FindDateFrom(Date date) => Values.Where(v => v.Key <= date).Select(v => v.Key).LastOrDefault();
 
-        protected object ValueAt(Date date)
+        // The value in force on the day (0 when none).
+        public decimal this[Date date] => Values.Where(v => v.Key <= date).Select(v => v.Value).LastOrDefault();
+
+        public void Set(Date from, decimal value)
         {
-            var from = FindDateFrom(date);
-            return values.TryGetValue(from, out var value) ? value : null;
+            var node = Node(true);
+            var name = from.ToString();
+            var attribute = node.FindAttribute(name);
+            if (attribute == null)
+                node.AddAttribute(name, AttributeType.String, value);
+            else
+                attribute.Value = value;
         }
-    }
-
-    public class CfgHistoryNodeProxy<T> : CfgHistoryNodeProxy
-    {
-        public T this[Date date] => ValueAt(date) is T value ? value : default;
-
-        public void Set(Date from, T value) => values[from] = value;
     }
 }

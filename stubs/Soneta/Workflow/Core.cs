@@ -4,6 +4,7 @@
 using System.Text;
 using Soneta.Business;
 using Soneta.Business.App;
+using Soneta.Ksiega;
 using Soneta.Place;
 using Soneta.Types;
 
@@ -15,7 +16,7 @@ namespace Soneta.Core
     {
         internal static readonly ModuleInfo moduleInfo = new ModuleInfo(typeof(CoreModule), "Core");
         internal static readonly TableInfo tableInfoDefPodzKosztow = new TableInfo(moduleInfo, "DefPodzKosztow", typeof(DefPodzKosztowTable), typeof(DefinicjaPodzielnikaKosztow));
-        internal static readonly TableInfo tableInfoPodzielKosztow = new TableInfo(moduleInfo, "PodzielKosztow", typeof(PodzielKosztowTable), typeof(PodzielnikKosztow));
+        internal static readonly TableInfo tableInfoPodzielKosztow = new TableInfo(moduleInfo, "Podzielniki", typeof(PodzielKosztowTable), typeof(PodzielnikKosztow));
         internal static readonly TableInfo tableInfoHistPodzielnikow = new TableInfo(moduleInfo, "HistPodzielnikow", typeof(HistPodzielnikowTable), typeof(HistoriaPodzielnika));
         internal static readonly TableInfo tableInfoElemPodzielnikow = new TableInfo(moduleInfo, "ElemPodzielnikow", typeof(ElemPodzielnikowTable), typeof(ElementPodzielnika));
         internal static readonly KeyInfo keyInfoDefPodzKosztowWgNazwy = new KeyInfo(tableInfoDefPodzKosztow, "WgNazwy", typeof(DefPodzKosztowTable.WgNazwyKey));
@@ -617,10 +618,9 @@ namespace Soneta.Core
         {
         }
 
-        // The source: a row that implements IZrodloPodzielnikaKosztow.
-        public PodzielnikKosztow(object zrodlo)
+        public PodzielnikKosztow(IZrodloPodzielnikaKosztow zrodlo)
         {
-            Zrodlo = zrodlo as IRow;
+            Zrodlo = zrodlo;
         }
 
         // The first history entry (from the beginning of time) is made with the split.
