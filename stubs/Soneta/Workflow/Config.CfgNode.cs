@@ -105,12 +105,17 @@ namespace Soneta.Config
         public override string ToString() => Name + "=" + StoredValue;
     }
 
-    // A setting whose value changes over time: a node of the tree (by path "A/B/C") whose attributes are the values, each
-    // named by the day it applies from ("yyyy-MM-dd").
+    // A setting whose value changes over time: values each applying from a day. Made with a session and a path ("A/B/C")
+    // the values are the attributes of that node of the tree, named by the day ("yyyy-MM-dd"); made without, in memory.
     public class CfgHistoryNodeProxy
     {
         private readonly Session session;
         private readonly string[] path;
+        private readonly SortedList<Date, decimal> memory = new SortedList<Date, decimal>();
+
+        public CfgHistoryNodeProxy()
+        {
+        }
 
         public CfgHistoryNodeProxy(Session session, string path)
         {
@@ -131,9 +136,10 @@ namespace Soneta.Config
         }
 
         private IEnumerable<KeyValuePair<Date, decimal>> Values
-            => (Node(false)?.Attributes ?? Enumerable.Empty<CfgAttribute>())
-                .Select(a => new KeyValuePair<Date, decimal>(Date.Parse(a.Name), decimal.Parse(a.StoredValue ?? "0", CultureInfo.InvariantCulture)))
-                .OrderBy(v => v.Key);
+            => session == null ? memory
+                : (Node(false)?.Attributes ?? Enumerable.Empty<CfgAttribute>())
+                    .Select(a => new KeyValuePair<Date, decimal>(Date.Parse(a.Name), decimal.Parse(a.StoredValue ?? "0", CultureInfo.InvariantCulture)))
+                    .OrderBy(v => v.Key);
 
         // The day from which the value in force on the given day applies (Date.Empty when none).
         public Date FindDateFrom(Date date) => Values.Where(v => v.Key <= date).Select(v => v.Key).LastOrDefault();
@@ -143,6 +149,11 @@ namespace Soneta.Config
 
         public void Set(Date from, decimal value)
         {
+            if (session == null)
+            {
+                memory[from] = value;
+                return;
+            }
             var node = Node(true);
             var name = from.ToString();
             var attribute = node.FindAttribute(name);
@@ -150,6 +161,18 @@ namespace Soneta.Config
                 node.AddAttribute(name, AttributeType.String, value);
             else
                 attribute.Value = value;
+        }
+    }
+
+    // The same, typed (decimal values only).
+    public class CfgHistoryNodeProxy<T> : CfgHistoryNodeProxy
+    {
+        public CfgHistoryNodeProxy()
+        {
+        }
+
+        public CfgHistoryNodeProxy(Session session, string path) : base(session, path)
+        {
         }
     }
 }
