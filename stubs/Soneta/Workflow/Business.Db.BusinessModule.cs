@@ -398,9 +398,10 @@ namespace Soneta.Business.Db
                 }
             }
 
-            public Row Parent
+            // The task this one was made from (the previous step, or the workflow task a notification is about).
+            public Task Parent
             {
-                get => (Row)GetRowReference(ref record.Parent);
+                get => (Task)GetRowReference(ref record.Parent);
                 set
                 {
                     GetEdit(false);
