@@ -822,3 +822,47 @@ namespace Soneta.Core
         }
     }
 }
+
+namespace Soneta.Business
+{
+    public static class DokumentNumbering
+    {
+        // Sets the document's number symbol from its definition's numbering pattern (items joined by '/', "*" = the running
+        // number, "Path:width" = a value of the document, an int cut or zero-padded to the width); a changed symbol gets the
+        // next number. Rows that are not documents, or definitions without a pattern, are left as they are.
+        public static void RecalcNumber(this GuidedRow row)
+        {
+            if (row is not Soneta.Core.IDokument dokument || dokument.Numer == null)
+                return;
+            var numeracja = dokument.Definicja?.Numeracja;
+            if (numeracja == null || string.IsNullOrEmpty(numeracja.Wzor))
+                return;
+            var parts = new List<string>();
+            foreach (var item in numeracja)
+            {
+                if (item == "")
+                    continue;
+                if (item[0] == '*')
+                {
+                    parts.Add(Soneta.Core.NumerDokumentu.Marker);
+                    continue;
+                }
+                var exp = item.Split(':');
+                if (!Soneta.Core.PathDescriptorInfo.TryGet(row, exp[0], out var value) || value == null)
+                    continue;
+                var text = value.ToString();
+                if (exp.Length > 1 && value is int && int.TryParse(exp[1], out var width) && text != "")
+                    text = text.Length > width ? text.Substring(text.Length - width) : text.PadLeft(width, '0');
+                if (text != "")
+                    parts.Add(text);
+            }
+            var symbol = string.Join("/", parts);
+            if (!symbol.Contains(Soneta.Core.NumerDokumentu.Marker))
+                symbol = symbol == "" ? Soneta.Core.NumerDokumentu.Marker : symbol + "/" + Soneta.Core.NumerDokumentu.Marker;
+            if (dokument.Numer.Symbol == symbol)
+                return;
+            dokument.Numer.Numer = 0;
+            dokument.Numer.Symbol = symbol;
+        }
+    }
+}
