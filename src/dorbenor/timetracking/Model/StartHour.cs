@@ -18,7 +18,6 @@ using Soneta.Workflow.Config;
 using dorbenor.timetracking.Enums;
 using static Soneta.Business.LookupInfo;
 using dorbenor.timetracking.Weryfikatory;
-using dorbenor.kalendext;
 using dorbenor.timetracking.pracazdalna;
 using Soneta.Workflow;
 
