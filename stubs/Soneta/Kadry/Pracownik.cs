@@ -14,11 +14,14 @@ namespace Soneta.Kadry
     public class Pracownik : KadryModule.PracownikRow, IZrodloPodzielnikaKosztow, Soneta.Web.Business.Kadry.IŹródłoPowiązaniaStrukturyOrganizacyjnej, ITaskUser
     {
         /// <summary>A new employee gets its first history record, valid for all time.</summary>
+        private PracHistoria pierwsza;
+
         protected override void OnAdded()
         {
             base.OnAdded();
             if (!Historia.Any())
-                Table.Session.AddRow(new PracHistoria(this, FromTo.All));
+                Table.Session.AddRow(pierwsza ?? new PracHistoria(this, FromTo.All));
+            pierwsza = null;
         }
 
         /// <summary>The history record valid on the day (the first or the last one outside their periods).</summary>
@@ -32,24 +35,27 @@ namespace Soneta.Kadry
             }
         }
 
-        public PracHistoria Last => Historia.LastOrDefault();
+        /// <summary>The last history record (before the employee is added: the first record, made when a name is set).</summary>
+        public PracHistoria Last => Session == null ? pierwsza : Historia.LastOrDefault();
+
+        private PracHistoria Zapis => Last ?? (pierwsza = new PracHistoria(this, FromTo.All));
 
         public string Imie
         {
             get => Last?.Imie;
-            set => Last.Imie = value;
+            set => Zapis.Imie = value;
         }
 
         public string Nazwisko
         {
             get => Last?.Nazwisko;
-            set => Last.Nazwisko = value;
+            set => Zapis.Nazwisko = value;
         }
 
         public string PESEL
         {
             get => Last?.PESEL;
-            set => Last.PESEL = value;
+            set => Zapis.PESEL = value;
         }
 
         public string ImięNazwisko => (Imie + " " + Nazwisko).Trim();
