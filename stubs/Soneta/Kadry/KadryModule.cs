@@ -46,16 +46,10 @@ namespace Soneta.Kadry
         public WydzialTable Wydzialy => (WydzialTable)Session.Tables[tiWydzialy];
         public WniosekUrlopowyTable WnioskiUrlopowe => (WniosekUrlopowyTable)Session.Tables[tiWnioskiUrlopowe];
         public BadanieLekarskieTable BadaniaLekarskie => (BadanieLekarskieTable)Session.Tables[tiBadaniaLekarskie];
-        public KalendModule Kalend => (KalendModule)(object)Session.Modules.GetModule(typeof(KalendModule));
+        public KalendModule Kalend => KalendModule.GetInstance(Session);
         private KadryConfig config;
 
         public KadryConfig Config => config ??= new KadryConfig();
-
-        public enum Constants
-        {
-            StrefyDnia,
-            Bilans,
-        }
 
         #region Tables
 
@@ -75,6 +69,8 @@ namespace Soneta.Kadry
             public WgPESELKey WgPESEL => (WgPESELKey)Session.Keys[kiPracownicyWgPESEL];
             public WgKoduKey WgWlasciciel => WgKodu;
 
+            public View<Pracownik> CreateView() => WgKodu.CreateView();
+
             /// <summary>Persons who have a civil contract (Umowa) in the period; with etat=false those without an etat then.</summary>
             public IEnumerable<Pracownik> GetZleceniobiorcy(FromTo okres, bool etat) =>
                 WgKodu.Where(p => p.Umowy.Any(u => u.Okres.IsIntersected(okres)) && (etat || !p.JestZatrudnionyNaEtat(okres))).ToList();
@@ -93,6 +89,8 @@ namespace Soneta.Kadry
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((PracownikRecord)rec).Kod };
 
                 public Pracownik this[string kod] => Find(kod);
+
+                public SubTable<Pracownik> this[RowCondition condition] => new SubTable<Pracownik>(this)[condition];
             }
 
             public class WgNazwiskaKey : Key<Pracownik>
@@ -102,6 +100,8 @@ namespace Soneta.Kadry
                 }
 
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((Pracownik)row).Nazwisko, ((Pracownik)row).Imie };
+
+                public SubTable<Pracownik> this[RowCondition condition] => new SubTable<Pracownik>(this)[condition];
             }
 
             public class WgPESELKey : Key<Pracownik>
@@ -271,6 +271,7 @@ namespace Soneta.Kadry
             public string Nazwisko;
             public string PESEL;
             public Date UrodzonyData;
+            public Date WypoczynkowyBOData;
             public string UpdateReason;
             public StNiepełnosprawności StopienNiepelnosp;
             public FromTo StopienNiepelnospOkres;
@@ -486,6 +487,8 @@ namespace Soneta.Kadry
                 get => Rec.PESEL;
                 set => Edit().PESEL = value;
             }
+
+            public WypoczynkowyBO WypoczynkowyBO => new WypoczynkowyBO(this);
 
             public string UpdateReason
             {
