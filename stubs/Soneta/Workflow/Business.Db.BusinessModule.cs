@@ -233,7 +233,7 @@ namespace Soneta.Business.Db
             // Kept in the configuration tree as Mail/SMTPServer; "pickup" when nothing is set, since mail always goes to files.
             public string SMTPServer
             {
-                get => new CfgManager(module.Session).Root.FindSubNode("Mail")?.FindAttribute("SMTPServer")?.Value as string ?? "pickup";
+                get => module.CfgNodes.FindRoot()?.FindSubNode("Mail")?.FindAttribute("SMTPServer")?.Value as string ?? "pickup";
                 set
                 {
                     var node = new CfgManager(module.Session).Root.FindSubNode("Mail") ?? new CfgManager(module.Session).Root.AddNode("Mail");
@@ -833,12 +833,14 @@ namespace Soneta.Business.Db
             public new CfgNode this[int id] => (CfgNode)base[id];
             public WgParentKey WgParent => (WgParentKey)Session.Keys[keyInfoCfgNodeWgParent];
 
+            public CfgNode FindRoot() => WgParent[null].FirstOrDefault(n => n.NodeType == CfgNodeType.Root && n.Name == "Root");
+
             // The root of the tree; made on first use.
             public CfgNode Root
             {
                 get
                 {
-                    var root = WgParent[null].FirstOrDefault(n => n.NodeType == CfgNodeType.Root && n.Name == "Root");
+                    var root = FindRoot();
                     if (root == null)
                     {
                         root = new CfgNode("Root", CfgNodeType.Root);
