@@ -18,6 +18,12 @@ namespace Soneta.Business
         void Invoke(Action<RowBase> invoker);
     }
 
+    /// <summary>A row that runs an action on its record (the generated Record(...) extensions).</summary>
+    public interface IRecordInvoker<TRow, TResult>
+    {
+        TResult InvokeAction(object action, Action<Record, object> invoke);
+    }
+
     /// <summary>Detached (not in a table; the other names before Added are the same state), Added, Modified,
     /// Deleted, Unchanged (also Loaded, Persistent).</summary>
     public enum RowState
@@ -51,7 +57,8 @@ namespace Soneta.Business
 
     public abstract class RowBase
     {
-        public VerifiersException GetVerifiers(bool withWarnings) => null;
+        /// <summary>The failing verifiers of the row (with warnings or errors only).</summary>
+        public VerifiersException GetVerifiers(bool withWarnings) => (this as Row)?.Session?.Verifiers.GetVerifiers(this, withWarnings) ?? new VerifiersException();
     }
 
     public abstract class Row : RowBase, IRow
@@ -141,6 +148,16 @@ namespace Soneta.Business
             table?.Session.Changed();
         }
 
+        protected void ResyncSet(Soneta.Workflow.InfoKeyBase info)
+        {
+            table?.Session.Changed();
+        }
+
+        protected void ResyncSet(Soneta.Serialization.IKeyInfo info)
+        {
+            table?.Session.Changed();
+        }
+
         protected void CheckAccessDenied(IRow row)
         {
             if (row is Row r && r.GetObjectRight() == AccessRights.Denied)
@@ -224,10 +241,29 @@ namespace Soneta.Business
         {
         }
 
-        internal void CallOnAdded() => OnAdded();
-        internal void CallOnLoaded() => OnLoaded();
-        internal void CallOnDeleting() => OnDeleting();
-        internal void CallOnDeleted() => OnDeleted();
+        internal void CallOnAdded()
+        {
+            OnAdded();
+            Soneta.Business.UI.HostServices.Notify(l => l.OnAdded(this));
+        }
+
+        internal void CallOnLoaded()
+        {
+            OnLoaded();
+            Soneta.Business.UI.HostServices.Notify(l => l.OnLoaded(this));
+        }
+
+        internal void CallOnDeleting()
+        {
+            OnDeleting();
+            Soneta.Business.UI.HostServices.Notify(l => l.OnDeleting(this));
+        }
+
+        internal void CallOnDeleted()
+        {
+            OnDeleted();
+            Soneta.Business.UI.HostServices.Notify(l => l.OnDeleted(this));
+        }
 
         public override string ToString() => (table?.TableInfo?.TableName ?? GetType().Name) + ":" + id;
 

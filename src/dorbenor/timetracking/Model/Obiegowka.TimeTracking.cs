@@ -12,12 +12,10 @@ using System.Reflection;
 using System.Resources;
 using System.Security.Cryptography;
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.Extensions;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Utils;
 using dorbenor.timetracking.Weryfikatory;
 using Soneta.CRM;
-using dorbenor.kalendext;
 using Soneta.KadryPlace;
 
 namespace dorbenor.timetracking.Model

@@ -15,7 +15,6 @@ using Soneta.Workflow.Config;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Interface;
-using dorbenor.timetracking.Module.Model;
 using dorbenor.timetracking.Weryfikatory;
 using System.ComponentModel;
 using dorbenor.timetracking.Helper;

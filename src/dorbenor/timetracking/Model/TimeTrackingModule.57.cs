@@ -15,12 +15,9 @@ namespace dorbenor.timetracking.Model
   using dorbenor.timetracking.Core;
   using DefWniosku = dorbenor.timetracking.Core.DefWniosku;
   using Soneta.Workflow;
-  using dorbenor.timetracking.Model.Service;
   using Soneta.Web.Business;
   using dorbenor.timetracking.Enums;
   using System.Data.SqlClient;
-  using dorbenor.timetracking.Extensions;
-  using dorbenor.timetracking.Validators;
 
   public partial class  TimeTrackingModule : Soneta.Business.Module {
     public abstract partial class  PodrozeSluzboweTable : Soneta.Business.GuidedTable {

@@ -12,7 +12,6 @@ using Soneta.Workflow;
 using NLog;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Core;
-using dorbenor.timetracking.pracazdalna.Logging;
 using Soneta.Tools;
 using dorbenor.timetracking.core.Interface;
 
