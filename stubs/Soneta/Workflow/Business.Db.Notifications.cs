@@ -28,6 +28,20 @@ namespace Soneta.Business.Db.Notifications
 
         public SysNotificationCode CanCreateSysNotificationCode => string.IsNullOrEmpty(CanCreateCode) ? null : new SysNotificationCode(CanCreateCode);
 
+        // Makes the notification about a task: a child task of it for this definition, done once the content is mailed
+        // (written as an .eml file); the notification task stays in progress when the content has no valid recipient.
+        public Task Notify(Task task, Soneta.CRM.SysNotificationContentHandleEventArgs content)
+        {
+            var notification = new Task();
+            BusinessModule.GetInstance(task).Tasks.AddRow(notification);
+            notification.Parent = task;
+            notification.SysNotification = this;
+            notification.Definition = NotificationType;
+            notification.Name = string.IsNullOrEmpty(content?.Subject) ? Name : content.Subject;
+            notification.Progress = content != null && content.Send(task.Session) ? TaskProgress.Zakończone : TaskProgress.WTrakcie;
+            return notification;
+        }
+
         public override string ToString() => Name;
     }
 
