@@ -24,13 +24,13 @@ namespace Soneta.Kadry
             pierwsza = null;
         }
 
-        /// <summary>The history record valid on the day (the first or the last one outside their periods).</summary>
+        /// <summary>The history record valid on the day (of overlapping ones the later; the first or the last outside their periods).</summary>
         public PracHistoria this[Date data]
         {
             get
             {
                 var historia = Historia.ToList();
-                return historia.FirstOrDefault(h => h.Aktualnosc.Contains(data))
+                return historia.LastOrDefault(h => h.Aktualnosc.Contains(data))
                     ?? (historia.Count > 0 && data < historia[0].Aktualnosc.From ? historia[0] : historia.LastOrDefault());
             }
         }
@@ -117,6 +117,16 @@ namespace Soneta.Kadry
             }
         }
 
+        /// <summary>Aktualnosc up to the day before the next record begins (records added with overlapping periods).</summary>
+        internal FromTo OkresWaznosci
+        {
+            get
+            {
+                var nastepny = Następny;
+                return nastepny == null || nastepny.Aktualnosc.From > Aktualnosc.To ? Aktualnosc : new FromTo(Aktualnosc.From, nastepny.Aktualnosc.From.AddDays(-1));
+            }
+        }
+
         Row IHistoriaRow.Kopia()
         {
             var kopia = new PracHistoria();
@@ -174,7 +184,7 @@ namespace Soneta.Kadry
         public FromTo OkresUmowy => Okres;
 
         /// <summary>The part of the contract period for which this history record is valid.</summary>
-        public FromTo EfektywnyOkres => Okresy.Iloczyn(Okres, historia.Aktualnosc);
+        public FromTo EfektywnyOkres => Okresy.Iloczyn(Okres, historia is PracownikHistoria h ? h.OkresWaznosci : historia.Aktualnosc);
 
         public Fraction Wymiar
         {
@@ -548,7 +558,7 @@ namespace Soneta.Kadry
         {
         }
 
-        public T this[Date data] => this.Cast<T>().FirstOrDefault(h => h.Aktualnosc.Contains(data));
+        public T this[Date data] => this.Cast<T>().LastOrDefault(h => h.Aktualnosc.Contains(data));
 
         public IEnumerable<T> GetIntersectedRows(FromTo okres) => this.Cast<T>().Where(h => h.Aktualnosc.IsIntersected(okres)).ToList();
 
@@ -560,7 +570,7 @@ namespace Soneta.Kadry
         public T Update(Date data)
         {
             var rows = this.Cast<T>().ToList();
-            var h = rows.FirstOrDefault(r => r.Aktualnosc.Contains(data)) ?? (rows.Count > 0 && data < rows[0].Aktualnosc.From ? rows[0] : rows.LastOrDefault());
+            var h = rows.LastOrDefault(r => r.Aktualnosc.Contains(data)) ?? (rows.Count > 0 && data < rows[0].Aktualnosc.From ? rows[0] : rows.LastOrDefault());
             if (h == null)
                 return null;
             if (h.Aktualnosc.From == data)
@@ -673,13 +683,13 @@ namespace Soneta.Core
 
         public Soneta.Kadry.UmowaHistoria Last => Historia.LastOrDefault();
 
-        /// <summary>The history record valid on the day (the first or the last one outside their periods).</summary>
+        /// <summary>The history record valid on the day (of overlapping ones the later; the first or the last outside their periods).</summary>
         public Soneta.Kadry.UmowaHistoria this[Date data]
         {
             get
             {
                 var historia = Historia.ToList();
-                return historia.FirstOrDefault(h => h.Aktualnosc.Contains(data))
+                return historia.LastOrDefault(h => h.Aktualnosc.Contains(data))
                     ?? (historia.Count > 0 && data < historia[0].Aktualnosc.From ? historia[0] : historia.LastOrDefault());
             }
         }
