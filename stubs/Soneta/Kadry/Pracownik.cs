@@ -13,9 +13,9 @@ namespace Soneta.Kadry
 {
     public class Pracownik : KadryModule.PracownikRow, IZrodloPodzielnikaKosztow, Soneta.Web.Business.Kadry.IŹródłoPowiązaniaStrukturyOrganizacyjnej, ITaskUser
     {
-        /// <summary>A new employee gets its first history record, valid for all time.</summary>
         private PracHistoria pierwsza;
 
+        /// <summary>A new employee gets its first history record, valid for all time.</summary>
         protected override void OnAdded()
         {
             base.OnAdded();
