@@ -1,6 +1,7 @@
 using Soneta.Business;
 using Soneta.Kadry;
 using dorbenor.timetracking.Enums;
+using dorbenor.timetracking.Model;
 
 namespace dorbenor.timetracking.Interface
 {
@@ -8,17 +9,15 @@ namespace dorbenor.timetracking.Interface
     /// A request of an employee whose managers come from the structure (StrukturaWniosek).
     /// GetKierownik, GetListKierownikEx... are the extension methods of WniosekStrukturaExtensions.
     /// </summary>
-    public interface IWniosekStruktura : IRow
+    public interface IWniosekStruktura : IRow, IWniosekPracownik
     {
-        Pracownik Pracownik { get; }
-
         StatusWniosku StatusWniosku { get; }
     }
 
     /// <summary>
     /// An HR request: who asked for it and, as free text, for which post.
     /// </summary>
-    public interface IWniosekHr : IRow
+    public interface IWniosekHr : IWniosekBase
     {
         Pracownik Wnioskujacy { get; }
 

@@ -5,6 +5,7 @@ using Soneta.Types;
 using Soneta.Web.Business.Db;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
+using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Model;
 
 namespace dorbenor.timetracking.Interface
@@ -96,38 +97,42 @@ namespace dorbenor.timetracking.Interface
     }
 
     /// <summary>
-    /// The managers of a request, from the structure (StrukturaWniosek).
+    /// The managers of a request's employee, from the structure the configuration names (KierownikHelper).
     /// </summary>
     public static class WniosekStrukturaExtensions
     {
-        public static Pracownik GetKierownik(this IWniosekStruktura wniosek)
-            => StrukturaWniosek.DomyslnyKierownik(wniosek.Pracownik);
+        /// <summary>
+        /// The employee's manager. The flag is taken for the callers that pass it; the manager comes
+        /// from the configured structure either way.
+        /// </summary>
+        public static Pracownik GetKierownik(this IWniosekPracownik wniosek, bool domyslny = true)
+            => KierownikHelper.GetKierownik(wniosek.Pracownik);
 
         /// <summary>
         /// The manager of the request's manager, who accepts a second time; null when there is none.
         /// </summary>
-        public static Pracownik GetKierownikPodwojnaAkceptacja(this IWniosekStruktura wniosek)
+        public static Pracownik GetKierownikPodwojnaAkceptacja(this IWniosekPracownik wniosek)
         {
             var kierownik = (wniosek as IWniosekKierownik)?.Kierownik;
             if (kierownik == null)
                 return null;
-            var nastepny = StrukturaWniosek.DomyslnyKierownik(kierownik);
+            var nastepny = KierownikHelper.GetKierownik(kierownik);
             return nastepny == null || nastepny.ID == kierownik.ID ? null : nastepny;
         }
 
         /// <summary>
         /// The managers who may accept the request, as a lookup keyed by Kod.
         /// </summary>
-        public static object GetListKierownikEx(this IWniosekStruktura wniosek, bool comboBox = true)
+        public static object GetListKierownikEx(this IWniosekPracownik wniosek, bool comboBox = true)
             => new LookupInfo.EnumerableItem("T", StrukturaWniosek.KierownicyAkceptacja(wniosek.Pracownik), "Kod") { ComboBox = comboBox };
 
-        public static object GetListAnulowanieKierownikEx(this IWniosekStruktura wniosek)
-            => wniosek.GetListKierownikEx();
+        public static object GetListAnulowanieKierownikEx(this IWniosekPracownik wniosek, bool comboBox = true)
+            => wniosek.GetListKierownikEx(comboBox);
 
         /// <summary>
         /// Who gets the workflow task: the chosen manager, or else every manager who may accept.
         /// </summary>
-        public static System.Collections.Generic.List<ITaskUser> GetTaskKierownikExList(this IWniosekStruktura wniosek)
+        public static System.Collections.Generic.List<ITaskUser> GetTaskKierownikExList(this IWniosekPracownik wniosek)
         {
             var kierownik = (wniosek as IWniosekKierownik)?.Kierownik;
             if (kierownik != null)
@@ -139,6 +144,6 @@ namespace dorbenor.timetracking.Interface
         /// The manager of the given employee (for an HR request: of the requester, or one level up).
         /// </summary>
         public static Pracownik GetKierownik(this IWniosekHr wniosek, Pracownik pracownik)
-            => pracownik == null ? null : StrukturaWniosek.DomyslnyKierownik(pracownik);
+            => KierownikHelper.GetKierownik(pracownik);
     }
 }

@@ -9,7 +9,7 @@ namespace dorbenor.timetracking.Model
     /// <summary>
     /// Common base of all request rows: definition, workflow and web address.
     /// </summary>
-    public interface IWniosekRow : IDokumentRozszerzony, IDokument, IRow, ISessionable
+    public interface IWniosekRow : IDokumentRozszerzony, IDokument, IRow, ISessionable, dorbenor.timetracking.Interface.IWniosekBase
     {
         Guid DefGuid { get; }
 
