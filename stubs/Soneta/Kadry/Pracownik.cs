@@ -11,14 +11,17 @@ using Soneta.Types;
 
 namespace Soneta.Kadry
 {
-    public class Pracownik : KadryModule.PracownikRow, IZrodloPodzielnikaKosztow, Soneta.Web.Business.Kadry.IŹródłoPowiązaniaStrukturyOrganizacyjnej
+    public class Pracownik : KadryModule.PracownikRow, IZrodloPodzielnikaKosztow, Soneta.Web.Business.Kadry.IŹródłoPowiązaniaStrukturyOrganizacyjnej, ITaskUser
     {
         /// <summary>A new employee gets its first history record, valid for all time.</summary>
+        private PracHistoria pierwsza;
+
         protected override void OnAdded()
         {
             base.OnAdded();
             if (!Historia.Any())
-                Table.Session.AddRow(new PracHistoria(this, FromTo.All));
+                Table.Session.AddRow(pierwsza ?? new PracHistoria(this, FromTo.All));
+            pierwsza = null;
         }
 
         /// <summary>The history record valid on the day (the first or the last one outside their periods).</summary>
@@ -32,24 +35,27 @@ namespace Soneta.Kadry
             }
         }
 
-        public PracHistoria Last => Historia.LastOrDefault();
+        /// <summary>The last history record (before the employee is added: the first record, made when a name is set).</summary>
+        public PracHistoria Last => Session == null ? pierwsza : Historia.LastOrDefault();
+
+        private PracHistoria Zapis => Last ?? (pierwsza = new PracHistoria(this, FromTo.All));
 
         public string Imie
         {
             get => Last?.Imie;
-            set => Last.Imie = value;
+            set => Zapis.Imie = value;
         }
 
         public string Nazwisko
         {
             get => Last?.Nazwisko;
-            set => Last.Nazwisko = value;
+            set => Zapis.Nazwisko = value;
         }
 
         public string PESEL
         {
             get => Last?.PESEL;
-            set => Last.PESEL = value;
+            set => Zapis.PESEL = value;
         }
 
         public string ImięNazwisko => (Imie + " " + Nazwisko).Trim();
@@ -86,6 +92,10 @@ namespace Soneta.Kadry
         public Nieobecnosc NieobecnośćWgDaty(Date data) => Nieobecnosci[data];
 
         public Nieobecnosc NieobecnośćWgDaty(DateTime data) => Nieobecnosci[new Date(data.Year, data.Month, data.Day)];
+
+        /// <summary>The absences on the day (with the partial-day ones unless only whole days are asked for).</summary>
+        public IEnumerable<Nieobecnosc> NieobecnościWgDaty(Date data, bool tylkoCałodzienne) =>
+            Nieobecnosci[new FromTo(data, data)].Where(n => !tylkoCałodzienne || n.Całodzienna()).ToList();
 
         public override string ToString() => NazwiskoImię is { Length: > 0 } n ? n : Kod ?? base.ToString();
     }
@@ -309,6 +319,23 @@ namespace Soneta.Kadry
         {
             get => historia.Rec.DataRozwiązaniaUmowy;
             set => historia.Edit().DataRozwiązaniaUmowy = value;
+        }
+    }
+
+    /// <summary>The opening balance of the annual leave (the day from which it counts).</summary>
+    public class WypoczynkowyBO
+    {
+        private readonly KadryModule.PracHistoriaRow historia;
+
+        internal WypoczynkowyBO(KadryModule.PracHistoriaRow historia)
+        {
+            this.historia = historia;
+        }
+
+        public Date Data
+        {
+            get => historia.Rec.WypoczynkowyBOData;
+            set => historia.Edit().WypoczynkowyBOData = value;
         }
     }
 
@@ -558,24 +585,33 @@ namespace Soneta.Kadry
     {
         private readonly Pracownik pracownik;
         private readonly string tableName;
+        private readonly Func<Row, bool> filter;
 
-        internal PracownikRows(Pracownik pracownik, string tableName)
+        internal PracownikRows(Pracownik pracownik, string tableName, Func<Row, bool> filter = null)
         {
             this.pracownik = pracownik;
             this.tableName = tableName;
+            this.filter = filter;
         }
 
-        private IEnumerable<Row> Rows => Okresy.RowsOf(pracownik.Session, tableName).Where(r => Okresy.Same(r.GetFieldValue("Pracownik"), pracownik));
+        private IEnumerable<Row> Rows => Okresy.RowsOf(pracownik.Session, tableName)
+            .Where(r => Okresy.Same(r.GetFieldValue("Pracownik"), pracownik) && r is T && (filter == null || filter(r)));
 
         private static FromTo OkresOf(Row row) => row.GetFieldValue("Data") is Date d ? new FromTo(d, d) : row.GetFieldValue("Okres") is FromTo o ? o : FromTo.Empty;
 
+        private PracownikRows<T> Where(Func<Row, bool> f) => new PracownikRows<T>(pracownik, tableName, filter == null ? f : r => filter(r) && f(r));
+
         public T this[Date data] => Rows.Where(r => OkresOf(r).Contains(data)).OfType<T>().FirstOrDefault();
 
-        public IEnumerable<T> this[FromTo okres] => Rows.Where(r => OkresOf(r).IsIntersected(okres)).OfType<T>().ToList();
+        public PracownikRows<T> this[FromTo okres] => Where(r => OkresOf(r).IsIntersected(okres));
 
-        public IEnumerable<T> this[RowCondition condition] => Rows.Where(r => condition == null || condition.IsTrue(r)).OfType<T>().ToList();
+        public PracownikRows<T> this[RowCondition condition] => condition == null ? this : Where(r => condition.IsTrue(r));
 
-        public IEnumerator<T> GetEnumerator() => Rows.OfType<T>().GetEnumerator();
+        public T GetFirst() => this.FirstOrDefault();
+
+        public T GetLast() => this.LastOrDefault();
+
+        public IEnumerator<T> GetEnumerator() => Rows.OfType<T>().ToList().GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -636,6 +672,24 @@ namespace Soneta.Core
         }
 
         public Soneta.Kadry.UmowaHistoria Last => Historia.LastOrDefault();
+
+        /// <summary>The history record valid on the day (the first or the last one outside their periods).</summary>
+        public Soneta.Kadry.UmowaHistoria this[Date data]
+        {
+            get
+            {
+                var historia = Historia.ToList();
+                return historia.FirstOrDefault(h => h.Aktualnosc.Contains(data))
+                    ?? (historia.Count > 0 && data < historia[0].Aktualnosc.From ? historia[0] : historia.LastOrDefault());
+            }
+        }
+
+        /// <summary>The current amount (of the last history record).</summary>
+        public Currency Wartosc
+        {
+            get => Last?.Wartosc ?? Currency.Empty;
+            set => Last.Wartosc = value;
+        }
 
         /// <summary>The settlement kind is fixed once the contract has payments (values) in its history.</summary>
         public bool IsReadOnlyRodzajRozliczenia() => Historia.Any(h => h.Wartosc != Currency.Zero) && RodzajRozliczenia != default;
