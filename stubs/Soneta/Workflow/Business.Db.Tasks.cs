@@ -2,7 +2,6 @@
 // and their enums. A task is decided by SetUserDecision: it is done, and the step named for that decision (if any) gets a
 // new task in the same process; a decision with no next step ends the process.
 
-using Soneta.Business.App;
 using Soneta.Workflow;
 using Soneta.Workflow.Config;
 
@@ -51,14 +50,17 @@ namespace Soneta.Business.Db
                 .Select(p => new KeyValuePair<string, string>(p[0].Trim(), p.Length > 1 ? p[1].Trim() : ""))
                 .ToList();
 
-        // Starts a new process of the step's workflow definition; returns the first task.
+        // Starts a new process of the step's workflow definition; returns the first task, which is for the person (task
+        // user, e.g. an employee) the context holds, if any.
         public Task StartProcess(Context context)
         {
             var definition = WFDefinition ?? throw new BusException("Krok " + Name + " nie należy do definicji procesu.");
             var workflow = new WFWorkflow(definition);
             WorkflowModule.GetInstance(Session).WFWorkflows.AddRow(workflow);
-            workflow.Name = definition.Name;
-            return workflow.AddTask(this, null);
+            var task = workflow.AddTask(this, null);
+            if (context?[typeof(ITaskUser)] is IRow user)
+                task.TaskUser = user;
+            return task;
         }
 
         // The host's "start process" action of a form: starts the process and returns the first task.
