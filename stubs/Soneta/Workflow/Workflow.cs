@@ -16,7 +16,7 @@ namespace Soneta.Workflow
     public partial class WorkflowModule : Module
     {
         internal static readonly ModuleInfo moduleInfo = new ModuleInfo(typeof(WorkflowModule), "Workflow");
-        internal static readonly TableInfo tableInfoWFDefs = new TableInfo(moduleInfo, "WFDefs", typeof(WFDefinitionTable), typeof(WFDefinition));
+        internal static readonly TableInfo tableInfoWFDefs = new TableInfo(moduleInfo, "WFDefinitions", typeof(WFDefinitionTable), typeof(WFDefinition));
         internal static readonly TableInfo tableInfoWFWorkflows = new TableInfo(moduleInfo, "WFWorkflows", typeof(WFWorkflowTable), typeof(WFWorkflow));
         internal static readonly KeyInfo keyInfoWFDefinitionWgSymbolu = new KeyInfo(tableInfoWFDefs, "WgSymbolu", typeof(WFDefinitionTable.WgSymboluKey));
         internal static readonly KeyInfo keyInfoWFWorkflowWgDefinition = new KeyInfo(tableInfoWFWorkflows, "WgDefinition", typeof(WFWorkflowTable.WgDefinitionKey));
