@@ -54,7 +54,7 @@ namespace dorbenor.timetracking.Core
         /// <summary>The request of the workflow when it is of type T, else null.</summary>
         public static T GetWniosekGeneric<T>(Soneta.Workflow.WFWorkflow workflow) where T : class
         {
-            return workflow?.WgWFWorkflow() as T;
+            return workflow == null ? null : dorbenor.timetracking.Model.WFWorkflowExtensions.WgWFWorkflow(workflow) as T;
         }
     }
 

@@ -14,7 +14,7 @@ using System.Collections.Generic;
 
 namespace dorbenor.timetracking.Core
 {
-    public class StrukturaWniosek : StrukturaWniosekRow
+    public partial class StrukturaWniosek : StrukturaWniosekRow
     {
         TypStruktury _typStruktury;
         public StrukturaWniosek(RowCreator creator) : base(creator) { }
@@ -26,8 +26,8 @@ namespace dorbenor.timetracking.Core
             get
             {
                 // When the config has no default manager level, no row counts as the default.
-                if (TimeTrackingConfig.GetTimeTrackingConfig(Session).DomyslnyKierownik == null) return false;
-                return Poziom == TimeTrackingConfig.GetTimeTrackingConfig(Session).DomyslnyKierownik;
+                if (Session.TimeTrackingCoreConfig().DomyslnyKierownik == null) return false;
+                return Poziom == Session.TimeTrackingCoreConfig().DomyslnyKierownik;
             }
         }
 
@@ -37,8 +37,8 @@ namespace dorbenor.timetracking.Core
             get
             {
                 // When the config has no deputy level, no row counts as the deputy.
-                if (TimeTrackingConfig.GetTimeTrackingConfig(Session).DomyslnyZastepca == null) return false;
-                return Poziom == TimeTrackingConfig.GetTimeTrackingConfig(Session).DomyslnyZastepca;
+                if (Session.TimeTrackingCoreConfig().DomyslnyZastepca == null) return false;
+                return Poziom == Session.TimeTrackingCoreConfig().DomyslnyZastepca;
             }
         }
 

@@ -15,6 +15,7 @@ using Soneta.CRM;
 using System.Linq.Expressions;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Core;
+using dorbenor.timetracking.Model;
 
 namespace dorbenor.timetracking.Core
 {

@@ -23,6 +23,8 @@ namespace dorbenor.timetracking.Core
             public MemoText Tresc;
             public int Dni;
             public bool ProcesAnulowania;
+            [ParentTable("PoziomStruktura")]
+            public IRow Poziom;
             public dorbenor.timetracking.Enums.AutoTaskMailDotyczy MailDotyczy;
 
             public override Record Clone()
@@ -42,6 +44,7 @@ namespace dorbenor.timetracking.Core
                 Temat = creator.Read_string();
                 Dni = creator.Read_int();
                 ProcesAnulowania = creator.Read_boolean();
+                Poziom = creator.Read_Row(PoziomStrukturyTableInfo);
                 MailDotyczy = (dorbenor.timetracking.Enums.AutoTaskMailDotyczy)creator.Read_int();
             }
         }
@@ -60,6 +63,8 @@ namespace dorbenor.timetracking.Core
             internal static RowDelegate<AutoTaskPowiadomienieRow> DniAfterEdit;
             internal static RowDelegate<AutoTaskPowiadomienieRow, bool> ProcesAnulowaniaBeforeEdit;
             internal static RowDelegate<AutoTaskPowiadomienieRow> ProcesAnulowaniaAfterEdit;
+            internal static RowDelegate<AutoTaskPowiadomienieRow, dorbenor.timetracking.Core.PoziomStruktura> PoziomBeforeEdit;
+            internal static RowDelegate<AutoTaskPowiadomienieRow> PoziomAfterEdit;
             internal static RowDelegate<AutoTaskPowiadomienieRow, dorbenor.timetracking.Enums.AutoTaskMailDotyczy> MailDotyczyBeforeEdit;
             internal static RowDelegate<AutoTaskPowiadomienieRow> MailDotyczyAfterEdit;
             internal static RowDelegate<AutoTaskPowiadomienieRow> OnLoaded;
@@ -130,6 +135,16 @@ namespace dorbenor.timetracking.Core
             public static void AddProcesAnulowaniaAfterEdit(RowDelegate<AutoTaskPowiadomienieRow> value)
             {
                 ProcesAnulowaniaAfterEdit = (RowDelegate<AutoTaskPowiadomienieRow>)Delegate.Combine(ProcesAnulowaniaAfterEdit, value);
+            }
+
+            public static void AddPoziomBeforeEdit(RowDelegate<AutoTaskPowiadomienieRow, dorbenor.timetracking.Core.PoziomStruktura> value)
+            {
+                PoziomBeforeEdit = (RowDelegate<AutoTaskPowiadomienieRow, dorbenor.timetracking.Core.PoziomStruktura>)Delegate.Combine(PoziomBeforeEdit, value);
+            }
+
+            public static void AddPoziomAfterEdit(RowDelegate<AutoTaskPowiadomienieRow> value)
+            {
+                PoziomAfterEdit = (RowDelegate<AutoTaskPowiadomienieRow>)Delegate.Combine(PoziomAfterEdit, value);
             }
 
             public static void AddMailDotyczyBeforeEdit(RowDelegate<AutoTaskPowiadomienieRow, dorbenor.timetracking.Enums.AutoTaskMailDotyczy> value)
@@ -350,6 +365,24 @@ namespace dorbenor.timetracking.Core
                 }
             }
 
+            [Caption("Poziom")]
+            public dorbenor.timetracking.Core.PoziomStruktura Poziom
+            {
+                get
+                {
+                    if (record == null)
+                        GetRecord();
+                    return (dorbenor.timetracking.Core.PoziomStruktura)GetRowReference(ref record.Poziom);
+                }
+                set
+                {
+                    AutoTaskPowiadomienieSchema.PoziomBeforeEdit?.Invoke(this, ref value);
+                    GetEdit(record == null);
+                    record.Poziom = value;
+                    AutoTaskPowiadomienieSchema.PoziomAfterEdit?.Invoke(this);
+                }
+            }
+
             [Caption("MailDotyczy")]
             public dorbenor.timetracking.Enums.AutoTaskMailDotyczy MailDotyczy
             {
@@ -498,6 +531,8 @@ namespace dorbenor.timetracking.Core
                 names.Append("Dni");
                 names.Append(divider);
                 names.Append("ProcesAnulowania");
+                names.Append(divider);
+                names.Append("Poziom");
                 names.Append(divider);
                 names.Append("MailDotyczy");
             }

@@ -19,6 +19,8 @@ namespace dorbenor.timetracking.Core
             public bool BlokadaWnioskuWedługBiezacegoMiesiaca;
             [ParentTable("PoziomStruktura")]
             public IRow DomyslnyKierownik;
+            [ParentTable("PoziomStruktura")]
+            public IRow DomyslnyZastepca;
             public int DzienBlokady;
             public dorbenor.timetracking.core.Helper.Interpretacja RodzajBlokady;
 
@@ -35,6 +37,7 @@ namespace dorbenor.timetracking.Core
                 HREmail = creator.Read_string();
                 BlokadaWnioskuWedługBiezacegoMiesiaca = creator.Read_boolean();
                 DomyslnyKierownik = creator.Read_Row(PoziomStrukturyTableInfo);
+                DomyslnyZastepca = creator.Read_Row(PoziomStrukturyTableInfo);
                 DzienBlokady = creator.Read_int();
                 RodzajBlokady = (dorbenor.timetracking.core.Helper.Interpretacja)creator.Read_int();
             }
@@ -50,6 +53,8 @@ namespace dorbenor.timetracking.Core
             internal static RowDelegate<TimeTrackingCoreConfigRow> BlokadaWnioskuWedługBiezacegoMiesiacaAfterEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura> DomyslnyKierownikBeforeEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> DomyslnyKierownikAfterEdit;
+            internal static RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura> DomyslnyZastepcaBeforeEdit;
+            internal static RowDelegate<TimeTrackingCoreConfigRow> DomyslnyZastepcaAfterEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow, int> DzienBlokadyBeforeEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> DzienBlokadyAfterEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.core.Helper.Interpretacja> RodzajBlokadyBeforeEdit;
@@ -102,6 +107,16 @@ namespace dorbenor.timetracking.Core
             public static void AddDomyslnyKierownikAfterEdit(RowDelegate<TimeTrackingCoreConfigRow> value)
             {
                 DomyslnyKierownikAfterEdit = (RowDelegate<TimeTrackingCoreConfigRow>)Delegate.Combine(DomyslnyKierownikAfterEdit, value);
+            }
+
+            public static void AddDomyslnyZastepcaBeforeEdit(RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura> value)
+            {
+                DomyslnyZastepcaBeforeEdit = (RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura>)Delegate.Combine(DomyslnyZastepcaBeforeEdit, value);
+            }
+
+            public static void AddDomyslnyZastepcaAfterEdit(RowDelegate<TimeTrackingCoreConfigRow> value)
+            {
+                DomyslnyZastepcaAfterEdit = (RowDelegate<TimeTrackingCoreConfigRow>)Delegate.Combine(DomyslnyZastepcaAfterEdit, value);
             }
 
             public static void AddDzienBlokadyBeforeEdit(RowDelegate<TimeTrackingCoreConfigRow, int> value)
@@ -273,6 +288,24 @@ namespace dorbenor.timetracking.Core
                 }
             }
 
+            [Caption("DomyslnyZastepca")]
+            public dorbenor.timetracking.Core.PoziomStruktura DomyslnyZastepca
+            {
+                get
+                {
+                    if (record == null)
+                        GetRecord();
+                    return (dorbenor.timetracking.Core.PoziomStruktura)GetRowReference(ref record.DomyslnyZastepca);
+                }
+                set
+                {
+                    TimeTrackingCoreConfigSchema.DomyslnyZastepcaBeforeEdit?.Invoke(this, ref value);
+                    GetEdit(record == null);
+                    record.DomyslnyZastepca = value;
+                    TimeTrackingCoreConfigSchema.DomyslnyZastepcaAfterEdit?.Invoke(this);
+                }
+            }
+
             [Caption("DzienBlokady")]
             public int DzienBlokady
             {
@@ -430,6 +463,8 @@ namespace dorbenor.timetracking.Core
                 names.Append("BlokadaWnioskuWedługBiezacegoMiesiaca");
                 names.Append(divider);
                 names.Append("DomyslnyKierownik");
+                names.Append(divider);
+                names.Append("DomyslnyZastepca");
                 names.Append(divider);
                 names.Append("DzienBlokady");
                 names.Append(divider);
