@@ -15,6 +15,7 @@ namespace dorbenor.kalendext.Model
             public IRow Host;
             public IRow Pracownik;
             public Time NadgodzinyDoLimituRocznego;
+            public bool PracaZdalna;
 
             public override Record Clone() => (DzienPracyExtRecord)MemberwiseClone();
         }
@@ -89,6 +90,22 @@ namespace dorbenor.kalendext.Model
                 {
                     GetEdit(record == null);
                     record.NadgodzinyDoLimituRocznego = value;
+                }
+            }
+
+            [Caption("Praca zdalna")]
+            public bool PracaZdalna
+            {
+                get
+                {
+                    if (record == null)
+                        GetRecord();
+                    return record.PracaZdalna;
+                }
+                set
+                {
+                    GetEdit(record == null);
+                    record.PracaZdalna = value;
                 }
             }
 

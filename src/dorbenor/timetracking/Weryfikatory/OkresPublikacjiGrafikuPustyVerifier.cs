@@ -1,5 +1,6 @@
 using Soneta.Types;
 using dorbenor.timetracking.Interface;
+using dorbenor.timetracking.Model;
 using System;
 using Soneta.Business;
 using Soneta.Tools;
