@@ -31,20 +31,20 @@ namespace dorbenor.timetracking.Enums
         RejestracjaNieobecnosci = 6,
         [Caption("Start hour")]
         StartHour = 7,
-        [Caption("Wyj prywatne")]
-        WyjPrywatne = 8,
-        [Caption("Odpracowanie wyj prywatnego")]
-        OdpracowanieWyjPrywatnego = 9,
-        [Caption("Odbior nadgodzin kierownik")]
-        OdbiorNadgodzinKierownik = 10,
         [Caption("Przeniesienie nadgodzin")]
-        PrzeniesienieNadgodzin = 11,
+        PrzeniesienieNadgodzin = 8,
         [Caption("Start time")]
-        StartTime = 12,
-        [Caption("Podroze sluzbowe")]
-        PodrozeSluzbowe = 13,
-        [Caption("Wolne podroze sluzbowe")]
-        WolnePodrozeSluzbowe = 14,
+        StartTime = 9,
+        [Caption("Podróże służbowe")]
+        PodrozeSluzbowe = 10,
+        [Caption("Dni wolne za podróże służbowe")]
+        WolnePodrozeSluzbowe = 11,
+        [Caption("Wyjscie prywatne")]
+        WyjPrywatne = WyjsciePrywatne,
+        [Caption("Odpracowanie wyjscia prywatnego")]
+        OdpracowanieWyjPrywatnego = OdpracowanieWyjsciaPrywatnego,
+        [Caption("Odbiór nadgodzin na wniosek kierownika")]
+        OdbiorNadgodzinKierownik = OdbiorNadgodzinKier,
     }
 
 }
