@@ -11,53 +11,59 @@ using Soneta.Types;
 
 namespace Soneta.Kadry
 {
-    public class Pracownik : KadryModule.PracownikRow, IZrodloPodzielnikaKosztow, Soneta.Web.Business.Kadry.IŹródłoPowiązaniaStrukturyOrganizacyjnej
+    public class Pracownik : KadryModule.PracownikRow, IZrodloPodzielnikaKosztow, Soneta.Web.Business.Kadry.IŹródłoPowiązaniaStrukturyOrganizacyjnej, ITaskUser
     {
+        private PracHistoria pierwsza;
+
         /// <summary>A new employee gets its first history record, valid for all time.</summary>
         protected override void OnAdded()
         {
             base.OnAdded();
             if (!Historia.Any())
-                Table.Session.AddRow(new PracHistoria(this, FromTo.All));
+                Table.Session.AddRow(pierwsza ?? new PracHistoria(this, FromTo.All));
+            pierwsza = null;
         }
 
-        /// <summary>The history record valid on the day (the first or the last one outside their periods).</summary>
+        /// <summary>The history record valid on the day (of overlapping ones the later; the first or the last outside their periods).</summary>
         public PracHistoria this[Date data]
         {
             get
             {
                 var historia = Historia.ToList();
-                return historia.FirstOrDefault(h => h.Aktualnosc.Contains(data))
+                return historia.LastOrDefault(h => h.Aktualnosc.Contains(data))
                     ?? (historia.Count > 0 && data < historia[0].Aktualnosc.From ? historia[0] : historia.LastOrDefault());
             }
         }
 
-        public PracHistoria Last => Historia.LastOrDefault();
+        /// <summary>The last history record (before the employee is added: the first record, made when a name is set).</summary>
+        public PracHistoria Last => Session == null ? pierwsza : Historia.LastOrDefault();
+
+        private PracHistoria Zapis => Last ?? (pierwsza = new PracHistoria(this, FromTo.All));
 
         public string Imie
         {
             get => Last?.Imie;
-            set => Last.Imie = value;
+            set => Zapis.Imie = value;
         }
 
         public string Nazwisko
         {
             get => Last?.Nazwisko;
-            set => Last.Nazwisko = value;
+            set => Zapis.Nazwisko = value;
         }
 
         public string PESEL
         {
             get => Last?.PESEL;
-            set => Last.PESEL = value;
+            set => Zapis.PESEL = value;
         }
 
         public string ImięNazwisko => (Imie + " " + Nazwisko).Trim();
         public string NazwiskoImię => (Nazwisko + " " + Imie).Trim();
 
-        public KalkulatorPracownika Czasy => (KalkulatorPracownika)Activator.CreateInstance(typeof(KalkulatorPracownika), this);
+        public KalkulatorPracownika Czasy => new KalkulatorPracownika(this);
 
-        public IEnumerable<PodzielnikKosztow> Podzielniki => Okresy.RowsOf(Session, "Podzielniki").Where(r => Okresy.Same(r.GetFieldValue("Zrodlo"), this)).Cast<PodzielnikKosztow>();
+        public IEnumerable<PodzielnikKosztow> Podzielniki => CoreModule.GetInstance(this).PodzielKosztow.WgZrodlo[this];
 
         /// <summary>The employee's links to the elements of the subordination structure.</summary>
         public IEnumerable<Soneta.Web.Business.Kadry.PowiązanieStrukturyOrganizacyjnej> PowiązaniaStrOrg =>
@@ -87,6 +93,10 @@ namespace Soneta.Kadry
 
         public Nieobecnosc NieobecnośćWgDaty(DateTime data) => Nieobecnosci[new Date(data.Year, data.Month, data.Day)];
 
+        /// <summary>The absences on the day (with the partial-day ones unless only whole days are asked for).</summary>
+        public IEnumerable<Nieobecnosc> NieobecnościWgDaty(Date data, bool tylkoCałodzienne) =>
+            Nieobecnosci[new FromTo(data, data)].Where(n => !tylkoCałodzienne || n.Całodzienna()).ToList();
+
         public override string ToString() => NazwiskoImię is { Length: > 0 } n ? n : Kod ?? base.ToString();
     }
 
@@ -104,6 +114,16 @@ namespace Soneta.Kadry
                 var historia = Pracownik?.Historia.ToList();
                 int i = historia?.IndexOf((PracHistoria)this) ?? -1;
                 return i >= 0 && i + 1 < historia.Count ? historia[i + 1] : null;
+            }
+        }
+
+        /// <summary>Aktualnosc up to the day before the next record begins (records added with overlapping periods).</summary>
+        internal FromTo OkresWaznosci
+        {
+            get
+            {
+                var nastepny = Następny;
+                return nastepny == null || nastepny.Aktualnosc.From > Aktualnosc.To ? Aktualnosc : new FromTo(Aktualnosc.From, nastepny.Aktualnosc.From.AddDays(-1));
             }
         }
 
@@ -164,7 +184,7 @@ namespace Soneta.Kadry
         public FromTo OkresUmowy => Okres;
 
         /// <summary>The part of the contract period for which this history record is valid.</summary>
-        public FromTo EfektywnyOkres => Okresy.Iloczyn(Okres, historia.Aktualnosc);
+        public FromTo EfektywnyOkres => Okresy.Iloczyn(Okres, historia is PracownikHistoria h ? h.OkresWaznosci : historia.Aktualnosc);
 
         public Fraction Wymiar
         {
@@ -312,6 +332,23 @@ namespace Soneta.Kadry
         }
     }
 
+    /// <summary>The opening balance of the annual leave (the day from which it counts).</summary>
+    public class WypoczynkowyBO
+    {
+        private readonly KadryModule.PracHistoriaRow historia;
+
+        internal WypoczynkowyBO(KadryModule.PracHistoriaRow historia)
+        {
+            this.historia = historia;
+        }
+
+        public Date Data
+        {
+            get => historia.Rec.WypoczynkowyBOData;
+            set => historia.Edit().WypoczynkowyBOData = value;
+        }
+    }
+
     public class Urodzony
     {
         private readonly KadryModule.PracHistoriaRow historia;
@@ -440,7 +477,7 @@ namespace Soneta.Kadry
         public PrzyczynaUrlopu PrzyczynaUrlopu => Rec.PrzyczynaUrlopu;
 
         /// <summary>The employee's absences within the request's period.</summary>
-        public IEnumerable<Row> Nieobecności => Pracownik == null ? Enumerable.Empty<Row>() : Okresy.RowsOf(Session, "Nieobecnosci")
+        public IEnumerable<Row> Nieobecności => Pracownik == null ? Enumerable.Empty<Row>() : Okresy.RowsOf(Session, "NieobecnosciIdx")
             .Where(r => Okresy.Same(r.GetFieldValue("Pracownik"), Pracownik) && r.GetFieldValue("Okres") is FromTo o && !Okresy.Pusty(Okresy.Iloczyn(o, Okres)));
 
         public override string ToString() => Pracownik + " " + Definicja + " " + Okres;
@@ -485,21 +522,12 @@ namespace Soneta.Kadry
         {
             public WniosekUrlopowy WniosekUrlopowy { get; set; }
 
-            /// <summary>The employee's limits of the request's kind valid on its first day (rows of the calendar module).</summary>
-            private IEnumerable<Row> Limity
-            {
-                get
-                {
-                    var w = WniosekUrlopowy;
-                    var definicja = ((Row)(object)w.Definicja)?.GetFieldValue("Limit");
-                    return Okresy.RowsOf(w.Session, "LimNieobecnosci").Where(l => Okresy.Same(l.GetFieldValue("Pracownik"), w.Pracownik)
-                        && l.GetFieldValue("Okres") is FromTo o && o.Contains(w.Okres.From) && definicja != null && Equals(l.GetFieldValue("Definicja"), definicja));
-                }
-            }
+            /// <summary>The employee's limits of the request's kind valid on its first day.</summary>
+            private IEnumerable<LimitNieobecnosci> Limity => WniosekUrlopowy.Pracownik.Limity
+                .Where(l => l.Okres.Contains(WniosekUrlopowy.Okres.From) && l.Definicja != null && l.Definicja == WniosekUrlopowy.Definicja?.Limit);
 
-            /// <summary>Limit less the days used; the request's days count too while it has no absences yet.</summary>
-            public double PozostajeDni => Limity.Sum(l => Okresy.Liczba(l.GetFieldValue("Limit")) - Okresy.Liczba(l.GetFieldValue("Wykorzystane")))
-                - (WniosekUrlopowy.Nieobecności.Any() ? 0 : WniosekUrlopowy.IlośćDni);
+            /// <summary>What is left of the limits; the request's days count too while it has no absences yet.</summary>
+            public double PozostajeDni => Limity.Sum(l => l.Pozostalo) - (WniosekUrlopowy.Nieobecności.Any() ? 0 : WniosekUrlopowy.IlośćDni);
 
             public Time PozostajeGodz => Time.Zero;
         }
@@ -530,7 +558,7 @@ namespace Soneta.Kadry
         {
         }
 
-        public T this[Date data] => this.Cast<T>().FirstOrDefault(h => h.Aktualnosc.Contains(data));
+        public T this[Date data] => this.Cast<T>().LastOrDefault(h => h.Aktualnosc.Contains(data));
 
         public IEnumerable<T> GetIntersectedRows(FromTo okres) => this.Cast<T>().Where(h => h.Aktualnosc.IsIntersected(okres)).ToList();
 
@@ -542,7 +570,7 @@ namespace Soneta.Kadry
         public T Update(Date data)
         {
             var rows = this.Cast<T>().ToList();
-            var h = rows.FirstOrDefault(r => r.Aktualnosc.Contains(data)) ?? (rows.Count > 0 && data < rows[0].Aktualnosc.From ? rows[0] : rows.LastOrDefault());
+            var h = rows.LastOrDefault(r => r.Aktualnosc.Contains(data)) ?? (rows.Count > 0 && data < rows[0].Aktualnosc.From ? rows[0] : rows.LastOrDefault());
             if (h == null)
                 return null;
             if (h.Aktualnosc.From == data)
@@ -567,24 +595,33 @@ namespace Soneta.Kadry
     {
         private readonly Pracownik pracownik;
         private readonly string tableName;
+        private readonly Func<Row, bool> filter;
 
-        internal PracownikRows(Pracownik pracownik, string tableName)
+        internal PracownikRows(Pracownik pracownik, string tableName, Func<Row, bool> filter = null)
         {
             this.pracownik = pracownik;
             this.tableName = tableName;
+            this.filter = filter;
         }
 
-        private IEnumerable<Row> Rows => Okresy.RowsOf(pracownik.Session, tableName).Where(r => Okresy.Same(r.GetFieldValue("Pracownik"), pracownik));
+        private IEnumerable<Row> Rows => Okresy.RowsOf(pracownik.Session, tableName)
+            .Where(r => Okresy.Same(r.GetFieldValue("Pracownik"), pracownik) && r is T && (filter == null || filter(r)));
 
         private static FromTo OkresOf(Row row) => row.GetFieldValue("Data") is Date d ? new FromTo(d, d) : row.GetFieldValue("Okres") is FromTo o ? o : FromTo.Empty;
 
+        private PracownikRows<T> Where(Func<Row, bool> f) => new PracownikRows<T>(pracownik, tableName, filter == null ? f : r => filter(r) && f(r));
+
         public T this[Date data] => Rows.Where(r => OkresOf(r).Contains(data)).OfType<T>().FirstOrDefault();
 
-        public IEnumerable<T> this[FromTo okres] => Rows.Where(r => OkresOf(r).IsIntersected(okres)).OfType<T>().ToList();
+        public PracownikRows<T> this[FromTo okres] => Where(r => OkresOf(r).IsIntersected(okres));
 
-        public IEnumerable<T> this[RowCondition condition] => Rows.Where(r => condition == null || condition.IsTrue(r)).OfType<T>().ToList();
+        public PracownikRows<T> this[RowCondition condition] => condition == null ? this : Where(r => condition.IsTrue(r));
 
-        public IEnumerator<T> GetEnumerator() => Rows.OfType<T>().GetEnumerator();
+        public T GetFirst() => this.FirstOrDefault();
+
+        public T GetLast() => this.LastOrDefault();
+
+        public IEnumerator<T> GetEnumerator() => Rows.OfType<T>().ToList().GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -611,8 +648,6 @@ namespace Soneta.Kadry
         };
 
         public static bool Same(object a, IRow b) => a is IRow r && b != null && r.ID == b.ID && r.GetType() == b.GetType() || ReferenceEquals(a, b);
-
-        public static double Liczba(object value) => value is IConvertible c && value is not string ? c.ToDouble(null) : 0;
 
         public static IEnumerable<Row> RowsOf(Session session, string tableName) => session?.Tables[tableName]?.Cast<Row>() ?? Enumerable.Empty<Row>();
 
@@ -648,10 +683,28 @@ namespace Soneta.Core
 
         public Soneta.Kadry.UmowaHistoria Last => Historia.LastOrDefault();
 
+        /// <summary>The history record valid on the day (of overlapping ones the later; the first or the last outside their periods).</summary>
+        public Soneta.Kadry.UmowaHistoria this[Date data]
+        {
+            get
+            {
+                var historia = Historia.ToList();
+                return historia.LastOrDefault(h => h.Aktualnosc.Contains(data))
+                    ?? (historia.Count > 0 && data < historia[0].Aktualnosc.From ? historia[0] : historia.LastOrDefault());
+            }
+        }
+
+        /// <summary>The current amount (of the last history record).</summary>
+        public Currency Wartosc
+        {
+            get => Last?.Wartosc ?? Currency.Empty;
+            set => Last.Wartosc = value;
+        }
+
         /// <summary>The settlement kind is fixed once the contract has payments (values) in its history.</summary>
         public bool IsReadOnlyRodzajRozliczenia() => Historia.Any(h => h.Wartosc != Currency.Zero) && RodzajRozliczenia != default;
 
-        public IEnumerable<PodzielnikKosztow> Podzielniki => Soneta.Kadry.Okresy.RowsOf(Session, "Podzielniki").Where(r => Soneta.Kadry.Okresy.Same(r.GetFieldValue("Zrodlo"), this)).Cast<PodzielnikKosztow>();
+        public IEnumerable<PodzielnikKosztow> Podzielniki => CoreModule.GetInstance(this).PodzielKosztow.WgZrodlo[this];
 
         public override string ToString() => Tytul ?? base.ToString();
     }

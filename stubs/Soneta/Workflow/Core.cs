@@ -4,6 +4,7 @@
 using System.Text;
 using Soneta.Business;
 using Soneta.Business.App;
+using Soneta.Ksiega;
 using Soneta.Place;
 using Soneta.Types;
 
@@ -15,7 +16,7 @@ namespace Soneta.Core
     {
         internal static readonly ModuleInfo moduleInfo = new ModuleInfo(typeof(CoreModule), "Core");
         internal static readonly TableInfo tableInfoDefPodzKosztow = new TableInfo(moduleInfo, "DefPodzKosztow", typeof(DefPodzKosztowTable), typeof(DefinicjaPodzielnikaKosztow));
-        internal static readonly TableInfo tableInfoPodzielKosztow = new TableInfo(moduleInfo, "PodzielKosztow", typeof(PodzielKosztowTable), typeof(PodzielnikKosztow));
+        internal static readonly TableInfo tableInfoPodzielKosztow = new TableInfo(moduleInfo, "Podzielniki", typeof(PodzielKosztowTable), typeof(PodzielnikKosztow));
         internal static readonly TableInfo tableInfoHistPodzielnikow = new TableInfo(moduleInfo, "HistPodzielnikow", typeof(HistPodzielnikowTable), typeof(HistoriaPodzielnika));
         internal static readonly TableInfo tableInfoElemPodzielnikow = new TableInfo(moduleInfo, "ElemPodzielnikow", typeof(ElemPodzielnikowTable), typeof(ElementPodzielnika));
         internal static readonly KeyInfo keyInfoDefPodzKosztowWgNazwy = new KeyInfo(tableInfoDefPodzKosztow, "WgNazwy", typeof(DefPodzKosztowTable.WgNazwyKey));
@@ -617,10 +618,9 @@ namespace Soneta.Core
         {
         }
 
-        // The source: a row that implements IZrodloPodzielnikaKosztow.
-        public PodzielnikKosztow(object zrodlo)
+        public PodzielnikKosztow(IZrodloPodzielnikaKosztow zrodlo)
         {
-            Zrodlo = zrodlo as IRow;
+            Zrodlo = zrodlo;
         }
 
         // The first history entry (from the beginning of time) is made with the split.
@@ -819,6 +819,50 @@ namespace Soneta.Core
             int century = mm / 20;
             int year = yy + century switch { 0 => 1900, 1 => 2000, 2 => 2100, 3 => 2200, _ => 1800 };
             return urodzony.Year == year && urodzony.Month == mm % 20 && urodzony.Day == dd;
+        }
+    }
+}
+
+namespace Soneta.Business
+{
+    public static class DokumentNumbering
+    {
+        // Sets the document's number symbol from its definition's numbering pattern (items joined by '/', "*" = the running
+        // number, "Path:width" = a value of the document, an int cut or zero-padded to the width); a changed symbol gets the
+        // next number. Rows that are not documents, or definitions without a pattern, are left as they are.
+        public static void RecalcNumber(this GuidedRow row)
+        {
+            if (row is not Soneta.Core.IDokument dokument || dokument.Numer == null)
+                return;
+            var numeracja = dokument.Definicja?.Numeracja;
+            if (numeracja == null || string.IsNullOrEmpty(numeracja.Wzor))
+                return;
+            var parts = new List<string>();
+            foreach (var item in numeracja)
+            {
+                if (item == "")
+                    continue;
+                if (item[0] == '*')
+                {
+                    parts.Add(Soneta.Core.NumerDokumentu.Marker);
+                    continue;
+                }
+                var exp = item.Split(':');
+                if (!Soneta.Core.PathDescriptorInfo.TryGet(row, exp[0], out var value) || value == null)
+                    continue;
+                var text = value.ToString();
+                if (exp.Length > 1 && value is int && int.TryParse(exp[1], out var width) && text != "")
+                    text = text.Length > width ? text.Substring(text.Length - width) : text.PadLeft(width, '0');
+                if (text != "")
+                    parts.Add(text);
+            }
+            var symbol = string.Join("/", parts);
+            if (!symbol.Contains(Soneta.Core.NumerDokumentu.Marker))
+                symbol = symbol == "" ? Soneta.Core.NumerDokumentu.Marker : symbol + "/" + Soneta.Core.NumerDokumentu.Marker;
+            if (dokument.Numer.Symbol == symbol)
+                return;
+            dokument.Numer.Numer = 0;
+            dokument.Numer.Symbol = symbol;
         }
     }
 }

@@ -9,7 +9,6 @@ using Soneta.Kadry;
 using Soneta.Place;
 using Soneta.Types;
 using Soneta.Workflow;
-using dorbenor.kalendext;
 using System.Collections.Generic;
 using System;
 using System.Linq;
@@ -18,13 +17,12 @@ using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Weryfikatory;
 using dorbenor.timetracking.Enums;
-using dorbenor.timetracking.pracazdalna.Helper;
 using Soneta.Business.UI;
 
 namespace dorbenor.timetracking.Model
 {
     #region NowyEtat
-    public sealed class NowyEtat : TimeTrackingModule.NowyEtatRow, IWniosekHr
+    public sealed class NowyEtat : TimeTrackingModule.NowyEtatRow, IWniosekHr, IWniosekHrShared
     {
         #region Fields
         bool _pracownikPowracajacy;
