@@ -277,18 +277,12 @@ namespace Soneta.Business
                 if (recordTypes.TryGetValue(rowType, out var found))
                     return found;
             }
-            System.Type result = null;
-            for (var t = rowType; t != null && t != typeof(Row) && result == null; t = t.BaseType)
-            {
-                foreach (var field in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
-                {
-                    if (typeof(Record).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
-                    {
-                        result = field.FieldType;
-                        break;
-                    }
-                }
-            }
+            // The generated field is named "record"; otherwise the first field of a record class, from the row class up.
+            var fields = new List<FieldInfo>();
+            for (var t = rowType; t != null && t != typeof(Row); t = t.BaseType)
+                fields.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
+                    .Where(f => typeof(Record).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract));
+            var result = (fields.FirstOrDefault(f => f.Name.TrimStart('@', '_').Equals("record", StringComparison.OrdinalIgnoreCase)) ?? fields.FirstOrDefault())?.FieldType;
             lock (recordTypes)
                 recordTypes[rowType] = result;
             return result;
