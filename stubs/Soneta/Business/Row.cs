@@ -43,6 +43,14 @@ namespace Soneta.Business
         Persistent = 4,
     }
 
+    /// <summary>What is happening to a row: Deleting from OnDeleting until it is removed.</summary>
+    [Flags]
+    public enum RowStatus
+    {
+        None = 0,
+        Deleting = 1,
+    }
+
     public enum AccessRights
     {
         Granted,
@@ -90,6 +98,7 @@ namespace Soneta.Business
         public Session Session => table?.Session;
         public Table Table => table;
         public RowState State => state;
+        public RowStatus Status { get; internal set; }
         public FeatureCollection Features => features ??= new FeatureCollection(this);
 
         protected virtual TableInfo TableInfo => null;
@@ -296,6 +305,9 @@ namespace Soneta.Business
         }
 
         public Guid Guid => (rec as GuidedRecord)?.Guid ?? Guid.Empty;
+
+        /// <summary>Gives a document its number (h-workflow's numbering).</summary>
+        protected void RecalcNumber() => DokumentNumbering.RecalcNumber(this);
     }
 
     public abstract class Entity : GuidedRow

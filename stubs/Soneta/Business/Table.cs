@@ -124,12 +124,20 @@ namespace Soneta.Business
 
         internal void RemoveRow(Row row)
         {
-            row.CallOnDeleting();
-            Session.Touch(row);
-            Unregister(row);
-            row.state = RowState.Deleted;
-            Session.DeletedRows.Add(row);
-            Session.Changed();
+            row.Status |= RowStatus.Deleting;
+            try
+            {
+                row.CallOnDeleting();
+                Session.Touch(row);
+                Unregister(row);
+                row.state = RowState.Deleted;
+                Session.DeletedRows.Add(row);
+                Session.Changed();
+            }
+            finally
+            {
+                row.Status &= ~RowStatus.Deleting;
+            }
             row.CallOnDeleted();
         }
 
@@ -154,6 +162,9 @@ namespace Soneta.Business
         }
 
         public IQueryable<T> AsQuery<T>() => Rows.OfType<T>().AsQueryable();
+
+        /// <summary>A view of all rows of the table.</summary>
+        public View CreateView() => new View(this, Rows.ToList());
 
         public IEnumerator GetEnumerator() => Rows.ToList().GetEnumerator();
 
