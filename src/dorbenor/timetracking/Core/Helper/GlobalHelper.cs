@@ -1,27 +1,9 @@
 using dorbenor.timetracking.Core;
 using Soneta.Business;
+using Soneta.Kadry.Config;
 
 namespace dorbenor.timetracking.core.Helper
 {
-    /// <summary>
-    /// How the day that closes a month for requests is counted (TimeTrackingCoreConfig.RodzajBlokady).
-    /// </summary>
-    public enum Interpretacja
-    {
-        Dzien,
-        OdPoczatkuMiesiaca,
-        PrzedKoncemMiesiaca,
-        NastepnyMiesiac,
-        OdPierwszegoDnia,
-        DoOstatniegoDnia,
-        NastepnyDzienMiesiaca,
-        OdKoncaMiesiaca,
-        OdKoncaOd2Miesiaca,
-        doODnia,
-        dooddnia,
-        odatygodniaalist
-    }
-
     /// <summary>
     /// Settings of the core configuration that the verifiers read.
     /// </summary>
