@@ -27,6 +27,19 @@ namespace dorbenor.timetracking.Core
             return result?.Kierownik;
         }
 
+        /// <summary>
+        /// The managers who accept the employee's requests in the structure of the kind (levels flagged Akceptacja):
+        /// the default manager first, then the deputy, then the others by level; never the employee.
+        /// </summary>
+        public static List<Pracownik> KierownicyAkceptacja(Pracownik pracownik, TypStruktury typ)
+        {
+            var struktury = WgTypu(TimeTrackingCoreModule.GetInstance(pracownik.Session).StrukturyWniosek.WgPracownik[pracownik].Cast<StrukturaWniosek>(), typ)
+                .Where(x => x.Kierownik != null && (x.Poziom == null || x.Poziom.Akceptacja))
+                .OrderBy(x => x.DomyslnyWTypie ? 0 : x.Zastepca ? 1 : 2)
+                .ThenBy(x => x.Poziom?.Poziom ?? 0);
+            return struktury.Select(x => x.Kierownik).Where(x => x.ID != pracownik.ID).Distinct().ToList();
+        }
+
         /// <summary>The employees whose default manager or deputy the manager is, in the structure of the kind.</summary>
         public static List<Pracownik> GetPodwładniKier(Pracownik kierownik, TypStruktury typ)
         {
