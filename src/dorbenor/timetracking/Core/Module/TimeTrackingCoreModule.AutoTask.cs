@@ -417,12 +417,6 @@ namespace dorbenor.timetracking.Core
                 get { return (SubTable<dorbenor.timetracking.Core.AutoTaskPowiadomienie>)((Key)Module.AutoTaskPowiadom.WgAutoTask).CreateSubTable(this); }
             }
 
-            [ChildTable("AutoTaskLog", "dorbenor.timetracking.Core.AutoTaskLog", "AutoTask")]
-            public SubTable<dorbenor.timetracking.Core.AutoTaskLog> Logi
-            {
-                get { return (SubTable<dorbenor.timetracking.Core.AutoTaskLog>)((Key)Module.AutoTasksLog.WgAutoTask).CreateSubTable(this); }
-            }
-
             [Browsable(false)]
             public new dorbenor.timetracking.Core.AutoTasks Table
             {

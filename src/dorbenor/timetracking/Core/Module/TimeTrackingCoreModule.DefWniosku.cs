@@ -1493,18 +1493,6 @@ namespace dorbenor.timetracking.Core
                 get { return (SubTable<dorbenor.timetracking.Core.DefObiegowkaElem>)((Key)Module.DefObiegowElems.WgDefinicja).CreateSubTable(this); }
             }
 
-            [ChildTable("DefPrzyczyny", "dorbenor.timetracking.Core.DefPrzyczyny", "Definicja")]
-            public SubTable<dorbenor.timetracking.Core.DefPrzyczyny> Przyczyny
-            {
-                get { return (SubTable<dorbenor.timetracking.Core.DefPrzyczyny>)((Key)Module.DefPrzyczyn.WgDefinicja).CreateSubTable(this); }
-            }
-
-            [ChildTable("PowiadomienieWniosek", "dorbenor.timetracking.Model.PowiadomienieWniosek", "Definicja")]
-            public SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek> Powiadomienia
-            {
-                get { return (SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek>)((Key)Module.PowiadomWnioski.WgDefinicja).CreateSubTable(this); }
-            }
-
             [Browsable(false)]
             public new dorbenor.timetracking.Core.DefWnioski Table
             {

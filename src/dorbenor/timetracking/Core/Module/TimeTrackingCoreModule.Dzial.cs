@@ -186,12 +186,6 @@ namespace dorbenor.timetracking.Core
                 }
             }
 
-            [ChildTable("DzialPracownik", "dorbenor.timetracking.Model.DzialPracownik", "Dzial")]
-            public SubTable<dorbenor.timetracking.Model.DzialPracownik> Pracownicy
-            {
-                get { return (SubTable<dorbenor.timetracking.Model.DzialPracownik>)((Key)Module.DzialPracownicy.WgDzial).CreateSubTable(this); }
-            }
-
             [Browsable(false)]
             public new dorbenor.timetracking.Model.Dzialy Table
             {

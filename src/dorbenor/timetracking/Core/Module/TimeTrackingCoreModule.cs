@@ -10,7 +10,6 @@ namespace dorbenor.timetracking.Core
     public partial class TimeTrackingCoreModule : Module
     {
         private static ModuleInfo moduleInfo;
-        private dorbenor.timetracking.Model.TimeTrackingModule moduleTimeTracking;
 
         public static readonly TableInfo DefWnioskiTableInfo;
         private static KeyInfo keyInfoDefWnioskuWgSymbol;
@@ -134,12 +133,6 @@ namespace dorbenor.timetracking.Core
 
         private TimeTrackingCoreModule(Session session) : base(session)
         {
-        }
-
-        [System.ComponentModel.Browsable(false)]
-        public dorbenor.timetracking.Model.TimeTrackingModule TimeTracking
-        {
-            get { return moduleTimeTracking ?? (moduleTimeTracking = dorbenor.timetracking.Model.TimeTrackingModule.GetInstance(Session)); }
         }
 
         public dorbenor.timetracking.Core.DefWnioski DefWnioski
