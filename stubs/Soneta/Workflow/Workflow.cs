@@ -16,7 +16,7 @@ namespace Soneta.Workflow
     public partial class WorkflowModule : Module
     {
         internal static readonly ModuleInfo moduleInfo = new ModuleInfo(typeof(WorkflowModule), "Workflow");
-        internal static readonly TableInfo tableInfoWFDefs = new TableInfo(moduleInfo, "WFDefs", typeof(WFDefinitionTable), typeof(WFDefinition));
+        internal static readonly TableInfo tableInfoWFDefs = new TableInfo(moduleInfo, "WFDefinitions", typeof(WFDefinitionTable), typeof(WFDefinition));
         internal static readonly TableInfo tableInfoWFWorkflows = new TableInfo(moduleInfo, "WFWorkflows", typeof(WFWorkflowTable), typeof(WFWorkflow));
         internal static readonly KeyInfo keyInfoWFDefinitionWgSymbolu = new KeyInfo(tableInfoWFDefs, "WgSymbolu", typeof(WFDefinitionTable.WgSymboluKey));
         internal static readonly KeyInfo keyInfoWFWorkflowWgDefinition = new KeyInfo(tableInfoWFWorkflows, "WgDefinition", typeof(WFWorkflowTable.WgDefinitionKey));
@@ -278,17 +278,17 @@ namespace Soneta.Workflow
             task.Parent = previous;
             task.TaskUser = previous?.TaskUser;
             task.OperatorRoleType = previous?.OperatorRoleType ?? OperatorRoleType.Operator;
-            task.Progress = TaskProgress.Nowe;
+            task.Progress = TaskProgress.WTrakcie;
             task.SetCreated(DateTime.Now);
             IsClosed = false;
             return task;
         }
 
-        // Ends the process at once: its open tasks are cancelled.
+        // Ends the process at once: its open tasks end without a decision.
         public void Terminate()
         {
             foreach (var task in Tasks.Where(t => t.IsActiveProgress).ToList())
-                task.Progress = TaskProgress.Anulowane;
+                task.Progress = TaskProgress.Wykonane;
             Terminated = true;
             IsClosed = true;
         }
