@@ -31,9 +31,9 @@ namespace dorbenor.timetracking.Enums
         [Caption("Wysylaj pracownikom i kierownikom")]
         WYSYLAJ_PRACOWNIKOM_I_KIEROWNIKOM = 7,
         [Caption("Wg pracownik")]
-        WgPracownik = 8,
+        WgPracownik = Pracownik,
         [Caption("Wg kierownika")]
-        WgKierownika = 9,
+        WgKierownika = Kierownik,
         [Caption("Poinformuj kierownika")]
         PoinformujKierownika = 10,
         [Caption("Pracownik HR")]
