@@ -21,11 +21,11 @@ namespace dorbenor.timetracking.Enums
         [Caption("Niepełen etat")]
         NiePelen,
         [Caption("Wszystkie")]
-        Wszystkie = 3,
+        Wszystkie = Razem,
         [Caption("Pelny")]
-        Pelny = 4,
+        Pelny = Pelen,
         [Caption("Niepelny")]
-        Niepelny = 5,
+        Niepelny = NiePelen,
         [Caption("Full")]
         Full = 6,
         [Caption("Zerowe")]
