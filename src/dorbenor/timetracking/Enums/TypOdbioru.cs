@@ -18,19 +18,19 @@ namespace dorbenor.timetracking.Enums
 
         [Caption("Odbiór dnia")] Dni = 2,
         [Caption("Calodniowy")]
-        Calodniowy = 3,
+        Calodniowy = Dni,
         [Caption("Godzinowy")]
-        Godzinowy = 4,
+        Godzinowy = Godziny,
         [Caption("Dni normy")]
         DniNormy = 5,
         [Caption("Wcalym dniu")]
-        WCalymDniu = 6,
+        WCalymDniu = Dni,
         [Caption("Na podstawie dyspozycyjnosci")]
         NaPodstawieDyspozycyjnosci = 7,
         [Caption("Wpodanych godzinach")]
-        WPodanychGodzinach = 8,
+        WPodanychGodzinach = Godziny,
         [Caption("Całodzienny")]
-        Całodzienny = 9,
+        Całodzienny = Dni,
         [Caption("Dobowy")]
         Dobowy = 10,
         [Caption("Default")]
