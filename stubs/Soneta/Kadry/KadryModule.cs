@@ -51,12 +51,6 @@ namespace Soneta.Kadry
 
         public KadryConfig Config => config ??= new KadryConfig();
 
-        public enum Constants
-        {
-            StrefyDnia,
-            Bilans,
-        }
-
         #region Tables
 
         /// <summary>The table of persons (employees are the persons the module keeps).</summary>
@@ -74,6 +68,8 @@ namespace Soneta.Kadry
             public WgNazwiskaKey WgNazwiska => (WgNazwiskaKey)Session.Keys[kiPracownicyWgNazwiska];
             public WgPESELKey WgPESEL => (WgPESELKey)Session.Keys[kiPracownicyWgPESEL];
             public WgKoduKey WgWlasciciel => WgKodu;
+
+            public View<Pracownik> CreateView() => WgKodu.CreateView();
 
             /// <summary>Persons who have a civil contract (Umowa) in the period; with etat=false those without an etat then.</summary>
             public IEnumerable<Pracownik> GetZleceniobiorcy(FromTo okres, bool etat) =>
@@ -93,6 +89,8 @@ namespace Soneta.Kadry
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((PracownikRecord)rec).Kod };
 
                 public Pracownik this[string kod] => Find(kod);
+
+                public SubTable<Pracownik> this[RowCondition condition] => new SubTable<Pracownik>(this)[condition];
             }
 
             public class WgNazwiskaKey : Key<Pracownik>
@@ -102,6 +100,8 @@ namespace Soneta.Kadry
                 }
 
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((Pracownik)row).Nazwisko, ((Pracownik)row).Imie };
+
+                public SubTable<Pracownik> this[RowCondition condition] => new SubTable<Pracownik>(this)[condition];
             }
 
             public class WgPESELKey : Key<Pracownik>
@@ -271,6 +271,7 @@ namespace Soneta.Kadry
             public string Nazwisko;
             public string PESEL;
             public Date UrodzonyData;
+            public Date WypoczynkowyBOData;
             public string UpdateReason;
             public StNiepełnosprawności StopienNiepelnosp;
             public FromTo StopienNiepelnospOkres;
@@ -486,6 +487,8 @@ namespace Soneta.Kadry
                 get => Rec.PESEL;
                 set => Edit().PESEL = value;
             }
+
+            public WypoczynkowyBO WypoczynkowyBO => new WypoczynkowyBO(this);
 
             public string UpdateReason
             {
