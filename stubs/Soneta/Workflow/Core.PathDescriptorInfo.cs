@@ -17,8 +17,22 @@ namespace Soneta.Core
             return placeholder.Replace(template, m => TryGet(source, m.Groups[1].Value, out var value) ? Convert.ToString(value) : m.Value);
         }
 
-        // Reads a dotted property path; false when a step is missing.
+        // Reads a dotted path (a getter that throws counts as a missing step).
         public static bool TryGet(object source, string path, out object value)
+        {
+            try
+            {
+                return TryRead(source, path, out value);
+            }
+            catch (Exception e) when (e is System.Reflection.TargetInvocationException || e is InvalidCastException || e is NullReferenceException)
+            {
+                value = null;
+                return false;
+            }
+        }
+
+        // Reads a dotted property path; false when a step is missing.
+        private static bool TryRead(object source, string path, out object value)
         {
             value = source;
             foreach (var name in path.Split('.'))
