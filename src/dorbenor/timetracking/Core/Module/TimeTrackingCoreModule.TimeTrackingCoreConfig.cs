@@ -19,8 +19,10 @@ namespace dorbenor.timetracking.Core
             public bool BlokadaWnioskuWedługBiezacegoMiesiaca;
             [ParentTable("PoziomStruktura")]
             public IRow DomyslnyKierownik;
+            [ParentTable("PoziomStruktura")]
+            public IRow DomyslnyZastepca;
             public int DzienBlokady;
-            public dorbenor.timetracking.core.Helper.Interpretacja RodzajBlokady;
+            public Soneta.Kadry.Config.Interpretacja RodzajBlokady;
 
             public override Record Clone()
             {
@@ -35,8 +37,9 @@ namespace dorbenor.timetracking.Core
                 HREmail = creator.Read_string();
                 BlokadaWnioskuWedługBiezacegoMiesiaca = creator.Read_boolean();
                 DomyslnyKierownik = creator.Read_Row(PoziomStrukturyTableInfo);
+                DomyslnyZastepca = creator.Read_Row(PoziomStrukturyTableInfo);
                 DzienBlokady = creator.Read_int();
-                RodzajBlokady = (dorbenor.timetracking.core.Helper.Interpretacja)creator.Read_int();
+                RodzajBlokady = (Soneta.Kadry.Config.Interpretacja)creator.Read_int();
             }
         }
 
@@ -50,9 +53,11 @@ namespace dorbenor.timetracking.Core
             internal static RowDelegate<TimeTrackingCoreConfigRow> BlokadaWnioskuWedługBiezacegoMiesiacaAfterEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura> DomyslnyKierownikBeforeEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> DomyslnyKierownikAfterEdit;
+            internal static RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura> DomyslnyZastepcaBeforeEdit;
+            internal static RowDelegate<TimeTrackingCoreConfigRow> DomyslnyZastepcaAfterEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow, int> DzienBlokadyBeforeEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> DzienBlokadyAfterEdit;
-            internal static RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.core.Helper.Interpretacja> RodzajBlokadyBeforeEdit;
+            internal static RowDelegate<TimeTrackingCoreConfigRow, Soneta.Kadry.Config.Interpretacja> RodzajBlokadyBeforeEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> RodzajBlokadyAfterEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> OnLoaded;
             internal static RowDelegate<TimeTrackingCoreConfigRow> OnAdded;
@@ -104,6 +109,16 @@ namespace dorbenor.timetracking.Core
                 DomyslnyKierownikAfterEdit = (RowDelegate<TimeTrackingCoreConfigRow>)Delegate.Combine(DomyslnyKierownikAfterEdit, value);
             }
 
+            public static void AddDomyslnyZastepcaBeforeEdit(RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura> value)
+            {
+                DomyslnyZastepcaBeforeEdit = (RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.Core.PoziomStruktura>)Delegate.Combine(DomyslnyZastepcaBeforeEdit, value);
+            }
+
+            public static void AddDomyslnyZastepcaAfterEdit(RowDelegate<TimeTrackingCoreConfigRow> value)
+            {
+                DomyslnyZastepcaAfterEdit = (RowDelegate<TimeTrackingCoreConfigRow>)Delegate.Combine(DomyslnyZastepcaAfterEdit, value);
+            }
+
             public static void AddDzienBlokadyBeforeEdit(RowDelegate<TimeTrackingCoreConfigRow, int> value)
             {
                 DzienBlokadyBeforeEdit = (RowDelegate<TimeTrackingCoreConfigRow, int>)Delegate.Combine(DzienBlokadyBeforeEdit, value);
@@ -114,9 +129,9 @@ namespace dorbenor.timetracking.Core
                 DzienBlokadyAfterEdit = (RowDelegate<TimeTrackingCoreConfigRow>)Delegate.Combine(DzienBlokadyAfterEdit, value);
             }
 
-            public static void AddRodzajBlokadyBeforeEdit(RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.core.Helper.Interpretacja> value)
+            public static void AddRodzajBlokadyBeforeEdit(RowDelegate<TimeTrackingCoreConfigRow, Soneta.Kadry.Config.Interpretacja> value)
             {
-                RodzajBlokadyBeforeEdit = (RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.core.Helper.Interpretacja>)Delegate.Combine(RodzajBlokadyBeforeEdit, value);
+                RodzajBlokadyBeforeEdit = (RowDelegate<TimeTrackingCoreConfigRow, Soneta.Kadry.Config.Interpretacja>)Delegate.Combine(RodzajBlokadyBeforeEdit, value);
             }
 
             public static void AddRodzajBlokadyAfterEdit(RowDelegate<TimeTrackingCoreConfigRow> value)
@@ -273,6 +288,24 @@ namespace dorbenor.timetracking.Core
                 }
             }
 
+            [Caption("DomyslnyZastepca")]
+            public dorbenor.timetracking.Core.PoziomStruktura DomyslnyZastepca
+            {
+                get
+                {
+                    if (record == null)
+                        GetRecord();
+                    return (dorbenor.timetracking.Core.PoziomStruktura)GetRowReference(ref record.DomyslnyZastepca);
+                }
+                set
+                {
+                    TimeTrackingCoreConfigSchema.DomyslnyZastepcaBeforeEdit?.Invoke(this, ref value);
+                    GetEdit(record == null);
+                    record.DomyslnyZastepca = value;
+                    TimeTrackingCoreConfigSchema.DomyslnyZastepcaAfterEdit?.Invoke(this);
+                }
+            }
+
             [Caption("DzienBlokady")]
             public int DzienBlokady
             {
@@ -292,7 +325,7 @@ namespace dorbenor.timetracking.Core
             }
 
             [Caption("RodzajBlokady")]
-            public dorbenor.timetracking.core.Helper.Interpretacja RodzajBlokady
+            public Soneta.Kadry.Config.Interpretacja RodzajBlokady
             {
                 get
                 {
@@ -430,6 +463,8 @@ namespace dorbenor.timetracking.Core
                 names.Append("BlokadaWnioskuWedługBiezacegoMiesiaca");
                 names.Append(divider);
                 names.Append("DomyslnyKierownik");
+                names.Append(divider);
+                names.Append("DomyslnyZastepca");
                 names.Append(divider);
                 names.Append("DzienBlokady");
                 names.Append(divider);
