@@ -1,9 +1,27 @@
 using dorbenor.timetracking.Core;
 using Soneta.Business;
-using Soneta.Kadry.Config;
 
 namespace dorbenor.timetracking.core.Helper
 {
+    /// <summary>
+    /// How the day that closes a month for requests is counted (TimeTrackingCoreConfig.RodzajBlokady).
+    /// </summary>
+    public enum Interpretacja
+    {
+        Dzien,
+        OdPierwszegoDnia,
+        OdPoczatkuMiesiaca,
+        DoOstatniegoDnia,
+        OdKoncaMiesiaca,
+        OdKoncaOd2Miesiaca,
+        PrzedKoncemMiesiaca,
+        NastepnyDzienMiesiaca,
+        NastepnyMiesiac,
+        doODnia,
+        dooddnia,
+        odatygodniaalist
+    }
+
     /// <summary>
     /// Settings of the core configuration that the verifiers read.
     /// </summary>

@@ -22,7 +22,7 @@ namespace dorbenor.timetracking.Core
             [ParentTable("PoziomStruktura")]
             public IRow DomyslnyZastepca;
             public int DzienBlokady;
-            public Soneta.Kadry.Config.Interpretacja RodzajBlokady;
+            public dorbenor.timetracking.core.Helper.Interpretacja RodzajBlokady;
 
             public override Record Clone()
             {
@@ -39,7 +39,7 @@ namespace dorbenor.timetracking.Core
                 DomyslnyKierownik = creator.Read_Row(PoziomStrukturyTableInfo);
                 DomyslnyZastepca = creator.Read_Row(PoziomStrukturyTableInfo);
                 DzienBlokady = creator.Read_int();
-                RodzajBlokady = (Soneta.Kadry.Config.Interpretacja)creator.Read_int();
+                RodzajBlokady = (dorbenor.timetracking.core.Helper.Interpretacja)creator.Read_int();
             }
         }
 
@@ -57,7 +57,7 @@ namespace dorbenor.timetracking.Core
             internal static RowDelegate<TimeTrackingCoreConfigRow> DomyslnyZastepcaAfterEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow, int> DzienBlokadyBeforeEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> DzienBlokadyAfterEdit;
-            internal static RowDelegate<TimeTrackingCoreConfigRow, Soneta.Kadry.Config.Interpretacja> RodzajBlokadyBeforeEdit;
+            internal static RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.core.Helper.Interpretacja> RodzajBlokadyBeforeEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> RodzajBlokadyAfterEdit;
             internal static RowDelegate<TimeTrackingCoreConfigRow> OnLoaded;
             internal static RowDelegate<TimeTrackingCoreConfigRow> OnAdded;
@@ -129,9 +129,9 @@ namespace dorbenor.timetracking.Core
                 DzienBlokadyAfterEdit = (RowDelegate<TimeTrackingCoreConfigRow>)Delegate.Combine(DzienBlokadyAfterEdit, value);
             }
 
-            public static void AddRodzajBlokadyBeforeEdit(RowDelegate<TimeTrackingCoreConfigRow, Soneta.Kadry.Config.Interpretacja> value)
+            public static void AddRodzajBlokadyBeforeEdit(RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.core.Helper.Interpretacja> value)
             {
-                RodzajBlokadyBeforeEdit = (RowDelegate<TimeTrackingCoreConfigRow, Soneta.Kadry.Config.Interpretacja>)Delegate.Combine(RodzajBlokadyBeforeEdit, value);
+                RodzajBlokadyBeforeEdit = (RowDelegate<TimeTrackingCoreConfigRow, dorbenor.timetracking.core.Helper.Interpretacja>)Delegate.Combine(RodzajBlokadyBeforeEdit, value);
             }
 
             public static void AddRodzajBlokadyAfterEdit(RowDelegate<TimeTrackingCoreConfigRow> value)
@@ -325,7 +325,7 @@ namespace dorbenor.timetracking.Core
             }
 
             [Caption("RodzajBlokady")]
-            public Soneta.Kadry.Config.Interpretacja RodzajBlokady
+            public dorbenor.timetracking.core.Helper.Interpretacja RodzajBlokady
             {
                 get
                 {
