@@ -91,7 +91,7 @@ namespace dorbenor.timetracking.Core
                 NazwaEn = creator.Read_string();
                 Numeracja.Load(creator);
                 TypDefinicji = (dorbenor.timetracking.Enums.TypDefinicji)creator.Read_int();
-                DefWfWorkflow = creator.Read_Row("WFDefinitions");
+                DefWfWorkflow = creator.Read_Row("WFDefs");
                 CzyMailKierownik = creator.Read_boolean();
                 CzyMailPracownik = creator.Read_boolean();
                 TematKieroDoAkc = creator.Read_string();
