@@ -91,7 +91,7 @@ namespace dorbenor.timetracking.Core
                 NazwaEn = creator.Read_string();
                 Numeracja.Load(creator);
                 TypDefinicji = (dorbenor.timetracking.Enums.TypDefinicji)creator.Read_int();
-                DefWfWorkflow = creator.Read_Row("WFDefinitions");
+                DefWfWorkflow = creator.Read_Row("WFDefs");
                 CzyMailKierownik = creator.Read_boolean();
                 CzyMailPracownik = creator.Read_boolean();
                 TematKieroDoAkc = creator.Read_string();
@@ -1491,18 +1491,6 @@ namespace dorbenor.timetracking.Core
             public SubTable<dorbenor.timetracking.Core.DefObiegowkaElem> DefObiegowkaElem
             {
                 get { return (SubTable<dorbenor.timetracking.Core.DefObiegowkaElem>)((Key)Module.DefObiegowElems.WgDefinicja).CreateSubTable(this); }
-            }
-
-            [ChildTable("DefPrzyczyny", "dorbenor.timetracking.Core.DefPrzyczyny", "Definicja")]
-            public SubTable<dorbenor.timetracking.Core.DefPrzyczyny> Przyczyny
-            {
-                get { return (SubTable<dorbenor.timetracking.Core.DefPrzyczyny>)((Key)Module.DefPrzyczyn.WgDefinicja).CreateSubTable(this); }
-            }
-
-            [ChildTable("PowiadomienieWniosek", "dorbenor.timetracking.Model.PowiadomienieWniosek", "Definicja")]
-            public SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek> Powiadomienia
-            {
-                get { return (SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek>)((Key)Module.PowiadomWnioski.WgDefinicja).CreateSubTable(this); }
             }
 
             [Browsable(false)]
