@@ -205,15 +205,23 @@ namespace Soneta.Business
 
         protected MemoText CreateMemoText(string name) => new MemoText();
 
-        /// <summary>Value of a public property (or a dotted path of properties) of the row.</summary>
+        /// <summary>The stored value of a record field (first part of a dotted path; a property when the record has no such field).</summary>
         public object GetFieldValue(string name)
         {
             object value = this;
-            foreach (var part in name.Split('.'))
+            var parts = name.Split('.');
+            for (int i = 0; i < parts.Length; i++)
             {
                 if (value == null)
                     return null;
-                var property = value.GetType().GetProperty(part, BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy);
+                var field = i == 0 ? rec?.GetType().GetField(parts[0], BindingFlags.Public | BindingFlags.Instance) : null;
+                if (field != null)
+                {
+                    value = field.GetValue(rec);
+                    continue;
+                }
+                var property = value.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                    .FirstOrDefault(p => p.Name == parts[i] && p.GetIndexParameters().Length == 0);
                 if (property == null)
                     return null;
                 value = property.GetValue(value);
