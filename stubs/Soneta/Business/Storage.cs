@@ -1,6 +1,7 @@
 // Stand-in for the host framework: the database file of a session. One JSON document: per table its next ID, record
-// class and rows; a save writes only the rows the session changed or deleted. A row is its ID and its record's public fields by name (references as "Table:ID", sub-records as
-// objects, value types such as Date/Time/Currency as their ToString() text, read back by their static Parse(string)).
+// class and rows; a save writes only the rows the session changed or deleted. A row is its ID and its record's public
+// fields by name (references as "Table:ID", enums by name, sub-records as objects, value types such as Date/Time/Currency
+// as their ToString() text, read back by their static Parse(string)) and its features.
 
 using System.Globalization;
 using System.Reflection;
@@ -186,7 +187,7 @@ namespace Soneta.Business
                 case bool b:
                     return JsonValue.Create(b);
                 case Enum e:
-                    return JsonValue.Create(Convert.ToInt64(e));
+                    return JsonValue.Create(e.ToString());
                 case int or long or short or byte or uint or ushort or sbyte:
                     return JsonValue.Create(Convert.ToInt64(value));
                 case double d:
@@ -293,7 +294,11 @@ namespace Soneta.Business
             if (type == typeof(bool))
                 return node.GetValue<bool>();
             if (type.IsEnum)
+            {
+                if (node is JsonValue v && v.TryGetValue<string>(out var name))
+                    return long.TryParse(name, out var n) ? Enum.ToObject(type, n) : Enum.Parse(type, name, true);
                 return Enum.ToObject(type, node.GetValue<long>());
+            }
             if (type == typeof(int))
                 return node.GetValue<int>();
             if (type == typeof(long))
