@@ -313,6 +313,8 @@ namespace Soneta.Business
                 return DateTime.Parse(node.GetValue<string>(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
             if (type == typeof(MemoText))
                 return new MemoText(node.GetValue<string>());
+            if (type == typeof(char))
+                return (node.GetValue<string>() + "\0")[0];
             if (type.IsPrimitive)
                 return Convert.ChangeType(node.GetValue<double>(), type, CultureInfo.InvariantCulture);
             var text = node.ToString();
