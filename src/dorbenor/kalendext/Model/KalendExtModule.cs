@@ -7,17 +7,13 @@ using Soneta.Business.App;
 namespace dorbenor.kalendext.Model
 {
     /// <summary>
-    /// Extra data of the host's calendar rows: work days (overtime counted toward the yearly limit),
-    /// absences (sick-leave notifications sent), calendars and absence definitions.
+    /// Extra data of the host's calendar rows: absences (sick-leave notifications sent), calendars and
+    /// absence definitions; the work days' extension lives in the time-tracking module.
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCode("Soneta.CodeGenerators", "4")]
     public partial class KalendExtModule : Module
     {
         private static ModuleInfo moduleInfo;
-
-        public static readonly TableInfo DniPracyExtTableInfo;
-        private static KeyInfo keyInfoDzienPracyExtWgHost;
-        private static KeyInfo keyInfoDzienPracyExtWgPracownik;
 
         public static readonly TableInfo NieobecnosciExtTableInfo;
         private static KeyInfo keyInfoNieobecnoscExtWgHost;
@@ -31,10 +27,6 @@ namespace dorbenor.kalendext.Model
         static KalendExtModule()
         {
             moduleInfo = new ModuleInfo(typeof(KalendExtModule), "KalendExt");
-
-            DniPracyExtTableInfo = new TableInfo(moduleInfo, "DniPracyExt", typeof(dorbenor.timetracking.Model.DniPracyExt));
-            keyInfoDzienPracyExtWgHost = new KeyInfo(DniPracyExtTableInfo, "WgHost", typeof(DzienPracyExtTable.WgHostKey));
-            keyInfoDzienPracyExtWgPracownik = new KeyInfo(DniPracyExtTableInfo, "WgPracownik", typeof(DzienPracyExtTable.WgPracownikKey));
 
             NieobecnosciExtTableInfo = new TableInfo(moduleInfo, "NieobecnosciExt", typeof(NieobecnosciExt));
             keyInfoNieobecnoscExtWgHost = new KeyInfo(NieobecnosciExtTableInfo, "WgHost", typeof(NieobecnoscExtTable.WgHostKey));
@@ -55,9 +47,10 @@ namespace dorbenor.kalendext.Model
         {
         }
 
+        /// <summary>The work days' extension: the table of the time-tracking module (Model.DniPracyExt).</summary>
         public dorbenor.timetracking.Model.DniPracyExt DniPracyExt
         {
-            get { return (dorbenor.timetracking.Model.DniPracyExt)Session.Tables[DniPracyExtTableInfo]; }
+            get { return dorbenor.timetracking.Model.TimeTrackingModule.GetInstance(Session).DniPracyExt; }
         }
 
         public NieobecnosciExt NieobecnosciExt

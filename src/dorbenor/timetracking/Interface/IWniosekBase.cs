@@ -1,4 +1,5 @@
 using Soneta.Business;
+using Soneta.Kadry;
 using Soneta.Workflow;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Model;
@@ -17,13 +18,12 @@ namespace dorbenor.timetracking.Interface
     }
 
     /// <summary>
-    /// A request with a comment field and the history of its comments. MailKomentarz and
-    /// HistoriaKomentarzyField are the extension methods of KomentarzExtensions.
+    /// An HR request: who asked for it and, as free text, for which post.
     /// </summary>
-    public interface IKomentarz : IRow
+    public interface IWniosekHr : IWniosekBase
     {
-        MemoText Komentarz { get; set; }
+        Pracownik Wnioskujacy { get; }
 
-        MemoText HistoriaKomentarzy { get; set; }
+        string Stanowisko { get; set; }
     }
 }

@@ -13,16 +13,6 @@ namespace dorbenor.timetracking.Interface
     {
         StatusWniosku StatusWniosku { get; }
     }
-
-    /// <summary>
-    /// An HR request: who asked for it and, as free text, for which post.
-    /// </summary>
-    public interface IWniosekHr : IWniosekBase
-    {
-        Pracownik Wnioskujacy { get; }
-
-        string Stanowisko { get; set; }
-    }
 }
 
 namespace dorbenor.timetracking

@@ -79,24 +79,6 @@ namespace dorbenor.timetracking.Interface
     }
 
     /// <summary>
-    /// The comment texts that e-mails and forms show.
-    /// </summary>
-    public static class KomentarzExtensions
-    {
-        /// <summary>
-        /// The last non-empty comment of the history, or "".
-        /// </summary>
-        public static string MailKomentarz(this IKomentarz wniosek)
-            => wniosek.HistoriaKomentarzy?.ToArray().LastOrDefault(x => !string.IsNullOrEmpty(x)) ?? "";
-
-        /// <summary>
-        /// The last comment as plain text: paragraph tags removed, closing tags as new lines.
-        /// </summary>
-        public static string HistoriaKomentarzyField(this IKomentarz wniosek)
-            => wniosek.MailKomentarz().Replace("<P>", "").Replace("</P>", "\n");
-    }
-
-    /// <summary>
     /// The managers of a request's employee, from the structure the configuration names (KierownikHelper).
     /// </summary>
     public static class WniosekStrukturaExtensions

@@ -246,7 +246,7 @@ namespace dorbenor.timetracking.Model
 {
     #region DniPracyExt
 
-    public class DniPracyExt : dorbenor.kalendext.Model.KalendExtModule.DzienPracyExtTable
+    public class DniPracyExt : TimeTrackingModule.DzienPracyExtTable
     {
         static DniPracyExt()
         {
@@ -300,7 +300,7 @@ namespace dorbenor.timetracking.Model
         }
     }
 
-    public class DzienPracyExt : dorbenor.kalendext.Model.KalendExtModule.DzienPracyExtRow
+    public class DzienPracyExt : TimeTrackingModule.DzienPracyExtRow
     {
         public DzienPracyExt()
         {

@@ -162,12 +162,12 @@ namespace dorbenor.timetracking.Workers
                                                     #endregion
                                                 }
 
-                                                var dzienPracyExt = KalendExtModule.GetInstance(Session).DniPracyExt.WgHost[dzienPracy] as KalendExtModule.DzienPracyExtRow;
+                                                var dzienPracyExt = KalendExtModule.GetInstance(Session).DniPracyExt.WgHost[dzienPracy] as dorbenor.timetracking.Model.TimeTrackingModule.DzienPracyExtRow;
                                                 dzienPracyExt.NadgodzinyDoLimituRocznego = nadgodziny;
                                             }
                                             else
                                             {
-                                                var dzienPracyExt = KalendExtModule.GetInstance(Session).DniPracyExt.WgHost[dzienPracy] as KalendExtModule.DzienPracyExtRow;
+                                                var dzienPracyExt = KalendExtModule.GetInstance(Session).DniPracyExt.WgHost[dzienPracy] as dorbenor.timetracking.Model.TimeTrackingModule.DzienPracyExtRow;
                                                 dzienPracyExt.NadgodzinyDoLimituRocznego = nadgodziny;
                                             }
 
