@@ -140,7 +140,7 @@ namespace dorbenor.timetracking.Model {
             businessModule.Tasks[task.Id].TaskUser = WniosekObject.Kierownik;
           }
           
-          Helper.GlobalHelpers.KomentarzSave(WniosekObject);
+          dorbenor.timetracking.Interface.WniosekBaseExtensions.KomentarzSave(WniosekObject);
           trans.CommitUI();
           
           SendMailZmianaKierownika();

@@ -162,8 +162,8 @@ namespace dorbenor.timetracking.Model
             using (ITransaction t = Session.Logout(true))
             {
                 StatusWniosku = StatusWniosku.DoAkceptacji;
-                KomentarzSave();
-                ZmianaWniosek();
+                this.KomentarzSave();
+                this.ZmianaWniosek();
                 t.Commit();
             }
         }
