@@ -21,22 +21,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
         }
 
-        protected override void ProcessOneObiect(Soneta.Business.IRow row,
-            Soneta.Business.Session session)
+        protected override IAutoTaskElem CreateElem(Soneta.Business.IRow row, Soneta.Business.Session session)
         {
-            // Changes are committed only when the element reports success; otherwise disposing the
-            // transaction discards them.
-            using (ITransaction tr = session.Logout(true))
-            {
-                AutoTaskElemAbsenceLimitsProcess<Soneta.Kadry.Pracownik> autoTaskElem
-                    = new AutoTaskElemAbsenceLimitsProcess<Soneta.Kadry.Pracownik>(
-                  this.AutoTaskLog,
-                  (Soneta.Kadry.Pracownik)row,
-                  this.Miesiac, session);
-
-                Boolean result = autoTaskElem.Process();
-                if (result) tr.CommitUI();
-            }
+            return new AutoTaskElemAbsenceLimitsProcess<Soneta.Kadry.Pracownik>(this.AutoTaskLog, (Soneta.Kadry.Pracownik)row, this.Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

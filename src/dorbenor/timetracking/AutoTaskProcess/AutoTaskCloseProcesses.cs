@@ -21,22 +21,11 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
         }
 
-        protected override void ProcessOneObiect(Soneta.Business.IRow pracownik,
-            Soneta.Business.Session session)
+        protected override IAutoTaskElem CreateElem(Soneta.Business.IRow pracownik, Soneta.Business.Session session)
         {
-            using (ITransaction tr = session.Logout(true))
-            {
-                // Row is used as the element type because requests come from several different
-                // tables.
-                AutoTaskElemCloseProcesses<Soneta.Business.Row> autoTaskElem
-                    = new AutoTaskElemCloseProcesses<Soneta.Business.Row>(
-                  this.AutoTaskLog,
-                  (Soneta.Business.Row)pracownik,
-                  this.Miesiac, session);
-
-                Boolean result = autoTaskElem.Process();
-                if (result) tr.CommitUI();
-            }
+            // Row is used as the element type because requests come from several different
+            // tables.
+            return new AutoTaskElemCloseProcesses<Soneta.Business.Row>(this.AutoTaskLog, (Soneta.Business.Row)pracownik, this.Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

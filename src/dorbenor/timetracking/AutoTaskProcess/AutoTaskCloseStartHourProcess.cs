@@ -20,21 +20,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
         }
 
-        protected override void ProcessOneObiect(Soneta.Business.IRow row,
-            Soneta.Business.Session session)
+        protected override IAutoTaskElem CreateElem(Soneta.Business.IRow row, Soneta.Business.Session session)
         {
-
-            using (ITransaction tr = session.Logout(true))
-            {
-                AutoTaskElemCloseStartHour<StartHour> autoTaskElem
-                    = new AutoTaskElemCloseStartHour<StartHour>(
-                  this.AutoTaskLog,
-                  (StartHour)row,
-                 this.Miesiac, session);
-
-                bool result = autoTaskElem.Process();
-                if (result) tr.CommitUI();
-            }
+            return new AutoTaskElemCloseStartHour<StartHour>(this.AutoTaskLog, (StartHour)row, this.Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

@@ -24,17 +24,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         public AutoTaskCloseVacationLeaveProcess(AutoTask autoTask, YearMonth miesiac,
             Session session) : base(autoTask, miesiac, session) { }
 
-        protected override void ProcessOneObiect(IRow rejNieob, Session session)
+        protected override IAutoTaskElem CreateElem(IRow rejNieob, Session session)
         {
-            // Each request gets its own transaction, committed only when Process returns true, so
-            // a failed request leaves the others unaffected.
-            using (ITransaction t = session.Logout(true))
-            {
-                AutoTaskElemCloseVacationLeaveProcess<RejestracjaNieobecnosci> autoTaskElemCloseMonthlyStartHour =
-                    new AutoTaskElemCloseVacationLeaveProcess<RejestracjaNieobecnosci>(AutoTaskLog,(RejestracjaNieobecnosci)rejNieob, Miesiac, session);
-                if (autoTaskElemCloseMonthlyStartHour.Process())
-                    t.CommitUI();
-            }
+            return new AutoTaskElemCloseVacationLeaveProcess<RejestracjaNieobecnosci>(AutoTaskLog,(RejestracjaNieobecnosci)rejNieob, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

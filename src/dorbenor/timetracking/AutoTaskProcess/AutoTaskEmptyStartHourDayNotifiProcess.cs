@@ -24,19 +24,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         /// Procesuje pracownika podanego w parametrze autoTaskProcess
         /// </summary>
         //////////////////////////////////////////////////////////////////////
-        protected override void ProcessOneObiect(IRow pracownik, Session session)
+        protected override IAutoTaskElem CreateElem(IRow pracownik, Session session)
         {
-            // Each record gets its own transaction, committed only when Process returns true.
-            using (ITransaction t = session.Logout(true))
-            {
-                AutoTaskElemEmptyStartHourDayNotifi<DayStartHour> startHourProcess =
-                    new AutoTaskElemEmptyStartHourDayNotifi<DayStartHour>(base.AutoTaskLog, (DayStartHour)pracownik, Miesiac, session);
-
-                if (startHourProcess.Process())
-                {       
-                    t.CommitUI();   
-                }
-            }
+            return new AutoTaskElemEmptyStartHourDayNotifi<DayStartHour>(base.AutoTaskLog, (DayStartHour)pracownik, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

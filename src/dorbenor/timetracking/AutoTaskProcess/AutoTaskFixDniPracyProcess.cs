@@ -25,19 +25,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         /// Procesuje pracownika podanego w parametrze autoTaskProcess
         /// </summary>
         //////////////////////////////////////////////////////////////////////
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            // Each work day gets its own transaction, committed only when Process returns true.
-            using (ITransaction t = session.Logout(true))
-            {
-                AutoTaskElemFixDniPracy<DzienPracy> dniprocess =
-                    new AutoTaskElemFixDniPracy<DzienPracy>(base.AutoTaskLog, (DzienPracy)row, Miesiac, session);
-
-                if (dniprocess.Process())
-                {
-                    t.CommitUI();
-                }
-            }
+            return new AutoTaskElemFixDniPracy<DzienPracy>(base.AutoTaskLog, (DzienPracy)row, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

@@ -26,19 +26,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         /// Procesuje pracownika podanego w parametrze autoTaskProcess
         /// </summary>
         //////////////////////////////////////////////////////////////////////
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            // Each record gets its own transaction, committed only when Process returns true.
-            using (ITransaction t = session.Logout(true))
-            {
-                AutoTaskElemFixStartHour<StartHour> startHourProcess =
-                    new AutoTaskElemFixStartHour<StartHour>(base.AutoTaskLog, (StartHour)row, Miesiac, session);
-
-                if (startHourProcess.Process())
-                {       
-                    t.CommitUI();   
-                }
-            }
+            return new AutoTaskElemFixStartHour<StartHour>(base.AutoTaskLog, (StartHour)row, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

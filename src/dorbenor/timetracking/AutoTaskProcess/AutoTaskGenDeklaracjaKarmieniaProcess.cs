@@ -33,20 +33,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         /// <param name="session">sesja</param>
         /// </summary>
         //////////////////////////////////////////////////////////////////////
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            // Each declaration gets its own transaction. It is committed only when Process returns
-            // true, so skips and errors save nothing.
-            using (ITransaction t = session.Logout(true))
-            {
-                AutoTaskElemGenDeklaracjaKarmieniaProcess<DeklaracjaKarmienie> deklProcess =
-                    new AutoTaskElemGenDeklaracjaKarmieniaProcess<DeklaracjaKarmienie>(AutoTaskLog, (DeklaracjaKarmienie)row, this.Miesiac, session, dzien);
-
-                if (deklProcess.Process())
-                {
-                    t.CommitUI();
-                }
-            }
+            return new AutoTaskElemGenDeklaracjaKarmieniaProcess<DeklaracjaKarmienie>(AutoTaskLog, (DeklaracjaKarmienie)row, this.Miesiac, session, dzien);
         }
 
         /// <summary>

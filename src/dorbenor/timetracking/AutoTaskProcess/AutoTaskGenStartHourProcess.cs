@@ -138,18 +138,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
             : base(autoTask, miesiac, session)
         { }
 
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            // Each employee gets a separate transaction, so a failure or skip for one does not
-            // roll back the others; only a true result commits.
-            using (ITransaction transaction = session.Logout(true))
-            {
-                if (new AutoTaskElemGenStartHourProcess<Pracownik>(this.AutoTaskLog, (Pracownik)row, this.Miesiac, session)
-                    .Process())
-                {
-                    transaction.CommitUI();
-                }
-            }
+            return new AutoTaskElemGenStartHourProcess<Pracownik>(this.AutoTaskLog, (Pracownik)row, this.Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

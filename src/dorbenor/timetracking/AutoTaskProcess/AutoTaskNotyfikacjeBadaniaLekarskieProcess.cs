@@ -90,14 +90,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
         }
 
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            using (ITransaction transaction = session.Logout(true))
-            {
-                if (new AutoTaskElemNotyfikacjeBadaniaLekarskieProcess<NotyfikacjaBadaniaLekarskie>(
-                    this.AutoTaskLog, (NotyfikacjaBadaniaLekarskie)row, this.Miesiac, session).Process())
-                    transaction.CommitUI();
-            }
+            return new AutoTaskElemNotyfikacjeBadaniaLekarskieProcess<NotyfikacjaBadaniaLekarskie>(this.AutoTaskLog, (NotyfikacjaBadaniaLekarskie)row, this.Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

@@ -27,15 +27,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         /// Each notice runs in its own transaction and is committed only when the element process
         /// reports success, so one failing employee does not roll back the others.
         /// </summary>
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            using (ITransaction trans = session.Logout(true))
-            {
-                var prc = new AutoTaskElemNotyfikacjeKonczacychUmowProcess<NotyfikacjaKonczacychUmow>
-                    (base.AutoTaskLog, (NotyfikacjaKonczacychUmow)row, base.Miesiac, session);
-                if (prc.Process())
-                    trans.CommitUI();
-            }
+            return new AutoTaskElemNotyfikacjeKonczacychUmowProcess<NotyfikacjaKonczacychUmow>(base.AutoTaskLog, (NotyfikacjaKonczacychUmow)row, base.Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

@@ -48,15 +48,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
         OpenProcesEmployeeNotification.OpenProcesEmployee OpenProces { get; set; }
 
-        protected override void ProcessOneObiect(IRow pracownik, Session session)
+        protected override IAutoTaskElem CreateElem(IRow pracownik, Session session)
         {
-            using (ITransaction trans = session.Logout(true))
-            {
-                var prc = new AutoTaskElemOpenProcessEmployee<OpenProcesEmployeeNotification.OpenProcesEmployee>
-                    (base.AutoTaskLog, (OpenProcesEmployeeNotification.OpenProcesEmployee)pracownik, base.Miesiac, session);
-                if (prc.Process())
-                    trans.CommitUI();
-            }
+            return new AutoTaskElemOpenProcessEmployee<OpenProcesEmployeeNotification.OpenProcesEmployee>(base.AutoTaskLog, (OpenProcesEmployeeNotification.OpenProcesEmployee)pracownik, base.Miesiac, session);
         }
 
         /// <summary>

@@ -46,15 +46,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
         OpenProcesManagerNotification.OpenProcesHr OpenProces { get; set; }
 
-        protected override void ProcessOneObiect(IRow pracownik, Soneta.Business.Session session)
+        protected override IAutoTaskElem CreateElem(IRow pracownik, Soneta.Business.Session session)
         {
-            using (ITransaction trans = session.Logout(true))
-            {
-                var prc = new AutoTaskElemOpenProcessHr<OpenProcesManagerNotification.OpenProcesHr>
-                    (base.AutoTaskLog, (OpenProcesManagerNotification.OpenProcesHr)pracownik, base.Miesiac, session);
-                if (prc.Process())
-                    trans.CommitUI();
-            }
+            return new AutoTaskElemOpenProcessHr<OpenProcesManagerNotification.OpenProcesHr>(base.AutoTaskLog, (OpenProcesManagerNotification.OpenProcesHr)pracownik, base.Miesiac, session);
         }
 
         /// <summary>

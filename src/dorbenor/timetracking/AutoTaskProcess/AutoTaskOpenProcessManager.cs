@@ -30,16 +30,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         /// Each object runs in its own transaction. Changes are committed only when Process returns
         /// true, so one failing manager does not roll back the others.
         /// </summary>
-        protected override void ProcessOneObiect(IRow pracownik, Session session)
+        protected override IAutoTaskElem CreateElem(IRow pracownik, Session session)
         {
-            using (var t = session.Logout(true))
-            {
-                var processor = new AutoTaskElemOpenProcessManager<OpenProcesManager>(AutoTaskLog, (OpenProcesManager)pracownik, Miesiac,session);
-                if (processor.Process())
-                {
-                    t.CommitUI();
-                }
-            }
+            return new AutoTaskElemOpenProcessManager<OpenProcesManager>(AutoTaskLog, (OpenProcesManager)pracownik, Miesiac,session);
         }
 
         protected override void GetProcessObjectList()

@@ -49,20 +49,11 @@ namespace dorbenor.timetracking.AutoTaskProcess
         }
         private OpenStartHours<Row> OpenProces { get; set; }
 
-        protected override void ProcessOneObiect(IRow pracownik, Session session)
+        protected override IAutoTaskElem CreateElem(IRow pracownik, Session session)
         {
-            using (var t = session.Logout(true))
-            {
-                // Objects in the list are always `OpenStartHours<Row>`, as built in
-                // GetProcessObjectList, so this cast holds.
-                var pracownikProces = (OpenStartHours<Row>)pracownik;
-                var processor = new AutoTaskElemOpenStartHours<OpenStartHours<Row>, Row>(AutoTaskLog, pracownikProces, Miesiac,
-                    session);
-                if (processor.Process())
-                {
-                    t.CommitUI();
-                }
-            }
+            // Objects in the list are always `OpenStartHours<Row>`, as built in
+            // GetProcessObjectList, so this cast holds.
+            return new AutoTaskElemOpenStartHours<OpenStartHours<Row>, Row>(AutoTaskLog, (OpenStartHours<Row>)pracownik, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

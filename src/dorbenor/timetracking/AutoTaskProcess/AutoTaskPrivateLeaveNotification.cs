@@ -28,14 +28,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
         private PrivateLeaveNotification.PrivateLeaveNotification<Row> PrivateLeave { get; set; }
 
-        protected override void ProcessOneObiect(IRow pracownik, Session session)
+        protected override IAutoTaskElem CreateElem(IRow pracownik, Session session)
         {
-            using (var transaction = session.Logout(true))
-            {
-                var processObject = new AutoTaskElemPrivateLeaveNotification<PrivateLeaveNotification.PrivateLeaveNotification<Row>, Row>(AutoTaskLog, (PrivateLeaveNotification.PrivateLeaveNotification<Row>)pracownik, Miesiac, session);
-                if (processObject.Process())
-                    transaction.CommitUI();
-            }
+            return new AutoTaskElemPrivateLeaveNotification<PrivateLeaveNotification.PrivateLeaveNotification<Row>, Row>(AutoTaskLog, (PrivateLeaveNotification.PrivateLeaveNotification<Row>)pracownik, Miesiac, session);
         }
 
         /// <summary>

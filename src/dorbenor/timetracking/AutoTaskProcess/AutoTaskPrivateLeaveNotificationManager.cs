@@ -68,18 +68,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
         private PrivateLeaveNotification<Row> PrivateLeave { get; set; }
 
-        protected override void ProcessOneObiect(IRow pracownik, Session session)
+        protected override IAutoTaskElem CreateElem(IRow pracownik, Session session)
         {
-            // Each manager object gets its own transaction, committed only on a true result.
-            using (var t = session.Logout(true))
-            {
-                var processor = new AutoTaskElemPrivateLeaveNotificationManager<PrivateLeaveNotificationManager<Row>,Row>(AutoTaskLog, (PrivateLeaveNotificationManager<Row>)pracownik, Miesiac, 
-                    session);
-                if (processor.Process())
-                {
-                    t.CommitUI();
-                }
-            }
+            return new AutoTaskElemPrivateLeaveNotificationManager<PrivateLeaveNotificationManager<Row>,Row>(AutoTaskLog, (PrivateLeaveNotificationManager<Row>)pracownik, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

@@ -20,14 +20,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
         }
 
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            using (var transaction = session.Logout(true))
-            {
-                var processObject = new AutoTaskElemPrzekwalifikowanieNadgodzinProcess<PrzekwalifikowanieNadgodzinPracownicy>(AutoTaskLog, (PrzekwalifikowanieNadgodzinPracownicy)row, Miesiac, session);
-                if (processObject.Process())
-                    transaction.CommitUI();
-            }
+            return new AutoTaskElemPrzekwalifikowanieNadgodzinProcess<PrzekwalifikowanieNadgodzinPracownicy>(AutoTaskLog, (PrzekwalifikowanieNadgodzinPracownicy)row, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

@@ -23,14 +23,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
         private PublikacjaGrafiku PublikacjaGrafiku { get; set; }
 
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            using (var transaction = session.Logout(true))
-            {
-                var processObject = new AutoTaskElemPublikacjaGrafikuProcess<PublikacjaGrafiku>(AutoTaskLog, (PublikacjaGrafiku)row, Miesiac, session);
-                if (processObject.Process())
-                    transaction.CommitUI();
-            }
+            return new AutoTaskElemPublikacjaGrafikuProcess<PublikacjaGrafiku>(AutoTaskLog, (PublikacjaGrafiku)row, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

@@ -25,19 +25,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
         }
 
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            using (var t = session.Logout(true))
-            {
-
-                AutoTaskElemSickLeaveFirstNotificationProcess<SickLeaveFirstNotification, Soneta.Business.Row> autoTaskZwolnieniaChorobowe = new AutoTaskElemSickLeaveFirstNotificationProcess<SickLeaveFirstNotification, Soneta.Business.Row>(AutoTaskLog, (SickLeaveFirstNotification)row, Miesiac, session);
-
-                if (autoTaskZwolnieniaChorobowe.Process())
-                {
-                    // Changes are committed only when Process returns true.
-                    t.CommitUI();
-                }
-            }
+            return new AutoTaskElemSickLeaveFirstNotificationProcess<SickLeaveFirstNotification, Soneta.Business.Row>(AutoTaskLog, (SickLeaveFirstNotification)row, Miesiac, session);
         }
 
         #region GetProcessObjectList

@@ -16,19 +16,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
     public class AutoTaskSickLeaveSecendNotificationProcess : AutoTaskProcessBase
     {
         public AutoTaskSickLeaveSecendNotificationProcess(AutoTask autoTask, YearMonth miesiac, Session session) : base(autoTask, miesiac, session) { }
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            // Each row runs in its own transaction, so a failed row leaves the others untouched;
-            // nothing is committed unless Process returns true.
-            using (ITransaction t = session.Logout(true))
-            {
-                var processor = new AutoTaskElemSickLeaveSecendNotificationProcess<SickLeaveSecendNotification, Row>(AutoTaskLog, (SickLeaveSecendNotification)row, Miesiac, session);
-
-                if (processor.Process())
-                {
-                    t.CommitUI();
-                }
-            }
+            return new AutoTaskElemSickLeaveSecendNotificationProcess<SickLeaveSecendNotification, Row>(AutoTaskLog, (SickLeaveSecendNotification)row, Miesiac, session);
         }
 
         /// <summary>

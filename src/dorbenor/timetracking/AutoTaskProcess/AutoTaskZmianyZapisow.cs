@@ -53,17 +53,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         /// <summary>
         /// Commits only when Process returns true, so a failed move leaves both tables unchanged.
         /// </summary>
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            using (ITransaction t = session.Logout(true))
-            {
-                var processor = new AutoTaskElemZmianyZapisow<ZmianyWniosek>(AutoTaskLog, (ZmianyWniosek)row, Miesiac, session);
-
-                if (processor.Process())
-                {
-                    t.Commit();
-                }
-            }
+            return new AutoTaskElemZmianyZapisow<ZmianyWniosek>(AutoTaskLog, (ZmianyWniosek)row, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()

@@ -23,18 +23,9 @@ namespace dorbenor.timetracking.AutoTaskProcess.NotyfikacjeNieobecnosci
         /// returns true; if it throws, the transaction is disposed without commit and the feature
         /// changes are lost.
         /// </summary>
-        protected override void ProcessOneObiect( IRow pracownik, Session session )
+        protected override IAutoTaskElem CreateElem(IRow pracownik, Session session)
         {
-            using ( var t = session.Logout( true ) )
-            {
-                if ( new AutoTaskElemNotyfikacjaNieobecnosciProcess<NotyfikacjaNieobecnosci, Row>( AutoTaskLog,
-                        ( NotyfikacjaNieobecnosci ) pracownik,
-                        Miesiac,
-                        session ).Process() )
-                {
-                    t.CommitUI();
-                }
-            }
+            return new AutoTaskElemNotyfikacjaNieobecnosciProcess<NotyfikacjaNieobecnosci, Row>(AutoTaskLog, (NotyfikacjaNieobecnosci) pracownik, Miesiac, session);
         }
 
         /// <summary>
