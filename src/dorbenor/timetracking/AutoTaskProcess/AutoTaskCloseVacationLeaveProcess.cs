@@ -138,7 +138,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             }
             // Notifications are sent even when neither workflow was closed, for example when both
             // workflows are null; the paths that fail have already returned.
-            TimeTrackingCoreConfig conf = SessionTimeTrackingConfigExtension.TimeTrackingCoreConfig(ProcessObject.Session);
+            TimeTrackingCoreConfig conf = ProcessObject.Session.TimeTrackingCoreConfig();
             TypStruktury typStruktury = conf.TypStruktury.ToTypStruktury();
             var kierownikWniosku = StrukturaWniosek.DomyslnyKierownik(ProcessObject.Pracownik, typStruktury);
             // Falls back to the request's own manager when the structure has no default manager

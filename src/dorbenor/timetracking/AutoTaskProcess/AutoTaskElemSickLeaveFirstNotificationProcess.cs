@@ -5,6 +5,7 @@ using dorbenor.timetracking.Helper;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Kadry;
+using static Soneta.Kadry.KadryModule;
 using Soneta.Kalend;
 using Soneta.Types;
 using System.Collections.Generic;

@@ -232,7 +232,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             string baza = "?", operJakoLogin = "?", dzienBlokady = "?";
             try { baza = Session.Login.Database.Name; } catch { }
             try { operJakoLogin = Session.Login.Operator?.ToString() ?? "?"; } catch { }
-            try { dzienBlokady = GlobalHelpers.DzienBlokady(Session).ToString(); } catch { }
+            try { dzienBlokady = dorbenor.timetracking.core.Helper.GlobalHelper.DzienBlokady(Session).ToString(); } catch { }
 
             DopiszLinie(AutoTaskLog, Separator);
             DopiszLinie(AutoTaskLog, $"Start: {AutoTask} – {ToString()} | miesiąc {Miesiac} | baza {baza} | operator {operJakoLogin} | {Teraz()}");

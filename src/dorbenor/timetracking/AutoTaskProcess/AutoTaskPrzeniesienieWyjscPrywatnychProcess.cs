@@ -3,6 +3,7 @@ using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Helper;
 using Soneta.Business;
 using Soneta.Kadry;
+using static Soneta.Kadry.KadryModule;
 using Soneta.Types;
 using System;
 using System.Collections.Generic;

@@ -33,6 +33,8 @@ namespace dorbenor.timetracking.Enums
         AutomatycznePrzekwalifikowanieNadgodzin,
         [Caption("Naliczanie limitu")]
         NaliczanieLimitow,
+        [Caption("Automatyczne przeniesienie wyjść prywatnych")]
+        PrzeniesienieWyjscPrywatnych,
         [Caption("Fix Dzień pracy")]
         FixDzienPracy = 12,
         [Caption("Automatyczne generowanie deklaracji karmienia na następny okres")]

@@ -51,7 +51,7 @@ namespace dorbenor.timetracking.Core
         public void Process(YearMonth miesiac)
         {
             var date = Date.Today;
-            Process(miesiac, date);
+            Model.AutoTaskExtension.Process(this, miesiac, date);
         }
 
         /// <summary>

@@ -90,6 +90,9 @@ namespace dorbenor.timetracking.Model
                         case AutoTaskType.AutoTaskAbsenceLimits:
                             new AutoTaskAbsenceLimitsProcess(at, miesiac, session).Process();
                             break;
+                        case AutoTaskType.PrzeniesienieWyjscPrywatnych:
+                            new AutoTaskPrzeniesienieWyjscPrywatnychProcess(at, miesiac, session).Process();
+                            break;
                         case AutoTaskType.AutoTaskFixDniPracy:
                             new AutoTaskFixDniPracyProcess(at, miesiac, session).Process();
                             break;

@@ -146,8 +146,7 @@ namespace dorbenor.timetracking.Core
                             autoTask.Nazwa = "Automatyczne przeniesienie wyjść prywatnych";
                             autoTask.Numeracja.Wzor = "Definicja.Symbol/Data.Year:4/Data.Month:2/*";
                             autoTask.Numeracja.PodczasZapisu = true;
-                            // The job type set here is the same value the NL task uses below.
-                            autoTask.TypZadania = AutoTaskType.NaliczanieLimitow;
+                            autoTask.TypZadania = AutoTaskType.PrzeniesienieWyjscPrywatnych;
                             autoTask.AdresEmailAdministrator = "administrator@firma.example";
                             autoTask.TypAkceptacji = TypAkceptacji.Podstawowa;
                             t.Commit();

@@ -19,7 +19,7 @@ namespace dorbenor.timetracking.Workers
             var at = GetInstance(Params).AutoTasks.WgSymbol["DKA"];
             if (at == null) { return; }
 
-            at.Process(Params.Dzien.ToYearMonth(), Params.Dzien);
+            AutoTaskExtension.Process(at, Params.Dzien.ToYearMonth(), Params.Dzien);
         }
     }
     public class AutoDeklaracjaKarmienieWorkerParams : ContextBase

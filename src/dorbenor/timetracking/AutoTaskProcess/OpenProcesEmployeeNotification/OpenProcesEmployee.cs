@@ -37,7 +37,7 @@ namespace dorbenor.timetracking.AutoTaskProcess.OpenProcesEmployeeNotification
                 // as a request here.
                 foreach ( var row in Rows.Where( x => x.GetType() != typeof( StartHour ) ) )
                 {
-                    IWniosek iWniosek = row.GetTypeIWniosek();
+                    IWniosek iWniosek = GlobalHelpers.GetTypeIWniosek(row);
                     // Rows that yield no request are left out, so the table can hold only the
                     // header row.
                     if (iWniosek != null)
@@ -45,10 +45,10 @@ namespace dorbenor.timetracking.AutoTaskProcess.OpenProcesEmployeeNotification
                         output.AppendLine( "<tr>" );
                         output.AppendLine( $"<td style=\"padding: 4px; border: 1px solid black;\">{iWniosek.Pracownik.Kod}</td>" );
                         output.AppendLine( $"<td style=\"padding: 4px; border: 1px solid black;\">{iWniosek.Pracownik.NazwiskoImię}</td>" );
-                        output.AppendLine( $"<td style=\"padding: 4px; border: 1px solid black;\">{iWniosek.NazwaWniosku()}</td>" );
+                        output.AppendLine( $"<td style=\"padding: 4px; border: 1px solid black;\">{OpenProcessesHelper.NazwaWniosku(iWniosek)}</td>" );
                         // WnioskowanyOkresData supplies the Period column; this table adds no date
                         // formatting of its own.
-                        output.AppendLine( $"<td style=\"padding: 4px; border: 1px solid black;\">{iWniosek.WnioskowanyOkresData()}</td>" );
+                        output.AppendLine( $"<td style=\"padding: 4px; border: 1px solid black;\">{OpenProcessesHelper.WnioskowanyOkresData(iWniosek)}</td>" );
                         output.AppendLine( $"<td style=\"padding: 4px; border: 1px solid black;\">{iWniosek.Kierownik.Kod}</td>" );
                         output.AppendLine( $"<td style=\"padding: 4px; border: 1px solid black;\">{iWniosek.Kierownik.NazwiskoImię}</td>" );
                         output.AppendLine( "</tr>" );

@@ -47,7 +47,7 @@ namespace dorbenor.timetracking.AutoTaskProcess.OpenProcesManagerNotification
                 // Exact type comparison, not "is", so only StartHour itself is excluded here.
                 foreach (var row in Rows.Where(x => x.GetType() != typeof(StartHour)))
                 {
-                    var wniosek = row.GetTypeIWniosek();
+                    var wniosek = GlobalHelpers.GetTypeIWniosek(row);
                     if (wniosek != null)
                     {
                         str.AppendLine("<tr>");
