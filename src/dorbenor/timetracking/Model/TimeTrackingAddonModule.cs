@@ -15,6 +15,7 @@ using Soneta.CRM;
 using System.Linq.Expressions;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Core;
+using dorbenor.timetracking.Model;
 
 namespace dorbenor.timetracking.Core
 {
@@ -245,7 +246,7 @@ namespace dorbenor.timetracking.Model
 {
     #region DniPracyExt
 
-    public class DniPracyExt : dorbenor.kalendext.Model.KalendExtModule.DzienPracyExtTable
+    public class DniPracyExt : TimeTrackingModule.DzienPracyExtTable
     {
         static DniPracyExt()
         {
@@ -299,7 +300,7 @@ namespace dorbenor.timetracking.Model
         }
     }
 
-    public class DzienPracyExt : dorbenor.kalendext.Model.KalendExtModule.DzienPracyExtRow
+    public class DzienPracyExt : TimeTrackingModule.DzienPracyExtRow
     {
         public DzienPracyExt()
         {
