@@ -3,6 +3,7 @@ using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Helper;
 using Soneta.Business;
 using Soneta.Kadry;
+using static Soneta.Kadry.KadryModule;
 using Soneta.Types;
 using System;
 using System.Collections.Generic;
@@ -20,14 +21,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
         }
 
-        protected override void ProcessOneObiect(IRow row, Session session)
+        protected override IAutoTaskElem CreateElem(IRow row, Session session)
         {
-            using (var transaction = session.Logout(true))
-            {
-                var processObject = new AutoTaskElemPrzeniesienieWyjscPrywatnychProcess<PrzeniesienieWyjscPrywatnychPracownicy>(AutoTaskLog, (PrzeniesienieWyjscPrywatnychPracownicy)row, Miesiac, session);
-                if (processObject.Process())
-                    transaction.CommitUI();
-            }
+            return new AutoTaskElemPrzeniesienieWyjscPrywatnychProcess<PrzeniesienieWyjscPrywatnychPracownicy>(AutoTaskLog, (PrzeniesienieWyjscPrywatnychPracownicy)row, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()
