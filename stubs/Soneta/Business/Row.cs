@@ -101,6 +101,9 @@ namespace Soneta.Business
         public RowStatus Status { get; internal set; }
         public FeatureCollection Features => features ??= new FeatureCollection(this);
 
+        /// <summary>The attachments of the row (h-workflow's Attachments table).</summary>
+        public SubTable<Soneta.Business.Db.Attachment> Attachments => Soneta.Business.Db.BusinessModule.GetInstance(this)?.Attachments.WgParent[this];
+
         protected virtual TableInfo TableInfo => null;
         internal TableInfo GetTableInfo() => TableInfo;
         protected virtual Row PrimaryRow => null;

@@ -73,7 +73,7 @@ namespace Soneta.Business
         }
     }
 
-    public class Session : ISessionable, IDisposable
+    public class Session : ISessionable, IDisposable, IServiceProvider
     {
         private readonly List<Transaction> transactions = new List<Transaction>();
         private bool disposed;
