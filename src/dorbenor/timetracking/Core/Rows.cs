@@ -37,15 +37,16 @@ namespace dorbenor.timetracking.Core
 
         public PowiadomienieWniosek(DefWniosku definicja) : base(definicja) { }
 
-        /// <summary>The template of the request's definition for the step and recipient, or null.</summary>
+        /// <summary>The template of the request's definition for the step and recipient, or null when there is none or it is blocked.</summary>
         public static PowiadomienieWniosek GetPowiadomienie(IWniosekBase wniosek, KrokiWorkflow krok, OperatorWorkflow odbiorca)
         {
             if (!(wniosek?.Definicja is DefWniosku definicja))
                 return null;
-            return TimeTrackingCoreModule.GetInstance(definicja).PowiadomWnioski.WgDefinicjaKrok[definicja, krok, odbiorca].FirstOrDefault();
+            PowiadomienieWniosek powiadomienie = TimeTrackingCoreModule.GetInstance(definicja).PowiadomWnioski.WgPracownikDefinicja[definicja, krok, odbiorca];
+            return powiadomienie == null || powiadomienie.Zablokowana ? null : powiadomienie;
         }
 
-        /// <summary>True when the definition has no template for the step and recipient: then no notification is made.</summary>
+        /// <summary>True when the definition has no usable template for the step and recipient: then no notification is made.</summary>
         public static bool CheckOdbiorca(KrokiWorkflow krok, OperatorWorkflow odbiorca, IWniosekBase wniosek)
         {
             return GetPowiadomienie(wniosek, krok, odbiorca) == null;

@@ -23,6 +23,7 @@ namespace dorbenor.timetracking.Core
             public MemoText Tresc;
             [MaxLength(120)]
             public string EmailHr = "";
+            public bool Zablokowana;
 
             public override Record Clone()
             {
@@ -40,6 +41,7 @@ namespace dorbenor.timetracking.Core
                 Operator = (dorbenor.timetracking.Enums.OperatorWorkflow)creator.Read_int();
                 Temat = creator.Read_string();
                 EmailHr = creator.Read_string();
+                Zablokowana = creator.Read_boolean();
             }
         }
 
@@ -55,6 +57,8 @@ namespace dorbenor.timetracking.Core
             internal static RowDelegate<PowiadomienieWniosekRow> TrescAfterEdit;
             internal static RowDelegate<PowiadomienieWniosekRow, string> EmailHrBeforeEdit;
             internal static RowDelegate<PowiadomienieWniosekRow> EmailHrAfterEdit;
+            internal static RowDelegate<PowiadomienieWniosekRow, bool> ZablokowanaBeforeEdit;
+            internal static RowDelegate<PowiadomienieWniosekRow> ZablokowanaAfterEdit;
             internal static RowDelegate<PowiadomienieWniosekRow> OnLoaded;
             internal static RowDelegate<PowiadomienieWniosekRow> OnAdded;
             internal static RowDelegate<PowiadomienieWniosekRow> OnEditing;
@@ -113,6 +117,16 @@ namespace dorbenor.timetracking.Core
             public static void AddEmailHrAfterEdit(RowDelegate<PowiadomienieWniosekRow> value)
             {
                 EmailHrAfterEdit = (RowDelegate<PowiadomienieWniosekRow>)Delegate.Combine(EmailHrAfterEdit, value);
+            }
+
+            public static void AddZablokowanaBeforeEdit(RowDelegate<PowiadomienieWniosekRow, bool> value)
+            {
+                ZablokowanaBeforeEdit = (RowDelegate<PowiadomienieWniosekRow, bool>)Delegate.Combine(ZablokowanaBeforeEdit, value);
+            }
+
+            public static void AddZablokowanaAfterEdit(RowDelegate<PowiadomienieWniosekRow> value)
+            {
+                ZablokowanaAfterEdit = (RowDelegate<PowiadomienieWniosekRow>)Delegate.Combine(ZablokowanaAfterEdit, value);
             }
 
             public static void AddOnLoaded(RowDelegate<PowiadomienieWniosekRow> value)
@@ -222,7 +236,7 @@ namespace dorbenor.timetracking.Core
                     record.Krok = value;
                     if (State != RowState.Detached)
                     {
-                        ResyncSet(keyInfoPowiadomienieWniosekWgDefinicjaKrok);
+                        ResyncSet(keyInfoPowiadomienieWniosekWgPracownikDefinicja);
                     }
                     PowiadomienieWniosekSchema.KrokAfterEdit?.Invoke(this);
                 }
@@ -244,7 +258,7 @@ namespace dorbenor.timetracking.Core
                     record.Operator = value;
                     if (State != RowState.Detached)
                     {
-                        ResyncSet(keyInfoPowiadomienieWniosekWgDefinicjaKrok);
+                        ResyncSet(keyInfoPowiadomienieWniosekWgPracownikDefinicja);
                     }
                     PowiadomienieWniosekSchema.OperatorAfterEdit?.Invoke(this);
                 }
@@ -317,6 +331,24 @@ namespace dorbenor.timetracking.Core
                     GetEdit(record == null);
                     record.EmailHr = value;
                     PowiadomienieWniosekSchema.EmailHrAfterEdit?.Invoke(this);
+                }
+            }
+
+            [Caption("Zablokowana")]
+            public bool Zablokowana
+            {
+                get
+                {
+                    if (record == null)
+                        GetRecord();
+                    return record.Zablokowana;
+                }
+                set
+                {
+                    PowiadomienieWniosekSchema.ZablokowanaBeforeEdit?.Invoke(this, ref value);
+                    GetEdit(record == null);
+                    record.Zablokowana = value;
+                    PowiadomienieWniosekSchema.ZablokowanaAfterEdit?.Invoke(this);
                 }
             }
 
@@ -402,9 +434,9 @@ namespace dorbenor.timetracking.Core
                 get { return (PowiadomienieWniosekTable.WgDefinicjaKey)Session.Keys[keyInfoPowiadomienieWniosekWgDefinicja]; }
             }
 
-            public PowiadomienieWniosekTable.WgDefinicjaKrokKey WgDefinicjaKrok
+            public PowiadomienieWniosekTable.WgPracownikDefinicjaKey WgPracownikDefinicja
             {
-                get { return (PowiadomienieWniosekTable.WgDefinicjaKrokKey)Session.Keys[keyInfoPowiadomienieWniosekWgDefinicjaKrok]; }
+                get { return (PowiadomienieWniosekTable.WgPracownikDefinicjaKey)Session.Keys[keyInfoPowiadomienieWniosekWgPracownikDefinicja]; }
             }
 
             [Browsable(false)]
@@ -453,6 +485,8 @@ namespace dorbenor.timetracking.Core
                 names.Append("Temat");
                 names.Append(divider);
                 names.Append("EmailHr");
+                names.Append(divider);
+                names.Append("Zablokowana");
             }
 
             public class WgDefinicjaKey : Key<dorbenor.timetracking.Model.PowiadomienieWniosek>
@@ -470,13 +504,13 @@ namespace dorbenor.timetracking.Core
                 }
             }
 
-            public class WgDefinicjaKrokKey : Key<dorbenor.timetracking.Model.PowiadomienieWniosek>
+            public class WgPracownikDefinicjaKey : Key<dorbenor.timetracking.Model.PowiadomienieWniosek>
             {
-                internal WgDefinicjaKrokKey(Table table) : base(table) { }
+                internal WgPracownikDefinicjaKey(Table table) : base(table) { }
 
                 protected override object[] GetData(Row row, Record rec)
                 {
-                    return new object[] { ((PowiadomienieWniosekRecord)rec).Definicja, ((PowiadomienieWniosekRecord)rec).Krok, ((PowiadomienieWniosekRecord)rec).Operator, row.ID };
+                    return new object[] { ((PowiadomienieWniosekRecord)rec).Definicja, ((PowiadomienieWniosekRecord)rec).Krok, ((PowiadomienieWniosekRecord)rec).Operator };
                 }
 
                 public SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek> this[dorbenor.timetracking.Core.DefWniosku definicja]
@@ -489,9 +523,9 @@ namespace dorbenor.timetracking.Core
                     get { return new SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek>(this, new object[] { definicja, krok }); }
                 }
 
-                public SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek> this[dorbenor.timetracking.Core.DefWniosku definicja, dorbenor.timetracking.Enums.KrokiWorkflow krok, dorbenor.timetracking.Enums.OperatorWorkflow @operator]
+                public dorbenor.timetracking.Model.PowiadomienieWniosek this[dorbenor.timetracking.Core.DefWniosku definicja, dorbenor.timetracking.Enums.KrokiWorkflow krok, dorbenor.timetracking.Enums.OperatorWorkflow @operator]
                 {
-                    get { return new SubTable<dorbenor.timetracking.Model.PowiadomienieWniosek>(this, new object[] { definicja, krok, @operator }); }
+                    get { return (dorbenor.timetracking.Model.PowiadomienieWniosek)Find(definicja, krok, @operator); }
                 }
             }
         }

@@ -26,7 +26,7 @@ namespace dorbenor.timetracking.Core
 
         public static readonly TableInfo PowiadomWnioskiTableInfo;
         private static KeyInfo keyInfoPowiadomienieWniosekWgDefinicja;
-        private static KeyInfo keyInfoPowiadomienieWniosekWgDefinicjaKrok;
+        private static KeyInfo keyInfoPowiadomienieWniosekWgPracownikDefinicja;
 
         public static readonly TableInfo DzialyTableInfo;
         private static KeyInfo keyInfoDzialWgNazwa;
@@ -85,7 +85,7 @@ namespace dorbenor.timetracking.Core
 
             PowiadomWnioskiTableInfo = new TableInfo(moduleInfo, "PowiadomWnioski", typeof(dorbenor.timetracking.Model.PowiadomWnioski));
             keyInfoPowiadomienieWniosekWgDefinicja = new KeyInfo(PowiadomWnioskiTableInfo, "WgDefinicja", typeof(PowiadomienieWniosekTable.WgDefinicjaKey));
-            keyInfoPowiadomienieWniosekWgDefinicjaKrok = new KeyInfo(PowiadomWnioskiTableInfo, "WgDefinicjaKrok", typeof(PowiadomienieWniosekTable.WgDefinicjaKrokKey));
+            keyInfoPowiadomienieWniosekWgPracownikDefinicja = new KeyInfo(PowiadomWnioskiTableInfo, "WgPracownikDefinicja", typeof(PowiadomienieWniosekTable.WgPracownikDefinicjaKey));
 
             DzialyTableInfo = new TableInfo(moduleInfo, "Dzialy", typeof(dorbenor.timetracking.Model.Dzialy));
             keyInfoDzialWgNazwa = new KeyInfo(DzialyTableInfo, "WgNazwa", typeof(DzialTable.WgNazwaKey));
