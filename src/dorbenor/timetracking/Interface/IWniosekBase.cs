@@ -10,7 +10,7 @@ namespace dorbenor.timetracking.Interface
     /// A request row with a definition and a workflow. Nazwa, AdresUrl, Akceptujący... are the
     /// extension methods of WniosekBaseExtensions.
     /// </summary>
-    public interface IWniosekBase : IRow
+    public interface IWniosekBase : IRow, Soneta.Core.IDokumentRozszerzony
     {
         DefWniosku Definicja { get; }
 

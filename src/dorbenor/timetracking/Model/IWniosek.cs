@@ -12,11 +12,10 @@ namespace dorbenor.timetracking.Model
     /// </summary>
     public interface IWniosek : IWniosekRow, IDokumentRozszerzony, IDokument, IRow, ISessionable, IWniosekStatus<StatusWniosku>, IWniosekPracownik, IWniosekKierownik, IWniosekDodatkowyKierownik
     {
-        bool WniosekStandard { get; set; }
+        // No request class stores it: requests pick the employee among the manager's subordinates.
+        bool WniosekStandard => false;
 
         StatusWniosku StatusWniosku { get; set; }
-        bool BylaDodatkowaAkceptacja { get; set; }
-        bool BylaDodatkowaAkceptacjaAnulowanie { get; set; }
         MemoText Komentarz { get; set; }
         MemoText HistoriaKomentarzy { get; set; }
         Pracownik AnulowanieKierownik { get; set; }
@@ -40,37 +39,12 @@ namespace dorbenor.timetracking.Model
 
         #region Implementacja akcji - workflow   
 
-        void AkcjaDoAkceptacji();
+        // The other steps (DoAkceptacji, Odrzuc, UsuńOdrzuć, Anulowanie*) are offered through the step
+        // interfaces of dorbenor.timetracking.Interface, which WFWorkflowExtensions and the workers use.
 
-        void WalidacjaDoAkceptacji();
-      
         void AkcjaZaakceptuj();
 
         void WalidacjaZaakceptuj();
-
-        void AkcjaOdrzuc();
-
-        void WalidacjaOdrzuc();
-
-
-        /// <summary>
-        /// Reject-and-delete step, with no separate validation.
-        /// </summary>
-        void AkcjaUsuńOdrzuć();
-
-
-
-        void AkcjaAnulowanieDoAkceptacji();
-
-        void WalidacjaAnulowanieDoAkceptacji();
-
-        void AkcjaAnulujAkceptacja();
-
-        void WalidacjaAnulowanieAkceptacja();
-
-        void AkcjaAnulujOdrzuć();
-
-        void WalidacjaAnulowanieOdrzuc();
 
         #endregion // Implementacja akcji - workflow
 

@@ -11,7 +11,8 @@ namespace dorbenor.timetracking.Model
     /// </summary>
     public interface IWniosekRow : IDokumentRozszerzony, IDokument, IRow, ISessionable, dorbenor.timetracking.Interface.IWniosekBase
     {
-        Guid DefGuid { get; }
+        // Only PodrozeSluzbowe and ZmianaWakatu fix it; the others accept the definition they have.
+        Guid DefGuid => Definicja.Guid;
 
         DefWniosku Definicja { get; }
 

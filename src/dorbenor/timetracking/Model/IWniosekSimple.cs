@@ -16,10 +16,8 @@ namespace dorbenor.timetracking.Model
 
         FromTo Okres { get; set; }
 
-        /// <summary>
-        /// Implementacja akcji w workflow - właściwa walidacja.
-        /// </summary>
-        void WalidacjaDoAkceptacji();
+        // The validation step (WalidacjaDoAkceptacji) is offered through IWniosekDoAkceptacjiWalidacja
+        // (ZmodfikowanyGrafik); PublikacjaGrafiku has none.
 
         /// <summary>
         /// Sends the request's notification.

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using Soneta.Business;
 using Soneta.Business.Db;
 using Soneta.Types;

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Interface;
 using System;
