@@ -125,7 +125,7 @@ namespace dorbenor.timetracking.Helper
 		/// totals other requests for the day, and Wylicz uses those totals. Swapping Przelicz and
 		/// Wylicz would split the hours as if no other requests existed.
 		/// </summary>
-		public Doba(IWniosek wniosek, Date data, Time dobaFrom, Pracownik pracownik, FromTime czas, TypOdbioru? typ, RodzajAkcji? rodzajAkcji,
+		public Doba(IWniosek wniosek, Date data, Time dobaFrom, Pracownik pracownik, FromTime czas, TypOdbioru? typ = null, RodzajAkcji? rodzajAkcji = null,
 			bool przeliczona = false)
 		{
 			Wniosek = wniosek;
@@ -199,7 +199,7 @@ namespace dorbenor.timetracking.Helper
 		/// when ft is empty, has zero length, fits inside the window, or the spilled part has zero
 		/// length.
 		/// </summary>
-		public Doba<T> Przekroczenie24(FromTime ft, RodzajAkcji? rodzajAkcji, TypOdbioru? typ)
+		public Doba<T> Przekroczenie24(FromTime ft, RodzajAkcji? rodzajAkcji = null, TypOdbioru? typ = null)
 		{
 			if (ft == FromTime.Empty)
 				return null;

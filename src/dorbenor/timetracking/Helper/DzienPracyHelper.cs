@@ -17,7 +17,7 @@ namespace dorbenor.timetracking.Helper
         /// Loads the work calculator for the single day before reading it; the indexer alone would
         /// not load that period.
         /// </summary>
-        public static Dzien Dzien(Pracownik pracownik, Date data)
+        public static Dzien Dzien(this Pracownik pracownik, Date data)
         {
             KalkulatorBase kalk = (KalkulatorBase)pracownik.Czasy.KalkPracy;
             kalk.LoadOkres(new FromTo(data, data));

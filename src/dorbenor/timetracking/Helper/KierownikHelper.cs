@@ -39,13 +39,13 @@ namespace dorbenor.timetracking.Helper
 
             return retList;
         }
-        public static Pracownik GetKierownik(Pracownik prac)
+        public static Pracownik GetKierownik(Pracownik prac, bool domyslny = true)
         {
             if (prac == null)
                 return null;
             // The configured structure type decides the source: the module's subordination
             // structure or StrukturaWniosek rows; an unknown type yields null.
-            switch (TimeTracConfig.GetTimeTrackingConfig(prac.Session).RodzajStruktury)
+            switch (TimeTrackingConfig.GetTimeTrackingConfig(prac.Session).RodzajStruktury)
                 {
                     case RodzajStruktury.Standardowa:
                         var struktura=KadryModule.GetInstance(prac.Session).Config.KadryNET.Ogólne.StrukturaPodległości;
@@ -83,7 +83,7 @@ namespace dorbenor.timetracking.Helper
         public static List<Pracownik> GetPodwładniLista(Pracownik prac)
         {
             var session = prac.Session;
-            var rodzajStruktury = TimeTracConfig.GetTimeTrackingConfig(session).RodzajStruktury;
+            var rodzajStruktury = TimeTrackingConfig.GetTimeTrackingConfig(session).RodzajStruktury;
             switch (rodzajStruktury)
             {
                 case RodzajStruktury.Standardowa:

@@ -17,7 +17,7 @@ namespace dorbenor.timetracking.Helper
     /// Works out an employee's working-time facts for one day: employment fraction, schedule type,
     /// start and end hours, and display culture.
     /// </summary>
-    public class PracownikHelper
+    public static class PracownikHelper
     {
         public static bool CzyNiepelnoetatowy(Pracownik pracownik, Date data)
         {
@@ -56,7 +56,7 @@ namespace dorbenor.timetracking.Helper
         /// <summary>
         /// Returns default start working hour for the employee, acording to Online time - second from Online time panel (Planner)
         /// </summary>
-        public static Time GodzineRozpoczecia(Pracownik pracownik, Date data, Time odGodziny)
+        public static Time GodzineRozpoczecia(this Pracownik pracownik, Date data, Time odGodziny)
         {
             // Task-based schedules use the planned day directly and skip the planner override.
             if (IsZadaniowy(pracownik, data))
@@ -133,7 +133,7 @@ namespace dorbenor.timetracking.Helper
         /// Same order as the overload above but without the requested hour and without the work-day
         /// step: planner entry, then calculated plan, then 07:00.
         /// </summary>
-        public static Time GodzineRozpoczecia(Pracownik pracownik, Date data)
+        public static Time GodzineRozpoczecia(this Pracownik pracownik, Date data)
         {
             if (IsZadaniowy(pracownik, data))
             {
@@ -176,7 +176,7 @@ namespace dorbenor.timetracking.Helper
         /// <summary>
         /// Returns default end working hour for the employee, acording to Online time - second from Online time panel (Planner)
         /// </summary>
-        public static Time GetOdgodzinyNadgodziny(Pracownik pracownik, Date data)
+        public static Time GetOdgodzinyNadgodziny(this Pracownik pracownik, Date data)
         {
             var planner = TimeTrackingModule.GetInstance(pracownik);
             var godzinyRozpoczecia = planner.DaysStartHour.WgPracownikDzien[pracownik, data, 0];
@@ -197,12 +197,12 @@ namespace dorbenor.timetracking.Helper
             }
         }
 
-        public static Kalendarz KalendarzPrac(Pracownik pracownik, Date data)
+        public static Kalendarz KalendarzPrac(this Pracownik pracownik, Date data)
         {
             return pracownik[data].Etat.Kalendarz;
         }
 
-        public static bool IsZadaniowy(Pracownik pracownik, Date data)
+        public static bool IsZadaniowy(this Pracownik pracownik, Date data)
         {
             // sprawdzenie czy nie jest to zdarzenie wolny dla zadaniowego
             var defNieob = TimeTrackingCoreModule.GetInstance(pracownik).DefWnioski.WgSymbol["SH"];

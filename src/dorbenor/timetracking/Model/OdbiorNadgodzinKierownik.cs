@@ -474,7 +474,7 @@ namespace dorbenor.timetracking.Model
             {
                 if (Pracownik is null) return Time.Zero;
                 if (OkresRoliczeniowy == FromTo.Empty) return Time.Zero;
-                return Bilans.BilansCzas(this);
+                return Bilans.BilansCzas(this, false);
             }
         }
 
@@ -486,7 +486,7 @@ namespace dorbenor.timetracking.Model
                 if (OkresRoliczeniowy == FromTo.Empty) return Time.Zero;
                 // This is the reverse of the CzasKiero conversion, but truncated, not rounded up.
                 // Example: a balance of 67 min gives 100.5, which becomes 100 min.
-                return new Time((int)(Bilans.BilansCzas(this).TotalMinutes * 1.5));
+                return new Time((int)(Bilans.BilansCzas(this, false).TotalMinutes * 1.5));
             }
         }
 
@@ -496,7 +496,7 @@ namespace dorbenor.timetracking.Model
             {
                 if (Pracownik is null) return 0;
                 if (OkresRoliczeniowy == FromTo.Empty) return 0;
-                return Bilans.BilansDniKiero(this);
+                return Bilans.BilansDniKiero(this, false);
             }
         }
 

@@ -22,6 +22,7 @@ namespace dorbenor.timetracking.Model
   public sealed class OdpracowanieWyjsciaPrywatnego :
     TimeTrackingModule.OdpracowanieWyjsciaPrywatnegoRow,
     IWniosek,
+    IDoba<OdpracowanieWyjsciaPrywatnego>,
     IWniosekWalidacjaPage,
     IWniosekKierownikEditable,
     IKomentarz

@@ -265,7 +265,7 @@ namespace dorbenor.timetracking.Model
                         // The previous day's start hour is used to place where the employee day
                         // for Dzien begins.
                         OdGodzDay = Pracownik.GodzineRozpoczecia(Dzien.AddDays(-1));
-                        OkresRoliczeniowy = Pracownik.WyliczOkresRoliczeniowyNadgodzin(Dzien);
+                        OkresRoliczeniowy = OkresRozliczeniowyPracownika.WyliczOkresRozliczeniowy(Pracownik, Dzien);
                         Soneta.Kadry.PracownikHistoria oz = Pracownik[Dzien];
                         // The trip starts when the scheduled work ends. For example, a day
                         // starting at 08:00 with 8:00 of work gives OdGodz 16:00.

@@ -363,8 +363,8 @@ namespace dorbenor.timetracking.Model
             {
                 // Unlike the other variants, the balance here is not clamped to zero, so a
                 // negative balance is kept.
-                BilansCzasDoOdbioruBezMnoznika = ZamianaNadgodzin.GetOrginalTime((this.Bilans().BilansCzas(false, uwzględnijPrzenies)), Session);
-                BilansCzasDoOdbioru = this.Bilans().BilansCzas(false, uwzględnijPrzenies);
+                BilansCzasDoOdbioruBezMnoznika = ZamianaNadgodzin.GetOrginalTime((Bilans.BilansCzas(this, false, uwzględnijPrzenies)), Session);
+                BilansCzasDoOdbioru = Bilans.BilansCzas(this, false, uwzględnijPrzenies);
             }
             
 
@@ -424,14 +424,14 @@ namespace dorbenor.timetracking.Model
                 }
                 else
                 {
-                    BilansCzasDoOdbioruBezMnoznika = ZamianaNadgodzin.GetOrginalTime((this.Bilans().BilansCzas(false, uwzględnijPrzenies)), Session);
-                    BilansCzasDoOdbioru = this.Bilans().BilansCzas(false, uwzględnijPrzenies);
+                    BilansCzasDoOdbioruBezMnoznika = ZamianaNadgodzin.GetOrginalTime((Bilans.BilansCzas(this, false, uwzględnijPrzenies)), Session);
+                    BilansCzasDoOdbioru = Bilans.BilansCzas(this, false, uwzględnijPrzenies);
                 }
 
                 // This value is overwritten two lines down by the raw balance minus the requested
                 // time.
                 PozostaloBilansCzas = BilansCzasDoOdbioru - _czas;
-                var czas = this.Bilans().BilansCzas(false, uwzględnijPrzenies) - _czas;
+                var czas = Bilans.BilansCzas(this, false, uwzględnijPrzenies) - _czas;
                 PozostaloBilansCzas = czas;
             }
         }
@@ -463,7 +463,7 @@ namespace dorbenor.timetracking.Model
                 var config = Session.TimeTrackingConfig();
                 // The requested time is charged with the configured overtime multiplier; e.g. a
                 // balance of 10:00, 4:00 requested and a multiplier of 1.5 leaves 4:00.
-                czasDoOdbioru = this.Bilans().BilansCzas(false, false) - _czas * config.MonoznikNadgodzin;
+                czasDoOdbioru = Bilans.BilansCzas(this, false, false) - _czas * config.MonoznikNadgodzin;
                 PozostaloBilansCzasDoOdbioru = czasDoOdbioru;
             }
         }
@@ -506,7 +506,7 @@ public class PrzeniesienieNadgPodstawowa : PrzeniesienieNadg
 
                 // A negative balance is shown as zero available, so nothing can be offered for
                 // transfer.
-                BilansCzasDoOdbioru = this.Bilans().BilansCzas(false, uwzględnijPrzenies) < Time.Zero ? Time.Zero : this.Bilans().BilansCzas(false, uwzględnijPrzenies);
+                BilansCzasDoOdbioru = Bilans.BilansCzas(this, false, uwzględnijPrzenies) < Time.Zero ? Time.Zero : Bilans.BilansCzas(this, false, uwzględnijPrzenies);
             }
             
 
@@ -557,13 +557,13 @@ public class PrzeniesienieNadgPodstawowa : PrzeniesienieNadg
                 }
                 else
                 {
-                   BilansCzasDoOdbioru = this.Bilans().BilansCzas(false, uwzględniajPrzeniesione) < Time.Zero ? Time.Zero : this.Bilans().BilansCzas(false, uwzględniajPrzeniesione);
+                   BilansCzasDoOdbioru = Bilans.BilansCzas(this, false, uwzględniajPrzeniesione) < Time.Zero ? Time.Zero : Bilans.BilansCzas(this, false, uwzględniajPrzeniesione);
                 }
 
                 // Overwritten right after by the unclamped balance minus the request, so the
                 // remainder can go below zero.
                 PozostaloBilansCzas = BilansCzasDoOdbioru - _czas;
-                var czas = this.Bilans().BilansCzas(false, uwzględniajPrzeniesione) - _czas;
+                var czas = Bilans.BilansCzas(this, false, uwzględniajPrzeniesione) - _czas;
                 PozostaloBilansCzas = czas;
             }
         }
@@ -589,7 +589,7 @@ public class PrzeniesienieNadgPodstawowa : PrzeniesienieNadg
                 // The final remainder charges the request with the overtime multiplier and
                 // replaces the plain difference set above; e.g. 8:00 balance, 2:00 requested,
                 // multiplier 2 leaves 4:00.
-                czas = this.Bilans().BilansCzas(false, uwzględniajPrzeniesione) - _czas * config.MonoznikNadgodzin;
+                czas = Bilans.BilansCzas(this, false, uwzględniajPrzeniesione) - _czas * config.MonoznikNadgodzin;
                 PozostaloBilansCzas = czas;
             }
         }
@@ -632,10 +632,10 @@ public class PrzeniesienieNadgPodstawowa : PrzeniesienieNadg
             {
                 var uwzględnijPrzenies = Definicja.UwzglPrzeniesionychNadg;
 
-                BilansCzasDoOdbioru = this.Bilans().BilansCzas(false, uwzględnijPrzenies) < Time.Zero ? Time.Zero : this.Bilans().BilansCzas(false, uwzględnijPrzenies);
+                BilansCzasDoOdbioru = Bilans.BilansCzas(this, false, uwzględnijPrzenies) < Time.Zero ? Time.Zero : Bilans.BilansCzas(this, false, uwzględnijPrzenies);
                 // Days are clamped the same way as hours; a negative day balance counts as zero
                 // available.
-                BilansDniDoOdbioru = this.Bilans().BilansDni(false, uwzględnijPrzenies) < 0 ? 0 : this.Bilans().BilansDni(false, uwzględnijPrzenies);
+                BilansDniDoOdbioru = Bilans.BilansDni(this, false, uwzględnijPrzenies) < 0 ? 0 : Bilans.BilansDni(this, false, uwzględnijPrzenies);
             }
             
 
@@ -689,15 +689,15 @@ public class PrzeniesienieNadgPodstawowa : PrzeniesienieNadg
                 }
                 else
                 {
-                   BilansCzasDoOdbioru = this.Bilans().BilansCzas(false, uwzględniajPrzeniesione) < Time.Zero ? Time.Zero : this.Bilans().BilansCzas(false, uwzględniajPrzeniesione);
-                    BilansDniDoOdbioru = this.Bilans().BilansDni(false, uwzględniajPrzeniesione) < 0 ? 0 : this.Bilans().BilansDni(false, uwzględniajPrzeniesione);
+                   BilansCzasDoOdbioru = Bilans.BilansCzas(this, false, uwzględniajPrzeniesione) < Time.Zero ? Time.Zero : Bilans.BilansCzas(this, false, uwzględniajPrzeniesione);
+                    BilansDniDoOdbioru = Bilans.BilansDni(this, false, uwzględniajPrzeniesione) < 0 ? 0 : Bilans.BilansDni(this, false, uwzględniajPrzeniesione);
                 }
 
 
                 // The remainders use the unclamped balances, so they can be negative even when the
                 // available figure shows zero.
-                var czas = this.Bilans().BilansCzas(false, uwzględniajPrzeniesione) - _czas;
-                var dni = this.Bilans().BilansDni(false, uwzględniajPrzeniesione) - _dni;
+                var czas = Bilans.BilansCzas(this, false, uwzględniajPrzeniesione) - _czas;
+                var dni = Bilans.BilansDni(this, false, uwzględniajPrzeniesione) - _dni;
                 PozostaloBilansCzas = czas;
                 PozostaloBilansDniDoOdbioru = dni;
             }
@@ -723,7 +723,7 @@ public class PrzeniesienieNadgPodstawowa : PrzeniesienieNadg
                 var config = TimeTrackingConfig.GetTimeTrackingConfig(Session);
                 // As in the basic variant, the multiplier-charged remainder replaces the plain
                 // one.
-                czas = this.Bilans().BilansCzas(false, uwzględniajPrzeniesione) - _czas * config.MonoznikNadgodzin;
+                czas = Bilans.BilansCzas(this, false, uwzględniajPrzeniesione) - _czas * config.MonoznikNadgodzin;
                 PozostaloBilansCzas = czas;
 
                 
@@ -750,7 +750,7 @@ public class PrzeniesienieNadgPodstawowa : PrzeniesienieNadg
 
                 // Overwrites the clamped difference set above with one against the raw day
                 // balance.
-                var dni = this.Bilans().BilansDni(false, uwzględniajPrzeniesione) - _dni;
+                var dni = Bilans.BilansDni(this, false, uwzględniajPrzeniesione) - _dni;
                 PozostaloBilansDniDoOdbioru = dni;
             }
         }

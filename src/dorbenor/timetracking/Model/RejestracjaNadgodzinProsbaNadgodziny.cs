@@ -115,7 +115,7 @@ namespace dorbenor.timetracking.Model
                 // OdGodzDay is taken from the start hour of the previous day, Dzien minus one, and
                 // stored together with the settlement period in one transaction.
                 OdGodzDay = Pracownik.GodzineRozpoczecia(Dzien.AddDays(-1));
-                OkresRoliczeniowy = Pracownik.WyliczOkresRoliczeniowyNadgodzin(Dzien);
+                OkresRoliczeniowy = OkresRozliczeniowyPracownika.WyliczOkresRozliczeniowy(Pracownik, Dzien);
                 t.Commit();
             }
 

@@ -40,6 +40,26 @@ namespace dorbenor.timetracking.Model
                 TimeTrackingModule.GetInstance(session).TimeTracConfig.Cast<TimeTrackingConfig>()
                     .FirstOrDefault();
         }
+
+        // The generated record has no fields for the next two settings: they are kept as features of
+        // the configuration row. Managers come from the request structure (Nowa) until set otherwise.
+        public RodzajStruktury RodzajStruktury
+        {
+            get { return System.Enum.TryParse(Features.GetString("RodzajStruktury"), out RodzajStruktury r) ? r : RodzajStruktury.Nowa; }
+            set { Features["RodzajStruktury"] = value.ToString(); }
+        }
+
+        public LogowaniePowiadomien LogowaniePowiadomien
+        {
+            get { return System.Enum.TryParse(Features.GetString("LogowaniePowiadomien"), out LogowaniePowiadomien l) ? l : LogowaniePowiadomien.Wylaczone; }
+            set { Features["LogowaniePowiadomien"] = value.ToString(); }
+        }
+
+        /// <summary>
+        /// Second subordination structure whose manager is also listed (KierownikHelper.GetKierownikList); none until set.
+        /// </summary>
+        public Soneta.Web.Business.Kadry.StrukturaOrganizacyjna StrukturaBackup { get; set; }
+
         /// <summary>
         /// Verifier modes offered for the daily overtime limit; the weekly and monthly lists below
         /// hold the same three values.

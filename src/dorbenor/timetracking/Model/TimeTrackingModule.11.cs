@@ -148,13 +148,13 @@ namespace dorbenor.timetracking.Model
             /// Child table property
             /// </summary>
             [Soneta.Business.ChildTableAttribute("WniosekStrefa", "dorbenor.timetracking.Model.WniosekStrefa", "OdbiorNadgodzin")]
-            public Soneta.Business.SubTable<TimeTrackingModule.WniosekStrefa> NadgodzinyStrefa
+            public Soneta.Business.SubTable<dorbenor.timetracking.Model.WniosekStrefa> NadgodzinyStrefa
             {
                 get
                 {
                     // Zone split rows are found through the WgOdbiorNadgodzin key, so only splits
                     // whose OdbiorNadgodzin is this row appear.
-                    return ((Soneta.Business.SubTable<TimeTrackingModule.WniosekStrefa>)(((Soneta.Business.Key)(Table.Module.WnioskiStrefy.WgOdbiorNadgodzin)).CreateSubTable(this)));
+                    return ((Soneta.Business.SubTable<dorbenor.timetracking.Model.WniosekStrefa>)(((Soneta.Business.Key)(Table.Module.WnioskiStrefy.WgOdbiorNadgodzin)).CreateSubTable(this)));
                 }
             }
             
@@ -162,13 +162,13 @@ namespace dorbenor.timetracking.Model
             /// Child table property
             /// </summary>
             [Soneta.Business.ChildTableAttribute("RejestracjaNadgodzin", "dorbenor.timetracking.Model.RejestracjaNadgodzin", "OdbiorNadgodzin")]
-            public Soneta.Business.SubTable<TimeTrackingModule.RejestracjaNadgodzin> RejestracjaNadgodzin
+            public Soneta.Business.SubTable<dorbenor.timetracking.Model.RejestracjaNadgodzin> RejestracjaNadgodzin
             {
                 get
                 {
                     // Overtime registrations linked to this request, filtered by the same kind of
                     // key on RejNadgodzin.
-                    return ((Soneta.Business.SubTable<TimeTrackingModule.RejestracjaNadgodzin>)(((Soneta.Business.Key)(Table.Module.RejNadgodzin.WgOdbiorNadgodzin)).CreateSubTable(this)));
+                    return ((Soneta.Business.SubTable<dorbenor.timetracking.Model.RejestracjaNadgodzin>)(((Soneta.Business.Key)(Table.Module.RejNadgodzin.WgOdbiorNadgodzin)).CreateSubTable(this)));
                 }
             }
 
@@ -176,13 +176,13 @@ namespace dorbenor.timetracking.Model
             /// Child table property
             /// </summary>
             [Soneta.Business.ChildTableAttribute("ZmianyWniosek", "dorbenor.timetracking.Model.ZmianyWniosek", "OdbiorNadgodzin")]
-            public Soneta.Business.SubTable<TimeTrackingModule.ZmianyWniosek> ZmianyWnioski
+            public Soneta.Business.SubTable<dorbenor.timetracking.Model.ZmianyWniosek> ZmianyWnioski
             {
                 get
                 {
                     // Change history rows for this request. This is separate from ZmianyIWnioski,
                     // which lives in the core module table.
-                    return ((Soneta.Business.SubTable<TimeTrackingModule.ZmianyWniosek>)(((Soneta.Business.Key)(Table.Module.ZmianyWnioski.WgOdbiorNadgodzin)).CreateSubTable(this)));
+                    return ((Soneta.Business.SubTable<dorbenor.timetracking.Model.ZmianyWniosek>)(((Soneta.Business.Key)(Table.Module.ZmianyWnioski.WgOdbiorNadgodzin)).CreateSubTable(this)));
                 }
             }
             

@@ -147,11 +147,11 @@ namespace dorbenor.timetracking.Model
             /// cast assumes the row always belongs to that table.
             /// </summary>
             [System.ComponentModel.Browsable(false)]
-            public new TimeTrackingModule.RejNieob Table
+            public new dorbenor.timetracking.Model.RejNieob Table
             {
                 get
                 {
-                    return (TimeTrackingModule.RejNieob)(base.Table);
+                    return (dorbenor.timetracking.Model.RejNieob)(base.Table);
                 }
             }
 

@@ -908,13 +908,13 @@ namespace dorbenor.timetracking.Model
             /// Hidden from the property grid so the table reference does not show as a setting.
             /// </summary>
             [System.ComponentModel.Browsable(false)]
-            public new TimeTrackingModule.TimeTracConfig Table
+            public new dorbenor.timetracking.Model.TimeTracConfig Table
             {
                 get
                 {   
                     // Narrows the base table to the module's own table type; the cast assumes the
                     // row always lives in TimeTracConfig.
-                    return (TimeTrackingModule.TimeTracConfig)base.Table;
+                    return (dorbenor.timetracking.Model.TimeTracConfig)base.Table;
                     
                 }
             }

@@ -15,7 +15,7 @@ namespace dorbenor.timetracking.Model
     /// <summary>
     /// Moduł biznesowy logiczny.
     /// </summary>
-    public partial class TimeTrackingModule : Module
+    public partial class TimeTrackingModule : Soneta.Business.Module
     {
         #region WorkTimeInternSchema
         /// <summary>

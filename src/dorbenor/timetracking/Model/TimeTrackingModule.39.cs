@@ -443,11 +443,11 @@ namespace dorbenor.timetracking.Model
         }
       }
       [System.ComponentModel.Browsable(false)]
-      public TimeTrackingModule.NoweEtaty Table
+      public dorbenor.timetracking.Model.NoweEtaty Table
       {
         get
         {
-          return (TimeTrackingModule.NoweEtaty)base.Table;
+          return (dorbenor.timetracking.Model.NoweEtaty)base.Table;
         }
       }
       [System.ComponentModel.Browsable(false)]

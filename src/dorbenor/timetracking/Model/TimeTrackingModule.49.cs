@@ -20,7 +20,7 @@ using Soneta.Zaloguj;
 namespace dorbenor.timetracking.Model
 {
     /// <summary>Moduł TimeTrackingModule</summary>
-    public partial class TimeTrackingModule : Module
+    public partial class TimeTrackingModule : Soneta.Business.Module
     {
         #region Anonymous classes
 

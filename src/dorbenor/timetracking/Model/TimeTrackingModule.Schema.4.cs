@@ -341,7 +341,7 @@ namespace dorbenor.timetracking.Model
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> HistoriaKomentarzyAfterEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, Soneta.Kadry.Pracownik> WnioskujacyBeforeEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> WnioskujacyAfterEdit;
-      internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, TimeTrackingModule.Wakat> WakatBeforeEdit;
+      internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, dorbenor.timetracking.Model.Wakat> WakatBeforeEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> WakatAfterEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, Soneta.Kadry.Wydzial> WydzialBeforeEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> WydzialAfterEdit;
@@ -383,7 +383,7 @@ namespace dorbenor.timetracking.Model
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> UzasadnienieAfterEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, bool> WakatBudzetBeforeEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> WakatBudzetAfterEdit;
-      internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, TimeTrackingModule.WakatBudzet> WakatBudzetElemBeforeEdit;
+      internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, dorbenor.timetracking.Model.WakatBudzet> WakatBudzetElemBeforeEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> WakatBudzetElemAfterEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, Soneta.Kadry.Wydzial> OldWydzialBeforeEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> OldWydzialAfterEdit;
@@ -425,7 +425,7 @@ namespace dorbenor.timetracking.Model
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> OldUzasadnienieAfterEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, bool> OldWakatBudzetBeforeEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> OldWakatBudzetAfterEdit;
-      internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, TimeTrackingModule.WakatBudzet> OldWakatBudzetElemBeforeEdit;
+      internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow, dorbenor.timetracking.Model.WakatBudzet> OldWakatBudzetElemBeforeEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> OldWakatBudzetElemAfterEdit;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> OnLoaded;
       internal static RowDelegate<TimeTrackingModule.ZmianaWakatuRow> OnAdded;

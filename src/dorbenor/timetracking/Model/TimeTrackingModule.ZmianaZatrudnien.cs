@@ -336,11 +336,11 @@ namespace dorbenor.timetracking.Model
 
       #region Properties - Browsable(false)
       [Browsable(false)]
-      public new dorbenor.timetracking.Model.TimeTrackingModule.ZmianyZatrudnien Table
+      public new dorbenor.timetracking.Model.ZmianyZatrudnien Table
       {
         get
         {
-          return (dorbenor.timetracking.Model.TimeTrackingModule.ZmianyZatrudnien)base.Table;
+          return (dorbenor.timetracking.Model.ZmianyZatrudnien)base.Table;
         }
       }
 

@@ -28,8 +28,8 @@ namespace dorbenor.timetracking.Model {
         // For OdbiorNadgodzinKierownik the configuration is read from the manager's session; for
         // every other request it comes from the employee's session.
         if (WniosekObject is OdbiorNadgodzinKierownik)
-          return TimeTracConfig.GetTimeTrackingConfig(WniosekObject.Kierownik.Session);
-        return TimeTracConfig.GetTimeTrackingConfig(WniosekObject.Pracownik.Session);
+          return TimeTrackingConfig.GetTimeTrackingConfig(WniosekObject.Kierownik.Session);
+        return TimeTrackingConfig.GetTimeTrackingConfig(WniosekObject.Pracownik.Session);
       }
     }
     #endregion

@@ -14,7 +14,7 @@ namespace dorbenor.timetracking.Model {
       WniosekObject = wniosek;
     }
 
-    public TimeTrackingConfig Config => TimeTracConfig.GetTimeTrackingConfig(WniosekObject.Session);
+    public TimeTrackingConfig Config => TimeTrackingConfig.GetTimeTrackingConfig(WniosekObject.Session);
 
     public List<Pracownik> GetPodwładniKier() {
       var listaPodw = new List<Pracownik>();

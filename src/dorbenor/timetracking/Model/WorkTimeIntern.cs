@@ -445,7 +445,7 @@ namespace dorbenor.timetracking.Model
                 sp = dzienPracy.DodajStrefe("PN", this.Czas, this.OdGodz, null);
             // The zone is linked back to this request only when DodajStrefe returned one.
             if (sp != null)
-                sp.AddWnioskeStrefa(this);
+                WniosekStrefa.AddWnioskeStrefa(sp, this);
         }
 
         public override string ToString()
