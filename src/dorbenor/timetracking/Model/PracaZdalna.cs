@@ -167,10 +167,10 @@ namespace dorbenor.timetracking.Model
             Session.Verifiers.Add(new DzienZamknietyOkresVerifier(this));
             Session.Verifiers.Add(new OkresZatrudnieniaVerifier(this));
             Session.Verifiers.Add(new OdGodzWidelkiVerifier(this));
-            this.IstniejeWniosekNiezaakceptowany();
-            this.IstniejeWniosekNieobecnoscCalodziennyVerifier();
-            this.SprawdzenieObiorCalyDzien();
-            this.SprawdzenieWyjsciaiOdbioru();
+            GlobalVerificators.IstniejeWniosekNiezaakceptowany(this);
+            GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this);
+            GlobalVerificators.SprawdzenieObiorCalyDzien(this);
+            GlobalVerificators.SprawdzenieWyjsciaiOdbioru(this);
             Session.Verifiers.Add(new OdGodzStartHourVerifier<PracaZdalna>(this));
             Session.Verifiers.VerifyAllErrors();
             Session.Verifiers.Add(new OdGodzWielokrotnoscVerifier(this));
@@ -628,10 +628,10 @@ namespace dorbenor.timetracking.Model
                 {
                     Session.Verifiers.Add(new OdGodzWidelkiVerifier(this));
                 }
-                this.IstniejeWniosekNiezaakceptowany();
-                this.IstniejeWniosekNieobecnoscCalodziennyVerifier();
-                this.SprawdzenieObiorCalyDzien();
-                this.SprawdzenieWyjsciaiOdbioru();
+                GlobalVerificators.IstniejeWniosekNiezaakceptowany(this);
+                GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this);
+                GlobalVerificators.SprawdzenieObiorCalyDzien(this);
+                GlobalVerificators.SprawdzenieWyjsciaiOdbioru(this);
                 Session.Verifiers.Add(new OdGodzWielokrotnoscVerifier(this));
                 Session.Verifiers.VerifyAllErrors();
                 Session.Verifiers.VerifyAllErrors();

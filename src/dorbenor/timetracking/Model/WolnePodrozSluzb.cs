@@ -522,14 +522,14 @@ namespace dorbenor.timetracking.Model
 
             // Full-day absence overlap is checked on the trip's start and end, on the chosen day
             // (no-argument call) and on the second day.
-            this.IstniejeWniosekNieobecnoscCalodziennyVerifier(this.DzienRozpoczeciaPodrozy);
-            this.IstniejeWniosekNieobecnoscCalodziennyVerifier(this.DzienZakonczeniaPodrozy);
-            this.IstniejeWniosekNieobecnoscCalodziennyVerifier();
-            this.IstniejeWniosekNieobecnoscCalodziennyVerifier(this.DzienDrugiOdbioru);
-            this.CzyIstniejeWniosekNieobecnoscGodzinyVerifier();
+            GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this, this.DzienRozpoczeciaPodrozy);
+            GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this, this.DzienZakonczeniaPodrozy);
+            GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this);
+            GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this, this.DzienDrugiOdbioru);
+            GlobalVerificators.CzyIstniejeWniosekNieobecnoscGodzinyVerifier(this);
 
-            this.IstniejeWniosekCzasWolnyPodrozSluzbowa();
-            this.IstniejeWniosekCzasWolnyDzienDrugiPodrozSluzbowa();
+            GlobalVerificators.IstniejeWniosekCzasWolnyPodrozSluzbowa(this);
+            GlobalVerificators.IstniejeWniosekCzasWolnyDzienDrugiPodrozSluzbowa(this);
 
             this.Session.Verifiers.Add(new IstniejeRejestracjaWniosekNieobecnosc(this));
             this.Session.Verifiers.Add(new PodrozSluzbowaZamknietyOkresVerifier(this));
@@ -870,14 +870,14 @@ namespace dorbenor.timetracking.Model
                             this.Session.Verifiers.VerifyAllErrors();
                         }
 
-                        this.IstniejeWniosekNieobecnoscCalodziennyVerifier(this.DzienRozpoczeciaPodrozy);
-                        this.IstniejeWniosekNieobecnoscCalodziennyVerifier(this.DzienZakonczeniaPodrozy);
-                        this.IstniejeWniosekNieobecnoscCalodziennyVerifier();
-                        this.IstniejeWniosekNieobecnoscCalodziennyVerifier(this.DzienDrugiOdbioru);
-                        this.CzyIstniejeWniosekNieobecnoscGodzinyVerifier();
+                        GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this, this.DzienRozpoczeciaPodrozy);
+                        GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this, this.DzienZakonczeniaPodrozy);
+                        GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this);
+                        GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this, this.DzienDrugiOdbioru);
+                        GlobalVerificators.CzyIstniejeWniosekNieobecnoscGodzinyVerifier(this);
 
-                        this.IstniejeWniosekCzasWolnyPodrozSluzbowa();
-                        this.IstniejeWniosekCzasWolnyDzienDrugiPodrozSluzbowa();
+                        GlobalVerificators.IstniejeWniosekCzasWolnyPodrozSluzbowa(this);
+                        GlobalVerificators.IstniejeWniosekCzasWolnyDzienDrugiPodrozSluzbowa(this);
 
                         this.Session.Verifiers.VerifyAllErrors();
 

@@ -162,10 +162,10 @@ namespace dorbenor.timetracking.Model
                 Session.Verifiers.VerifyAllErrors();
             }
 
-            this.IstniejeWniosekNieobecnoscCalodziennyVerifier();
-            this.CzyIstniejeWniosekNieobecnoscGodzinyVerifier();
-            this.IstniejeWniosekWPodanychGodzinach();
-            this.SprawdzenieCzySaNadgodzinyDoOdebrania();
+            GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this);
+            GlobalVerificators.CzyIstniejeWniosekNieobecnoscGodzinyVerifier(this);
+            GlobalVerificators.IstniejeWniosekWPodanychGodzinach(this);
+            GlobalVerificators.SprawdzenieCzySaNadgodzinyDoOdebrania(this);
 
             // Untaken overtime is checked for each calendar day that the window touches. That may
             // be one day or two.
@@ -294,7 +294,7 @@ namespace dorbenor.timetracking.Model
             Session.Verifiers.Add(new BlokadaWnioskowOkresVerifier(this, new FromTo(Dzien, Dzien)));
             // Cancellation is validated against the resulting time balance before the
             // closed-period check. Its result is gathered with the other verifier errors below.
-            this.UjemnyBilansAnulowanieWyjsciaPrywatnego();
+            GlobalVerificators.UjemnyBilansAnulowanieWyjsciaPrywatnego(this);
             Session.Verifiers.Add(new DzienZamknietyOkresVerifier(this));
             Session.Verifiers.VerifyAllErrors();
             if (!Definicja.KomentarzDoAkceptacjiAnulowanie)
@@ -654,10 +654,10 @@ namespace dorbenor.timetracking.Model
                     Session.Verifiers.Add(new CzasLimitWyjscVerifier(this));
                     Session.Verifiers.VerifyAllErrors();
                     
-                    this.IstniejeWniosekNieobecnoscCalodziennyVerifier();
-                    this.CzyIstniejeWniosekNieobecnoscGodzinyVerifier();
-                    this.IstniejeWniosekWPodanychGodzinach();
-                    this.SprawdzenieCzySaNadgodzinyDoOdebrania();
+                    GlobalVerificators.IstniejeWniosekNieobecnoscCalodziennyVerifier(this);
+                    GlobalVerificators.CzyIstniejeWniosekNieobecnoscGodzinyVerifier(this);
+                    GlobalVerificators.IstniejeWniosekWPodanychGodzinach(this);
+                    GlobalVerificators.SprawdzenieCzySaNadgodzinyDoOdebrania(this);
 
                     if (Doba1 != null)
                         GlobalVerificators.NieOdebraneNadgodziny(this, Doba1.Data);
