@@ -145,7 +145,7 @@ namespace dorbenor.timetracking.Helper
                         // A Saturday holiday counts only when its calendar code contains "Ś" and
                         // no active request already covers it. Requests that are settled
                         // (Rozliczony) or withdrawn (Odwolany) do not block it.
-                        if (d.Definicja != null && d.Definicja.Kod.Contains("Ś") && item.DayOfWeek == DayOfWeek.Saturday && !ws.Any) 
+                        if (d.Definicja != null && d.Definicja.Kod.Contains("Ś") && item.DayOfWeek == DayOfWeek.Saturday && !ws.Any()) 
                         {
                             var k = new DniSobotaSwieto()
                             {

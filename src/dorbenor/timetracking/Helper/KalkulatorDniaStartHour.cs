@@ -170,7 +170,7 @@ namespace dorbenor.timetracking.Helper
             
             calculator.LoadOkres(okres);
             // The absence list covers only the single day being calculated.
-            return calculator.Nieobecnosci(okres, true, Array.Empty<Bool.Item>()).Cast<OkresNieobecności>().ToList();
+            return calculator.Nieobecnosci(okres, true, Array.Empty<Soneta.Tools.Bool.Item>()).Cast<OkresNieobecności>().ToList();
         }
 
         private bool IsNieobeconoscCalodziennaLoad()

@@ -23,7 +23,7 @@ namespace dorbenor.timetracking.Helper
             {
                 if ((session.Login.WebUserInstance.Host as Pracownik) is not Pracownik wuOper) return null;
                 var prac = GetPrac(wuOper);
-                list = (prac.CzyKierownik(TypStruktury.Specjalista) ? prac.GetPodwładni(TypStruktury.Specjalista) : KadryModule.GetInstance(session).Pracownicy.WgKodu[new FieldCondition.Equal("ID", wuOper.ID)].CreateView()).ToList<Pracownik>();
+                list = (StrukturaWniosek.CzyKierownik(prac, TypStruktury.Specjalista) ? StrukturaWniosek.GetPodwładni(prac, TypStruktury.Specjalista) : KadryModule.GetInstance(session).Pracownicy.WgKodu[new FieldCondition.Equal("ID", wuOper.ID)].CreateView()).ToList<Pracownik>();
             }
             else
             {
@@ -53,7 +53,7 @@ namespace dorbenor.timetracking.Helper
                 return true;
             var prac = GetPrac(pracownik);
             TypStruktury struktury = session.TimeTrackingCoreConfig().TypStruktury.ToTypStruktury();
-            return prac.CzyKierownik(struktury);
+            return StrukturaWniosek.CzyKierownik(prac, struktury);
         }
         /// <summary>
         /// The host of the current web login is checked, not the employee passed in. A login
@@ -67,7 +67,7 @@ namespace dorbenor.timetracking.Helper
             var p = GetPrac(prac);
             TypStruktury struktury = pracownik.Session.TimeTrackingCoreConfig().TypStruktury.ToTypStruktury();
 
-            return p.CzyKierownik(struktury);
+            return StrukturaWniosek.CzyKierownik(p, struktury);
         }
     }
 }

@@ -225,7 +225,7 @@ namespace dorbenor.timetracking.Interface
     /// </summary>
     public interface IWniosekKierownikEditable
     {
-        Soneta.Kadry.Pracownik Kierownik { get; }
+        Soneta.Kadry.Pracownik Kierownik { get; set; }
     }
 
     /// <summary>

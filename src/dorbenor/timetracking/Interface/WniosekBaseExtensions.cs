@@ -127,5 +127,11 @@ namespace dorbenor.timetracking.Interface
         /// </summary>
         public static Pracownik GetKierownik(this IWniosekHr wniosek, Pracownik pracownik)
             => KierownikHelper.GetKierownik(pracownik);
+
+        /// <summary>
+        /// The default manager of the given employee in the request structure; null for no employee.
+        /// </summary>
+        public static Pracownik GetDomyslnyKierownik(this IWniosekHr wniosek, Pracownik pracownik)
+            => pracownik == null ? null : StrukturaWniosek.DomyslnyKierownik(pracownik);
     }
 }

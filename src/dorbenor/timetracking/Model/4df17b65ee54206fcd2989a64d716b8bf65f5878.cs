@@ -113,7 +113,7 @@ namespace dorbenor.timetracking.Model
         {
             if (!WniosekReczny)
             {
-                return this.GetPodwładni();
+                return new Wniosek<DzienWolnySwKierownik>(this).GetPodwładni();
             }
             else
             {

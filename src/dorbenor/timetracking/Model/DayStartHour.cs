@@ -1162,7 +1162,7 @@ namespace dorbenor.timetracking.Model
 				return dzienPracy;
 			}
 
-			foreach (StrefaEx strefaEx in strefy.Where(x => !x.KodStrefy.IsNullOrEmpty() && !x.IsDelate).OrderBy(x => x.From))
+			foreach (StrefaEx strefaEx in strefy.Where(x => !string.IsNullOrEmpty(x.KodStrefy) && !x.IsDelate).OrderBy(x => x.From))
 			{
 				DzienPracyHelper.DodajStrefe(dzienPracy, strefaEx.KodStrefy, strefaEx.Time,
 					strefaEx.From);

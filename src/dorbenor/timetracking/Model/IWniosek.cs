@@ -16,6 +16,9 @@ namespace dorbenor.timetracking.Model
         bool WniosekStandard => false;
 
         StatusWniosku StatusWniosku { get; set; }
+        // Requests without a second acceptance (WolnePodrozSluzb) never had one.
+        bool BylaDodatkowaAkceptacja => false;
+        bool BylaDodatkowaAkceptacjaAnulowanie => false;
         MemoText Komentarz { get; set; }
         MemoText HistoriaKomentarzy { get; set; }
         Pracownik AnulowanieKierownik { get; set; }

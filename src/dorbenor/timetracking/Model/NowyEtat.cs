@@ -583,7 +583,7 @@ namespace dorbenor.timetracking.Model
             }
             else
             {
-                return this.Wnioskujacy.GetPodwładniKier(TypStruktury.Wirtualny);
+                return StrukturaWniosek.GetPodwładniKier(this.Wnioskujacy, TypStruktury.Wirtualny);
             }
         }
 

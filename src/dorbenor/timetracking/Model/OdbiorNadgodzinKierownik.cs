@@ -116,7 +116,7 @@ namespace dorbenor.timetracking.Model
 
         public object GetListPracownik()
         {
-            return this.GetPodwładni();
+            return new Wniosek<OdbiorNadgodzinKierownik>(this).GetPodwładni();
         }
 
         public Pracownik Akceptujący => this.Akceptujący();

@@ -808,7 +808,7 @@ namespace dorbenor.timetracking.Model
         {
           // Builds the child list through the parent key of the other module's table, filtered to
           // this row. A new subtable is built on every access.
-          return ((Soneta.Business.Key) ((dorbenor.timetracking.Core.TimeTrackingCoreModule.ZmianyIWniosekTable) Table.Module.TimeTrackingCore.ZmianyIWnioski).WgWniosek).CreateSubTable(this);
+          return (Soneta.Business.SubTable<dorbenor.timetracking.Core.ZmianyIWniosek>)((Soneta.Business.Key) ((dorbenor.timetracking.Core.TimeTrackingCoreModule.ZmianyIWniosekTable) Table.Module.TimeTrackingCore.ZmianyIWnioski).WgWniosek).CreateSubTable(this);
         }
       }
       /// <summary>
@@ -820,7 +820,7 @@ namespace dorbenor.timetracking.Model
         get 
         {
           // Children in this module, through their key on StartHourTakeOver.
-          return ((Soneta.Business.Key) Table.Module.ZmianyWnioski.WgStartHourTakeOver).CreateSubTable(this);
+          return (Soneta.Business.SubTable<ZmianyWniosek>)((Soneta.Business.Key) Table.Module.ZmianyWnioski.WgStartHourTakeOver).CreateSubTable(this);
         }
       }
       /// <summary>

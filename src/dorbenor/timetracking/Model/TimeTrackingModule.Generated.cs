@@ -377,7 +377,7 @@ namespace dorbenor.timetracking.Model
             base.GetRecord();
           // The record is fetched lazily on first access, so the reference lookup never
           // dereferences a null record.
-          return GetRowReference(ref record.Operator);
+          return (Soneta.Business.App.Operator)GetRowReference(ref record.Operator);
         }
         set
         {

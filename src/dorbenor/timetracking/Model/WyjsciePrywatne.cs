@@ -18,7 +18,7 @@ using dorbenor.timetracking;
 
 namespace dorbenor.timetracking.Model
 {
-    public sealed class WyjsciePrywatne : TimeTrackingModule.WyjsciePrywatneRow, IWniosek, IDoba<WyjsciePrywatne>, ICommittable,
+    public sealed class WyjsciePrywatne : TimeTrackingModule.WyjsciePrywatneRow, IWniosek, IDoba<WyjsciePrywatne>, ICommittable, IKomentarz,
         IWniosekAkceptacja, IWniosekDoAkceptacji, IWniosekDodatkowaAkceptacja, IWniosekOdzucenie, IWniosekUsuniecie,
         IWniosekAkceptacjaWalidacja, IWniosekDoAkceptacjiWalidacja, IWniosekDodatkowaAkceptacjaWalidacja, IWniosekOdzucenieWalidacja,
         IWniosekAnulowanieDoAkceptacji, IWniosekAnulowanieAkceptacja, IWniosekAnulowanieDodatkowaAkceptacja, IWniosekAnulowanieOdrzuc,

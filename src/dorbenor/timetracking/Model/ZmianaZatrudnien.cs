@@ -592,7 +592,7 @@ namespace dorbenor.timetracking.Model
                 // Without an update date the latest split history entry is copied. With one, the
                 // entry in force on that date is copied, so the rows match the period being
                 // changed.
-                HistoriaPodzielnika hist = DataAktuazliacji == Date.Empty ? core.ElemPodzielnikow.WgHistoria[podz.Last] : core.ElemPodzielnikow.WgHistoria[podz[DataAktuazliacji]];
+                var hist = DataAktuazliacji == Date.Empty ? core.ElemPodzielnikow.WgHistoria[podz.Last] : core.ElemPodzielnikow.WgHistoria[podz[DataAktuazliacji]];
 
                 foreach (var elem in hist)
                 {
