@@ -12,6 +12,9 @@ public class AnulowanieKierownikVerifier : RowVerifier
 {
     private readonly IWniosekAnulowanieBase _wniosek;
     private const string PropName = "AnulowanieKierownik";
+
+    public AnulowanieKierownikVerifier(IWniosekAnulowanieBase row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_Kierownik;
 
     protected override bool IsValid() => _wniosek.AnulowanieKierownik != null;

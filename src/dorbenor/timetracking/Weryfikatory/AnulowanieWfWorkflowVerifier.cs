@@ -12,6 +12,9 @@ public class AnulowanieWfWorkflowVerifier : RowVerifier
 {
     private readonly IWniosekAnulowanieBase _wniosek;
     private const string PropName = "AnulowanieWFWorkflow";
+
+    public AnulowanieWfWorkflowVerifier(IWniosekAnulowanieBase row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_BrakWybranegoWniosku;
 
     protected override bool IsValid() => _wniosek.AnulowanieWFWorkflow != null;

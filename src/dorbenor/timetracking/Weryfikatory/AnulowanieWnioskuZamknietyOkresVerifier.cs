@@ -16,6 +16,8 @@ public class AnulowanieWnioskuZamknietyOkresVerifier : RowVerifier
     private readonly IWniosek _wniosek;
     private const string PropName = "Dzien";
 
+    public AnulowanieWnioskuZamknietyOkresVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     /// <summary>
     /// The message is set as a side effect of IsValid, so it is only meaningful after IsValid has
     /// run.

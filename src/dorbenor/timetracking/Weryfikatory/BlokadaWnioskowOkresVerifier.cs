@@ -10,6 +10,8 @@ public class BlokadaWnioskowOkresVerifier : RowVerifier
     private readonly IWniosek _wniosek;
     private readonly FromTo _okresRozliczeniowy;
 
+    public BlokadaWnioskowOkresVerifier(IWniosek row, FromTo okresRozliczeniowy) : base(row) { _wniosek = row; _okresRozliczeniowy = okresRozliczeniowy; }
+
     public override string Description => Strings.Ver_BlokadaWnioskowOkres;
 
     /// <summary>

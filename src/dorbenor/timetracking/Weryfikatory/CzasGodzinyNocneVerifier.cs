@@ -9,6 +9,9 @@ namespace dorbenor.timetracking.Weryfikatory;
 public class CzasGodzinyNocneVerifier : RowVerifier
 {
     private readonly IWniosek _wniosek;
+
+    public CzasGodzinyNocneVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_CzasGodzinyNocne;
 
     protected override bool IsValid()

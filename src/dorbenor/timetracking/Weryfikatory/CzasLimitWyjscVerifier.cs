@@ -10,6 +10,9 @@ public class CzasLimitWyjscVerifier : RowVerifier
 {
     private readonly WyjsciePrywatne _wyjscie;
     private readonly string _propName;
+
+    public CzasLimitWyjscVerifier(WyjsciePrywatne row) : base(row) { _wyjscie = row; _propName = "Czas"; }
+
     public override string Description => Strings.Var_LimitWyjscPrywatnych;
 
     protected override bool IsValid()

@@ -8,6 +8,9 @@ public class CzasMniejszyZeroVerifier : RowVerifier
 {
     private readonly IWniosek _wniosek;
     private readonly string _propName;
+
+    public CzasMniejszyZeroVerifier(IWniosek row) : base(row) { _wniosek = row; _propName = "Czas"; }
+
     public override string Description => Strings.Ver_CzasMniejszyZero;
 
     /// <summary>

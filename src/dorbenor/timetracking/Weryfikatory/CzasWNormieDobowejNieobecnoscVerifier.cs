@@ -13,6 +13,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private readonly RejestracjaNieobecnosci _wniosek;
         private const string PropName = "Czas";
 
+        public CzasWNormieDobowejNieobecnoscVerifier(RejestracjaNieobecnosci row) : base(row) { _wniosek = row; }
+
         public override string Description => Komunikat();
 
         private string Komunikat() => KomunikatBledu;

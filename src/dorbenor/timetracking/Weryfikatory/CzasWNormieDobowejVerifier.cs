@@ -19,6 +19,8 @@ public class CzasWNormieDobowejVerifier : RowVerifier
     private IWniosek _wniosek;
     private const string PropName = "Czas";
 
+    public CzasWNormieDobowejVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_CzasNieZawieraSieWnormieDobowej;
 
     protected override bool IsValid()

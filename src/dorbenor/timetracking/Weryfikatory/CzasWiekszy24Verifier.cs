@@ -9,6 +9,8 @@ public class CzasWiekszy24Verifier : RowVerifier
     private readonly IWniosek _wniosek;
     private const string PropName = nameof(IWniosek.Czas);
 
+    public CzasWiekszy24Verifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_CzasWiekszy24;
 
     /// <summary>

@@ -10,6 +10,9 @@ namespace dorbenor.timetracking.Weryfikatory;
 public class CzasWiekszy8Verifier<T> : RowVerifier where T : IWniosek
 {
     private readonly IDoba<T> _wniosek;
+
+    public CzasWiekszy8Verifier(IDoba<T> row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_CzasWiekszy8;
 
     protected override bool IsValid()

@@ -9,6 +9,9 @@ namespace dorbenor.timetracking.Weryfikatory;
 public class CzasWiekszy8WorkTimeInternVerifie : RowVerifier
 {
     private readonly IWniosek _wniosek;
+
+    public CzasWiekszy8WorkTimeInternVerifie(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_CzasWiekszy8WorkTimeIntern;
 
     protected override bool IsValid()

@@ -8,6 +8,9 @@ public class CzasWielokrotnoscOdbKierVerifier : RowVerifier
 {
     private readonly OdbiorNadgodzinKierownik _wniosek;
     private const string PropName = "Czas";
+
+    public CzasWielokrotnoscOdbKierVerifier(OdbiorNadgodzinKierownik row) : base(row) { _wniosek = row; }
+
     public override string Description => Komunikat();
 
     protected override bool IsValid()

@@ -9,6 +9,8 @@ public class CzasWielokrotnoscVerifier : RowVerifier
     private readonly IWniosek _wniosek;
     private const string PropName = "Czas";
 
+    public CzasWielokrotnoscVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Komunikat();
 
     protected override bool IsValid()

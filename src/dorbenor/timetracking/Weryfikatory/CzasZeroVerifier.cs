@@ -12,6 +12,8 @@ public class CzasZeroVerifier : RowVerifier
     private IWniosek _wniosek;
     private const string PropName = "Czas";
 
+    public CzasZeroVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_CzasZero;
 
     protected override bool IsValid()

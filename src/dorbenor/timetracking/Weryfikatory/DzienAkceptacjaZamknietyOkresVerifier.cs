@@ -16,6 +16,8 @@ public class DzienAkceptacjaZamknietyOkresVerifier : RowVerifier
     private IWniosek _wniosek;
     private const string PropName = "Dzien";
 
+    public DzienAkceptacjaZamknietyOkresVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public string DzienBlokady => GlobalHelper.DzienBlokady(Row.Session).ToString();
     public string GetHrEmail => _wniosek.Session.TimeTrackingCoreConfig().HREmail;
     public override string Description => Komunikat();

@@ -10,6 +10,8 @@ public class DzienDataEmptyVerifier : RowVerifier
     private IWniosek _wniosek;
     private const string PropName = "Dzien";
 
+    public DzienDataEmptyVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description
     {
         get

@@ -11,6 +11,8 @@ public class DzienJestDniemPracyVerifier : RowVerifier
     private IWniosek _wniosek;
     private const string PropName = "Dzien";
 
+    public DzienJestDniemPracyVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_DzienJestDniemWolnym;
 
     protected override bool IsValid()

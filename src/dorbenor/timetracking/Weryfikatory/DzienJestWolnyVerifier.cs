@@ -11,6 +11,8 @@ public class DzienJestWolnyVerifier : RowVerifier
     private IWniosek _wniosek;
     private const string PropName = "Dzien";
 
+    public DzienJestWolnyVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_DzienJestWolny;
 
     protected override bool IsValid()

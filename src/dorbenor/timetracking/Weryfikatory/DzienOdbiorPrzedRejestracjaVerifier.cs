@@ -8,6 +8,8 @@ public class DzienOdbiorPrzedRejestracjaVerifier : RowVerifier
     private IWniosek _wniosek;
     private const string PropName = "Dzien";
 
+    public DzienOdbiorPrzedRejestracjaVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_DzienOdbiorPrzedRejestracja;
 
     protected override bool IsValid()

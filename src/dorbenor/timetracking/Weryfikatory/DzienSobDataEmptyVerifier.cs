@@ -10,6 +10,8 @@ public class DzienSobDataEmptyVerifier : RowVerifier
     private IWniosek _wniosek;
     private const string PropName = "DzienSob";
 
+    public DzienSobDataEmptyVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Strings.Ver_DataSob;
 
     protected override bool IsValid()

@@ -19,6 +19,8 @@ public class DzienZamknietyOkresVerifier : RowVerifier
     private IWniosek _wniosek;
     private const string PropName = "Dzien";
 
+    public DzienZamknietyOkresVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
     public override string Description => Komunikat();
 
     string Komunikat()

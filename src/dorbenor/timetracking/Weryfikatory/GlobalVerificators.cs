@@ -224,7 +224,7 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => x != wniosek))
+      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
         // Requests whose day differs from wniosek.Dzien are skipped, so hour overlaps are compared
         // only on that day, not on every day of the period.
@@ -234,7 +234,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
@@ -244,7 +244,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
@@ -254,7 +254,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
@@ -262,7 +262,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
@@ -270,7 +270,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (record2.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
@@ -295,7 +295,7 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition1 &= (RowCondition)new FieldCondition.GreaterEqual("DzienDrugiOdbioru", (object)wniosek.WnisekNieobecnosc.Okres.From);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != record2.ID)
         {
@@ -402,7 +402,7 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => x != wniosek))
+      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
         // Overtime registrations on the same day are rejected only for a free time longer than
         // half a day. A half-day free time may share the day with them.
@@ -415,7 +415,7 @@ namespace dorbenor.timetracking.Weryfikatory
           }
         }
       }
-      foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         // For a half-day trip, an hour-based overtime pickup clashes only when the hours
         // intersect. A full-day pickup always clashes.
@@ -444,7 +444,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
@@ -469,7 +469,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         // For a half-day trip, private exits clash only when the hours overlap. For a longer trip,
         // any exit on the same day rejects.
@@ -484,7 +484,7 @@ namespace dorbenor.timetracking.Weryfikatory
         else if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach));
       }
-      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         // Working off a private exit is allowed on the same day as a half-day trip, but not
         // alongside a longer one.
@@ -540,7 +540,7 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => x != wniosek))
+      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej != "0,5")
         {
@@ -551,7 +551,7 @@ namespace dorbenor.timetracking.Weryfikatory
           }
         }
       }
-      foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
@@ -580,7 +580,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
@@ -602,7 +602,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
@@ -618,7 +618,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej != "0,5")
         {
@@ -673,7 +673,7 @@ namespace dorbenor.timetracking.Weryfikatory
         rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
         rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
         View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView();
-        foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => x != wniosek))
+        foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien))
           {
@@ -690,7 +690,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+        foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           // Overtime pickups are split by type so that a full-day pickup can report its own
           // message.
@@ -717,7 +717,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+        foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien) && record2.TypOdbioru != TypOdbioru.Calodniowy)
           {
@@ -742,7 +742,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+        foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien))
           {
@@ -756,7 +756,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+        foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien))
           {
@@ -770,7 +770,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+        foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien))
           {
@@ -793,7 +793,7 @@ namespace dorbenor.timetracking.Weryfikatory
         RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("DzienDrugiOdbioru", (object)wniosek.WnisekNieobecnosc.Okres);
         rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
         rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-        foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => x != wniosek))
+        foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.DzienDrugiOdbioru))
           {

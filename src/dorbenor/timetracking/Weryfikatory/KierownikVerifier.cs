@@ -20,6 +20,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private IWniosekStruktura wniosek;
         private const string PropName = "Kierownik";
 
+        public KierownikVerifier(IWniosekStruktura row) : base(row) { wniosek = row; }
+
         public override string Description
         {
             get

@@ -17,6 +17,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private RejestracjaNieobecnosci wniosek;
         private const string PropName = "Komentarz";
 
+        public KomentarzNieobecnosciVerifier(RejestracjaNieobecnosci row) : base(row) { wniosek = row; }
+
         public override string Description
         {
             get

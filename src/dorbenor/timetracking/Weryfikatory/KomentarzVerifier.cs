@@ -17,6 +17,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private IKomentarz wniosek;
         private const string PropName = "Komentarz";
 
+        public KomentarzVerifier(IKomentarz row) : base(row) { wniosek = row; }
+
         public override string Description
         {
             get

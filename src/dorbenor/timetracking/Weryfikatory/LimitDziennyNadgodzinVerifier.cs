@@ -16,6 +16,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private RejestracjaNadgodzin rejestracja;
 
+        public LimitDziennyNadgodzinVerifier(RejestracjaNadgodzin row) : base(row) { rejestracja = row; }
+
         private Time Limit
         {
             get { return TimeTrackingConfig.GetTimeTrackingConfig(rejestracja.Session).LimitDziennyNadgodzin; }

@@ -17,6 +17,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private RejestracjaNadgodzin rejestracja;
 
+        public LimitMiesiecznyNadgodzinVerifier(RejestracjaNadgodzin row) : base(row) { rejestracja = row; }
+
         public override string Description
         {
             get

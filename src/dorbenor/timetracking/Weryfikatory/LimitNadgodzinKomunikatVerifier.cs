@@ -16,6 +16,9 @@ namespace dorbenor.timetracking.Weryfikatory
     public class LimitNadgodzinKomunikatVerifier : RowVerifier
     {
         private RejestracjaNadgodzin rejestracja;
+
+        public LimitNadgodzinKomunikatVerifier(RejestracjaNadgodzin row) : base(row) { rejestracja = row; }
+
         public Time Czas { get; set; }
 
         public override string Description

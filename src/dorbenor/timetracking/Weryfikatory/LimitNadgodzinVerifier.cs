@@ -16,6 +16,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private RejestracjaNadgodzin rejestracja;
 
+        public LimitNadgodzinVerifier(RejestracjaNadgodzin row) : base(row) { rejestracja = row; }
+
         public override string Description
         {
             get

@@ -18,6 +18,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         RejestracjaNadgodzin lr;
 
+        public LimitTygodniowyNadgodzinVerifier(RejestracjaNadgodzin row) : base(row) { lr = row; }
+
         public override string Description
         {
             get

@@ -32,15 +32,15 @@ namespace dorbenor.timetracking.Weryfikatory
             // Requests that are already accepted, rejected or cancelled are not checked again.
             TimeTrackingModule.OdpracowanieWyjsciaPrywatnegoSchema.AddCzasAfterEdit(row => {
                 if (row.StatusWniosku == StatusWniosku.Zaakceptowany || row.StatusWniosku == StatusWniosku.Odrzucony || row.StatusWniosku == StatusWniosku.Anulowany) return;
-                row.Session.Verifiers.Add(new CzasWiekszy45Verifier<OdpracowanieWyjsciaPrywatnego>(row));
-                row.Session.Verifiers.Add(new CzasWiekszy8Verifier<OdpracowanieWyjsciaPrywatnego>(row));
-                row.Session.Verifiers.Add(new Przerwa11HVerifier<OdpracowanieWyjsciaPrywatnego>(row));
+                row.Session.Verifiers.Add(new CzasWiekszy45Verifier<OdpracowanieWyjsciaPrywatnego>((OdpracowanieWyjsciaPrywatnego)row));
+                row.Session.Verifiers.Add(new CzasWiekszy8Verifier<OdpracowanieWyjsciaPrywatnego>((OdpracowanieWyjsciaPrywatnego)row));
+                row.Session.Verifiers.Add(new Przerwa11HVerifier<OdpracowanieWyjsciaPrywatnego>((OdpracowanieWyjsciaPrywatnego)row));
             });
             TimeTrackingModule.OdpracowanieWyjsciaPrywatnegoSchema.AddOnEditing(row => {
                 if (row.StatusWniosku == StatusWniosku.Zaakceptowany || row.StatusWniosku == StatusWniosku.Odrzucony || row.StatusWniosku == StatusWniosku.Anulowany) return;
-                row.Session.Verifiers.Add(new CzasWiekszy45Verifier<OdpracowanieWyjsciaPrywatnego>(row));
-                row.Session.Verifiers.Add(new CzasWiekszy8Verifier<OdpracowanieWyjsciaPrywatnego>(row));
-                row.Session.Verifiers.Add(new Przerwa11HVerifier<OdpracowanieWyjsciaPrywatnego>(row));
+                row.Session.Verifiers.Add(new CzasWiekszy45Verifier<OdpracowanieWyjsciaPrywatnego>((OdpracowanieWyjsciaPrywatnego)row));
+                row.Session.Verifiers.Add(new CzasWiekszy8Verifier<OdpracowanieWyjsciaPrywatnego>((OdpracowanieWyjsciaPrywatnego)row));
+                row.Session.Verifiers.Add(new Przerwa11HVerifier<OdpracowanieWyjsciaPrywatnego>((OdpracowanieWyjsciaPrywatnego)row));
             });
         }
 

@@ -14,6 +14,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         RejestracjaNadgodzin lt;
 
+        public NadgodzinSobotaSwietoVerifier(RejestracjaNadgodzin row) : base(row) { lt = row; }
+
         public override string Description
         {
             get

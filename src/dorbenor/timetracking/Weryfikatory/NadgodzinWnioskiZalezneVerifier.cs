@@ -15,6 +15,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         RejestracjaNadgodzin lu;
 
+        public NadgodzinWnioskiZalezneVerifier(RejestracjaNadgodzin row) : base(row) { lu = row; }
+
         public override string Description
         {
             get

@@ -17,6 +17,8 @@ namespace dorbenor.timetracking.Weryfikatory
         RejestracjaNieobecnosci lv;
         const string PropName = "Dzien";
 
+        public NieobecnoscAkceptacjaZamknietyOkresVerifier(RejestracjaNieobecnosci row) : base(row) { lv = row; }
+
         public string GetHREmail { get { return lv.Session.TimeTrackingCoreConfig().HREmail; } }
         public string DzienBlokady { get { return GlobalHelper.DzienBlokady(lv.Session).ToString(); } }
 

@@ -17,6 +17,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private RejestracjaNieobecnosci lx;
         const string PropName = "Dzien";
 
+        public NieobecnoscZamknietyOkresVerifier(RejestracjaNieobecnosci row) : base(row) { lx = row; }
+
         public override string Description
         {
             get

@@ -17,6 +17,8 @@ namespace dorbenor.timetracking.Weryfikatory
         IWniosek ly;
         const string PropName = "Dzien";
 
+        public NiepelnosprawnyNadgodzinyVerifier(IWniosek row) : base(row) { ly = row; }
+
         public override string Description
         {
             get { return Strings.Ver_NadgodzinyNiepelnosprawny; }

@@ -16,6 +16,8 @@ namespace dorbenor.timetracking.Weryfikatory
         IWniosek lz;
         const string PropName = "DzienSob";
 
+        public NiezaakceptowanyWniosekDwssVerifier(IWniosek row) : base(row) { lz = row; }
+
         public override string Description
         {
             get { return CoreTools.Translate("Jest niezaakceptowany wniosek o dzien wolny za świeto"); }

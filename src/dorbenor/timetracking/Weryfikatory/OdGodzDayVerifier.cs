@@ -21,6 +21,8 @@ namespace dorbenor.timetracking.Weryfikatory
         IWniosek _wniosek;
         private const string PropName = "OdGodzDay";
 
+        public OdGodzDayVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         public override string Description
         {
             get

@@ -16,6 +16,8 @@ namespace dorbenor.timetracking.Weryfikatory
         IWniosek _wniosek;
         private const string PropName = "OdGodzDay";
 
+        public OdGodzDwSVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         public override string Description
         {
             get

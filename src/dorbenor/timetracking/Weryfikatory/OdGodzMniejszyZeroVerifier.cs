@@ -12,6 +12,8 @@ namespace dorbenor.timetracking.Weryfikatory
         IWniosek _wniosek;
         private const string PropName = "OdGodz";
 
+        public OdGodzMniejszyZeroVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         public override string Description
         {
             get

@@ -19,6 +19,8 @@ namespace dorbenor.timetracking.Weryfikatory
 
         #endregion
 
+        public OdGodzVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         #region Props
 
         private const string PropName = "OdGodz";

@@ -20,6 +20,9 @@ namespace dorbenor.timetracking.Weryfikatory
         private IWniosek _wniosek;
 
         #endregion
+
+        public OdGodzWidelkiVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         #region Props
         private const string PropName = "OdGodz";
 

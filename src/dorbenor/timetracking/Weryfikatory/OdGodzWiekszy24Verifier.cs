@@ -15,6 +15,9 @@ namespace dorbenor.timetracking.Weryfikatory
         #region Fields
         private IWniosek _wniosek;
         #endregion
+
+        public OdGodzWiekszy24Verifier(IWniosek row) : base(row) { _wniosek = row; }
+
         #region Props
         private const string PropName = "OdGodz";
 

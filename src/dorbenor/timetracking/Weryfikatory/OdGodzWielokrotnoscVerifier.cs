@@ -19,6 +19,9 @@ namespace dorbenor.timetracking.Weryfikatory
         private IWniosek _wniosek;
 
         #endregion
+
+        public OdGodzWielokrotnoscVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         #region Props
         private const string PropName = "OdGodz";
 

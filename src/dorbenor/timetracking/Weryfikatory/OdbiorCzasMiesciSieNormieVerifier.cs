@@ -15,6 +15,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private IWniosek _wniosek;
         private const string PropName = "Czas";
 
+        public OdbiorCzasMiesciSieNormieVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         public override string Description
         {
             get

@@ -16,6 +16,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private IWniosek _wniosek;
         private const string PropName = "Czas";
 
+        public OdbiorWdniuWiekszyOdNormyVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         public override string Description
         {
             get

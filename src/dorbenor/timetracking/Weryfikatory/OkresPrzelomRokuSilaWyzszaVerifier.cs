@@ -14,6 +14,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private RejestracjaNieobecnosci lw;
         const string PropName = "Dzien";
 
+        public OkresPrzelomRokuSilaWyzszaVerifier(RejestracjaNieobecnosci row) : base(row) { lw = row; }
+
         public override string Description
         {
             get

@@ -15,6 +15,9 @@ namespace dorbenor.timetracking.Weryfikatory
         #region Fields
         private IWniosekSimple _wniosek;
         #endregion
+
+        public OkresPublikacjiGrafikuPustyVerifier(IWniosekSimple row) : base(row) { _wniosek = row; }
+
         #region Props
         private const string PropName = "Okres";
 

@@ -18,6 +18,9 @@ namespace dorbenor.timetracking.Weryfikatory
         #region Fields
         private IWniosekSimple _wniosek;
         #endregion
+
+        public OkresPublikacjiGrafikuVerifier(IWniosekSimple row) : base(row) { _wniosek = row; }
+
         #region Props
         private const string PropName = "Okres";
 

@@ -20,6 +20,9 @@ namespace dorbenor.timetracking.Weryfikatory
         #region Fields
         private IWniosek _wniosek;
         #endregion
+
+        public OswiadczenieNadgodzinyVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         #region Props
 
         private const string PropName = "Dzien";

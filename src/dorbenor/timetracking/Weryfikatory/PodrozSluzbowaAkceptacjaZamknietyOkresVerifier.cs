@@ -15,6 +15,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private WolnePodrozSluzb _podroz;
 
+        public PodrozSluzbowaAkceptacjaZamknietyOkresVerifier(WolnePodrozSluzb row) : base(row) { _podroz = row; }
+
         public string DzienBlokady
         {
             get { return GlobalHelper.DzienBlokady(Row.Session).ToString(); }

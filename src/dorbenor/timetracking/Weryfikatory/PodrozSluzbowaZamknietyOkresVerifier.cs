@@ -15,6 +15,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private WolnePodrozSluzb _podroz;
 
+        public PodrozSluzbowaZamknietyOkresVerifier(WolnePodrozSluzb row) : base(row) { _podroz = row; }
+
         public override string Description => Komunikat();
 
         private string Komunikat()

@@ -14,6 +14,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private IWniosek _wniosek;
         private const string PropName = "Dzien";
 
+        public PracaWNormieVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         public override string Description => Strings.Ver_PracaWNormie;
 
         protected override bool IsValid()

@@ -18,6 +18,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private const string PropName = "Dzien";
         private string _desc;
 
+        public PrzekroczenieDobyPracowniczejVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         public override string Description => _desc;
 
         protected override bool IsValid()

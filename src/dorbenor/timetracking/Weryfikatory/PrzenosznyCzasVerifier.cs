@@ -13,6 +13,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private IWniosek _wniosek;
         private const string PropName = "Czas";
 
+        public PrzenosznyCzasVerifier(IWniosek row) : base(row) { _wniosek = row; }
+
         public override string Description => Strings.Ver_OdbieranyCzas;
 
         protected override bool IsValid()

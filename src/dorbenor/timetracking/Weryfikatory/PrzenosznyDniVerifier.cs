@@ -12,6 +12,9 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private PrzeniesienieNadg _przeniesienie;
         private const string PropName = "Dni";
+
+        public PrzenosznyDniVerifier(PrzeniesienieNadg row) : base(row) { _przeniesienie = row; }
+
         public override string Description =>  Strings.Ver_OdbieranyDni;
 
         protected override bool IsValid()

@@ -12,6 +12,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private PrzeniesienieNadg _przeniesienie;
 
+        public PrzenoszonyCzasDniZeroVerifier(PrzeniesienieNadg row) : base(row) { _przeniesienie = row; }
+
         public override string Description => Strings.Ver_PrzenoszonyCzasDniZero;
 
         protected override bool IsValid()

@@ -27,17 +27,10 @@ namespace dorbenor.timetracking.Weryfikatory
 
         private readonly List<Strefy> _strefyDni;
 
-        public Przerwa11HVerifier()
-             
-        {
-            // The errors are keyed by date, so each day is reported once.
-            _listOfError = new Hashtable();
-            _strefyDni = new List<Strefy>();
-        }
-
         public Przerwa11HVerifier(IDoba<T> row)
             : base(row)
         {
+            // The errors are keyed by date, so each day is reported once.
             _listOfError = new Hashtable();
             _strefyDni = new List<Strefy>();
             _wniosek = row;

@@ -13,6 +13,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private IWniosek nb;
 
+        public PrzyczynaVerifier(IWniosek row) : base(row) { nb = row; }
+
         private const String PropName = "Przyczyna";
         public override string Description
         {

@@ -17,6 +17,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private WFWorkflow workflow;
         private const string PropName = "AnulowanieWFWorkflow";
 
+        public WniosekAnulowanieNullVerifier(IRow row, WFWorkflow workflow) : base(row) { this.workflow = workflow; }
+
         public override string Description
         {
             get

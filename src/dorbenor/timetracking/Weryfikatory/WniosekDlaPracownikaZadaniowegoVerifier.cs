@@ -16,6 +16,8 @@ namespace dorbenor.timetracking.Weryfikatory
         private IWniosek WniosekBase;
         private const string PropName = "Dzien";
 
+        public WniosekDlaPracownikaZadaniowegoVerifier(IWniosek row) : base(row) { WniosekBase = row; }
+
         public override string Description
         {
             get

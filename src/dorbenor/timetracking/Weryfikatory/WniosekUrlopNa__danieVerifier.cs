@@ -18,6 +18,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private RejestracjaNieobecnosci absence;
 
+        public WniosekUrlopNaŻądanieVerifier(RejestracjaNieobecnosci row) : base(row) { absence = row; }
+
         [Soneta.Langs.TranslateIgnore]
         protected override bool IsAccept(object data, string property, Soneta.Types.VerifierAction action)
         {

@@ -12,6 +12,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
         private RejestracjaNieobecnosci absence;
 
+        public WniosekUrlopOkolicznosciowyPrzyczynaVerifier(RejestracjaNieobecnosci row) : base(row) { absence = row; }
+
         [Soneta.Langs.TranslateIgnore]
         protected override bool IsAccept(object data, string property, Soneta.Types.VerifierAction action)
         {

@@ -147,6 +147,8 @@ namespace dorbenor.timetracking.Weryfikatory
 
         #endregion
 
+        public DataRozpoczeciaZakonczeniaPodrozySluzbowej(WolnePodrozSluzb row) : base(row) { _wniosek = row; }
+
         #region Props
 
         public override string Description
