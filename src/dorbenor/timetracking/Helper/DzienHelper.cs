@@ -51,7 +51,7 @@ namespace dorbenor.timetracking.Helper
         /// True on the first non-null absence that is full-day by definition or by Całodzienna();
         /// null entries are skipped.
         /// </summary>
-        public static bool CzyNieobecnoscCalodniowa(System.Collections.IEnumerable nieobecnosci)
+        public static bool CzyNieobecnoscCalodniowa(this System.Collections.IEnumerable nieobecnosci)
         {
             bool nieobecnoscCalodniowa = false;
             foreach (Nieobecnosc nieobecnoscMly in nieobecnosci)
@@ -69,7 +69,7 @@ namespace dorbenor.timetracking.Helper
             return nieobecnoscCalodniowa;
         }
 
-        public static bool CzyNieobecnosc(System.Collections.IEnumerable nieobecnosci)
+        public static bool CzyNieobecnosc(this System.Collections.IEnumerable nieobecnosci)
         {
             bool czyNieobecnoscCzasowa = false;
             foreach (Nieobecnosc nieobecnoscMly in nieobecnosci)

@@ -157,6 +157,13 @@ namespace dorbenor.timetracking.Helper
             => pracHistora.Etat.Kalendarz.Features["KWKO"] is bool kwko
                && kwko;
 
+        /// <summary>
+        /// The special KWKO variant: the calendar feature KWKOSpecial holds a boolean true.
+        /// </summary>
+        public static bool IsKWKOSpecial(PracHistoria pracHistora)
+            => pracHistora.Etat.Kalendarz.Features["KWKOSpecial"] is bool kwko
+               && kwko;
+
         public static Pracownik PracownikZalogowany(Session session)
         {
             // Only web users have a hosting employee; the row is reloaded by ID so it belongs to

@@ -192,6 +192,15 @@ namespace dorbenor.timetracking.Model
 				return _nieobecnosciLazy.Value;
 			}
 		}
+
+		/// <summary>
+		/// The first part-day absence of this day whose hours reach outside the given working time; null when none.
+		/// </summary>
+		public Nieobecnosc NieobecnoscPoCzasiePracy(FromTime czasPracy)
+		{
+			return Nieobecnosci.Cast<Nieobecnosc>()
+				.FirstOrDefault(x => !x.Całodzienna() && (x.OdGodziny < czasPracy.From || x.DoGodziny > czasPracy.To));
+		}
 		/// <summary>
 		/// Dzień jest nieobecnością całodzienną
 		/// </summary>

@@ -22,7 +22,7 @@ using Soneta.Business.UI;
 namespace dorbenor.timetracking.Model
 {
     #region NowyEtat
-    public sealed class NowyEtat : TimeTrackingModule.NowyEtatRow, IWniosekHr, IWniosekHrShared
+    public sealed class NowyEtat : TimeTrackingModule.NowyEtatRow, IWniosekHr, IKomentarz, IWniosekHrShared
     {
         #region Fields
         bool _pracownikPowracajacy;

@@ -15,7 +15,7 @@ using System.Linq;
 
 namespace dorbenor.timetracking.Model
 {
-	public sealed class NowyWakat : TimeTrackingModule.NowyWakatRow, IWniosekHr, IWniosekHrShared
+	public sealed class NowyWakat : TimeTrackingModule.NowyWakatRow, IWniosekHr, IKomentarz, IWniosekHrShared
 	{
 		public bool WniosekReczny { get; }
 

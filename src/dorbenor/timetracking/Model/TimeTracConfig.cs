@@ -56,6 +56,16 @@ namespace dorbenor.timetracking.Model
         }
 
         /// <summary>
+        /// Whether an overtime request on a day off is checked against the start of the day's other requests
+        /// (OdGodzRejNadgodzinDzienWolnyVerifier); a feature of the configuration row, off until set.
+        /// </summary>
+        public bool WeryfikacjaGodzinyOdRejNadgodzin
+        {
+            get { return Features.GetBool("WeryfikacjaGodzinyOdRejNadgodzin"); }
+            set { Features["WeryfikacjaGodzinyOdRejNadgodzin"] = value; }
+        }
+
+        /// <summary>
         /// Second subordination structure whose manager is also listed (KierownikHelper.GetKierownikList); none until set.
         /// </summary>
         public Soneta.Web.Business.Kadry.StrukturaOrganizacyjna StrukturaBackup { get; set; }

@@ -22,7 +22,7 @@ namespace dorbenor.timetracking.Model;
 /// clears the vacancy's Zablokowany flag.
 /// </summary>
 public class ZmianaWakatu : TimeTrackingModule.ZmianaWakatuRow,
-    IWniosekHr, IWniosekDoAkceptacji, IWniosekDoAkceptacjiWalidacja, IWniosekAkceptacja, IWniosekAkceptacjaWalidacja,
+    IWniosekHr, IKomentarz, IWniosekDoAkceptacji, IWniosekDoAkceptacjiWalidacja, IWniosekAkceptacja, IWniosekAkceptacjaWalidacja,
     IWniosekOdzucenie, IWniosekOdzucenieWalidacja, IWniosekUsuniecie, IWniosekHrShared, IWniosekKierownik,
     IWniosekStatus<StatusWniosku>, IWniosekHrDoAkceptacji
 {
