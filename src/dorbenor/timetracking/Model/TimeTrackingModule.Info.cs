@@ -591,6 +591,10 @@ namespace dorbenor.timetracking.Model
 
             KonfiguracjeUITableInfo = new TableInfo(moduleInfo, "KonfiguracjeUI", typeof(KonfiguracjeUI));
             keyInfoKonfiguracjaUIWgNazwa = new KeyInfo(KonfiguracjeUITableInfo, "WgNazwa", typeof(KonfiguracjaUITable.WgNazwaKey));
+
+            DniPracyExtTableInfo = new TableInfo(moduleInfo, "DniPracyExt", typeof(DniPracyExt));
+            keyInfoDzienPracyExtWgHost = new KeyInfo(DniPracyExtTableInfo, "WgHost", typeof(DzienPracyExtTable.WgHostKey));
+            keyInfoDzienPracyExtWgPracownik = new KeyInfo(DniPracyExtTableInfo, "WgPracownik", typeof(DzienPracyExtTable.WgPracownikKey));
         }
     }
 }
