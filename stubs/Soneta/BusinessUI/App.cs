@@ -10,7 +10,14 @@ namespace Soneta.Business.App
         public Login(string fileName)
         {
             Database = new Database(this, fileName);
+            StartTime = DateTime.Now;
         }
+
+        public DateTime StartTime { get; }
+
+        public bool IsInternal => false;
+
+        public string OperatorName => Operator?.Name;
 
         public Database Database { get; }
 
@@ -23,6 +30,8 @@ namespace Soneta.Business.App
 
         /// <summary>The web user of the login; Host is the employee the user stands for (null when not set).</summary>
         public WebUser WebUserInstance { get; } = new WebUser();
+
+        public WebUser WebUser => WebUserInstance;
 
         public WebUser WebUserOperatingInstance => null;
 
@@ -44,6 +53,10 @@ namespace Soneta.Business.App
     public partial class WebUser
     {
         public Row Host { get; set; }
+
+        public System.Type HostType => Host?.GetType();
+
+        public override string ToString() => Host?.ToString() ?? "";
 
         public bool HasLicence(LicencjaProgramu licence) => false;
     }
@@ -95,6 +108,9 @@ namespace Soneta.Business.App
         }
 
         public string Name { get; }
+
+        /// <summary>The operator may use the web (enova.net) part.</summary>
+        public bool IsOperatorNet { get; set; }
 
         public override string ToString() => Name;
     }

@@ -19,12 +19,6 @@ namespace Soneta.Web.Business.Kadry
         Zleceniobiorca,
     }
 
-    public enum RozszerzonePowiadomienia
-    {
-        Nie,
-        Tak,
-    }
-
     /// <summary>A subordinate as the calculators list them.</summary>
     public partial class Podwladny
     {
