@@ -44,7 +44,27 @@ namespace Soneta.Business.App
 
         public Session CreateSession(bool readOnly, bool config, string name)
         {
-            return new Session(Database.FileName) { Login = this, ReadOnly = readOnly };
+            var session = new Session(Database.FileName) { Login = this, ReadOnly = readOnly };
+            lock (sessions)
+                sessions.Add(session);
+            session.Disposed += (_, _) =>
+            {
+                lock (sessions)
+                    sessions.Remove(session);
+            };
+            return session;
+        }
+
+        private readonly List<Session> sessions = new List<Session>();
+
+        /// <summary>The newest session of this login that is still open (the data a connection sees), or null.</summary>
+        internal Session OpenSession
+        {
+            get
+            {
+                lock (sessions)
+                    return sessions.LastOrDefault();
+            }
         }
 
         public override string ToString() => UserName;
@@ -78,7 +98,9 @@ namespace Soneta.Business.App
         public string FileName { get; }
         public string Name => FileName == null ? "memory" : Path.GetFileNameWithoutExtension(FileName);
 
-        public Connection OpenConnection(DatabaseType type) => new Connection(Login.CreateSession(true, false));
+        /// <summary>A connection to the data of the login's newest open session, or of a session of its own on the file.</summary>
+        public Connection OpenConnection(DatabaseType type) =>
+            Login.OpenSession is Session open ? new Connection(open, false) : new Connection(Login.CreateSession(), true);
 
         public Connection OpenConnectionWithTransaction() => OpenConnection(DatabaseType.Logical);
 

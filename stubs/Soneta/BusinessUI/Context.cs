@@ -5,7 +5,7 @@ using Soneta.Business.App;
 
 namespace Soneta.Business
 {
-    public partial class Context
+    public partial class Context : ISessionable
     {
         private readonly List<object> values = new List<object>();
 
