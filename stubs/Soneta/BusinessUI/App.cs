@@ -121,6 +121,14 @@ namespace Soneta.Business.App
         void Initialize(Login login, int version);
     }
 
+    /// <summary>A listener the host calls around each login (found by the host by this interface).</summary>
+    public partial interface ILoginListener
+    {
+        void BeforeLogin(Session session);
+        void AfterLogin(Login login);
+        void BeforeUnlogin(Login login);
+    }
+
     /// <summary>A user of the program (the host's operators table is not kept: operators are made by the host program).</summary>
     public partial class Operator : Row
     {

@@ -248,12 +248,12 @@ namespace Soneta.Business.UI
             return initializers.Count;
         }
 
-        /// <summary>Calls AfterLogin(login) of every login listener (a class implementing an interface named ILoginListener).</summary>
+        /// <summary>Calls AfterLogin(login) of every ILoginListener of the assembly.</summary>
         public static int RunLoginListeners(Assembly assembly, Login login)
         {
-            var listeners = CreateInstances(assembly, "ILoginListener");
+            var listeners = CreateInstances(assembly, typeof(ILoginListener)).Cast<ILoginListener>().ToList();
             foreach (var listener in listeners)
-                Call(listener, "AfterLogin", login);
+                listener.AfterLogin(login);
             return listeners.Count;
         }
 
@@ -283,20 +283,6 @@ namespace Soneta.Business.UI
         {
             foreach (var listener in SessionListeners)
                 call(listener);
-        }
-
-        private static void Call(object target, string method, params object[] args)
-        {
-            var m = target.GetType().GetInterfaces().SelectMany(i => i.GetMethods()).FirstOrDefault(x => x.Name == method && x.GetParameters().Length == args.Length)
-                ?? target.GetType().GetMethod(method, All);
-            try
-            {
-                m?.Invoke(target, args);
-            }
-            catch (TargetInvocationException e) when (e.InnerException != null)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-            }
         }
 
         private static int Number(string name)
