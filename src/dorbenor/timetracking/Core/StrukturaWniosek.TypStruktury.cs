@@ -66,6 +66,23 @@ namespace dorbenor.timetracking.Core
             return struktury.Select(x => x.Pracownik).Where(x => x.ID != kierownik.ID).Distinct().ToList();
         }
 
+        /// <summary>True when the employee is a manager of someone in the structure of the kind.</summary>
+        public static bool CzyKierownik(Pracownik pracownik, TypStruktury typ)
+        {
+            return WgTypu(TimeTrackingCoreModule.GetInstance(pracownik.Session).StrukturyWniosek.WgKierownik[pracownik].Cast<StrukturaWniosek>(), typ).Any();
+        }
+
+        /// <summary>The employees the manager manages in the structure of the kind, as a view of employees.</summary>
+        public static Soneta.Kalend.View<Pracownik> GetPodwładni(Pracownik kierownik, TypStruktury typ)
+        {
+            var pracownicy = WgTypu(TimeTrackingCoreModule.GetInstance(kierownik.Session).StrukturyWniosek.WgKierownik[kierownik].Cast<StrukturaWniosek>(), typ)
+                .Select(x => x.Pracownik)
+                .Where(x => x != null && x.ID != kierownik.ID)
+                .Distinct()
+                .ToList();
+            return new Soneta.Kalend.View<Pracownik>(kierownik.Session, pracownicy);
+        }
+
         /// <summary>The default managers of the structure of the kind, each once.</summary>
         public static List<Pracownik> ListaKierownikow(Session session, TypStruktury typ)
         {
