@@ -10,7 +10,14 @@ namespace Soneta.Business.App
         public Login(string fileName)
         {
             Database = new Database(this, fileName);
+            StartTime = DateTime.Now;
         }
+
+        public DateTime StartTime { get; }
+
+        public bool IsInternal => false;
+
+        public string OperatorName => Operator?.Name;
 
         public Database Database { get; }
 
@@ -24,6 +31,8 @@ namespace Soneta.Business.App
         /// <summary>The web user of the login; Host is the employee the user stands for (null when not set).</summary>
         public WebUser WebUserInstance { get; } = new WebUser();
 
+        public WebUser WebUser => WebUserInstance;
+
         public WebUser WebUserOperatingInstance => null;
 
         /// <summary>Licences by program part: none.</summary>
@@ -35,7 +44,27 @@ namespace Soneta.Business.App
 
         public Session CreateSession(bool readOnly, bool config, string name)
         {
-            return new Session(Database.FileName) { Login = this, ReadOnly = readOnly };
+            var session = new Session(Database.FileName) { Login = this, ReadOnly = readOnly };
+            lock (sessions)
+                sessions.Add(session);
+            session.Disposed += (_, _) =>
+            {
+                lock (sessions)
+                    sessions.Remove(session);
+            };
+            return session;
+        }
+
+        private readonly List<Session> sessions = new List<Session>();
+
+        /// <summary>The newest session of this login that is still open (the data a connection sees), or null.</summary>
+        internal Session OpenSession
+        {
+            get
+            {
+                lock (sessions)
+                    return sessions.LastOrDefault();
+            }
         }
 
         public override string ToString() => UserName;
@@ -44,6 +73,10 @@ namespace Soneta.Business.App
     public partial class WebUser
     {
         public Row Host { get; set; }
+
+        public System.Type HostType => Host?.GetType();
+
+        public override string ToString() => Host?.ToString() ?? "";
 
         public bool HasLicence(LicencjaProgramu licence) => false;
     }
@@ -65,7 +98,9 @@ namespace Soneta.Business.App
         public string FileName { get; }
         public string Name => FileName == null ? "memory" : Path.GetFileNameWithoutExtension(FileName);
 
-        public Connection OpenConnection(DatabaseType type) => new Connection(Login.CreateSession(true, false));
+        /// <summary>A connection to the data of the login's newest open session, or of a session of its own on the file.</summary>
+        public Connection OpenConnection(DatabaseType type) =>
+            Login.OpenSession is Session open ? new Connection(open, false) : new Connection(Login.CreateSession(), true);
 
         public Connection OpenConnectionWithTransaction() => OpenConnection(DatabaseType.Logical);
 
@@ -95,6 +130,9 @@ namespace Soneta.Business.App
         }
 
         public string Name { get; }
+
+        /// <summary>The operator may use the web (enova.net) part.</summary>
+        public bool IsOperatorNet { get; set; }
 
         public override string ToString() => Name;
     }
