@@ -3,7 +3,6 @@ using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.core.Interface.Base;
 using dorbenor.timetracking.Weryfikatory;
-using dorbenor.timetracking.Sys.Globals;
 using Soneta.Business;
 using Soneta.Core;
 using Soneta.Kadry;
