@@ -237,7 +237,7 @@ namespace dorbenor.timetracking.Helper
         /// <param name="kodStrefy">Kod strefy z definicji strefy.</param>
         /// <param name="czas">Czas strefy.</param>
         /// <param name="odGodziny">Strefa od godzin.</param>
-        public static StrefaPracy DodajStrefe(DzienPracy dp, string kodStrefy, Time czas, Time odGodziny, Time? ndoCzas = null, int ndoDni = 0)
+        public static StrefaPracy DodajStrefe(DzienPracy dp, string kodStrefy, Time czas, Time? odGodziny, Time? ndoCzas = null, int ndoDni = 0)
         {
             DefinicjaStrefy def = KalendModule.GetInstance(dp.Session)
                 .DefinicjeStref
@@ -252,7 +252,7 @@ namespace dorbenor.timetracking.Helper
             // When the zone's start hour is read-only it is kept in the OdGodziny feature instead,
             // so the value is not lost.
             if (!strefa.Praca.IsReadOnlyOdGodziny())
-                strefa.Praca.OdGodziny = odGodziny;
+                strefa.Praca.OdGodziny = odGodziny ?? Time.Empty;
             else
                 strefa.Features["OdGodziny"] = odGodziny;
             // The NDO features are written only for a non-zero day count or a given time;
