@@ -24,17 +24,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         public AutoTaskCloseVacationLeaveProcess(AutoTask autoTask, YearMonth miesiac,
             Session session) : base(autoTask, miesiac, session) { }
 
-        protected override void ProcessOneObiect(IRow rejNieob, Session session)
+        protected override IAutoTaskElem CreateElem(IRow rejNieob, Session session)
         {
-            // Each request gets its own transaction, committed only when Process returns true, so
-            // a failed request leaves the others unaffected.
-            using (ITransaction t = session.Logout(true))
-            {
-                AutoTaskElemCloseVacationLeaveProcess<RejestracjaNieobecnosci> autoTaskElemCloseMonthlyStartHour =
-                    new AutoTaskElemCloseVacationLeaveProcess<RejestracjaNieobecnosci>(AutoTaskLog,(RejestracjaNieobecnosci)rejNieob, Miesiac, session);
-                if (autoTaskElemCloseMonthlyStartHour.Process())
-                    t.CommitUI();
-            }
+            return new AutoTaskElemCloseVacationLeaveProcess<RejestracjaNieobecnosci>(AutoTaskLog,(RejestracjaNieobecnosci)rejNieob, Miesiac, session);
         }
 
         protected override void GetProcessObjectList()
@@ -146,7 +138,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             }
             // Notifications are sent even when neither workflow was closed, for example when both
             // workflows are null; the paths that fail have already returned.
-            TimeTrackingCoreConfig conf = SessionTimeTrackingConfigExtension.TimeTrackingCoreConfig(ProcessObject.Session);
+            TimeTrackingCoreConfig conf = ProcessObject.Session.TimeTrackingCoreConfig();
             TypStruktury typStruktury = conf.TypStruktury.ToTypStruktury();
             var kierownikWniosku = StrukturaWniosek.DomyslnyKierownik(ProcessObject.Pracownik, typStruktury);
             // Falls back to the request's own manager when the structure has no default manager

@@ -192,6 +192,15 @@ namespace dorbenor.timetracking.Model
 				return _nieobecnosciLazy.Value;
 			}
 		}
+
+		/// <summary>
+		/// The first part-day absence of this day whose hours reach outside the given working time; null when none.
+		/// </summary>
+		public Nieobecnosc NieobecnoscPoCzasiePracy(FromTime czasPracy)
+		{
+			return Nieobecnosci.Cast<Nieobecnosc>()
+				.FirstOrDefault(x => !x.Całodzienna() && (x.OdGodziny < czasPracy.From || x.DoGodziny > czasPracy.To));
+		}
 		/// <summary>
 		/// Dzień jest nieobecnością całodzienną
 		/// </summary>
@@ -1162,7 +1171,7 @@ namespace dorbenor.timetracking.Model
 				return dzienPracy;
 			}
 
-			foreach (StrefaEx strefaEx in strefy.Where(x => !x.KodStrefy.IsNullOrEmpty() && !x.IsDelate).OrderBy(x => x.From))
+			foreach (StrefaEx strefaEx in strefy.Where(x => !string.IsNullOrEmpty(x.KodStrefy) && !x.IsDelate).OrderBy(x => x.From))
 			{
 				DzienPracyHelper.DodajStrefe(dzienPracy, strefaEx.KodStrefy, strefaEx.Time,
 					strefaEx.From);

@@ -162,8 +162,8 @@ namespace dorbenor.timetracking.Model
             using (ITransaction t = Session.Logout(true))
             {
                 StatusWniosku = StatusWniosku.DoAkceptacji;
-                KomentarzSave();
-                ZmianaWniosek();
+                this.KomentarzSave();
+                this.ZmianaWniosek();
                 t.Commit();
             }
         }
@@ -445,7 +445,7 @@ namespace dorbenor.timetracking.Model
                 sp = dzienPracy.DodajStrefe("PN", this.Czas, this.OdGodz, null);
             // The zone is linked back to this request only when DodajStrefe returned one.
             if (sp != null)
-                sp.AddWnioskeStrefa(this);
+                WniosekStrefa.AddWnioskeStrefa(sp, this);
         }
 
         public override string ToString()
