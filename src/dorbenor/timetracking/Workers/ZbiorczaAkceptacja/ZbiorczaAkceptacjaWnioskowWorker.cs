@@ -78,7 +78,7 @@ public class ZbiorczaAkceptacjaWnioskowWorker
                     // Only the four waiting statuses trigger validation; a request in one of them
                     // that lacks the matching validation interface throws and is skipped by the
                     // catch below.
-                    switch (wniosek.StatusWniosku)
+                    switch (((IWniosekStatus<StatusWniosku>)wniosek).StatusWniosku)
                     {
                         case StatusWniosku.CzekaNaZatwierdzenie:
                             if (wniosek is IWniosekAkceptacjaWalidacja wnioW)
