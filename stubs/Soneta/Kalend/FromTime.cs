@@ -7,7 +7,7 @@ using Soneta.Types;
 namespace Soneta.Kalend
 {
     /// <summary>Hours of a day: a start (From) and a length (Time); To = From + Time.</summary>
-    public class FromTime : IEquatable<FromTime>
+    public struct FromTime : IEquatable<FromTime>
     {
         public static readonly FromTime Empty = new FromTime(Time.Empty, Time.Zero);
 
@@ -32,18 +32,18 @@ namespace Soneta.Kalend
         /// <summary>True when the two ranges share some time (touching ends do not count).</summary>
         public bool IsIntersection(FromTime other)
         {
-            if (other is null || IsEmpty || other.IsEmpty)
+            if (IsEmpty || other.IsEmpty)
                 return false;
             return From < other.To && other.From < To;
         }
 
-        public bool Equals(FromTime other) => other is not null && From == other.From && Time == other.Time;
+        public bool Equals(FromTime other) => From == other.From && Time == other.Time;
 
-        public override bool Equals(object obj) => Equals(obj as FromTime);
+        public override bool Equals(object obj) => obj is FromTime other && Equals(other);
 
         public override int GetHashCode() => HashCode.Combine(From, Time);
 
-        public static bool operator ==(FromTime a, FromTime b) => a is null ? b is null : a.Equals(b);
+        public static bool operator ==(FromTime a, FromTime b) => a.Equals(b);
 
         public static bool operator !=(FromTime a, FromTime b) => !(a == b);
 
@@ -68,7 +68,7 @@ namespace Soneta.Kalend
 
         public FromTimes Add(FromTime item)
         {
-            if (item is null || item.IsEmpty)
+            if (item.IsEmpty)
                 return this;
             return new FromTimes(items.Append(item).ToArray());
         }
@@ -78,8 +78,8 @@ namespace Soneta.Kalend
             var result = new List<FromTime>();
             foreach (var item in items.OrderBy(x => x.From))
             {
-                var last = result.Count > 0 ? result[result.Count - 1] : null;
-                if (last != null && item.From <= last.To)
+                var last = result.Count > 0 ? result[result.Count - 1] : FromTime.Empty;
+                if (result.Count > 0 && item.From <= last.To)
                 {
                     var to = item.To > last.To ? item.To : last.To;
                     result[result.Count - 1] = new FromTime(last.From, to - last.From);
