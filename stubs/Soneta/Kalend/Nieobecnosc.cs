@@ -620,6 +620,8 @@ namespace Soneta.Kalend
 
         public T GetFirst() => Items().FirstOrDefault();
 
+        public TRow GetFirst<TRow>() => Items().OfType<TRow>().FirstOrDefault();
+
         public T GetLast() => Items().LastOrDefault();
 
         public int Count => Items().Count();

@@ -48,6 +48,18 @@ namespace Soneta.Types
         public string Name { get; }
     }
 
+    /// <summary>The display format of a value (e.g. "+" shows the sign of a time).</summary>
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
+    public class FormatAttribute : Attribute
+    {
+        public FormatAttribute(string format)
+        {
+            Format = format;
+        }
+
+        public string Format { get; }
+    }
+
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class ControlEditAttribute : Attribute
     {
