@@ -6,6 +6,10 @@ using System.Reflection;
 using Soneta.Business;
 using Soneta.Business.App;
 using Soneta.Business.UI;
+using Soneta.Types;
+using Soneta.Workflow;
+using dorbenor.timetracking.Core;
+using dorbenor.timetracking.Model;
 
 namespace Host
 {
@@ -20,7 +24,10 @@ commands:
   delete <Table> <id>                        deletes a row
   list <Table>                               lists the rows of a table
   actions                                    lists the workers' actions
-  action <Worker> <Action> [<Table> <id>,...] [Param=Value ...]   runs an action on the selected rows";
+  action <Worker> <Action> [<Table> <id>,...] [Param=Value ...]   runs an action on the selected rows
+  task <Symbol> [yyyy-mm]                    runs an automatic task, as the host's scheduler does
+  task <Processor> <file> ...                runs a scheduler process of the add-on by its class name
+  workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow";
 
         public static readonly Assembly AddOn = typeof(dorbenor.timetracking.Model.TimeTrackingModule).Assembly;
 
@@ -40,7 +47,7 @@ commands:
             {
                 while (e is TargetInvocationException && e.InnerException != null)
                     e = e.InnerException;
-                Console.Error.WriteLine($"error: {e.Message}");
+                Console.Error.WriteLine(Environment.GetEnvironmentVariable("HOST_TRACE") == "1" ? $"error: {e}" : $"error: {e.Message}");
                 return 1;
             }
         }
@@ -85,12 +92,13 @@ commands:
                     case "add":
                         {
                             var table = FindTable(session, args[0]);
+                            var fields = Parameters(args.Skip(1));
                             Row row;
                             using (var t = session.Logout(true))
                             {
-                                row = table.NewRow(Table.NewRecord(table.RowType));
+                                row = NewRow(session, table, fields);
                                 table.AddRow(row);
-                                SetFields(session, row, args.Skip(1));
+                                SetFields(session, row, fields);
                                 t.Commit();
                             }
                             session.Save();
@@ -102,7 +110,7 @@ commands:
                             var row = FindRow(session, args[0], args[1]);
                             using (var t = session.Logout(true))
                             {
-                                SetFields(session, row, args.Skip(2));
+                                SetFields(session, row, Parameters(args.Skip(2)));
                                 t.Commit();
                             }
                             session.Save();
@@ -141,11 +149,123 @@ commands:
                             output.WriteLine($"{action}: {result ?? "done"}");
                             return 0;
                         }
+                    case "task":
+                        return RunTask(session, args, output);
+                    case "workflow":
+                        {
+                            var row = FindRow(session, args[1], args[2]);
+                            object result;
+                            using (var t = session.Logout(true))
+                            {
+                                result = WorkflowStep(session, args[0], row, args.Skip(3).ToList());
+                                t.Commit();
+                            }
+                            session.Save();
+                            output.WriteLine($"{args[0]}: {(result is Row r ? Describe(r) : result ?? "done")}");
+                            output.WriteLine(Describe(row));
+                            return 0;
+                        }
                     default:
                         Console.Error.WriteLine(Usage);
                         return 2;
                 }
             }
+        }
+
+        /// <summary>The host's scheduler: an automatic task by its symbol, or a scheduler process of the add-on by its class name.</summary>
+        static int RunTask(Session session, string[] args, TextWriter output)
+        {
+            var processor = AddOn.GetTypes().FirstOrDefault(t => t.Name == args[0] && t.Namespace.Contains(".SchedulerProcesses"));
+            if (processor != null)
+                return RunProcessor(session, processor, args.Skip(1).ToArray(), output);
+            var task = TimeTrackingCoreModule.GetInstance(session).AutoTasks.WgSymbol[args[0]]
+                       ?? throw new ArgumentException($"unknown automatic task {args[0]}");
+            var logs = TimeTrackingCoreModule.GetInstance(session).AutoTasksLog.Cast<Row>().Select(r => r.ID).ToHashSet();
+            if (args.Length > 1)
+                task.Process(YearMonth.Parse(args[1]));
+            else
+                task.Process();
+            using var after = session.Login.CreateSession();
+            foreach (Row log in TimeTrackingCoreModule.GetInstance(after).AutoTasksLog)
+                if (!logs.Contains(log.ID))
+                    output.WriteLine(Describe(log));
+            return 0;
+        }
+
+        static int RunProcessor(Session session, System.Type type, string[] args, TextWriter output)
+        {
+            if (type.GetMethod("ProcessFiles") is MethodInfo files)
+            {
+                files.Invoke(Activator.CreateInstance(type), new object[] { args[0], args[1] });
+                output.WriteLine($"{type.Name}: {args[0]} -> {args[1]}");
+                return 0;
+            }
+            var nodes = dorbenor.timetracking.SchedulerProcesses.AktualizacjaPracownikow.ModelMapper
+                .MapSourceToModel<dorbenor.timetracking.SchedulerProcesses.AktualizacjaPracownikow.CsvFileModel>(File.ReadAllText(args[0]), args.Length > 1 ? args[1][0] : ';')
+                .ToList();
+            var run = Activator.CreateInstance(type, session, nodes);
+            type.GetMethod("Run").Invoke(run, null);
+            session.Save();
+            output.WriteLine($"{type.Name}: {nodes.Count} rows");
+            return 0;
+        }
+
+        /// <summary>The host's workflow engine calls a method of WFWorkflowExtensions; its workflow, task and context come from the row.</summary>
+        static object WorkflowStep(Session session, string name, Row row, List<string> rest)
+        {
+            var workflow = row as WFWorkflow ?? row.GetFieldValue("WFWorkflow") as WFWorkflow
+                           ?? throw new ArgumentException($"{row.Table}:{row.ID} has no workflow");
+            var method = typeof(WFWorkflowExtensions).GetMethods(BindingFlags.Public | BindingFlags.Static)
+                             .FirstOrDefault(m => string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase))
+                         ?? throw new ArgumentException($"no workflow method {name}");
+            if (method.IsGenericMethodDefinition)
+            {
+                method = method.MakeGenericMethod(FindTable(session, rest[0]).RowType);
+                rest.RemoveAt(0);
+            }
+            var context = session.GetEmptyContext();
+            context.Set(row);
+            var values = method.GetParameters().Select(p =>
+            {
+                if (p.ParameterType == typeof(WFWorkflow)) return workflow;
+                if (p.ParameterType == typeof(Soneta.Business.Db.Task)) return (object)(Soneta.Business.Db.Task)workflow;
+                if (p.ParameterType == typeof(Context)) return context;
+                if (rest.Count == 0) return p.HasDefaultValue ? p.DefaultValue : throw new ArgumentException($"{name} needs {p.Name}");
+                var text = rest[0];
+                rest.RemoveAt(0);
+                return HostServices.ConvertValue(p.ParameterType, text, session);
+            }).ToArray();
+            return method.Invoke(null, values);
+        }
+
+        /// <summary>A new row of the table, made through the constructor whose parameters the given fields name (the generated rows take their parent there).</summary>
+        static Row NewRow(Session session, Table table, Dictionary<string, string> fields)
+        {
+            var types = new List<System.Type>(table.TableInfo.RowTypes.Values);
+            if (!table.RowType.IsAbstract)
+                types.Add(table.RowType);
+            types.AddRange(table.RowType.Assembly.GetTypes().Where(t => !t.IsAbstract && table.RowType.IsAssignableFrom(t) && !types.Contains(t)));
+            var subtype = fields.Values.SelectMany(v => table.TableInfo.RowTypes.Keys.Where(k => v == k.ToString() ||
+                types.Any(t => t.Name.Equals(v, StringComparison.OrdinalIgnoreCase) && table.TableInfo.RowTypes[k] == t))).ToList();
+            foreach (var k in subtype)
+                types.Insert(0, table.TableInfo.RowTypes[k]);
+            foreach (var type in types)
+                foreach (var ctor in type.GetConstructors().OrderByDescending(c => c.GetParameters().Length))
+                {
+                    var ps = ctor.GetParameters();
+                    if (ps.Length == 0 || !ps.All(p => fields.Keys.Any(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase))))
+                        continue;
+                    var values = ps.Select(p =>
+                    {
+                        var key = fields.Keys.First(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
+                        var value = HostServices.ConvertValue(p.ParameterType, fields[key], session);
+                        fields.Remove(key);
+                        return value;
+                    }).ToArray();
+                    return (Row)ctor.Invoke(values);
+                }
+            var plain = types.FirstOrDefault(t => t.GetConstructor(System.Type.EmptyTypes) != null);
+            return plain != null ? (Row)Activator.CreateInstance(plain) : table.NewRow(Table.NewRecord(table.RowType));
         }
 
         static Table FindTable(Session session, string name) =>
@@ -158,9 +278,9 @@ commands:
             args.Select(a => a.Split('=', 2)).ToDictionary(p => p[0], p => p.Length > 1 ? p[1] : "");
 
         /// <summary>Sets Field=Value pairs through the row's properties, as a person would in the host's form.</summary>
-        static void SetFields(Session session, Row row, IEnumerable<string> args)
+        static void SetFields(Session session, Row row, Dictionary<string, string> fields)
         {
-            foreach (var (name, text) in Parameters(args))
+            foreach (var (name, text) in fields)
             {
                 object target = row;
                 var path = name.Split('.');
@@ -197,9 +317,10 @@ commands:
                 catch (Exception) { value = "?"; }
                 return value switch
                 {
-                    null => null,
+                    null or false or 0 or Record => null,
                     Row r => $"{f}={r.Table}:{r.ID}",
                     string s when s.Length == 0 => null,
+                    Date d when d == Date.Empty => null,
                     _ => $"{f}={value}"
                 };
             }).Where(f => f != null);
