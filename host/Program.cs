@@ -225,6 +225,11 @@ commands:
             }
             var context = session.GetEmptyContext();
             context.Set(row);
+            foreach (var text in rest.Where(a => a.Contains(':') && session.Tables[a.Split(':')[0]] != null).ToList())
+            {
+                context.Set(FindRow(session, text.Split(':')[0], text.Split(':')[1]));
+                rest.Remove(text);
+            }
             var values = method.GetParameters().Select(p =>
             {
                 if (p.ParameterType == typeof(WFWorkflow)) return workflow;
