@@ -676,7 +676,7 @@ namespace dorbenor.timetracking.Model
             {
                 // Time.Zero is treated as "not cached", so a stored 0:00 is re-read from the base
                 // field on every get.
-                if (_odGodz == Time.Zero)
+                if (_odGodz.IsEmptyOrZero())
                 {
                     _odGodz = base.OdGodz;
                 }
