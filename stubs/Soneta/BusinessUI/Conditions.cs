@@ -135,11 +135,13 @@ namespace Soneta.Business
             protected override bool Test(object v) => RowValues.Compare(v, Value) is int c && c >= 0;
         }
 
-        /// <summary>The text of the field contains the value (ignoring case).</summary>
+        /// <summary>The text of the field contains the value (ignoring case); a date field lies in a period value.</summary>
         public partial class Contain : Of<Contain>
         {
             public Contain(string name, object value) : base(name, value) { }
-            protected override bool Test(object v) => v != null && (v.ToString() ?? "").Contains(Value?.ToString() ?? "", StringComparison.OrdinalIgnoreCase);
+            protected override bool Test(object v) => v != null && (Value is Soneta.Types.FromTo period && v is Soneta.Types.Date date
+                ? period.Contains(date)
+                : (v.ToString() ?? "").Contains(Value?.ToString() ?? "", StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>SQL LIKE: % any text, _ one character (ignoring case).</summary>

@@ -57,7 +57,7 @@ namespace dorbenor.timetracking.Enums
         [Caption("Wyslany oczekuje")]
         WyslanyOczekuje = 20,
         [Caption("Akceptacja")]
-        Akceptacja = 21,
+        Akceptacja = Zaakceptowany,
         [Caption("Zapisany")]
         Zapisany = 22,
         [Caption("Do wprowadzenia")]
