@@ -25,7 +25,12 @@ namespace dorbenor.timetracking.Model
     IDoba<OdpracowanieWyjsciaPrywatnego>,
     IWniosekWalidacjaPage,
     IWniosekKierownikEditable,
-    IKomentarz
+    IKomentarz, Soneta.Business.UI.ICommittable,
+    IWniosekAkceptacja, IWniosekDoAkceptacji, IWniosekDodatkowaAkceptacja, IWniosekOdzucenie, IWniosekUsuniecie,
+    IWniosekAkceptacjaWalidacja, IWniosekDoAkceptacjiWalidacja, IWniosekDodatkowaAkceptacjaWalidacja, IWniosekOdzucenieWalidacja,
+    IWniosekAnulowanieDoAkceptacji, IWniosekAnulowanieAkceptacja, IWniosekAnulowanieDodatkowaAkceptacja, IWniosekAnulowanieOdrzuc,
+    IWniosekAnulowanieDoAkceptacjiWalidacja, IWniosekAnulowanieAkceptacjaWalidacja, IWniosekAnulowanieDodatkowaAkceptacjaWalidacja,
+    IWniosekAnulowanieOdrzucWalidacja
   {
     #region Constructor
     public OdpracowanieWyjsciaPrywatnego(RowCreator creator) : base(creator)
