@@ -1,0 +1,211 @@
+using System.Reflection;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Time requests (A1-A9) through the start: created by the workflow, sent, accepted; zones written; verifier stops.</summary>
+    [Collection("host")]
+    public class TimeRequestTests
+    {
+        static readonly string BaseDb = MakeBase();
+
+        // Working days of next month (open period) and one of two months back (closed period).
+        static readonly string[] Days = WorkDays(DateTime.Today.AddMonths(1)).Take(5).ToArray();
+        static readonly string Closed = WorkDays(DateTime.Today.AddMonths(-2)).First();
+
+        static IEnumerable<string> WorkDays(DateTime month)
+        {
+            for (var d = new DateTime(month.Year, month.Month, 1); d.Month == month.Month; d = d.AddDays(1))
+                if (d.DayOfWeek is not DayOfWeek.Saturday and not DayOfWeek.Sunday && !Soneta.Types.Date.IsHoliday(d))
+                    yield return d.ToString("yyyy-MM-dd");
+        }
+
+        static (int code, string text) Run(string db, params string[] args)
+        {
+            var output = new StringWriter();
+            try
+            {
+                return (Host.Program.Run(db, args[0], args.Skip(1).ToArray(), output), output.ToString());
+            }
+            catch (Exception e)
+            {
+                while (e is TargetInvocationException && e.InnerException != null)
+                    e = e.InnerException;
+                return (1, "error: " + e.Message);
+            }
+        }
+
+        static string Ok(string db, params string[] args)
+        {
+            var (code, text) = Run(db, args);
+            Assert.True(code == 0 && !text.StartsWith("error"), string.Join(" ", args) + " => " + text);
+            return text;
+        }
+
+        static string Fails(string db, params string[] args)
+        {
+            var (code, text) = Run(db, args);
+            Assert.StartsWith("error", text);
+            return text;
+        }
+
+        /// <summary>Employee P1 with manager K1 in the request structure, calendar with an 8h day, zone definitions, config.</summary>
+        static string MakeBase()
+        {
+            var db = Path.GetTempFileName();
+            Ok(db, "init");
+            var script = new List<string>
+            {
+                "add DefinicjeStref Kod=PN Nazwa=Praca Typ=CzasPracy Wchodzi=true",
+                "add DefinicjeDni Kod=P Nazwa=Pracy Typ=Pracy OdGodziny=08:00 Czas=08:00",
+                "add StrefyKalendarza DefinicjaDnia=DefinicjeDni:1 Definicja=DefinicjeStref:1 OdGodziny=08:00 Czas=08:00",
+                "add DefinicjeDni Kod=W Nazwa=Wolny Typ=Wolny",
+                "add DefinicjeDni Kod=S Nazwa=Swieto Typ=Swieto",
+                "add Kalendarze Nazwa=Standard DefinicjaDnia=DefinicjeDni:1 DefinicjaWolnego=DefinicjeDni:2 DefinicjaSwieta=DefinicjeDni:3 NormaDobowa=08:00",
+                "add Wydzialy Kod=W1 Nazwa=Produkcja",
+                "add Pracownicy Kod=P1 Imie=Jan Nazwisko=Kowalski",
+                "edit PracHistorie 1 Etat.Okres=2024-01-01..9999-12-31 Etat.Wydzial=Wydzialy:1 Etat.Kalendarz=Kalendarze:1",
+                "add Pracownicy Kod=K1 Imie=Anna Nazwisko=Nowak",
+                "edit PracHistorie 2 Etat.Okres=2024-01-01..9999-12-31 Etat.Wydzial=Wydzialy:1 Etat.Kalendarz=Kalendarze:1",
+                "add TimeTracConfig MonoznikNadgodzin=1 LimitWyjscPrywatnych=08:00",
+                "add PoziomStruktury Nazwa=Kierownik Poziom=1 Akceptacja=true",
+                "edit CoreConfig 1 DomyslnyKierownik=PoziomStruktury:1 DzienBlokady=40",
+                "add StrukturyWniosek Pracownik=Pracownicy:1 Kierownik=Pracownicy:2 Poziom=PoziomStruktury:1",
+                "add WFDefinitions Symbol=RW Name=Reczny",
+                "add DefNieobecnosci Kod=UW Nazwa=Urlop",
+            };
+            foreach (var kod in new[] { "NDO", "ONG", "PZD", "OWP" })
+                script.Add($"add DefinicjeStref Kod={kod} Nazwa={kod} Typ=CzasPracy Wchodzi=true");
+            script.Add("add DefinicjeStref Kod=WP Nazwa=WP Typ=Nieobecnosc");
+            foreach (var line in script)
+                Ok(db, line.Split(' '));
+            return db;
+        }
+
+        /// <summary>A copy of the base database with one request kind (WFDefinitions:2, DefWnioski:1, WFWorkflows:1) and its request generated.</summary>
+        static string NewRequest(string symbol, string table, params string[] definition)
+        {
+            var db = Path.GetTempFileName();
+            File.Copy(BaseDb, db, true);
+            Ok(db, "add", "WFDefinitions", "Symbol=" + symbol, "Name=" + symbol);
+            Ok(db, new[] { "add", "DefWnioski", "Symbol=" + symbol, "Nazwa=" + symbol, "DefWfWorkflow=WFDefinitions:2" }.Concat(definition).ToArray());
+            Ok(db, "add", "WFWorkflows", "definition=WFDefinitions:2");
+            Ok(db, "workflow", "GenerujWniosek", "WFWorkflows", "1", table, "Pracownicy:1");
+            return db;
+        }
+
+        static void Step(string db, string table, string action) => Ok(db, "workflow", "WykonajAkcje", table, "1", action);
+
+        static void SendAndAccept(string db, string table)
+        {
+            foreach (var action in new[] { "Walidacja", "DoAkceptacji", "OkKieWalid", "OkKie" })
+                Step(db, table, action);
+        }
+
+        [Fact]
+        public void A1_Overtime_ClosedPeriodStops_AcceptWritesLinkedZone()
+        {
+            var db = NewRequest("RN", "RejNadgodzin", "TypRejestracjiNadgodzin=Podstawowa");
+            Ok(db, "edit", "RejNadgodzin", "1", "Dzien=" + Closed, "OdGodz=16:00", "Czas=02:00");
+            Assert.Contains("Okres jest zamknięty", Fails(db, "workflow", "WykonajAkcje", "RejNadgodzin", "1", "Walidacja"));
+            Ok(db, "edit", "RejNadgodzin", "1", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=02:00");
+            SendAndAccept(db, "RejNadgodzin");
+            Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "RejNadgodzin"));
+            Assert.Contains("OdGodziny=16:00 Czas=02:00", Ok(db, "list", "StrefyPracy"));
+            Assert.Contains("RejestracjeNadgodzin=RejNadgodzin:1", Ok(db, "list", "WnioskiStrefy"));
+            Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "ZmianyIWnioski"));
+        }
+
+        [Fact]
+        public void A2_ManagerRequest_ZeroTimeStops_EmployeeAgreesManagerAccepts()
+        {
+            var db = NewRequest("RNP", "RejNadgodzin", "TypRejestracjiNadgodzin=ProsbaNabadgodziny");
+            Ok(db, "edit", "RejNadgodzin", "1", "Dzien=" + Days[1], "OdGodz=16:00", "Czas=00:00");
+            Assert.Contains("Czas nie może być równy zero", Fails(db, "workflow", "WykonajAkcje", "RejNadgodzin", "1", "ProsbaNadgodzinyValid"));
+            Ok(db, "edit", "RejNadgodzin", "1", "Dzien=" + Days[1], "OdGodz=16:00", "Czas=01:00");
+            foreach (var action in new[] { "ProsbaNadgodzinyValid", "ProsbaNadgodziny", "AkceptacjaProsbaNadgodzinyValid", "AkceptacjaProsbaNadgodziny", "OkKieWalid", "OkKie" })
+                Step(db, "RejNadgodzin", action);
+            Assert.Contains("OdGodziny=16:00 Czas=01:00", Ok(db, "list", "StrefyPracy"));
+        }
+
+        [Fact]
+        public void A3_Pickup_NeedsBalance_AcceptedAfterOvertime()
+        {
+            var db = NewRequest("ON", "OdbNadgodzin");
+            Ok(db, "edit", "OdbNadgodzin", "1", "Dzien=" + Days[2], "TypOdbioru=Godzinowy", "OdGodz=08:00", "Czas=02:00");
+            Assert.Contains("Należy podać odbierany czas", Fails(db, "workflow", "WykonajAkcje", "OdbNadgodzin", "1", "Walidacja"));
+            // 3h of overtime entered by HR by hand (B2): accepted on save, zone NDO written
+            Ok(db, "add", "WFDefinitions", "Symbol=RN", "Name=RN");
+            Ok(db, "add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:3");
+            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:2", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=03:00");
+            Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "RejNadgodzin"));
+            SendAndAccept(db, "OdbNadgodzin");
+            Assert.Contains("OdbiorNadgodzin=OdbNadgodzin:1", Ok(db, "list", "WnioskiStrefy"));
+        }
+
+        [Fact]
+        public void A4_ManagerPickup_EnteredByHand_IsAcceptedOnSave()
+        {
+            var db = Path.GetTempFileName();
+            File.Copy(BaseDb, db, true);
+            Ok(db, "add", "WFDefinitions", "Symbol=ONK", "Name=ONK");
+            Ok(db, "add", "DefWnioski", "Symbol=ONK", "Nazwa=ONK", "DefWfWorkflow=WFDefinitions:2");
+            Ok(db, "add", "OdbNadgodzinKier", "definicja=DefWnioski:1", "kierownik=Pracownicy:2", "reczny=true", "Pracownik=Pracownicy:1",
+               "TypOdbioru=Godzinowy", "Dzien=" + Days[3], "OdGodz=08:00", "Czas=01:00");
+            var row = Ok(db, "list", "OdbNadgodzinKier");
+            Assert.Contains("StatusWniosku=Zaakceptowany", row);
+            Assert.Contains("Name=Ręczny wniosek", Ok(db, "list", "WFWorkflows"));
+        }
+
+        [Fact]
+        public void A6_PrivateExit_ZeroTimeStops_AcceptWritesZone()
+        {
+            var db = NewRequest("WP", "WyjPrywatne");
+            Ok(db, "edit", "WyjPrywatne", "1", "Dzien=" + Days[3], "OdGodz=10:00", "Czas=00:00");
+            Assert.Contains("Czas nie może być równy zero", Fails(db, "workflow", "WykonajAkcje", "WyjPrywatne", "1", "Walidacja"));
+            Ok(db, "edit", "WyjPrywatne", "1", "Dzien=" + Days[3], "OdGodz=10:00", "Czas=01:00");
+            foreach (var action in new[] { "DoAkceptacji", "OkKieWalid", "OkKie" })
+                Step(db, "WyjPrywatne", action);
+            Assert.Contains("WyjsciePrywatne=WyjPrywatne:1", Ok(db, "list", "WnioskiStrefy"));
+            Assert.Contains("OdGodziny=10:00 Czas=01:00", Ok(db, "list", "StrefyPracy"));
+        }
+
+        [Fact]
+        public void A7_WorkingOff_ZeroTimeStops_StepsReachTheRequest()
+        {
+            var db = NewRequest("OWP", "OdpWejPrywatne");
+            Ok(db, "edit", "OdpWejPrywatne", "1", "Dzien=" + Days[4], "OdGodz=16:00", "Czas=00:00");
+            Assert.Contains("Czas nie może być równy zero", Fails(db, "workflow", "WykonajAkcje", "OdpWejPrywatne", "1", "Walidacja"));
+            Ok(db, "edit", "OdpWejPrywatne", "1", "Dzien=" + Days[4], "OdGodz=16:00", "Czas=01:00");
+            Assert.Contains("Brak wyjścia prywatnego do odpracowania", Fails(db, "workflow", "WykonajAkcje", "OdpWejPrywatne", "1", "Walidacja"));
+            // a private exit of 1h, entered by HR by hand (B2)
+            Ok(db, "add", "WFDefinitions", "Symbol=WP", "Name=WP");
+            Ok(db, "add", "DefWnioski", "Symbol=WP", "Nazwa=WP", "DefWfWorkflow=WFDefinitions:3");
+            Ok(db, "add", "WyjPrywatne", "definicja=DefWnioski:2", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[3], "OdGodz=10:00", "Czas=01:00");
+            SendAndAccept(db, "OdpWejPrywatne");
+            Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "OdpWejPrywatne"));
+            Assert.Contains("OdpracowanieWyjsciaPrywatnego=OdpWejPrywatne:1", Ok(db, "list", "WnioskiStrefy"));
+        }
+
+        [Fact]
+        public void A8_Absence_AcceptApprovesTheLeaveRequest()
+        {
+            var db = NewRequest("WN", "RejNieob");
+            Ok(db, "edit", "RejNieob", "1", "Dzien=" + Days[2], "DefinicjaNieobecnosci=DefNieobecnosci:1");
+            SendAndAccept(db, "RejNieob");
+            Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "RejNieob"));
+            Assert.Contains("Stan=Zaakceptowany", Ok(db, "list", "WnioskiUrlopowe"));
+        }
+
+        [Fact]
+        public void A9_RemoteWork_ClosedPeriodStops_AcceptWritesZone()
+        {
+            var db = NewRequest("PZD", "PraZdalna");
+            Ok(db, "edit", "PraZdalna", "1", "Dzien=" + Closed, "OdGodz=08:00", "Czas=08:00");
+            Assert.Contains("Okres jest zamknięty", Fails(db, "workflow", "WykonajAkcje", "PraZdalna", "1", "Walidacja"));
+            Ok(db, "edit", "PraZdalna", "1", "Dzien=" + Days[1], "OdGodz=08:00", "Czas=08:00");
+            SendAndAccept(db, "PraZdalna");
+            Assert.Contains("PracaZdalna=PraZdalna:1", Ok(db, "list", "WnioskiStrefy"));
+        }
+    }
+}
