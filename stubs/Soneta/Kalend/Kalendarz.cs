@@ -229,15 +229,21 @@ namespace Soneta.Kalend
 
             internal virtual KalendarzBase KalendarzPracownika() => null;
 
+            /// <summary>The definition of a day that has none of its own (a plan day: its calendar's day).</summary>
+            internal virtual DefinicjaDnia DomyslnaDefinicja() => null;
+
             public DefinicjaDnia Definicja
             {
-                get => (DefinicjaDnia)GetRowReference(ref record.Definicja);
+                get => (DefinicjaDnia)GetRowReference(ref record.Definicja) ?? DomyslnaDefinicja();
                 set
                 {
                     var definicja = value;
                     DzienKalendarzaBaseSchema.DefinicjaBeforeEdit?.Invoke(this, ref definicja);
                     GetEdit(false);
+                    var zmiana = !Equals(record.Definicja, definicja);
                     record.Definicja = definicja;
+                    if (zmiana)
+                        ((DzienKalendarzaBase)this).StrefyZDefinicji();
                 }
             }
 
@@ -245,6 +251,9 @@ namespace Soneta.Kalend
             {
                 DzienKalendarzaBaseSchema.OnDeleting?.Invoke(this);
                 base.OnDeleting();
+                if (Session != null)
+                    foreach (var strefa in KalendModule.GetInstance(Session).StrefyKalandarza.WgDzien[this].ToList())
+                        strefa.Delete();
             }
         }
 
@@ -664,6 +673,24 @@ namespace Soneta.Kalend
             }
         }
 
+        /// <summary>A day that gets a new definition gets its zones: the day's own zones are replaced by copies of the definition's.</summary>
+        internal void StrefyZDefinicji()
+        {
+            if (Session == null || State == RowState.Detached || Definicja == null)
+                return;
+            var module = KalendModule.GetInstance(Session);
+            foreach (var strefa in module.StrefyKalandarza.WgDzien[this].ToList())
+                strefa.Delete();
+            foreach (var strefa in Definicja.Strefy.ToList())
+            {
+                var nowa = new StrefaKalendarza(this);
+                module.StrefyKalandarza.AddRow(nowa);
+                nowa.Definicja = strefa.Definicja;
+                nowa.OdGodziny = strefa.OdGodziny;
+                nowa.Czas = strefa.Czas;
+            }
+        }
+
         /// <summary>The zones the hours are computed from: the day's own, else (when the day sets no time) its definition's.</summary>
         internal List<StrefaKalendarza> StrefyDoLiczenia()
         {
@@ -808,6 +835,8 @@ namespace Soneta.Kalend
         }
 
         internal override KalendarzBase KalendarzPracownika() => new KalendarzPracownika(Pracownik, Pracownik?[Data]?.Etat?.Kalendarz);
+
+        internal override DefinicjaDnia DomyslnaDefinicja() => Pracownik?[Data]?.Etat?.Kalendarz?.Dni[Data]?.Definicja;
     }
 
     /// <summary>The plan of an employee (not stored): its employee and the calendar in force on the day.</summary>
