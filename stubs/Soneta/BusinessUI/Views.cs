@@ -35,8 +35,12 @@ namespace Soneta.Business
 
         public Session Session => (Source as ISessionable)?.Session ?? rows.OfType<ISessionable>().FirstOrDefault()?.Session;
 
+        /// <summary>A copy of the view over the same rows of another session.</summary>
         public View Clone(Session session) =>
-            new View(Source, rows) { Condition = Condition, AllowNew = AllowNew, AllowEdit = AllowEdit, AllowUpdate = AllowUpdate, AllowRemove = AllowRemove };
+            new View(Source, session == null ? rows : rows.Cast<object>().Select(r => r is IRow row ? session[row] : r).Where(r => r != null).ToList())
+            {
+                Condition = Condition, AllowNew = AllowNew, AllowEdit = AllowEdit, AllowUpdate = AllowUpdate, AllowRemove = AllowRemove,
+            };
 
         public IEnumerator GetEnumerator() => rows.Cast<object>().Where(r => Condition == null || Condition.IsTrue(r)).ToList().GetEnumerator();
     }
