@@ -114,7 +114,6 @@ namespace Soneta.Business
 
     public partial class Message
     {
-        public string Text { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
