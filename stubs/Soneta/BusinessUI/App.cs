@@ -1,5 +1,6 @@
-// Stand-in for the host framework: Soneta.Business.App login and database (Login, Operator, Database, IDatabaseInitializer, ILoginListener,
-// BusApplication, WFTaskProgress). A login stands for one database file; each CreateSession opens a new session on it.
+// Stand-in for the host framework: Soneta.Business.App login and database (Login, Operator, Database, IDatabaseInitializer,
+// ILoginListener, BusApplication, WFTaskProgress). A login stands for one database file; each CreateSession opens a new
+// session on it.
 
 using Soneta.Business.Licence;
 
