@@ -42,6 +42,9 @@ namespace Soneta.Business
                 Condition = Condition, AllowNew = AllowNew, AllowEdit = AllowEdit, AllowUpdate = AllowUpdate, AllowRemove = AllowRemove,
             };
 
+        /// <summary>The first row of the view as T (or default).</summary>
+        public T GetFirst<T>() => this.Cast<object>().OfType<T>().FirstOrDefault();
+
         public IEnumerator GetEnumerator() => rows.Cast<object>().Where(r => Condition == null || Condition.IsTrue(r)).ToList().GetEnumerator();
     }
 
