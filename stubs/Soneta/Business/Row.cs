@@ -43,6 +43,14 @@ namespace Soneta.Business
         Persistent = 4,
     }
 
+    /// <summary>What is happening to a row: Deleting from OnDeleting until it is removed.</summary>
+    [Flags]
+    public enum RowStatus
+    {
+        None = 0,
+        Deleting = 1,
+    }
+
     public enum AccessRights
     {
         Granted,
@@ -90,7 +98,11 @@ namespace Soneta.Business
         public Session Session => table?.Session;
         public Table Table => table;
         public RowState State => state;
+        public RowStatus Status { get; internal set; }
         public FeatureCollection Features => features ??= new FeatureCollection(this);
+
+        /// <summary>The attachments of the row (h-workflow's Attachments table).</summary>
+        public SubTable<Soneta.Business.Db.Attachment> Attachments => Soneta.Business.Db.BusinessModule.GetInstance(this)?.Attachments.WgParent[this];
 
         protected virtual TableInfo TableInfo => null;
         internal TableInfo GetTableInfo() => TableInfo;
@@ -135,6 +147,8 @@ namespace Soneta.Business
         }
 
         internal void EditBySubRow() => GetEdit(false, false);
+
+        protected T GetRowReference<T>(ref IRow field) where T : class => GetRowReference(ref field) as T;
 
         protected IRow GetRowReference(ref IRow field)
         {
@@ -194,15 +208,23 @@ namespace Soneta.Business
 
         protected MemoText CreateMemoText(string name) => new MemoText();
 
-        /// <summary>Value of a public property (or a dotted path of properties) of the row.</summary>
+        /// <summary>The stored value of a record field (first part of a dotted path; a property when the record has no such field).</summary>
         public object GetFieldValue(string name)
         {
             object value = this;
-            foreach (var part in name.Split('.'))
+            var parts = name.Split('.');
+            for (int i = 0; i < parts.Length; i++)
             {
                 if (value == null)
                     return null;
-                var property = value.GetType().GetProperty(part, BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy);
+                var field = i == 0 ? rec?.GetType().GetField(parts[0], BindingFlags.Public | BindingFlags.Instance) : null;
+                if (field != null)
+                {
+                    value = field.GetValue(rec);
+                    continue;
+                }
+                var property = value.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                    .FirstOrDefault(p => p.Name == parts[i] && p.GetIndexParameters().Length == 0);
                 if (property == null)
                     return null;
                 value = property.GetValue(value);
@@ -275,18 +297,12 @@ namespace Soneta.Business
                 if (recordTypes.TryGetValue(rowType, out var found))
                     return found;
             }
-            System.Type result = null;
-            for (var t = rowType; t != null && t != typeof(Row) && result == null; t = t.BaseType)
-            {
-                foreach (var field in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
-                {
-                    if (typeof(Record).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
-                    {
-                        result = field.FieldType;
-                        break;
-                    }
-                }
-            }
+            // The generated field is named "record"; otherwise the first field of a record class, from the row class up.
+            var fields = new List<FieldInfo>();
+            for (var t = rowType; t != null && t != typeof(Row); t = t.BaseType)
+                fields.AddRange(t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly)
+                    .Where(f => typeof(Record).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract));
+            var result = (fields.FirstOrDefault(f => f.Name.TrimStart('@', '_').Equals("record", StringComparison.OrdinalIgnoreCase)) ?? fields.FirstOrDefault())?.FieldType;
             lock (recordTypes)
                 recordTypes[rowType] = result;
             return result;
@@ -300,6 +316,9 @@ namespace Soneta.Business
         }
 
         public Guid Guid => (rec as GuidedRecord)?.Guid ?? Guid.Empty;
+
+        /// <summary>Gives a document its number (h-workflow's numbering).</summary>
+        protected void RecalcNumber() => DokumentNumbering.RecalcNumber(this);
     }
 
     public abstract class Entity : GuidedRow

@@ -16,10 +16,29 @@ namespace Soneta.Business
     public class TableCollection
     {
         private readonly Dictionary<TableInfo, Table> tables = new Dictionary<TableInfo, Table>();
+        private readonly Session session;
 
-        internal void Add(TableInfo info, Table table) => tables[info] = table;
+        internal TableCollection(Session session)
+        {
+            this.session = session;
+        }
 
-        public Table this[TableInfo info] => info != null && tables.TryGetValue(info, out var table) ? table : null;
+        /// <summary>The session's table of the TableInfo (made on first use for a module registered after the session opened).</summary>
+        public Table this[TableInfo info]
+        {
+            get
+            {
+                if (info == null)
+                    return null;
+                if (!tables.TryGetValue(info, out var table) && info.TableType != null && !info.TableType.IsAbstract)
+                {
+                    table = (Table)Activator.CreateInstance(info.TableType, true);
+                    table.Init(session, info);
+                    tables[info] = table;
+                }
+                return table;
+            }
+        }
 
         public Table this[string tableName] => tables.Values.FirstOrDefault(t => string.Equals(t.TableInfo.TableName, tableName, StringComparison.OrdinalIgnoreCase));
 
@@ -54,9 +73,11 @@ namespace Soneta.Business
         }
     }
 
-    public class Session : ISessionable, IDisposable
+    public class Session : ISessionable, IDisposable, IServiceProvider
     {
         private readonly List<Transaction> transactions = new List<Transaction>();
+        private bool disposed;
+        private readonly Dictionary<System.Type, object> services = new Dictionary<System.Type, object>();
 
         /// <summary>Opens a session on a database file (read when it exists; written by Save). A null file: in memory only.</summary>
         public Session(string fileName)
@@ -67,14 +88,11 @@ namespace Soneta.Business
             Keys = new KeyCollection(this);
             Verifiers = new VerifierCollection(this);
             ModuleInfo.Discover();
+            Tables = new TableCollection(this);
             foreach (var info in ModuleInfo.All.SelectMany(m => m.Tables))
-            {
-                if (info.TableType == null || info.TableType.IsAbstract)
-                    continue;
-                var table = (Table)Activator.CreateInstance(info.TableType, true);
-                table.Init(this, info);
-                Tables.Add(info, table);
-            }
+                _ = Tables[info];
+            if (fileName != null)
+                Storage.Opened(fileName);
             if (fileName != null && File.Exists(fileName))
                 Storage.Read(this, fileName);
             HostServices.Notify(l => l.Created(this));
@@ -86,11 +104,13 @@ namespace Soneta.Business
         public Login Login { get; set; }
         public bool IsInternal { get; set; }
         public bool InImport => false;
+        /// <summary>True while a save writes its rows (between ServerSaving and ServerSaved).</summary>
+        public bool InServerSaving { get; private set; }
         public bool ReadOnly { get; set; }
         /// <summary>The employee the web user of the login stands for (null when none).</summary>
         public Row WebOperator => Login?.WebUserInstance?.Host;
         public ModuleCollection Modules { get; }
-        public TableCollection Tables { get; } = new TableCollection();
+        public TableCollection Tables { get; }
         public KeyCollection Keys { get; }
         public VerifierCollection Verifiers { get; }
 
@@ -128,7 +148,7 @@ namespace Soneta.Business
             return table.AddRow(row);
         }
 
-        public ITransaction Logout(bool editMode)
+        public ITransaction Logout(bool editMode = true, bool UseFeatures = false)
         {
             var t = new Transaction(this);
             transactions.Add(t);
@@ -154,11 +174,20 @@ namespace Soneta.Business
                     c.OnCommitting(context);
             }
             Verifiers.OnSaving();
-            HostServices.Notify(l => l.ServerSaving(this));
             var changed = ChangedRows.ToList();
             var deleted = DeletedRows.Where(r => r.State == RowState.Deleted).ToList();
-            if (FileName != null && !ReadOnly)
-                Storage.Write(this, FileName, changed, deleted);
+            InServerSaving = true;
+            try
+            {
+                HostServices.Notify(l => l.ServerSaving(this));
+                if (FileName != null && !ReadOnly)
+                    Storage.Write(this, FileName, changed, deleted);
+                HostServices.Notify(l => l.ServerSaved(this));
+            }
+            finally
+            {
+                InServerSaving = false;
+            }
             DeletedRows.Clear();
             foreach (var row in changed)
                 row.state = RowState.Unchanged;
@@ -167,7 +196,6 @@ namespace Soneta.Business
                 if (row is ICommittable c)
                     c.OnCommitted(context);
             }
-            HostServices.Notify(l => l.ServerSaved(this));
             HostServices.Notify(l => l.Saved(this));
             Changes?.Invoke(this, EventArgs.Empty);
         }
@@ -180,14 +208,39 @@ namespace Soneta.Business
 
         public T ExecuteSpecialAccessSection<T>(Func<T> action) => action();
 
-        public object GetService(System.Type type) => type.IsInstanceOfType(this) ? this : null;
+        /// <summary>The language of the session: Polish, as the host's sessions start.</summary>
+        public System.Globalization.CultureInfo GetCultureInfo() => System.Globalization.CultureInfo.GetCultureInfo("pl-PL");
+
+        /// <summary>A service of the host: the session itself, or one instance per session of a class that implements it.</summary>
+        public object GetService(System.Type type)
+        {
+            if (type == null)
+                return null;
+            if (type.IsInstanceOfType(this))
+                return this;
+            if (!services.TryGetValue(type, out var service))
+            {
+                var implementation = new[] { typeof(Session).Assembly, type.Assembly }.Distinct().SelectMany(a => a.GetTypes())
+                    .FirstOrDefault(t => type.IsAssignableFrom(t) && !t.IsAbstract && !t.IsInterface && t.GetConstructor(System.Type.EmptyTypes) != null);
+                service = implementation == null ? null : Activator.CreateInstance(implementation);
+                services[type] = service;
+            }
+            return service;
+        }
+
+        public T GetRequiredService<T>() => (T)(GetService(typeof(T)) ?? throw new InvalidOperationException("No service " + typeof(T).Name + " in the session."));
 
         public Context GetEmptyContext() => new Context(this);
 
         public void Dispose()
         {
+            if (disposed)
+                return;
+            disposed = true;
             for (int i = transactions.Count - 1; i >= 0; i--)
                 transactions[i].Dispose();
+            if (FileName != null)
+                Storage.Closed(FileName);
             Disposed?.Invoke(this, EventArgs.Empty);
             Disposed = null;
         }

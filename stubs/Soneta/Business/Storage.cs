@@ -1,6 +1,7 @@
 // Stand-in for the host framework: the database file of a session. One JSON document: per table its next ID, record
-// class and rows; a save writes only the rows the session changed or deleted. A row is its ID and its record's public fields by name (references as "Table:ID", sub-records as
-// objects, value types such as Date/Time/Currency as their ToString() text, read back by their static Parse(string)).
+// class and rows; a save writes only the rows the session changed or deleted. A row is its ID and its record's public
+// fields by name (references as "Table:ID", enums by name, sub-records as objects, value types such as Date/Time/Currency
+// as their ToString() text, read back by their static Parse(string)) and its features.
 
 using System.Globalization;
 using System.Reflection;
@@ -29,6 +30,31 @@ namespace Soneta.Business
                 ids[table.TableInfo.TableName] = id;
                 table.nextId = id;
                 return id;
+            }
+        }
+
+        private static readonly Dictionary<string, int> openSessions = new Dictionary<string, int>();
+
+        /// <summary>A session opens the database: a new database (no file, no other open session) counts IDs from 1.</summary>
+        public static void Opened(string fileName)
+        {
+            lock (nextIds)
+            {
+                var key = Path.GetFullPath(fileName);
+                openSessions.TryGetValue(key, out var count);
+                if (count == 0 && !File.Exists(fileName))
+                    nextIds.Remove(key);
+                openSessions[key] = count + 1;
+            }
+        }
+
+        public static void Closed(string fileName)
+        {
+            lock (nextIds)
+            {
+                var key = Path.GetFullPath(fileName);
+                if (openSessions.TryGetValue(key, out var count) && count > 0)
+                    openSessions[key] = count - 1;
             }
         }
 
@@ -161,7 +187,7 @@ namespace Soneta.Business
                 case bool b:
                     return JsonValue.Create(b);
                 case Enum e:
-                    return JsonValue.Create(Convert.ToInt64(e));
+                    return JsonValue.Create(e.ToString());
                 case int or long or short or byte or uint or ushort or sbyte:
                     return JsonValue.Create(Convert.ToInt64(value));
                 case double d:
@@ -268,7 +294,11 @@ namespace Soneta.Business
             if (type == typeof(bool))
                 return node.GetValue<bool>();
             if (type.IsEnum)
+            {
+                if (node is JsonValue v && v.TryGetValue<string>(out var name))
+                    return long.TryParse(name, out var n) ? Enum.ToObject(type, n) : Enum.Parse(type, name, true);
                 return Enum.ToObject(type, node.GetValue<long>());
+            }
             if (type == typeof(int))
                 return node.GetValue<int>();
             if (type == typeof(long))
@@ -283,6 +313,8 @@ namespace Soneta.Business
                 return DateTime.Parse(node.GetValue<string>(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
             if (type == typeof(MemoText))
                 return new MemoText(node.GetValue<string>());
+            if (type == typeof(char))
+                return (node.GetValue<string>() + "\0")[0];
             if (type.IsPrimitive)
                 return Convert.ChangeType(node.GetValue<double>(), type, CultureInfo.InvariantCulture);
             var text = node.ToString();

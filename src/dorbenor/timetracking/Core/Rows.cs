@@ -37,15 +37,16 @@ namespace dorbenor.timetracking.Core
 
         public PowiadomienieWniosek(DefWniosku definicja) : base(definicja) { }
 
-        /// <summary>The template of the request's definition for the step and recipient, or null.</summary>
+        /// <summary>The template of the request's definition for the step and recipient, or null when there is none or it is blocked.</summary>
         public static PowiadomienieWniosek GetPowiadomienie(IWniosekBase wniosek, KrokiWorkflow krok, OperatorWorkflow odbiorca)
         {
             if (!(wniosek?.Definicja is DefWniosku definicja))
                 return null;
-            return TimeTrackingCoreModule.GetInstance(definicja).PowiadomWnioski.WgDefinicjaKrok[definicja, krok, odbiorca].FirstOrDefault();
+            PowiadomienieWniosek powiadomienie = TimeTrackingCoreModule.GetInstance(definicja).PowiadomWnioski.WgPracownikDefinicja[definicja, krok, odbiorca];
+            return powiadomienie == null || powiadomienie.Zablokowana ? null : powiadomienie;
         }
 
-        /// <summary>True when the definition has no template for the step and recipient: then no notification is made.</summary>
+        /// <summary>True when the definition has no usable template for the step and recipient: then no notification is made.</summary>
         public static bool CheckOdbiorca(KrokiWorkflow krok, OperatorWorkflow odbiorca, IWniosekBase wniosek)
         {
             return GetPowiadomienie(wniosek, krok, odbiorca) == null;
@@ -54,7 +55,7 @@ namespace dorbenor.timetracking.Core
         /// <summary>The request of the workflow when it is of type T, else null.</summary>
         public static T GetWniosekGeneric<T>(Soneta.Workflow.WFWorkflow workflow) where T : class
         {
-            return workflow?.WgWFWorkflow() as T;
+            return workflow == null ? null : dorbenor.timetracking.Model.WFWorkflowExtensions.WgWFWorkflow(workflow) as T;
         }
     }
 

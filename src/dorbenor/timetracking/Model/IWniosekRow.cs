@@ -9,9 +9,10 @@ namespace dorbenor.timetracking.Model
     /// <summary>
     /// Common base of all request rows: definition, workflow and web address.
     /// </summary>
-    public interface IWniosekRow : IDokumentRozszerzony, IDokument, IRow, ISessionable
+    public interface IWniosekRow : IDokumentRozszerzony, IDokument, IRow, ISessionable, dorbenor.timetracking.Interface.IWniosekBase
     {
-        Guid DefGuid { get; }
+        // Only PodrozeSluzbowe and ZmianaWakatu fix it; the others accept the definition they have.
+        Guid DefGuid => Definicja.Guid;
 
         DefWniosku Definicja { get; }
 

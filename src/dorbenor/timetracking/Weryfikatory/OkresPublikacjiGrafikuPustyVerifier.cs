@@ -1,5 +1,6 @@
 using Soneta.Types;
 using dorbenor.timetracking.Interface;
+using dorbenor.timetracking.Model;
 using System;
 using Soneta.Business;
 using Soneta.Tools;
@@ -14,6 +15,9 @@ namespace dorbenor.timetracking.Weryfikatory
         #region Fields
         private IWniosekSimple _wniosek;
         #endregion
+
+        public OkresPublikacjiGrafikuPustyVerifier(IWniosekSimple row) : base(row) { _wniosek = row; }
+
         #region Props
         private const string PropName = "Okres";
 

@@ -9,14 +9,14 @@ namespace dorbenor.timetracking.core.Helper
     public enum Interpretacja
     {
         Dzien,
-        OdPoczatkuMiesiaca,
-        PrzedKoncemMiesiaca,
-        NastepnyMiesiac,
         OdPierwszegoDnia,
+        OdPoczatkuMiesiaca,
         DoOstatniegoDnia,
-        NastepnyDzienMiesiaca,
         OdKoncaMiesiaca,
         OdKoncaOd2Miesiaca,
+        PrzedKoncemMiesiaca,
+        NastepnyDzienMiesiaca,
+        NastepnyMiesiac,
         doODnia,
         dooddnia,
         odatygodniaalist
