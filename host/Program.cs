@@ -282,6 +282,11 @@ commands:
         {
             foreach (var (name, text) in fields)
             {
+                if (name.StartsWith("Features.", StringComparison.OrdinalIgnoreCase))
+                {
+                    row.Features[name["Features.".Length..]] = text;
+                    continue;
+                }
                 object target = row;
                 var path = name.Split('.');
                 foreach (var part in path.SkipLast(1))
