@@ -325,7 +325,7 @@ commands:
                     null or false or 0 or Record => null,
                     Row r => $"{f}={r.Table}:{r.ID}",
                     string s when s.Length == 0 => null,
-                    Date d when d == Date.Empty => null,
+                    _ when string.IsNullOrEmpty(value.ToString()) => null,
                     _ => $"{f}={value}"
                 };
             }).Where(f => f != null);
