@@ -1,5 +1,6 @@
 // Stand-in for the host framework: Soneta.Business.App login and database (Login, Operator, Database, IDatabaseInitializer,
-// BusApplication, WFTaskProgress). A login stands for one database file; each CreateSession opens a new session on it.
+// ILoginListener, BusApplication, WFTaskProgress). A login stands for one database file; each CreateSession opens a new
+// session on it.
 
 using Soneta.Business.Licence;
 
@@ -119,6 +120,14 @@ namespace Soneta.Business.App
     public partial interface IDatabaseInitializer
     {
         void Initialize(Login login, int version);
+    }
+
+    /// <summary>A listener the host calls around each login (found by the host by this interface).</summary>
+    public partial interface ILoginListener
+    {
+        void BeforeLogin(Session session);
+        void AfterLogin(Login login);
+        void BeforeUnlogin(Login login);
     }
 
     /// <summary>A user of the program (the host's operators table is not kept: operators are made by the host program).</summary>
