@@ -25,6 +25,11 @@ namespace dorbenor.timetracking.SchedulerProcesses.GenerowanieFormatekPremiowych
 
     public class PremieModel
     {
+        /// <summary>
+        /// Parameterless constructor is needed by XmlSerializer.
+        /// </summary>
+        public PremieModel() { }
+
         public PremieModel(string pracownik, string definicja, string nazwa, DateTime dataAktualizacji, bool aktualizuj, decimal podstawa, string symbol)
         {
             Pracownik = pracownik;
