@@ -253,11 +253,13 @@ commands:
                 foreach (var ctor in type.GetConstructors().OrderByDescending(c => c.GetParameters().Length))
                 {
                     var ps = ctor.GetParameters();
-                    if (ps.Length == 0 || !ps.All(p => fields.Keys.Any(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase))))
+                    if (ps.Length == 0 || !ps.All(p => p.HasDefaultValue || fields.Keys.Any(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase))))
                         continue;
                     var values = ps.Select(p =>
                     {
-                        var key = fields.Keys.First(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
+                        var key = fields.Keys.FirstOrDefault(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
+                        if (key == null)
+                            return p.DefaultValue;
                         var value = HostServices.ConvertValue(p.ParameterType, fields[key], session);
                         fields.Remove(key);
                         return value;
