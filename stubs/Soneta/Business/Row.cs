@@ -315,7 +315,16 @@ namespace Soneta.Business
         {
         }
 
-        public Guid Guid => (rec as GuidedRecord)?.Guid ?? Guid.Empty;
+        /// <summary>Set when rows with known Guids are imported (e.g. request definitions).</summary>
+        public Guid Guid
+        {
+            get => (rec as GuidedRecord)?.Guid ?? Guid.Empty;
+            set
+            {
+                GetEdit(false);
+                ((GuidedRecord)rec).Guid = value;
+            }
+        }
 
         /// <summary>Gives a document its number (h-workflow's numbering).</summary>
         protected void RecalcNumber() => DokumentNumbering.RecalcNumber(this);
