@@ -119,7 +119,7 @@ namespace dorbenor.timetracking.Model
             if (deklaracja is null) throw new Exception("Brak deklaracji karmienia do zmiany");
             
             var p = new OkresKarmienia(deklaracja, TypOkresuKarmienie.Przedłużenie, pracownik, workflow);
-            module.StartHours.AddRow(p);
+            module.OkresyKarmienia.AddRow(p);
             p.StatusWniosku = StatusWniosku.Wysłany;
             p.WFWorkflow = workflow;
        
