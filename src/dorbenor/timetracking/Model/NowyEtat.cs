@@ -22,7 +22,7 @@ using Soneta.Business.UI;
 namespace dorbenor.timetracking.Model
 {
     #region NowyEtat
-    public sealed class NowyEtat : TimeTrackingModule.NowyEtatRow, IWniosekHr, IKomentarz, IWniosekHrShared
+    public sealed class NowyEtat : TimeTrackingModule.NowyEtatRow, IWniosekHr, IKomentarz, IWniosekHrShared, IWniosekDoAkceptacji, IWniosekDoAkceptacjiWalidacja, IWniosekAkceptacja, IWniosekAkceptacjaWalidacja, IWniosekOdzucenie, IWniosekOdzucenieWalidacja, IWniosekUsuniecie, IWniosekHrDoAkceptacji
     {
         #region Fields
         bool _pracownikPowracajacy;

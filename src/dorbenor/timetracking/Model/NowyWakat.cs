@@ -15,7 +15,7 @@ using System.Linq;
 
 namespace dorbenor.timetracking.Model
 {
-	public sealed class NowyWakat : TimeTrackingModule.NowyWakatRow, IWniosekHr, IKomentarz, IWniosekHrShared
+	public sealed class NowyWakat : TimeTrackingModule.NowyWakatRow, IWniosekHr, IKomentarz, IWniosekHrShared, IWniosekDoAkceptacji, IWniosekDoAkceptacjiWalidacja, IWniosekAkceptacja, IWniosekAkceptacjaWalidacja, IWniosekOdzucenie, IWniosekOdzucenieWalidacja, IWniosekUsuniecie, IWniosekHrDoAkceptacji
 	{
 		public bool WniosekReczny { get; }
 
