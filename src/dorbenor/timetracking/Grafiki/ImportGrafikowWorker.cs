@@ -10,7 +10,7 @@ using Soneta.Business.UI;
 using Soneta.Core;
 using dorbenor.timetracking.Core;
 
-[assembly: Worker(typeof(ImportGrafikowWorker))]
+[assembly: Worker(typeof(ImportGrafikowWorker), typeof(ImportGrafikowWorkerParams))]
 
 namespace dorbenor.timetracking.Grafiki
 {

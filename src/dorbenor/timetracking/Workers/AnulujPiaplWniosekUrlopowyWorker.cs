@@ -6,6 +6,8 @@ using Soneta.Tools;
 using Soneta.Types;
 using System.ComponentModel;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.AnulujPiaplWniosekUrlopowyWorker), typeof(Soneta.Kadry.WniosekUrlopowy))]
+
 namespace dorbenor.timetracking.Workers
 {
 

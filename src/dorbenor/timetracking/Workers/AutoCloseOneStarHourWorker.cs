@@ -8,6 +8,8 @@ using Soneta.Types;
 using System.ComponentModel;
 using System.Diagnostics;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.AutoCloseOneStarHourWorker), typeof(dorbenor.timetracking.Workers.AutoCloseOneStarHourWorkerParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     /// <summary>

@@ -4,6 +4,8 @@ using Soneta.Kadry;
 using Soneta.Types;
 using static dorbenor.timetracking.Core.TimeTrackingCoreModule;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.AutoDeklaracjaKarmienieWorker), typeof(dorbenor.timetracking.Workers.AutoDeklaracjaKarmienieWorkerParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class AutoDeklaracjaKarmienieWorker

@@ -4,6 +4,8 @@ using Soneta.Kadry;
 using Soneta.Types;
 using static dorbenor.timetracking.Core.TimeTrackingCoreModule;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.AutoDniPracyWorker), typeof(dorbenor.timetracking.Workers.AutoDniPracyWorkerParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class AutoDniPracyWorker

@@ -5,6 +5,8 @@ using Soneta.Kadry;
 using Soneta.Types;
 using static dorbenor.timetracking.Core.TimeTrackingCoreModule;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.AutoFixStarHourWorker), typeof(dorbenor.timetracking.Workers.AutoFixStarHourWorkerParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class AutoFixStarHourWorker

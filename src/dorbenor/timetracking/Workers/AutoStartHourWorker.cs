@@ -5,6 +5,8 @@ using Soneta.Kadry;
 using Soneta.Types;
 using static dorbenor.timetracking.Core.TimeTrackingCoreModule;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.AutoStartHourWorker), typeof(dorbenor.timetracking.Workers.AutoStartHourWorkerParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class AutoStartHourWorker

@@ -5,6 +5,8 @@ using Soneta.Kadry;
 using Soneta.Types;
 using static dorbenor.timetracking.Core.TimeTrackingCoreModule;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.AutoTaskWorker), typeof(dorbenor.timetracking.Workers.AutoTaskWorker.AutoTaskWorkerParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class AutoTaskWorker

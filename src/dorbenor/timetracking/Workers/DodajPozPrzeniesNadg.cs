@@ -6,6 +6,8 @@ using Soneta.Kadry;
 using Soneta.Tools;
 using Soneta.Types;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.DodajPozPrzeniesNadg), typeof(dorbenor.timetracking.Workers.DodajPozPrzeniesNadgParams))]
+
 namespace dorbenor.timetracking.Workers;
 
 public class DodajPozPrzeniesNadg

@@ -3,6 +3,8 @@ using Soneta.Kadry;
 using Soneta.Kalend;
 using dorbenor.timetracking.Model;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.DodajWniosekStrefaWorker), typeof(Soneta.Kalend.StrefaPracy))]
+
 namespace dorbenor.timetracking.Workers;
 
 public class DodajWniosekStrefaWorker

@@ -9,6 +9,8 @@ using Soneta.Workflow;
 using dorbenor.timetracking.Model;
 using dorbenor.timetracking.Core;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.DodajWniosekWorker), typeof(Soneta.Kadry.PracHistoria))]
+
 namespace dorbenor.timetracking.Workers
 {
     /// <summary>

@@ -11,6 +11,8 @@ using System.Data;
 using System.IO;
 using dorbenor.kalendext.Model;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.ImportNadgodzinDoLimituRocznego), typeof(dorbenor.timetracking.Workers.ImportNadgodzinDoLimituRocznegoParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     /// <summary>

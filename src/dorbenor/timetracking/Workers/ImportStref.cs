@@ -10,6 +10,8 @@ using System.Linq;
 using System.Data;
 using System.IO;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.ImportStref), typeof(dorbenor.timetracking.Workers.ImportStrefParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     /// <summary>

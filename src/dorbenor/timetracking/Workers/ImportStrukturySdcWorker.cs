@@ -6,6 +6,8 @@ using Soneta.Kadry;
 using System;
 using System.Linq;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.ImportStrukturySdcWorker), typeof(dorbenor.timetracking.Workers.ImportujStruktureSdcWorkerParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     /// <summary>

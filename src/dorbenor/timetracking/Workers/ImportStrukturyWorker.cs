@@ -3,6 +3,8 @@ using Soneta.Business;
 using Soneta.Kadry;
 using System;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.ImportStrukturyWorker), typeof(dorbenor.timetracking.Workers.ImportStrukturyWorkerParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     /// <summary>

@@ -5,6 +5,8 @@ using Soneta.Business;
 using System;
 using System.Diagnostics;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.NaprawOdbiorNadgodzinKierownikWorker), typeof(dorbenor.timetracking.Model.WniosekStrefa))]
+
 namespace dorbenor.timetracking.Workers
 {
     /// <summary>

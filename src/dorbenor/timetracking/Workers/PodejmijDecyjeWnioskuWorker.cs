@@ -10,6 +10,8 @@ using Soneta.Types;
 using System;
 using System.Linq;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.PodejmijDecyjeWnioskuWorker), typeof(dorbenor.timetracking.Model.IWniosek))]
+
 namespace dorbenor.timetracking.Workers
 {
     /// <summary>

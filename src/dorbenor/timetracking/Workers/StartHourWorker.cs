@@ -16,6 +16,8 @@ using dorbenor.timetracking.Model;
 using dorbenor.timetracking.Helper;
 using dorbenor.timetracking.Core;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.StartHourWorker), typeof(dorbenor.timetracking.Workers.StartHourWorkerParams))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class StartHourWorker 

@@ -12,6 +12,8 @@ using Soneta.Workflow.Config;
 using System;
 using System.Linq;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.StartObiegowkaWorker), typeof(Soneta.Kadry.Pracownik))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class StartObiegowkaWorker 

@@ -7,6 +7,8 @@ using Soneta.Tools;
 using Soneta.Types;
 using Soneta.Kadry;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.StatystykaZatrudnieniaDorbeNorWorker), typeof(Soneta.Kadry.Pracownik))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class StatystykaZatrudnieniaDorbeNorWorker

@@ -6,6 +6,8 @@ using Soneta.Tools;
 using Soneta.Types;
 using Soneta.Business.UI;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.TestOkresRozliczeniowyWorker), typeof(Soneta.Kadry.Pracownik))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class TestOkresRozliczeniowyWorker

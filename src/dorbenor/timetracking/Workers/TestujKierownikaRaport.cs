@@ -5,6 +5,8 @@ using Soneta.Kadry;
 using System.Collections.Generic;
 using System.Text;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.TestujKierownikaRaport), typeof(Soneta.Kadry.Pracownik))]
+
 namespace dorbenor.timetracking.Workers
 {
 

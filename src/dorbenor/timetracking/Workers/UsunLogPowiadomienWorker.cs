@@ -5,6 +5,8 @@ using Soneta.Business;
 using Soneta.Types;
 using dorbenor.timetracking.Model;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.UsunLogPowiadomienWorker), typeof(dorbenor.timetracking.Model.LogPowiadomien))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class UsunLogPowiadomienWorker

@@ -7,6 +7,8 @@ using Soneta.Kadry;
 using Soneta.Tools;
 using Soneta.Types;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.WycofajPrzekwalifikowanieWorker), typeof(Soneta.Kadry.Pracownik))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class WycofajPrzekwalifikowanieWorker

@@ -6,6 +6,8 @@ using Soneta.Tools;
 using Soneta.Types;
 using System.Linq;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.ZamianaStrefInfoWorker), typeof(Soneta.Kalend.StrefaPracy))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class ZamianaStrefInfoWorker

@@ -19,6 +19,8 @@ using Soneta.Core;
 
 #endregion
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.ZamianaStrefWorker), typeof(Soneta.Kadry.Pracownik))]
+
 namespace dorbenor.timetracking.Workers
 {
     public class ZamianaStrefWorker

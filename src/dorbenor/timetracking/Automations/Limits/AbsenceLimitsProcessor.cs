@@ -9,6 +9,8 @@ using Soneta.Kadry;
 using Soneta.Tools;
 using Soneta.Types;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Automations.Limits.AbsenceLimitsProcessor), typeof(Soneta.Kadry.Pracownik))]
+
 namespace dorbenor.timetracking.Automations.Limits;
 
 /// <summary>

@@ -9,6 +9,8 @@ using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Interface;
 using dorbenor.timetracking.Model;
 
+[assembly: Soneta.Business.UI.Worker(typeof(dorbenor.timetracking.Workers.ZbiorczaAkceptacja.ZbiorczaAkceptacjaWnioskowWorker), typeof(Soneta.Business.Db.Task))]
+
 namespace dorbenor.timetracking.Workers.ZbiorczaAkceptacja;
 
 public class ZbiorczaAkceptacjaWnioskowWorker
