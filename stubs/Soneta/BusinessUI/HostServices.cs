@@ -24,6 +24,11 @@ namespace Soneta.Business.UI
                 Actions = type.GetMethods(All | BindingFlags.DeclaredOnly)
                     .Where(m => m.GetCustomAttribute<ActionAttribute>() != null)
                     .Select(m => new ActionInfo(this, m)).ToList();
+                // A registered extender (no [Action]): its public properties, read on the selected row, as the host's form shows them.
+                if (Actions.Count == 0 && registered)
+                    Actions = type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                        .Where(p => p.CanRead && p.GetCustomAttribute<ContextAttribute>() == null)
+                        .Select(p => new ActionInfo(this, p.GetMethod)).ToList();
             }
 
             public System.Type WorkerType { get; }
@@ -53,8 +58,8 @@ namespace Soneta.Business.UI
             public WorkerInfo Worker { get; }
             public MethodInfo Method { get; }
             public ActionAttribute Attribute { get; }
-            public string Name => Method.Name;
-            public string Caption => Attribute.Caption;
+            public string Name => Attribute == null && Method.Name.StartsWith("get_") ? Method.Name.Substring(4) : Method.Name;
+            public string Caption => Attribute?.Caption ?? Method.DeclaringType.GetProperty(Name)?.GetCustomAttribute<Soneta.Types.CaptionAttribute>()?.Text ?? Name;
 
             /// <summary>The [Context] properties of the worker (Session, Context, params objects, selected rows).</summary>
             public IEnumerable<PropertyInfo> ContextProperties =>
