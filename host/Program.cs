@@ -282,6 +282,11 @@ commands:
         {
             foreach (var (name, text) in fields)
             {
+                if (name.StartsWith("Features.", StringComparison.OrdinalIgnoreCase))
+                {
+                    row.Features[name["Features.".Length..]] = text;
+                    continue;
+                }
                 object target = row;
                 var path = name.Split('.');
                 foreach (var part in path.SkipLast(1))
@@ -320,7 +325,7 @@ commands:
                     null or false or 0 or Record => null,
                     Row r => $"{f}={r.Table}:{r.ID}",
                     string s when s.Length == 0 => null,
-                    Date d when d == Date.Empty => null,
+                    _ when string.IsNullOrEmpty(value.ToString()) => null,
                     _ => $"{f}={value}"
                 };
             }).Where(f => f != null);
