@@ -44,7 +44,11 @@ namespace Soneta.Business
         public object this[string name]
         {
             get => Values.TryGetValue(name, out var value) ? value : null;
-            set => Values[name] = value;
+            set
+            {
+                Values[name] = value;
+                (Owner as Row)?.EditBySubRow();
+            }
         }
 
         /// <summary>The names of the features the row has.</summary>
