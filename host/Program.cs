@@ -27,7 +27,8 @@ commands:
   action <Worker> <Action> [<Table> <id>,...] [Param=Value ...]   runs an action on the selected rows
   task <Symbol> [yyyy-mm]                    runs an automatic task, as the host's scheduler does
   task <Processor> <file> ...                runs a scheduler process of the add-on by its class name
-  workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow";
+  workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow
+                                             (<Table>:<id> and yyyy-mm arguments go into its context)";
 
         public static readonly Assembly AddOn = typeof(dorbenor.timetracking.Model.TimeTrackingModule).Assembly;
 
@@ -228,6 +229,11 @@ commands:
             foreach (var text in rest.Where(a => a.Contains(':') && session.Tables[a.Split(':')[0]] != null).ToList())
             {
                 context.Set(FindRow(session, text.Split(':')[0], text.Split(':')[1]));
+                rest.Remove(text);
+            }
+            foreach (var text in rest.Where(a => System.Text.RegularExpressions.Regex.IsMatch(a, @"^\d{4}-\d{2}$")).ToList())
+            {
+                context.Set(YearMonth.Parse(text));
                 rest.Remove(text);
             }
             var values = method.GetParameters().Select(p =>
