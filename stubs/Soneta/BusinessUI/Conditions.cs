@@ -139,7 +139,10 @@ namespace Soneta.Business
         public partial class Contain : Of<Contain>
         {
             public Contain(string name, object value) : base(name, value) { }
-            protected override bool Test(object v) => v != null && (v.ToString() ?? "").Contains(Value?.ToString() ?? "", StringComparison.OrdinalIgnoreCase);
+            // A period value: the field's day (or period) lies in it; otherwise text containment.
+            protected override bool Test(object v) => v != null && (Value is Soneta.Types.FromTo period
+                ? (v is Soneta.Types.Date d ? period.Contains(d) : v is Soneta.Types.FromTo f && period.Contains(f))
+                : (v.ToString() ?? "").Contains(Value?.ToString() ?? "", StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>SQL LIKE: % any text, _ one character (ignoring case).</summary>
