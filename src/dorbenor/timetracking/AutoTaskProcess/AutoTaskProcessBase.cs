@@ -68,6 +68,13 @@ namespace dorbenor.timetracking.AutoTaskProcess
         /// </summary>
         public void Process()
         {
+            // A run broken by an error still leaves its log (as the older AutoTask.Process kept it).
+            try { ProcessElementy(); }
+            catch (Exception ex) { LogPrzerwanie(ex); throw; }
+        }
+
+        private void ProcessElementy()
+        {
             var sw = Stopwatch.StartNew();
             GetProcessObjectList();
             AutoTaskLog.IloscProcesowanych = ProcessObjectList.Count;

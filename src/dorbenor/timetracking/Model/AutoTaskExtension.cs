@@ -5,6 +5,7 @@ using dorbenor.timetracking.AutoTaskProcess.NotyfikacjeNieobecnosci;
 using Soneta.Business;
 using Soneta.Types;
 using System;
+using System.Runtime.ExceptionServices;
 
 namespace dorbenor.timetracking.Model
 {
@@ -42,6 +43,7 @@ namespace dorbenor.timetracking.Model
 
             // Works in a separate session, so the task's changes are saved independently of the
             // caller's session.
+            Exception exception = null;
             using (Session session = autoTask.Session.Login.CreateSession(false, false))
             {
                 using (ITransaction t = session.Logout(true))
@@ -52,6 +54,8 @@ namespace dorbenor.timetracking.Model
 
                     // The switch reads the type from the caller's row, which holds the same value
                     // as the re-fetched row.
+                    try
+                    {
                     switch (autoTask.TypZadania)
                     {
                         case AutoTaskType.AutoTaskGenStartHours:
@@ -139,6 +143,12 @@ namespace dorbenor.timetracking.Model
                             // and nothing is saved.
                             throw new ArgumentOutOfRangeException();
                     }
+                    }
+                    // A process that throws has logged the break (LogPrzerwanie); the log is committed and saved, then it is rethrown.
+                    catch (Exception ex)
+                    {
+                        exception = ex;
+                    }
                     
                     
                     t.Commit();
@@ -152,6 +162,8 @@ namespace dorbenor.timetracking.Model
                 }
                 session.Save();
             }
+            if (exception != null)
+                ExceptionDispatchInfo.Capture(exception).Throw();
         }
     }
 }
