@@ -56,6 +56,7 @@ commands:
         public static int Run(string file, string command, string[] args, TextWriter output)
         {
             HostServices.RegisterSessionListeners(AddOn);
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
             if (command == "init" && File.Exists(file))
                 File.Delete(file);
             var login = new Login(file);
@@ -204,9 +205,10 @@ commands:
                 .MapSourceToModel<dorbenor.timetracking.SchedulerProcesses.AktualizacjaPracownikow.CsvFileModel>(File.ReadAllText(args[0]), args.Length > 1 ? args[1][0] : ';')
                 .ToList();
             var run = Activator.CreateInstance(type, session, nodes);
+            type.GetMethod("InitializeLogger")?.Invoke(run, new object[] { Path.GetDirectoryName(Path.GetFullPath(args[0])) });
             type.GetMethod("Run").Invoke(run, null);
             session.Save();
-            output.WriteLine($"{type.Name}: {nodes.Count} rows");
+            output.WriteLine($"{type.Name}: {nodes.Count} rows, log {type.GetProperty("LoggerFilePath")?.GetValue(run)}");
             return 0;
         }
 

@@ -17,7 +17,8 @@ namespace ExcelDataReader
                 while (reader.Read())
                 {
                     var values = new object[reader.FieldCount];
-                    reader.GetValues(values);
+                    for (int i = 0; i < values.Length; i++)
+                        values[i] = reader.GetValue(i);
                     columns = Math.Max(columns, values.Length);
                     rows.Add(values);
                 }

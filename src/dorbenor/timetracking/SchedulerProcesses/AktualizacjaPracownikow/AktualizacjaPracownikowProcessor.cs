@@ -47,7 +47,7 @@ namespace dorbenor.timetracking.SchedulerProcesses.AktualizacjaPracownikow
                         // Employee codes in the export may lack leading zeros and are padded
                         // before lookup.
                         var workerId = GetFullId(node.GetValue("EmployeeID"));
-                        var worker = _kadryModule.Pracownicy.WgKodu[workerId];
+                        var worker = KadryModule.GetInstance(sessionWithoutLog).Pracownicy.WgKodu[workerId];
 
                         if (worker != null)
                         {

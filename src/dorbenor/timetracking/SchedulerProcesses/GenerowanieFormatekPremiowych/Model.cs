@@ -25,6 +25,8 @@ namespace dorbenor.timetracking.SchedulerProcesses.GenerowanieFormatekPremiowych
 
     public class PremieModel
     {
+        public PremieModel() { }
+
         public PremieModel(string pracownik, string definicja, string nazwa, DateTime dataAktualizacji, bool aktualizuj, decimal podstawa, string symbol)
         {
             Pracownik = pracownik;
