@@ -62,7 +62,9 @@ namespace Soneta.Business
 
         public Soneta.Types.Time GetTime(string name) => this[name] is Soneta.Types.Time t ? t : default;
 
-        public Soneta.Types.HistoryFeature GetHistory(string name) => this[name] as Soneta.Types.HistoryFeature;
+        /// <summary>A history feature; a feature given one plain value holds that value from the start.</summary>
+        public Soneta.Types.HistoryFeature GetHistory(string name) =>
+            this[name] is null or Soneta.Types.HistoryFeature ? this[name] as Soneta.Types.HistoryFeature : new Soneta.Types.HistoryFeature { [Soneta.Types.Date.MinValue] = this[name] };
     }
 
     /// <summary>A file given to an action: its name and bytes.</summary>
