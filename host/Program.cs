@@ -232,12 +232,16 @@ commands:
                 if (p.ParameterType == typeof(WFWorkflow)) return workflow;
                 if (p.ParameterType == typeof(Soneta.Business.Db.Task)) return (object)(Soneta.Business.Db.Task)workflow;
                 if (p.ParameterType == typeof(Context)) return context;
+                if (p.ParameterType == typeof(Soneta.CRM.SysNotificationContentHandleEventArgs).MakeByRefType()) return new Soneta.CRM.SysNotificationContentHandleEventArgs();
                 if (rest.Count == 0) return p.HasDefaultValue ? p.DefaultValue : throw new ArgumentException($"{name} needs {p.Name}");
                 var text = rest[0];
                 rest.RemoveAt(0);
                 return HostServices.ConvertValue(p.ParameterType, text, session);
             }).ToArray();
-            return method.Invoke(null, values);
+            var result = method.Invoke(null, values);
+            if (values.OfType<Soneta.CRM.SysNotificationContentHandleEventArgs>().FirstOrDefault() is { } content)
+                return content.Send(session) ? $"mailed to {content.To}: {content.Subject}" : $"not mailed (no recipient): {content.Subject}";
+            return result;
         }
 
         /// <summary>A new row of the table, made through the constructor whose parameters the given fields name (the generated rows take their parent there).</summary>
