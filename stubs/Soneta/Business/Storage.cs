@@ -149,7 +149,7 @@ namespace Soneta.Business
                     if (item["Features"] is JsonObject features)
                     {
                         foreach (var (featureName, value) in features)
-                            ReadTyped(value, session, references, v => row.Features[featureName] = v);
+                            ReadTyped(value, session, references, v => row.Features.Values[featureName] = v);
                     }
                     table.Register(row);
                     loaded.Add(row);

@@ -44,7 +44,11 @@ namespace Soneta.Business
         public object this[string name]
         {
             get => Values.TryGetValue(name, out var value) ? value : null;
-            set => Values[name] = value;
+            set
+            {
+                (Owner as Row)?.EditBySubRow();
+                Values[name] = value;
+            }
         }
 
         /// <summary>The names of the features the row has.</summary>

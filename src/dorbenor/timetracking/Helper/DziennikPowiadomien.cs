@@ -81,7 +81,7 @@ namespace dorbenor.timetracking.Helper
         /// reflection in ZnajdzWniosek.
         /// </summary>
         private static readonly MethodInfo WniosekGeneric
-            = typeof(PowiadomienieWniosek).GetMethod(nameof(PowiadomienieWniosek.GetWniosekGeneric));
+            = typeof(PowiadomienieWniosek).GetMethod(nameof(PowiadomienieWniosek.GetWniosekGeneric), BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
 
         /// <summary>
         /// Thread-static because the first-chance handler gets no session; it finds the save being
