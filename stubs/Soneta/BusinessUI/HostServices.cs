@@ -119,7 +119,10 @@ namespace Soneta.Business.UI
             var worker = Activator.CreateInstance(action.Worker.WorkerType, true);
             foreach (var property in action.ContextProperties)
             {
-                var value = ContextValue(property.PropertyType, session, context, selected, values, used, convert);
+                // A context value may also be given by name, as the context's date is chosen in the host's window.
+                var value = values.TryGetValue(property.Name, out var given) && used.Add(property.Name)
+                    ? convert(property.PropertyType, given)
+                    : ContextValue(property.PropertyType, session, context, selected, values, used, convert);
                 if (property.GetCustomAttribute<ContextAttribute>().Required && (value == null || value is Array { Length: 0 }))
                     throw new ArgumentException($"{action} needs selected rows of type {property.PropertyType.Name}");
                 property.SetValue(worker, value);
