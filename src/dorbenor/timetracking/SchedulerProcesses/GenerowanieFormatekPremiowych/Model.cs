@@ -25,9 +25,6 @@ namespace dorbenor.timetracking.SchedulerProcesses.GenerowanieFormatekPremiowych
 
     public class PremieModel
     {
-        /// <summary>
-        /// Parameterless constructor is needed by XmlSerializer.
-        /// </summary>
         public PremieModel() { }
 
         public PremieModel(string pracownik, string definicja, string nazwa, DateTime dataAktualizacji, bool aktualizuj, decimal podstawa, string symbol)
