@@ -164,8 +164,7 @@ namespace Tests
             Ok(db, "edit", "WyjPrywatne", "1", "Dzien=" + Days[3], "OdGodz=10:00", "Czas=00:00");
             Assert.Contains("Czas nie może być równy zero", Fails(db, "workflow", "WykonajAkcje", "WyjPrywatne", "1", "Walidacja"));
             Ok(db, "edit", "WyjPrywatne", "1", "Dzien=" + Days[3], "OdGodz=10:00", "Czas=01:00");
-            foreach (var action in new[] { "DoAkceptacji", "OkKieWalid", "OkKie" })
-                Step(db, "WyjPrywatne", action);
+            SendAndAccept(db, "WyjPrywatne");
             Assert.Contains("WyjsciePrywatne=WyjPrywatne:1", Ok(db, "list", "WnioskiStrefy"));
             Assert.Contains("OdGodziny=10:00 Czas=01:00", Ok(db, "list", "StrefyPracy"));
         }
@@ -188,10 +187,12 @@ namespace Tests
         }
 
         [Fact]
-        public void A8_Absence_AcceptApprovesTheLeaveRequest()
+        public void A8_Absence_ClosedPeriodStops_AcceptApprovesTheLeaveRequest()
         {
             var db = NewRequest("WN", "RejNieob");
-            Ok(db, "edit", "RejNieob", "1", "Dzien=" + Days[2], "DefinicjaNieobecnosci=DefNieobecnosci:1");
+            Ok(db, "edit", "RejNieob", "1", "DefinicjaNieobecnosci=DefNieobecnosci:1", $"WnisekNieobecnosc.Okres={Closed}..{Closed}");
+            Assert.Contains("Okres jest zamknięty", Fails(db, "workflow", "WykonajAkcje", "RejNieob", "1", "Walidacja"));
+            Ok(db, "edit", "RejNieob", "1", $"WnisekNieobecnosc.Okres={Days[2]}..{Days[3]}");
             SendAndAccept(db, "RejNieob");
             Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "RejNieob"));
             Assert.Contains("Stan=Zaakceptowany", Ok(db, "list", "WnioskiUrlopowe"));

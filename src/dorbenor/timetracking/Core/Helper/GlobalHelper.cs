@@ -9,17 +9,18 @@ namespace dorbenor.timetracking.core.Helper
     public enum Interpretacja
     {
         Dzien,
-        OdPierwszegoDnia,
         OdPoczatkuMiesiaca,
-        DoOstatniegoDnia,
         OdKoncaMiesiaca,
         OdKoncaOd2Miesiaca,
         PrzedKoncemMiesiaca,
-        NastepnyDzienMiesiaca,
         NastepnyMiesiac,
         doODnia,
         dooddnia,
-        odatygodniaalist
+        odatygodniaalist,
+        // the verifiers name the same rules twice (DzienZamknietyOkres... and NieobecnoscZamknietyOkres...)
+        OdPierwszegoDnia = Dzien,
+        DoOstatniegoDnia = OdKoncaMiesiaca,
+        NastepnyDzienMiesiaca = OdKoncaOd2Miesiaca
     }
 
     /// <summary>
