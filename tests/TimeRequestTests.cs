@@ -74,7 +74,7 @@ namespace Tests
                 "add WFDefinitions Symbol=RW Name=Reczny",
                 "add DefNieobecnosci Kod=UW Nazwa=Urlop",
             };
-            foreach (var kod in new[] { "NDO", "ONG", "PZD", "OWP" })
+            foreach (var kod in new[] { "NDO", "ONG", "PZD", "OWP", "AN" })
                 script.Add($"add DefinicjeStref Kod={kod} Nazwa={kod} Typ=CzasPracy Wchodzi=true");
             script.Add("add DefinicjeStref Kod=WP Nazwa=WP Typ=Nieobecnosc");
             foreach (var line in script)
@@ -114,6 +114,22 @@ namespace Tests
             Assert.Contains("OdGodziny=16:00 Czas=02:00", Ok(db, "list", "StrefyPracy"));
             Assert.Contains("RejestracjeNadgodzin=RejNadgodzin:1", Ok(db, "list", "WnioskiStrefy"));
             Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "ZmianyIWnioski"));
+            // cancelled: the overtime zone is kept under the AN definition
+            foreach (var action in new[] { "AnulowanieDoAkceptacjiWalidacja", "AnulowanieDoAkceptacji", "AnulowanieAkceptacjaWalidacja", "AnulowanieAkceptacja" })
+                Step(db, "RejNadgodzin", action);
+            Assert.Contains("StatusWniosku=AnulujAkceptacja", Ok(db, "list", "RejNadgodzin"));
+            Assert.Contains("Definicja=DefinicjeStref:6 OdGodziny=16:00 Czas=02:00", Ok(db, "list", "StrefyPracy"));
+        }
+
+        [Fact]
+        public void A1_Overtime_Rejected()
+        {
+            var db = NewRequest("RN", "RejNadgodzin", "TypRejestracjiNadgodzin=Podstawowa");
+            Ok(db, "edit", "RejNadgodzin", "1", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=01:00");
+            foreach (var action in new[] { "Walidacja", "DoAkceptacji", "OdrzucWalid", "Odrzuc" })
+                Step(db, "RejNadgodzin", action);
+            Assert.Contains("StatusWniosku=Odrzuc", Ok(db, "list", "RejNadgodzin"));
+            Assert.DoesNotContain("RejestracjeNadgodzin", Ok(db, "list", "WnioskiStrefy"));
         }
 
         [Fact]
@@ -141,6 +157,8 @@ namespace Tests
             Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "RejNadgodzin"));
             SendAndAccept(db, "OdbNadgodzin");
             Assert.Contains("OdbiorNadgodzin=OdbNadgodzin:1", Ok(db, "list", "WnioskiStrefy"));
+            // the overtime cannot be cancelled now: 2h of it were picked up
+            Assert.Contains("Bilans nadgodzin do odbioru byłby ujemny", Fails(db, "workflow", "WykonajAkcje", "RejNadgodzin", "1", "AnulowanieDoAkceptacjiWalidacja"));
         }
 
         [Fact]
