@@ -169,7 +169,7 @@ namespace Tests
             Ok(db, "add", "WFDefinitions", "Symbol=ONK", "Name=ONK");
             Ok(db, "add", "DefWnioski", "Symbol=ONK", "Nazwa=ONK", "DefWfWorkflow=WFDefinitions:2");
             Ok(db, "add", "OdbNadgodzinKier", "definicja=DefWnioski:1", "kierownik=Pracownicy:2", "reczny=true", "Pracownik=Pracownicy:1",
-               "TypOdbioru=Godzinowy", "Dzien=" + Days[3], "OdGodz=08:00", "Czas=01:00");
+               "Dzien=" + Days[3], "TypOdbioru=Godzinowy", "OdGodz=08:00", "Czas=01:00");
             var row = Ok(db, "list", "OdbNadgodzinKier");
             Assert.Contains("StatusWniosku=Zaakceptowany", row);
             Assert.Contains("Name=Ręczny wniosek", Ok(db, "list", "WFWorkflows"));
