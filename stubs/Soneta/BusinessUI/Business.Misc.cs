@@ -43,8 +43,17 @@ namespace Soneta.Business
 
         public object this[string name]
         {
-            get => Values.TryGetValue(name, out var value) ? value : null;
+            get => Values.TryGetValue(name, out var value) ? value : IsHistory(name) ? Values[name] = new Soneta.Types.HistoryFeature() : null;
             set => Values[name] = value;
+        }
+
+        // A feature defined (FeatureDefs) on the row's table with a history type starts as an empty history.
+        private bool IsHistory(string name)
+        {
+            if (Owner is not Row row || row.Table == null)
+                return false;
+            return Soneta.Business.Db.BusinessModule.GetInstance(row).FeatureDefs.Cast<Soneta.Business.Db.FeatureDefinition>()
+                .Any(d => d.TableName == row.Table.ToString() && d.Name == name && d.TypeName.Contains("History"));
         }
 
         /// <summary>The names of the features the row has.</summary>
