@@ -44,7 +44,11 @@ namespace Soneta.Business
         public object this[string name]
         {
             get => Values.TryGetValue(name, out var value) ? value : IsHistory(name) ? Values[name] = new Soneta.Types.HistoryFeature() : null;
-            set => Values[name] = value;
+            set
+            {
+                (Owner as Row)?.EditBySubRow();
+                Values[name] = value;
+            }
         }
 
         // A feature defined (FeatureDefs) on the row's table with a history type starts as an empty history.
@@ -71,7 +75,9 @@ namespace Soneta.Business
 
         public Soneta.Types.Time GetTime(string name) => this[name] is Soneta.Types.Time t ? t : default;
 
-        public Soneta.Types.HistoryFeature GetHistory(string name) => this[name] as Soneta.Types.HistoryFeature;
+        /// <summary>A history feature; a feature given one plain value holds that value from the start.</summary>
+        public Soneta.Types.HistoryFeature GetHistory(string name) =>
+            this[name] is null or Soneta.Types.HistoryFeature ? this[name] as Soneta.Types.HistoryFeature : new Soneta.Types.HistoryFeature { [Soneta.Types.Date.MinValue] = this[name] };
     }
 
     /// <summary>A file given to an action: its name and bytes.</summary>
@@ -123,7 +129,6 @@ namespace Soneta.Business
 
     public partial class Message
     {
-        public string Text { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
