@@ -1,0 +1,345 @@
+using System.Reflection;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The other requests (A10-A20) from the start: a person's input through the host's commands, the request taken
+    /// through its workflow steps to its result, and once stopped by one of its verifiers on a harmless mistake.
+    /// </summary>
+    public class OtherRequestsTests
+    {
+        // An employee P1 (Pracownicy:1) with manager K1 (Pracownicy:2) in the request structure, a calendar, zones, config.
+        const string Base = @"
+init
+add DefinicjeStref Kod=PN Nazwa=Praca Wchodzi=true
+add DefinicjeStref Kod=PS Nazwa=PodrozSluzbowa Wchodzi=true
+add DefinicjeStref Kod=CWPS Nazwa=WolnePodroz Wchodzi=true
+add DefinicjeDni Kod=P8 Nazwa=Pracy Typ=Pracy OdGodziny=08:00 Czas=08:00
+add DefinicjeDni Kod=W Nazwa=Wolny Typ=Wolny
+add DefinicjeDni Kod=S Nazwa=Swieto Typ=Swieto
+add DefinicjeDni Kod=DW-ŚS Nazwa=DzienWolnySwieto Typ=Wolny
+add Kalendarze Nazwa=Podstawowy DefinicjaDnia=DefinicjeDni:1 DefinicjaWolnego=DefinicjeDni:2 DefinicjaSwieta=DefinicjeDni:3
+add Wydzialy Kod=W1 Nazwa=Biuro
+add Pracownicy Kod=P1 Imie=Jan Nazwisko=Kowalski EMAIL=jan@example.com
+edit PracHistorie 1 Etat.Okres=2024-01-01..9999-12-31 Etat.Stanowisko=Sprzedawca Etat.Wydzial=Wydzialy:1 Etat.Kalendarz=Kalendarze:1 Etat.Wymiar=1/1 Etat.TypUmowy=EtatNieokreslony
+add Pracownicy Kod=K1 Imie=Anna Nazwisko=Nowak EMAIL=anna@example.com
+edit PracHistorie 2 Etat.Okres=2024-01-01..9999-12-31 Etat.Wydzial=Wydzialy:1 Etat.Kalendarz=Kalendarze:1 Etat.Wymiar=1/1 Etat.TypUmowy=EtatNieokreslony
+add PoziomStruktury Nazwa=Kierownik Poziom=1 Akceptacja=true
+edit CoreConfig 1 DomyslnyKierownik=PoziomStruktury:1 DzienBlokady=3650
+add TimeTracConfig RodzajStruktury=Nowa
+add StrukturyWniosek pracownik=Pracownicy:1 Kierownik=Pracownicy:2 Poziom=PoziomStruktury:1
+add StrukturyWniosek pracownik=Pracownicy:1 TypStruktury=Grupy Kierownik=Pracownicy:2 Poziom=PoziomStruktury:1
+add DefStanowisk Nazwa=Sprzedawca
+add Dictionary Category=F.Zakład Value=Centrum
+add FeatureDefs TableName=Pracownicy Name=Zakład TypeName=HistoryFeature";
+
+        static readonly Lazy<string> BaseDb = new(() =>
+        {
+            var db = Path.GetTempFileName();
+            Script(db, Base);
+            return db;
+        });
+
+        /// <summary>Runs the commands on a copy of the base database; the log holds what each printed, or "error: message".
+        /// (In one process a refused add still takes its row id, so the row added after it has the next id.)</summary>
+        static string Job(string script)
+        {
+            var db = Path.GetTempFileName();
+            File.Copy(BaseDb.Value, db, true);
+            return Script(db, script);
+        }
+
+        static string Script(string db, string script)
+        {
+            var log = new StringWriter();
+            foreach (var line in script.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0))
+            {
+                var args = line.Split(' ');
+                try
+                {
+                    Host.Program.Run(db, args[0], args.Skip(1).ToArray(), log);
+                }
+                catch (Exception e)
+                {
+                    while (e is TargetInvocationException && e.InnerException != null)
+                        e = e.InnerException;
+                    log.WriteLine($"error: {e.Message}");
+                }
+            }
+            return log.ToString();
+        }
+
+        static string Definition(string symbol, int n, string extra = "") => $@"
+add WFDefinitions Symbol={symbol} Name={symbol}
+add DefWnioski Symbol={symbol} Nazwa={symbol} DefWfWorkflow=WFDefinitions:{n} {extra}
+add WFWorkflows WorkflowDefinition=WFDefinitions:{n}";
+
+        [Fact]
+        public void DayOffForSaturdayHolidayIsWrittenIntoThePlanAfterTheSaturdayIsGiven()
+        {
+            var log = Job(Definition("DWSS", 1, "RodzajWnioskuDwss=DzienWolny") + @"
+add DzienWolnySwSob definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien=2026-12-28 WFWorkflow=WFWorkflows:1
+workflow WykonajAkcje DzienWolnySwSob 1 Walidacja
+edit DzienWolnySwSob 1 DzienSob=2026-12-26
+workflow WykonajAkcje DzienWolnySwSob 1 Walidacja
+workflow WykonajAkcje DzienWolnySwSob 1 DoAkceptacji
+workflow WykonajAkcje DzienWolnySwSob 1 OkKieWalid
+workflow WykonajAkcje DzienWolnySwSob 1 OkKie
+list DniKalendarza");
+            Assert.Contains("error: Należy podać datę soboty.", log);
+            Assert.Equal(1, log.Split("error:").Length - 1);
+            Assert.Contains("StatusWniosku=zaakceptowana", log);
+            Assert.Contains("DniKalendarza:1 Plan=True Pracownik=Pracownicy:1 Data=2026-12-28 Definicja=DefinicjeDni:4", log);
+        }
+
+        [Fact]
+        public void DayOffGrantedByTheManagerIsWrittenIntoThePlan()
+        {
+            var log = Job(Definition("DWSSK", 1, "RodzajWnioskuDwss=DzienWolny") + @"
+add DzienWolnySwKier definicja=DefWnioski:1 kierownik=Pracownicy:2 wniosekReczny=true Pracownik=Pracownicy:1 Dzien=2026-12-28 WFWorkflow=WFWorkflows:1
+workflow WykonajAkcje DzienWolnySwKier 1 OkKieWalid
+edit DzienWolnySwKier 1 DzienSob=2026-12-26
+workflow WykonajAkcje DzienWolnySwKier 1 OkKieWalid
+workflow WykonajAkcje DzienWolnySwKier 1 OkKie
+list DniKalendarza");
+            Assert.Contains("error: Należy podać datę soboty.", log);
+            Assert.Contains("StatusWniosku=Zatwierdzony", log);
+            Assert.Contains("DniKalendarza:1 Plan=True Pracownik=Pracownicy:1 Data=2026-12-28 Definicja=DefinicjeDni:4", log);
+        }
+
+        [Fact]
+        public void InternWorkTimeOverEightHoursIsRefusedAndAcceptedTimeBecomesAWorkZone()
+        {
+            var log = Job(Definition("WTI", 1) + @"
+add WorkTimeInterns definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien=2026-12-28 OdGodz=08:00 Czas=09:00 WFWorkflow=WFWorkflows:1
+workflow WykonajAkcje WorkTimeInterns 1 Walidacja
+edit WorkTimeInterns 1 Czas=06:00
+workflow WykonajAkcje WorkTimeInterns 1 Walidacja
+workflow WykonajAkcje WorkTimeInterns 1 DoAkceptacji
+workflow WykonajAkcje WorkTimeInterns 1 OkKieWalid
+workflow WykonajAkcje WorkTimeInterns 1 OkKie
+list StrefyPracy");
+            Assert.Contains("error: Czas pracy praktykanta nie może być większy niż 8 godzin.", log);
+            Assert.Contains("StrefyPracy:1 Dzien=DniPracy:1 Definicja=DefinicjeStref:1 OdGodziny=08:00 Czas=06:00", log);
+        }
+
+        [Fact]
+        public void StartHoursOfTheMonthNeedEveryWorkingDayAndAreWrittenAsWorkDays()
+        {
+            var days = new[] { 1, 2, 3, 4, 7, 8, 9, 10, 11, 14, 15, 16, 17, 18, 21, 22, 23, 24, 28, 29, 30, 31 };
+            var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + @"
+add StartHours definicja=DefWnioski:1 pracownik=Pracownicy:1 okres=2026-12 WFWorkflow=WFWorkflows:1
+workflow WykonajAkcje StartHours 1 Walidacja
+workflow WykonajAkcje StartHours 1 OkKieWalid
+" + string.Join("\n", days.Select(d => $"edit DaysStartHour {d} OdGodziny=07:00")) + @"
+workflow WykonajAkcje StartHours 1 OkKieWalid
+edit StartHours 1 StatusWniosku=Zapisany
+workflow WykonajAkcje StartHours 1 OkKie
+list StrefyPracy");
+            Assert.Contains("error: Należy podać godzinę rozpoczęcia pracy.", log);
+            Assert.Contains("StatusWniosku=Zaakceptowany", log);
+            Assert.Contains("StrefyPracy:1 Dzien=DniPracy:1 Definicja=DefinicjeStref:1 OdGodziny=07:00 Czas=08:00", log);
+        }
+
+        [Fact]
+        public void TakingOverStartHoursNeedsTheRequestAndHandsItsOpenTaskToTheManager()
+        {
+            var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + @"
+add StartHours definicja=DefWnioski:1 pracownik=Pracownicy:1 okres=2026-12 WFWorkflow=WFWorkflows:1 StatusWniosku=DoAkceptacji
+add Tasks Name=Akceptacja WFWorkflow=WFWorkflows:1 Progress=WTrakcie" + Definition("SHTO", 2, "TypDefinicji=StartHour") + @"
+add StartHouTakeOver definicja=DefWnioski:2 kierownik=Pracownicy:2 Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:2
+add StartHouTakeOver definicja=DefWnioski:2 kierownik=Pracownicy:2 Pracownik=Pracownicy:1 StartHour=StartHours:1 WFWorkflow=WFWorkflows:2
+workflow WykonajAkcje StartHouTakeOver 2 Walidacja
+workflow WykonajAkcje StartHouTakeOver 2 OkKieWalid
+workflow WykonajAkcje StartHouTakeOver 2 OkKie
+list Tasks");
+            Assert.Contains("error: Pole 'StartHour' musi być wypełnione", log);
+            Assert.Contains("StatusWniosku=Zatwierdzony", log);
+            Assert.Contains("Tasks:1 Name=Akceptacja WFWorkflow=WFWorkflows:1 TaskUser=Pracownicy:2 Progress=WTrakcie OperatorRoleType=TaskUser", log);
+        }
+
+        [Fact]
+        public void BusinessTripNeedsItsOwnDefinitionAndTimeAndIsWrittenAsATripZone()
+        {
+            var log = Job(Definition("PS", 1) + @"
+add PodrSluzbowe definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien=2026-12-29 OdGodz=16:00 Czas=04:00 WFWorkflow=WFWorkflows:1
+edit DefWnioski 1 Guid=00000000-0099-0001-0010-000000000000
+add PodrSluzbowe definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien=2026-12-29 OdGodz=16:00 Czas=00:00 WFWorkflow=WFWorkflows:1
+workflow WykonajAkcje PodrSluzbowe 2 Walidacja
+edit PodrSluzbowe 2 Czas=04:00
+workflow WykonajAkcje PodrSluzbowe 2 Walidacja
+workflow WykonajAkcje PodrSluzbowe 2 DoAkceptacji
+workflow WykonajAkcje PodrSluzbowe 2 OkKieWalid
+workflow WykonajAkcje PodrSluzbowe 2 OkKie
+list StrefyPracy");
+            Assert.Contains("error: Brak definicji wniosku lub definicja jest niepoprawna.", log);
+            Assert.Contains("error: Czas nie może być równy zero.", log);
+            Assert.Contains("StrefyPracy:1 Dzien=DniPracy:1 Definicja=DefinicjeStref:2 OdGodziny=16:00 Czas=04:00", log);
+        }
+
+        [Fact]
+        public void TimeOffAfterASaturdayTripNeedsTheStatementAndMovesWithItsChange()
+        {
+            var log = Job(Definition("CWPS", 1) + @"
+add WolnePodrSluzb definicja=DefWnioski:1 pracownik=Pracownicy:1 TypPodrozySluzbowej=Calodzieny DzienRozpoczeciaPodrozy=2026-12-19 DzienZakonczeniaPodrozy=2026-12-19 Dzien=2026-12-21 WFWorkflow=WFWorkflows:1
+workflow WykonajAkcje WolnePodrSluzb 1 Walidacja
+workflow WykonajAkcje WolnePodrSluzb 1 DoAkceptacji
+workflow WykonajAkcje WolnePodrSluzb 1 OkKieValidPage
+edit WolnePodrSluzb 1 Oswiadczenie=true
+workflow WykonajAkcje WolnePodrSluzb 1 OkKieValidPage
+workflow WykonajAkcje WolnePodrSluzb 1 OkKie
+list StrefyPracy
+edit WolnePodrSluzb 1 Dzien=2026-12-22
+workflow WykonajAkcje WolnePodrSluzb 1 DoAkceptacjiZmianaWalid
+workflow WykonajAkcje WolnePodrSluzb 1 DoAkceptacjiZmiana
+workflow WykonajAkcje WolnePodrSluzb 1 ZaakceptujZmianaWalid
+workflow WykonajAkcje WolnePodrSluzb 1 ZaakceptujZmiane
+list StrefyPracy
+list DniPracy");
+            Assert.Contains("error: Należy zaznaczyć oświadczenie.", log);
+            Assert.Contains("StrefyPracy:1 Dzien=DniPracy:1 Definicja=DefinicjeStref:3 OdGodziny=00:00 Czas=08:00", log);
+            Assert.Contains("StatusWniosku=Accepted_Change", log);
+            Assert.Contains("StrefyPracy:2 Dzien=DniPracy:2 Definicja=DefinicjeStref:3 OdGodziny=00:00 Czas=08:00", log);
+            Assert.Contains("DniPracy:2 Pracownik=Pracownicy:1 Data=2026-12-22", log);
+            Assert.DoesNotContain("StrefyPracy:1", log[log.LastIndexOf("Accepted_Change")..]);
+        }
+
+        [Fact]
+        public void BreastfeedingDeclarationIsAcceptedExtendedAndEnded()
+        {
+            var log = Job(@"
+add StrukturyWniosek pracownik=Pracownicy:1 TypStruktury=WfUrlopWychowawczy Kierownik=Pracownicy:2 Poziom=PoziomStruktury:1" +
+                Definition("DK", 1, "TypDefinicji=BreastFeeding") + @"
+workflow GenerujWniosek WFWorkflows 1 DeklKarmienia Pracownicy:1
+workflow WykonajAkcje DeklKarmienia 1 OkKieWalid
+edit OkresyKarmienia 1 DataOd=2026-12-14 DataDo=2027-03-31 LiczbaDzieci=1
+workflow WykonajAkcje DeklKarmienia 1 OkKieWalid
+workflow WykonajAkcje DeklKarmienia 1 OkKie" + Definition("DKA", 2, "TypDefinicji=BreastFeeding") + @"
+workflow GenerujWniosek WFWorkflows 2 OkresyKarmienia Pracownicy:1
+edit OkresyKarmienia 2 DataDo=2027-06-30
+workflow WykonajAkcje OkresyKarmienia 2 OkKie
+list OkresyKarmienia" + Definition("DKZ", 3, "TypDefinicji=BreastFeeding") + @"
+workflow GenerujWniosek WFWorkflows 3 DeklKarmienia Pracownicy:1
+workflow WykonajAkcje DeklKarmienia 1 OkKie
+list DeklKarmienia
+add KarmieniaManual pracownik=Pracownicy:1 DataOd=2026-12-14 DataDo=2027-03-31 LiczbaDzieci=1");
+            Assert.Contains("error: Należy podać liczbę dzieci.", log);
+            Assert.Equal(1, log.Split("error:").Length - 1);
+            Assert.Contains("OkresyKarmienia:1 DeklaracjaKarmienie=DeklKarmienia:1 TypOkresuKarmienie=Rozpoczęcie Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:1 Okres=2026-12-14..2027-03-31 LiczbaDzieci=1 StatusWniosku=Zaakceptowany", log);
+            Assert.Contains("OkresyKarmienia:2 DeklaracjaKarmienie=DeklKarmienia:1 TypOkresuKarmienie=Przedłużenie Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:2 Okres=2027-04-01..2027-06-30 LiczbaDzieci=1 StatusWniosku=Zaakceptowany", log);
+            Assert.Contains("ZakonczonoPrzerwe=True", log);
+            Assert.Contains("added KarmieniaManual:1 Pracownik=Pracownicy:1", log);
+        }
+
+        [Fact]
+        public void SchedulePublicationIsMadeForTheManagerAndAModifiedScheduleKeepsToOneMonth()
+        {
+            var log = Job(Definition("TSP", 1, "TypDefinicji=Grafiki") + @"
+workflow GenerujWniosek WFWorkflows 1 PubGrafiku Pracownicy:2
+edit PubGrafiku 1 Okres=2027-01-01..2027-01-31" + Definition("TSMP", 2, "TypDefinicji=Grafiki") + @"
+workflow GenerujWniosek WFWorkflows 2 ZmodGrafiku Pracownicy:2
+edit ZmodGrafiku 1 Okres=2027-01-15..2027-02-15
+workflow WykonajAkcje ZmodGrafiku 1 Walidacja
+edit ZmodGrafiku 1 Okres=2027-01-01..2027-01-31
+workflow WykonajAkcje ZmodGrafiku 1 Walidacja
+list PubGrafiku");
+            Assert.Contains("PubGrafiku:1 Data=", log);
+            Assert.Contains("Kierownik=Pracownicy:2 WFWorkflow=WFWorkflows:1 StatusWniosku=DoWysyłki Okres=2027-01-01..2027-01-31", log);
+            Assert.Equal(1, log.Split("error:").Length - 1);
+            Assert.Contains("WykonajAkcje: done\nZmodGrafiku:1", log.Replace("\r", ""));
+        }
+
+        const string NowyWakat = @"
+add WFDefinitions Symbol=NW Name=NW
+add DefWnioski Symbol=NW Nazwa=NW TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:1 KomentarzOdrzuc=true
+add WFWorkflows WorkflowDefinition=WFDefinitions:1
+add NoweWakaty definicja=DefWnioski:1 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd=2027-01-01 OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
+add SalonyWydzialu Wydzial=Wydzialy:1 Salon=Centrum
+add NoweWakaty definicja=DefWnioski:1 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd=2027-01-01 OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
+workflow WykonajAkcje NoweWakaty 2 DoAkceptacji
+workflow WykonajAkcje NoweWakaty 2 OdrzucWalid
+workflow WykonajAkcje NoweWakaty 2 OkKieWalid
+workflow WykonajAkcje NoweWakaty 2 OkKie
+list Wakaty";
+
+        const string NowyEtat = NowyWakat + @"
+add DefSlownikow Nazwa=KategoriePodzielnikow
+add DefSlownikow Nazwa=PodKategoriePodzielnikow
+add DefSlownikow Nazwa=Podzielnik
+add ElemSlownikow Definicja=DefSlownikow:1 Symbol=KOS Nazwa=Koszty
+add ElemSlownikow Definicja=DefSlownikow:2 Symbol=SPR Nazwa=Sprzedaz
+add ElemSlownikow Definicja=DefSlownikow:3 Symbol=Centrum-SPR Nazwa=CentrumSprzedaz
+add WFDefinitions Symbol=NE Name=NE
+add DefWnioski Symbol=NE Nazwa=NE TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:2
+add WFWorkflows WorkflowDefinition=WFDefinitions:2
+add NoweEtaty definicja=DefWnioski:2 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Imie=Ewa Nazwisko=Lis DataUrodzenia=1990-05-05 PESEL=90050512345 Uzasadnienie=Rozwoj
+add NoweEtaty definicja=DefWnioski:2 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Imie=Ewa Nazwisko=Lis DataUrodzenia=1990-05-05 PESEL=90050512341 Uzasadnienie=Rozwoj
+add PodzelnikiEtat nowyetat=NoweEtaty:2 Salon=Centrum Kategoria=ElemSlownikow:1 Podkategoria=ElemSlownikow:2 Procent=100%
+workflow WykonajAkcje NoweEtaty 2 Walidacja
+add Attachments Parent=NoweEtaty:2 Name=umowa.pdf
+workflow WykonajAkcje NoweEtaty 2 Walidacja
+workflow WykonajAkcje NoweEtaty 2 DoAkceptacji
+workflow WykonajAkcje NoweEtaty 2 OkKieWalid
+workflow WykonajAkcje NoweEtaty 2 OkKie
+list PracHistorie";
+
+        [Fact]
+        public void NewVacancyNeedsAKnownSalonAndACommentToRejectAndMakesTheVacancy()
+        {
+            var log = Job(NowyWakat);
+            Assert.Contains("error: Należy wybrać salon.", log);
+            Assert.Contains("error: Należy wpisać komentarz.", log);
+            Assert.Contains("StatusWniosku=Zaakceptowane", log);
+            Assert.Contains("Wakaty:1 Kod=000001 Wnioskujacy=Pracownicy:1 Wydzial=Wydzialy:1 Typ=ZaPracownika Stanowisko=DefStanowisk:1 Wymiar=1/1 OkresZatrudnieniaOd=2027-01-01", log);
+        }
+
+        [Fact]
+        public void NewHireNeedsAValidPeselAndAttachmentsAndCreatesTheEmployeeFromTheVacancy()
+        {
+            var log = Job(NowyEtat);
+            Assert.Contains("error: Data urodzenia nie zgadza się z numerem PESEL.", log);
+            Assert.Contains("error: Należy dodać załączniki do wniosku.", log);
+            Assert.Contains("StatusWniosku=Zatwierdzony", log);
+            Assert.Matches("PracHistorie:3 Pracownik=Pracownicy:3 .*Imie=Ewa Nazwisko=Lis PESEL=90050512341 UrodzonyData=1990-05-05 .*EtatOkres=2027-01-01..9999-12-31 .*EtatStanowisko=Sprzedawca EtatWydzial=Wydzialy:1", log);
+        }
+
+        [Fact]
+        public void VacancyChangeNeedsItsOwnDefinitionAndWritesBackToTheVacancy()
+        {
+            var log = Job(NowyWakat + @"
+add WFDefinitions Symbol=ZW Name=ZW
+add DefWnioski Symbol=ZW Nazwa=ZW TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:2
+add WFWorkflows WorkflowDefinition=WFDefinitions:2
+add ZmianaWakatow definicja=DefWnioski:2 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Wymiar=1/2 Uzasadnienie=Pol_etatu
+edit DefWnioski 2 Guid=00000000-0099-0002-0005-000000000000
+add ZmianaWakatow definicja=DefWnioski:2 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Wymiar=1/2 Uzasadnienie=Pol_etatu
+workflow WykonajAkcje ZmianaWakatow 2 Walidacja
+workflow WykonajAkcje ZmianaWakatow 2 DoAkceptacji
+workflow WykonajAkcje ZmianaWakatow 2 OkKie
+list Wakaty");
+            Assert.Contains("error: Brak definicji wniosku lub definicja jest niepoprawna.", log);
+            Assert.Contains("Wakaty:1 Kod=000001 Wnioskujacy=Pracownicy:1 Wydzial=Wydzialy:1 Typ=ZaPracownika Stanowisko=DefStanowisk:1 Wymiar=1/2", log);
+        }
+
+        [Fact]
+        public void ContractChangeNeedsCostSplitsAndOpensNewTermsFromTheChangeDate()
+        {
+            var log = Job(NowyEtat + @"
+edit PracHistorie 3 Etat.TypUmowy=EtatNieokreslony
+add WFDefinitions Symbol=ZEU Name=ZEU
+add DefWnioski Symbol=ZEU Nazwa=ZEU TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:3
+add WFWorkflows WorkflowDefinition=WFDefinitions:3
+add ZmianyEtatUmowa definicja=DefWnioski:3 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:3 TypWnioskuHr=Nowy TerminZmiany=2027-03-01 Pracownik=Pracownicy:3 Wymiar=1/2 Uzasadnienie=Zmiana
+workflow WykonajAkcje ZmianyEtatUmowa 1 Walidacja
+add PodzelnikiZmiana zmianaetatumowa=ZmianyEtatUmowa:1 Salon=Centrum Kategoria=ElemSlownikow:1 Podkategoria=ElemSlownikow:2 Procent=100%
+workflow WykonajAkcje ZmianyEtatUmowa 1 Walidacja
+workflow WykonajAkcje ZmianyEtatUmowa 1 DoAkceptacji
+workflow WykonajAkcje ZmianyEtatUmowa 1 OkKie
+list PracHistorie");
+            Assert.Contains("error: Należy dodać podzielniki kosztów.", log);
+            Assert.Contains("PracHistorie:3 Pracownik=Pracownicy:3 Aktualnosc=..2027-02-28", log);
+            Assert.Contains("PracHistorie:4 Pracownik=Pracownicy:3 Aktualnosc=2027-03-01..9999-12-31 Imie=Ewa Nazwisko=Lis PESEL=90050512341 UrodzonyData=1990-05-05 UpdateReason=Nowe warunki etatu", log);
+        }
+    }
+}
