@@ -303,7 +303,15 @@ commands:
             {
                 if (name.StartsWith("Features.", StringComparison.OrdinalIgnoreCase))
                 {
-                    row.Features[name["Features.".Length..]] = text;
+                    // A history feature takes its value from a day on: Features.Name=yyyy-mm-dd=value.
+                    var feature = name["Features.".Length..];
+                    if (row.Features[feature] is HistoryFeature history && text.Split('=', 2) is [var from, var value])
+                    {
+                        history[Date.Parse(from)] = value;
+                        row.Features[feature] = history;
+                    }
+                    else
+                        row.Features[feature] = text;
                     continue;
                 }
                 object target = row;
