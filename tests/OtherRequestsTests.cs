@@ -55,7 +55,7 @@ add FeatureDefs TableName=Pracownicy Name=Zakład TypeName=HistoryFeature";
             var log = new StringWriter();
             foreach (var line in script.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0))
             {
-                var args = line.Split(' ');
+                var args = System.Text.RegularExpressions.Regex.Matches(line, "\"[^\"]*\"|\\S+").Select(m => m.Value.Trim('"')).ToArray();
                 try
                 {
                     Host.Program.Run(db, args[0], args.Skip(1).ToArray(), log);
@@ -340,6 +340,44 @@ list PracHistorie");
             Assert.Contains("error: Należy dodać podzielniki kosztów.", log);
             Assert.Contains("PracHistorie:3 Pracownik=Pracownicy:3 Aktualnosc=..2027-02-28", log);
             Assert.Contains("PracHistorie:4 Pracownik=Pracownicy:3 Aktualnosc=2027-03-01..9999-12-31 Imie=Ewa Nazwisko=Lis PESEL=90050512341 UrodzonyData=1990-05-05 UpdateReason=Nowe warunki etatu", log);
+        }
+        [Fact]
+        public void ExitChecklistNeedsTheReasonAndIsPassedThroughEveryDepartmentToHr()
+        {
+            var log = Job(@"
+edit Pracownicy 1 Features.Zakład=2024-01-01=Centrum
+add Dzialy ""Nazwa=Dział IT""
+add Dzialy ""Nazwa=Dział Magazynu""
+add Dzialy ""Nazwa=Dział Księgowości""
+add DzialPracownicy Dzial=Dzialy:1 Pracownik=Pracownicy:2
+add DzialPracownicy Dzial=Dzialy:2 Pracownik=Pracownicy:2
+add DzialPracownicy Dzial=Dzialy:3 Pracownik=Pracownicy:2
+add StrukturyWniosek pracownik=Pracownicy:1 TypStruktury=Obiegowka Kierownik=Pracownicy:2 Poziom=PoziomStruktury:1" +
+                Definition("WOHR", 1, "TypDefinicji=Obiegowka") + @"
+add Obiegowki definicja=DefWnioski:1 WFWorkflow=WFWorkflows:1 Pracownik=Pracownicy:1
+workflow WykonajAkcje Obiegowki 1 Walidacja
+edit PracHistorie 1 Etat.RozwiazanieUmowy.PrzyczynaRozwUmowy=Porozumienie
+workflow WykonajAkcje Obiegowki 1 Walidacja
+workflow WykonajAkcje Obiegowki 1 DoAkceptacji
+workflow WykonajAkcje Obiegowki 1 NaKierValid
+workflow WykonajAkcje Obiegowki 1 NaKier
+workflow WykonajAkcje Obiegowki 1 NaDzialIT
+workflow WykonajAkcje Obiegowki 1 NaDzialKsiegowosci
+workflow GetValue Obiegowki 1 ZakonczonoZatwierdzanie
+workflow WykonajAkcje Obiegowki 1 NaDzialMagazynu
+workflow GetValue Obiegowki 1 ZakonczonoZatwierdzanie
+workflow WykonajAkcje Obiegowki 1 DoAkcHRKie
+workflow WykonajAkcje Obiegowki 1 OkKie
+list ZmianyWnioski");
+            Assert.Contains("Salon=Centrum", log);
+            Assert.Contains("error: Brak przyczyny rozwiązania umowy dla pracownika Jan Kowalski.", log);
+            Assert.Equal(1, log.Split("error:").Length - 1);
+            Assert.Contains("GetValue: False", log);
+            Assert.Contains("GetValue: True", log);
+            Assert.Contains("StatusWnioskuOpis=Zaakcpetowanie przez dział magazynu", log);
+            Assert.Contains("StatusWniosku=DoAkceptacjiDzialHr StatusWnioskuOpis=Przkazanie do akceptacji działu HR", log);
+            Assert.Contains("ZmianyWnioski:7 Obiegowka=Obiegowki:1", log);
+            Assert.EndsWith("StatusWniosku=Zaakceptowano", log.TrimEnd());
         }
     }
 }
