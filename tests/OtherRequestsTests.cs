@@ -379,5 +379,34 @@ list ZmianyWnioski");
             Assert.Contains("ZmianyWnioski:7 Obiegowka=Obiegowki:1", log);
             Assert.EndsWith("StatusWniosku=Zaakceptowano", log.TrimEnd());
         }
+        const string Splits = @"
+add SalonyWydzialu Wydzial=Wydzialy:1 Salon=Centrum
+add DefSlownikow Nazwa=KategoriePodzielnikow
+add DefSlownikow Nazwa=PodKategoriePodzielnikow
+add DefSlownikow Nazwa=Podzielnik
+add ElemSlownikow Definicja=DefSlownikow:1 Symbol=KOS Nazwa=Koszty
+add ElemSlownikow Definicja=DefSlownikow:2 Symbol=SPR Nazwa=Sprzedaz
+add ElemSlownikow Definicja=DefSlownikow:3 Symbol=Centrum-SPR Nazwa=CentrumSprzedaz
+add DefPodzKosztow Nazwa=Podzielnik";
+
+        [Fact]
+        public void ExternalEmploymentNeedsCostSplitsAndWritesTheRateAndTheEmployeesCostSplitter()
+        {
+            var log = Job(@"
+edit PracHistorie 1 PESEL=85031012349 Urodzony.Data=1985-03-10" + Definition("ZZ", 1, "TypDefinicji=WnioskiHr") + @"
+add ZatrudnieniaZewn definicja=DefWnioski:1 wnioskujacy=Pracownicy:2 WFWorkflow=WFWorkflows:1 Pracownik=Pracownicy:1 Wydzial=Wydzialy:1 Stawka=5000 Uzasadnienie=Awans" + Splits + @"
+workflow WykonajAkcje ZatrudnieniaZewn 1 Walidacja
+add PodzelnikiZatZew zatrudnieniezewn=ZatrudnieniaZewn:1 Salon=Centrum Kategoria=ElemSlownikow:1 Podkategoria=ElemSlownikow:2 Procent=100%
+workflow WykonajAkcje ZatrudnieniaZewn 1 Walidacja
+workflow WykonajAkcje ZatrudnieniaZewn 1 DoAkceptacji
+workflow WykonajAkcje ZatrudnieniaZewn 1 OkKie
+list PracHistorie
+list ElemPodzielnikow");
+            Assert.Contains("error: Należy dodać podzielniki kosztów.", log);
+            Assert.Equal(1, log.Split("error:").Length - 1);
+            Assert.Contains("StatusWniosku=Zaakceptowany Pracownik=Pracownicy:1 RodzajZatrudnienia=Etat", log);
+            Assert.Matches("PracHistorie:1 Pracownik=Pracownicy:1 .*ZaszeregowanieStawka=5000.00 PLN", log);
+            Assert.Contains("ElemPodzielnikow:1 Historia=HistPodzielnikow:1 Wspolczynnik=10000 ElementPodzialowy=ElemSlownikow:3", log);
+        }
     }
 }
