@@ -82,6 +82,7 @@ public class ZbiorczaAkceptacjaWnioskowWorker
                     // catch below.
                     switch (((IWniosekStatus<StatusWniosku>)wniosek).StatusWniosku)
                     {
+                        case StatusWniosku.DoAkceptacji:
                         case StatusWniosku.CzekaNaZatwierdzenie:
                             if (wniosek is IWniosekAkceptacjaWalidacja wnioW)
                             {
@@ -90,6 +91,7 @@ public class ZbiorczaAkceptacjaWnioskowWorker
                             }
 
                             throw new ArgumentOutOfRangeException();
+                        case StatusWniosku.DodatkowaAkceptacja:
                         case StatusWniosku.CzekaNaDodatkoweZatwierdzenie:
                             if (wniosek is IWniosekDodatkowaAkceptacjaWalidacja wniodW)
                             {
@@ -98,6 +100,7 @@ public class ZbiorczaAkceptacjaWnioskowWorker
                             }
 
                             throw new ArgumentOutOfRangeException();
+                        case StatusWniosku.AnulowanieDoAkceptacji:
                         case StatusWniosku.CzekaNaAnulowanieZatwierdzenie:
                             if (wniosek is IWniosekAnulowanieAkceptacjaWalidacja wnioawW)
                             {
@@ -106,6 +109,7 @@ public class ZbiorczaAkceptacjaWnioskowWorker
                             }
 
                             throw new ArgumentOutOfRangeException();
+                        case StatusWniosku.AnulowanieDodatkowaAkceptacja:
                         case StatusWniosku.CzekaNaAnulowanieDodatkoweZatwierdzenie:
                             if (wniosek is IWniosekAnulowanieDodatkowaAkceptacjaWalidacja wnio2W)
                             {
