@@ -130,8 +130,10 @@ namespace Soneta.Business
         {
             get
             {
-                if (row is not Row r || r.Table == null)
+                if (row is not Row r)
                     return null;
+                if (r.Table == null)
+                    return r is Soneta.Business.App.Operator ? r : null; // operators have no table: the same in every session
                 if (r.Session == this)
                     return r;
                 return Tables[r.Table.TableInfo]?[r.ID];

@@ -24,8 +24,8 @@ namespace Soneta.Business.App
 
         public string UserName { get; set; } = "Administrator";
 
-        /// <summary>The operator logged in (none in the console host unless set).</summary>
-        public Operator Operator { get; set; }
+        /// <summary>The operator logged in (the host logs in as its user, Administrator).</summary>
+        public Operator Operator { get; set; } = new Operator("Administrator");
 
         public bool IsWebUser => false;
 
