@@ -1,0 +1,268 @@
+using System.IO.Compression;
+using System.Security;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The workers' actions from the start: registered with their targets, run on rows and files a person made.</summary>
+    public class WorkerTests
+    {
+        readonly string db = Path.GetTempFileName();
+
+        string Run(params string[] args)
+        {
+            var output = new StringWriter();
+            Host.Program.Run(db, args[0], args.Skip(1).ToArray(), output);
+            return output.ToString();
+        }
+
+        /// <summary>An employee P1 (manager K1 in the structure), a calendar with a work day of zone PN, the config rows.</summary>
+        void Base()
+        {
+            Run("init");
+            foreach (var kod in new[] { "PN", "NDO", "ONG", "PND", "PZD", "OWP", "PSN", "NP" })
+                Run("add", "DefinicjeStref", "Kod=" + kod, "Nazwa=" + kod, "Typ=CzasPracy", "Wchodzi=true");
+            Run("add", "DefinicjeDni", "Kod=P", "Nazwa=Pracy", "Typ=Pracy", "OdGodziny=08:00", "Czas=08:00");
+            Run("add", "DefinicjeDni", "Kod=W", "Nazwa=Wolny", "Typ=Wolny");
+            Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "NormaDobowa=08:00");
+            Run("add", "Wydzialy", "Kod=W1", "Nazwa=Produkcja");
+            Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Kowalski");
+            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.Wydzial=Wydzialy:1", "Etat.Kalendarz=Kalendarze:1");
+            Run("add", "Pracownicy", "Kod=K1", "Imie=Anna", "Nazwisko=Nowak");
+            Run("edit", "PracHistorie", "2", "Etat.Okres=2024-01-01..9999-12-31", "Etat.Wydzial=Wydzialy:1", "Etat.Kalendarz=Kalendarze:1");
+            Run("add", "TimeTracConfig");
+            Run("add", "PoziomStruktury", "Nazwa=Kierownik", "Poziom=1", "Akceptacja=true");
+            Run("edit", "CoreConfig", "1", "DomyslnyKierownik=PoziomStruktury:1", "DzienBlokady=25");
+            Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:1", "Kierownik=Pracownicy:2", "Poziom=PoziomStruktury:1");
+        }
+
+        /// <summary>An overtime registration RN of P1 on 2026-12-10 16:00 for 2 h, sent for acceptance (status DoAkceptacji).</summary>
+        void Nadgodziny()
+        {
+            Run("add", "WFDefinitions", "Symbol=RN", "Name=RN");
+            Run("add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:1", "TypRejestracjiNadgodzin=Podstawowa");
+            Run("add", "WFWorkflows", "definition=WFDefinitions:1");
+            Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "RejNadgodzin", "Pracownicy:1");
+            Run("edit", "RejNadgodzin", "1", "Dzien=2026-12-10", "OdGodz=16:00", "Czas=02:00");
+            Run("workflow", "WykonajAkcje", "RejNadgodzin", "1", "Walidacja");
+            Run("workflow", "WykonajAkcje", "RejNadgodzin", "1", "DoAkceptacji");
+        }
+
+        /// <summary>A one-sheet .xlsx with text cells.</summary>
+        static string Xlsx(params string[][] rows)
+        {
+            var path = Path.ChangeExtension(Path.GetTempFileName(), ".xlsx");
+            const string ns = "xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"";
+            const string rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+            var strings = rows.SelectMany(r => r).Distinct().ToList();
+            var data = string.Concat(rows.Select((r, i) => $"<row r=\"{i + 1}\">" + string.Concat(r.Select((v, j) =>
+                $"<c r=\"{(char)('A' + j)}{i + 1}\" t=\"s\"><v>{strings.IndexOf(v)}</v></c>")) + "</row>"));
+            using var zip = ZipFile.Open(path, ZipArchiveMode.Create);
+            void Add(string name, string xml)
+            {
+                using var writer = new StreamWriter(zip.CreateEntry(name).Open());
+                writer.Write("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + xml);
+            }
+            Add("[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/><Override PartName=\"/xl/sharedStrings.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sharedStrings+xml\"/></Types>");
+            Add("_rels/.rels", $"<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"{rel}/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+            Add("xl/workbook.xml", $"<workbook {ns} xmlns:r=\"{rel}\"><sheets><sheet name=\"Arkusz1\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+            Add("xl/_rels/workbook.xml.rels", $"<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"rId1\" Type=\"{rel}/worksheet\" Target=\"worksheets/sheet1.xml\"/><Relationship Id=\"rId2\" Type=\"{rel}/sharedStrings\" Target=\"sharedStrings.xml\"/></Relationships>");
+            Add("xl/worksheets/sheet1.xml", $"<worksheet {ns}><sheetData>{data}</sheetData></worksheet>");
+            Add("xl/sharedStrings.xml", $"<sst {ns}>" + string.Concat(strings.Select(s => $"<si><t>{SecurityElement.Escape(s)}</t></si>")) + "</sst>");
+            return path;
+        }
+
+        [Fact]
+        public void EveryWorkerIsRegisteredWithItsTarget()
+        {
+            Run("init");
+            var actions = Run("actions");
+            Assert.Contains("DodajWniosekWorker DodajWniosek \"Dodaj wniosek\" on PracHistoria", actions);
+            Assert.Contains("PodejmijDecyjeWnioskuWorker Import \"Podejmij decyzje wniosku\" on IWniosek", actions);
+            Assert.Contains("ZbiorczaAkceptacjaWnioskowWorker Zaakceptuj \"Zaakceptuj\" on Task", actions);
+            Assert.Contains("NaprawOdbiorNadgodzinKierownikWorker Zmien", actions);
+            Assert.Contains("ImportGrafikowWorker Import \"Importuj grafiki\" on ImportGrafikowWorkerParams", actions);
+            Assert.Contains("ZamianaStrefInfoWorker RodzajZamiany \"Rodzaj zamiany nadgodzin\" on StrefaPracy", actions);
+            Assert.Equal(29, actions.Split('\n').Select(l => l.Split(' ')[0]).Where(w => w != "").Distinct().Count());
+        }
+
+        [Fact]
+        public void DiagnosticsListTheSubordinatesAndShowTheSettlementPeriod()
+        {
+            Base();
+            Assert.Contains("Kowalski Jan", Run("action", "TestujKierownikaRaport", "TestujKierownika", "Pracownicy", "2"));
+            var error = Assert.ThrowsAny<Exception>(() => Run("action", "TestOkresRozliczeniowyWorker", "Testuj", "Pracownicy", "1", "Data=2026-12-10"));
+            Assert.Contains("2026-12-01..2026-12-31", error.Message);
+        }
+
+        [Fact]
+        public void NotificationLogCleanupDeletesOnlyOlderEntries()
+        {
+            Run("init");
+            Run("add", "LogiPowiadomien", "Czas=2026-01-05");
+            Run("add", "LogiPowiadomien", "Czas=2026-12-10");
+            Assert.Contains(": 1.", Run("action", "UsunLogPowiadomienWorker", "Usun", "UsunPrzed=2026-12-01"));
+            Assert.Contains("12/10/2026", Run("list", "LogiPowiadomien"));
+            Assert.DoesNotContain("01/05/2026", Run("list", "LogiPowiadomien"));
+        }
+
+        [Fact]
+        public void ExitChecklistStartsTheWohrProcess()
+        {
+            Base();
+            Run("add", "WFDefinitions", "Symbol=WOHR", "Name=Obiegowka");
+            Assert.Contains("Obiegowka", Run("action", "StartObiegowkaWorker", "StartObiegowka", "Pracownicy", "1"));
+            Assert.Contains("Definition=WFDefinitions:1", Run("list", "WFWorkflows"));
+        }
+
+        [Fact]
+        public void LeaveRequestIsCancelledOnlyWhenAccepted()
+        {
+            Base();
+            Run("add", "DefNieobecnosci", "Nazwa=Urlop wypoczynkowy");
+            Run("add", "WnioskiUrlopowe", "Pracownik=Pracownicy:1", "Definicja=DefNieobecnosci:1", "Okres=2026-12-21..2026-12-22", "Norma=08:00", "Stan=Nowy");
+            var error = Assert.ThrowsAny<Exception>(() => Run("action", "AnulujPiaplWniosekUrlopowyWorker", "Przywróć", "WnioskiUrlopowe", "1"));
+            Assert.Contains("Zaakceptowany", error.Message);
+            Run("edit", "WnioskiUrlopowe", "1", "Stan=Zaakceptowany", "DataDecyzji=2026-12-13");
+            Run("action", "AnulujPiaplWniosekUrlopowyWorker", "Przywróć", "WnioskiUrlopowe", "1");
+            var wniosek = Run("list", "WnioskiUrlopowe");
+            Assert.Contains("Stan=Nowy", wniosek);
+            Assert.DoesNotContain("DataDecyzji", wniosek);
+        }
+
+        [Fact]
+        public void ExtendersShowEmploymentAndZoneSettlement()
+        {
+            Base();
+            Assert.Contains(": 2024-01-01", Run("action", "StatystykaZatrudnieniaDorbeNorWorker", "DataPierwszegoZatrudnienia", "Pracownicy", "1"));
+            Run("add", "DniPracy", "Pracownik=Pracownicy:1", "Data=2026-12-14", "Definicja=DefinicjeDni:1");
+            Run("add", "StrefyPracy", "Dzien=DniPracy:1", "Definicja=DefinicjeStref:1", "OdGodziny=08:00", "Czas=08:00");
+            Assert.Contains(": Nierozliczone", Run("action", "ZamianaStrefInfoWorker", "RodzajZamiany", "StrefyPracy", "1"));
+        }
+
+        [Fact]
+        public void ScheduleImportSetsThePlanDayAndRefusesABadTime()
+        {
+            Base();
+            Run("edit", "Pracownicy", "1", "Features.WebAccountName=jan");
+            Run("add", "GrafikiKal", "Kalendarz=Kalendarze:1");
+            Run("add", "StrefyKalendarza", "DefinicjaDnia=DefinicjeDni:1", "Definicja=DefinicjeStref:1", "OdGodziny=08:00", "Czas=08:00");
+            string[] header = { "Konto", "Nazwisko", "Definicja", "Data", "OdMin", "OdMax", "Czas", "DyzurOd", "DyzurDo" };
+            var bad = Xlsx(header, new[] { "jan", "Kowalski Jan", "Pracy", "15.12.2026", "07:00", "09:00", "08:00", "x", "x" });
+            var error = Assert.ThrowsAny<Exception>(() => Run("action", "ImportGrafikowWorker", "Import", "ExcelFile=" + bad));
+            Assert.Contains("Linia 2", error.Message);
+            Assert.Equal("", Run("list", "DniKalendarza"));
+            var good = Xlsx(header, new[] { "jan", "Kowalski Jan", "Pracy", "15.12.2026", "07:00", "09:00", "08:00", "16:00", "18:00" });
+            Run("action", "ImportGrafikowWorker", "Import", "ExcelFile=" + good);
+            Assert.Contains("Plan=True Pracownik=Pracownicy:1 Data=2026-12-15 Definicja=DefinicjeDni:1", Run("list", "DniKalendarza"));
+            Assert.Contains("Dzien=DniKalendarza:1 Definicja=DefinicjeStref:1 OdGodziny=07:00 Czas=08:00", Run("list", "StrefyKalendarza"));
+        }
+
+        [Fact]
+        public void StructureImportFromExcelRefusesAnUnknownManagerAndSdcReplacesTheStructure()
+        {
+            Base();
+            Run("add", "Pracownicy", "Kod=P2", "Imie=Ewa", "Nazwisko=Lis");
+            var bad = Xlsx(new[] { "Pracownik", "Poziom", "Kierownik" }, new[] { "P2", "Kierownik", "K9" });
+            var error = Assert.ThrowsAny<Exception>(() => Run("action", "ImportStrukturyWorker", "Import", "ExcelFile=" + bad));
+            Assert.Contains("K9", error.Message);
+            Run("action", "ImportStrukturyWorker", "Import", "ExcelFile=" + Xlsx(new[] { "Pracownik", "Poziom", "Kierownik" }, new[] { "P2", "Kierownik", "K1" }));
+            Assert.Contains("StrukturyWniosek:2 Pracownik=Pracownicy:3 TypStruktury=Kierownik Kierownik=Pracownicy:2", Run("list", "StrukturyWniosek"));
+
+            var sdc = Path.GetTempFileName();
+            File.WriteAllText(sdc, "Pracownik;Kierownik;Poziom\nP1;K1;Kierownik\nP2;K1;\nX9;K1;\n");
+            Run("action", "ImportStrukturySdcWorker", "ImportujStrukture", "Plik=" + sdc);
+            var struktura = Run("list", "StrukturyWniosek").Trim().Split('\n');
+            Assert.Equal(2, struktura.Length);
+            Assert.All(struktura, s => Assert.Contains("TypStruktury=SDC Kierownik=Pracownicy:2", s));
+        }
+
+        [Fact]
+        public void ZoneAndYearlyLimitImportsWriteTheWorkDay()
+        {
+            Base();
+            Assert.Contains("Nie poprawne", Run("action", "ImportStref", "Import", "Plik=strefy.csv"));
+            var strefy = Xlsx(new[] { "Kod", "Dzien", "Od", "Czas", "Strefa" }, new[] { "P1", "2026-12-16", "16:00", "02:00", "NDO" });
+            Run("action", "ImportStref", "Import", "Plik=" + strefy);
+            Assert.Contains("Definicja=DefinicjeStref:2 OdGodziny=16:00 Czas=02:00", Run("list", "StrefyPracy"));
+            var nadgodziny = Xlsx(new[] { "Kod", "Dzien", "Nadgodziny" }, new[] { "P1", "2026-12-17", "03:30" });
+            Run("action", "ImportNadgodzinDoLimituRocznego", "Import", "Plik=" + nadgodziny);
+            Assert.Contains("NadgodzinyDoLimituRocznego=03:30", Run("list", "DniPracyExt"));
+        }
+
+        [Fact]
+        public void ForcedDecisionChecksTheStatusAndAcceptsTheRequest()
+        {
+            Base();
+            Nadgodziny();
+            var error = Assert.ThrowsAny<Exception>(() => Run("action", "PodejmijDecyjeWnioskuWorker", "Import", "RejNadgodzin", "1", "Decyzja=Anuluj"));
+            Assert.Contains("Zaakceptowany", error.Message);
+            Run("action", "PodejmijDecyjeWnioskuWorker", "Import", "RejNadgodzin", "1", "Decyzja=Zaakceptuj");
+            Assert.Contains("StatusWniosku=Zaakceptowany", Run("list", "RejNadgodzin"));
+            Assert.Contains("IsClosed=True", Run("list", "WFWorkflows"));
+        }
+
+        [Fact]
+        public void BulkAcceptanceDecidesTheTaskOfAWaitingRequest()
+        {
+            Base();
+            Nadgodziny();
+            Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Name=Akceptacja");
+            Run("action", "ZbiorczaAkceptacjaWnioskowWorker", "Zaakceptuj", "Tasks", "1");
+            Assert.Contains("Progress=Wykonane", Run("list", "Tasks"));
+            Assert.Contains("Decision=Zaakceptuj", Run("list", "Tasks"));
+        }
+
+        [Fact]
+        public void AddedRequestIsRefusedOnSaveUntilItsDayIsFilled()
+        {
+            Base();
+            Run("add", "WFDefinitions", "Symbol=RN", "Name=RN");
+            Run("add", "WFDefinitions", "Symbol=RW", "Name=Reczne");
+            Run("add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:1", "TypRejestracjiNadgodzin=Podstawowa");
+            var error = Assert.ThrowsAny<Exception>(() => Run("action", "DodajWniosekWorker", "DodajWniosek", "PracHistorie", "1", "TypWniosku=RejestracjaNadgodzin"));
+            Assert.Contains("Należy podać datę", error.Message);
+        }
+
+        [Fact]
+        public void ZoneConversionTurnsOvertimeIntoPaidAndIsWithdrawn()
+        {
+            Base();
+            Nadgodziny();
+            Run("action", "PodejmijDecyjeWnioskuWorker", "Import", "RejNadgodzin", "1", "Decyzja=Zaakceptuj");
+            Assert.Contains("ZamianyStref:1", Run("action", "ZamianaStrefWorker", "ZamianaStrefCreate", "Pracownicy", "1", "Data=2026-12-31", "Typ=Nadgodziny"));
+            Assert.Contains("ZamienionePlatne=02:00", Run("list", "PozZamianyStref"));
+            Assert.Contains(": Strefa", Run("action", "ZamianaStrefInfoWorker", "RodzajZamiany", "StrefyPracy", "1"));
+
+            Run("action", "WycofajPrzekwalifikowanieWorker", "Wycofaj", "Pracownicy", "1", "ZamianaStref=ZamianyStref:1");
+            Assert.Equal("", Run("list", "ZamianyStref"));
+            Assert.Contains("Definicja=DefinicjeStref:2 OdGodziny=16:00 Czas=02:00", Run("list", "StrefyPracy"));
+            Assert.Contains("Pracownik=Pracownicy:1", Run("list", "WycofaniaPrzekwa"));
+        }
+
+        [Fact]
+        public void RepairToolsNeedThePassword()
+        {
+            Base();
+            Nadgodziny();
+            Run("add", "DniPracy", "Pracownik=Pracownicy:1", "Data=2026-12-18", "Definicja=DefinicjeDni:1");
+            Run("add", "StrefyPracy", "Dzien=DniPracy:1", "Definicja=DefinicjeStref:2", "OdGodziny=16:00", "Czas=01:00");
+            var error = Assert.ThrowsAny<Exception>(() => Run("action", "DodajWniosekStrefaWorker", "DodajWniosekStrefa", "StrefyPracy", "1", "Haslo=zle", "RejestracjaNadgodzin=RejNadgodzin:1"));
+            Assert.Contains("Błędne hasło", error.Message);
+            Run("action", "DodajWniosekStrefaWorker", "DodajWniosekStrefa", "StrefyPracy", "1", "Haslo=<PASSWORD>", "RejestracjaNadgodzin=RejNadgodzin:1");
+            Assert.Contains("StrefaPracy=StrefyPracy:1 DzienPracy=DniPracy:1 Pracownik=Pracownicy:1 RejestracjeNadgodzin=RejNadgodzin:1", Run("list", "WnioskiStrefy"));
+
+            Run("add", "WFDefinitions", "Symbol=PSN", "Name=PSN");
+            Run("add", "DefWnioski", "Symbol=PSN", "Nazwa=PSN", "DefWfWorkflow=WFDefinitions:2");
+            Run("add", "WFWorkflows", "definition=WFDefinitions:2");
+            Run("workflow", "GenerujWniosek", "WFWorkflows", "2", "PrzeniesNadg", "Pracownicy:1");
+            Run("edit", "PrzeniesNadg", "1", "Czas=01:00");
+            var dzien = Run("list", "PrzeniesNadg").Split("Dzien=")[1][..10];
+            Run("action", "DodajPozPrzeniesNadg", "DodajPrzeniesienia", "Haslo=zle", "Dzien=" + dzien);
+            Assert.Equal("", Run("list", "ZamianyStref"));
+            Run("action", "DodajPozPrzeniesNadg", "DodajPrzeniesienia", "Haslo=<PASSWORD>", "Dzien=" + dzien);
+            Assert.Contains("TypZamiany=Przeniesienie", Run("list", "ZamianyStref"));
+            Assert.Contains("PrzeniesionyCzas=01:00", Run("list", "PozPrzeniesStref"));
+        }
+    }
+}
