@@ -263,6 +263,19 @@ namespace Tests
             Run("action", "DodajPozPrzeniesNadg", "DodajPrzeniesienia", "Haslo=<PASSWORD>", "Dzien=" + dzien);
             Assert.Contains("TypZamiany=Przeniesienie", Run("list", "ZamianyStref"));
             Assert.Contains("PrzeniesionyCzas=01:00", Run("list", "PozPrzeniesStref"));
+
+            Run("add", "WFDefinitions", "Symbol=ONK", "Name=ONK");
+            Run("add", "DefWnioski", "Symbol=ONK", "Nazwa=ONK", "DefWfWorkflow=WFDefinitions:3");
+            Run("add", "WFWorkflows", "definition=WFDefinitions:3");
+            Run("add", "OdbNadgodzinKier", "definicja=DefWnioski:3", "kierownik=Pracownicy:2", "reczny=false", "Pracownik=Pracownicy:1", "WFWorkflow=WFWorkflows:3");
+            Run("edit", "OdbNadgodzinKier", "1", "Dzien=2026-12-18", "Czas=02:00");
+            Run("add", "StrefyPracy", "Dzien=DniPracy:1", "Definicja=DefinicjeStref:3", "OdGodziny=08:00", "Czas=02:00");
+            Run("add", "WnioskiStrefy", "StrefaPracy=StrefyPracy:2", "DzienPracy=DniPracy:1", "Pracownik=Pracownicy:1", "OdbiorNadgodzinKierownik=OdbNadgodzinKier:1");
+            Run("action", "NaprawOdbiorNadgodzinKierownikWorker", "Zmien", "WnioskiStrefy", "1,2");
+            using var session = new Soneta.Business.App.Login(db).CreateSession();
+            var strefy = session.Tables["StrefyPracy"];
+            Assert.Null(strefy[1].Features["NDOCzas"]);
+            Assert.Equal(Soneta.Types.Time.Parse("02:00"), strefy[2].Features["NDOCzas"]);
         }
     }
 }
