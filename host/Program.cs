@@ -27,7 +27,8 @@ commands:
   action <Worker> <Action> [<Table> <id>,...] [Param=Value ...]   runs an action on the selected rows
   task <Symbol> [yyyy-mm]                    runs an automatic task, as the host's scheduler does
   task <Processor> <file> ...                runs a scheduler process of the add-on by its class name
-  workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow";
+  workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow
+                                             (<Table>:<id> and yyyy-mm arguments go into its context)";
 
         public static readonly Assembly AddOn = typeof(dorbenor.timetracking.Model.TimeTrackingModule).Assembly;
 
@@ -205,9 +206,10 @@ commands:
                 .MapSourceToModel<dorbenor.timetracking.SchedulerProcesses.AktualizacjaPracownikow.CsvFileModel>(File.ReadAllText(args[0]), args.Length > 1 ? args[1][0] : ';')
                 .ToList();
             var run = Activator.CreateInstance(type, session, nodes);
+            type.GetMethod("InitializeLogger")?.Invoke(run, new object[] { Path.GetDirectoryName(Path.GetFullPath(args[0])) });
             type.GetMethod("Run").Invoke(run, null);
             session.Save();
-            output.WriteLine($"{type.Name}: {nodes.Count} rows");
+            output.WriteLine($"{type.Name}: {nodes.Count} rows, log {type.GetProperty("LoggerFilePath")?.GetValue(run)}");
             return 0;
         }
 
@@ -231,17 +233,26 @@ commands:
                 context.Set(FindRow(session, text.Split(':')[0], text.Split(':')[1]));
                 rest.Remove(text);
             }
+            foreach (var text in rest.Where(a => System.Text.RegularExpressions.Regex.IsMatch(a, @"^\d{4}-\d{2}$")).ToList())
+            {
+                context.Set(YearMonth.Parse(text));
+                rest.Remove(text);
+            }
             var values = method.GetParameters().Select(p =>
             {
                 if (p.ParameterType == typeof(WFWorkflow)) return workflow;
                 if (p.ParameterType == typeof(Soneta.Business.Db.Task)) return (object)(Soneta.Business.Db.Task)workflow;
                 if (p.ParameterType == typeof(Context)) return context;
+                if (p.ParameterType == typeof(Soneta.CRM.SysNotificationContentHandleEventArgs).MakeByRefType()) return new Soneta.CRM.SysNotificationContentHandleEventArgs();
                 if (rest.Count == 0) return p.HasDefaultValue ? p.DefaultValue : throw new ArgumentException($"{name} needs {p.Name}");
                 var text = rest[0];
                 rest.RemoveAt(0);
                 return HostServices.ConvertValue(p.ParameterType, text, session);
             }).ToArray();
-            return method.Invoke(null, values);
+            var result = method.Invoke(null, values);
+            if (values.OfType<Soneta.CRM.SysNotificationContentHandleEventArgs>().FirstOrDefault() is { } content)
+                return content.Send(session) ? $"mailed to {content.To}: {content.Subject}" : $"not mailed (no recipient): {content.Subject}";
+            return result;
         }
 
         /// <summary>A new row of the table, made through the constructor whose parameters the given fields name (the generated rows take their parent there).</summary>
@@ -259,11 +270,13 @@ commands:
                 foreach (var ctor in type.GetConstructors().OrderByDescending(c => c.GetParameters().Length))
                 {
                     var ps = ctor.GetParameters();
-                    if (ps.Length == 0 || !ps.All(p => fields.Keys.Any(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase))))
+                    if (ps.Length == 0 || !ps.All(p => p.HasDefaultValue || fields.Keys.Any(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase))))
                         continue;
                     var values = ps.Select(p =>
                     {
-                        var key = fields.Keys.First(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
+                        var key = fields.Keys.FirstOrDefault(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
+                        if (key == null)
+                            return p.DefaultValue;
                         var value = HostServices.ConvertValue(p.ParameterType, fields[key], session);
                         fields.Remove(key);
                         return value;
