@@ -233,8 +233,8 @@ namespace Soneta.Kadry
         public RozwiazanieUmowy RozwiazanieUmowy => new RozwiazanieUmowy(historia);
         public OkresWypowiedzenia OkresWypowiedzenia => new OkresWypowiedzenia(historia);
 
-        /// <summary>The contract of employment ended before the end of this history record.</summary>
-        public bool PracownikZwolniony => !Okresy.Pusty(Okres) && Okres.To < historia.Aktualnosc.To;
+        /// <summary>The contract of employment was terminated (a termination day or reason is recorded); a fixed-term end is not a dismissal.</summary>
+        public bool PracownikZwolniony => !Okresy.Pusty(Okres) && (Rec.DataRozwiązaniaUmowy != Date.Empty || !string.IsNullOrEmpty(Rec.PrzyczynaRozwUmowy));
 
         public bool UmowaNaCzasOkreślony => Okresy.NaCzasOkreslony(TypUmowy) || (!Okresy.Pusty(Okres) && Okres.To != Date.MaxValue && TypUmowy == default);
 

@@ -142,7 +142,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                             PrivateLeave = new PrivateLeaveNotification<Row>();
                         }
 
-                        ProcessObjectList.Add(PrivateLeave);
+                        ProcessObjectList.Add(new PrivateLeaveNotificationManager<Row> { Kierownik = kierPoziom, Rows = pracownicyWithPrivateTimeOff });
                     }
                 }
             }
