@@ -57,6 +57,7 @@ commands:
         public static int Run(string file, string command, string[] args, TextWriter output)
         {
             HostServices.RegisterSessionListeners(AddOn);
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
             if (command == "init" && File.Exists(file))
                 File.Delete(file);
             var login = new Login(file);
@@ -205,9 +206,10 @@ commands:
                 .MapSourceToModel<dorbenor.timetracking.SchedulerProcesses.AktualizacjaPracownikow.CsvFileModel>(File.ReadAllText(args[0]), args.Length > 1 ? args[1][0] : ';')
                 .ToList();
             var run = Activator.CreateInstance(type, session, nodes);
+            type.GetMethod("InitializeLogger")?.Invoke(run, new object[] { Path.GetDirectoryName(Path.GetFullPath(args[0])) });
             type.GetMethod("Run").Invoke(run, null);
             session.Save();
-            output.WriteLine($"{type.Name}: {nodes.Count} rows");
+            output.WriteLine($"{type.Name}: {nodes.Count} rows, log {type.GetProperty("LoggerFilePath")?.GetValue(run)}");
             return 0;
         }
 
@@ -241,12 +243,16 @@ commands:
                 if (p.ParameterType == typeof(WFWorkflow)) return workflow;
                 if (p.ParameterType == typeof(Soneta.Business.Db.Task)) return (object)(Soneta.Business.Db.Task)workflow;
                 if (p.ParameterType == typeof(Context)) return context;
+                if (p.ParameterType == typeof(Soneta.CRM.SysNotificationContentHandleEventArgs).MakeByRefType()) return new Soneta.CRM.SysNotificationContentHandleEventArgs();
                 if (rest.Count == 0) return p.HasDefaultValue ? p.DefaultValue : throw new ArgumentException($"{name} needs {p.Name}");
                 var text = rest[0];
                 rest.RemoveAt(0);
                 return HostServices.ConvertValue(p.ParameterType, text, session);
             }).ToArray();
-            return method.Invoke(null, values);
+            var result = method.Invoke(null, values);
+            if (values.OfType<Soneta.CRM.SysNotificationContentHandleEventArgs>().FirstOrDefault() is { } content)
+                return content.Send(session) ? $"mailed to {content.To}: {content.Subject}" : $"not mailed (no recipient): {content.Subject}";
+            return result;
         }
 
         /// <summary>A new row of the table, made through the constructor whose parameters the given fields name (the generated rows take their parent there).</summary>
@@ -295,6 +301,11 @@ commands:
         {
             foreach (var (name, text) in fields)
             {
+                if (name.StartsWith("Features.", StringComparison.OrdinalIgnoreCase))
+                {
+                    row.Features[name["Features.".Length..]] = text;
+                    continue;
+                }
                 object target = row;
                 var path = name.Split('.');
                 foreach (var part in path.SkipLast(1))
@@ -333,7 +344,7 @@ commands:
                     null or false or 0 or Record => null,
                     Row r => $"{f}={r.Table}:{r.ID}",
                     string s when s.Length == 0 => null,
-                    Date d when d == Date.Empty => null,
+                    _ when string.IsNullOrEmpty(value.ToString()) => null,
                     _ => $"{f}={value}"
                 };
             }).Where(f => f != null);

@@ -44,7 +44,11 @@ namespace Soneta.Business
         public object this[string name]
         {
             get => Values.TryGetValue(name, out var value) ? value : null;
-            set => Values[name] = value;
+            set
+            {
+                (Owner as Row)?.EditBySubRow();
+                Values[name] = value;
+            }
         }
 
         /// <summary>The names of the features the row has.</summary>
@@ -62,7 +66,9 @@ namespace Soneta.Business
 
         public Soneta.Types.Time GetTime(string name) => this[name] is Soneta.Types.Time t ? t : default;
 
-        public Soneta.Types.HistoryFeature GetHistory(string name) => this[name] as Soneta.Types.HistoryFeature;
+        /// <summary>A history feature; a feature given one plain value holds that value from the start.</summary>
+        public Soneta.Types.HistoryFeature GetHistory(string name) =>
+            this[name] is null or Soneta.Types.HistoryFeature ? this[name] as Soneta.Types.HistoryFeature : new Soneta.Types.HistoryFeature { [Soneta.Types.Date.MinValue] = this[name] };
     }
 
     /// <summary>A file given to an action: its name and bytes.</summary>
@@ -114,7 +120,6 @@ namespace Soneta.Business
 
     public partial class Message
     {
-        public string Text { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]

@@ -135,7 +135,7 @@ namespace Soneta.Business
             protected override bool Test(object v) => RowValues.Compare(v, Value) is int c && c >= 0;
         }
 
-        /// <summary>The text of the field contains the value (ignoring case).</summary>
+        /// <summary>The text of the field contains the value (ignoring case); a date field lies in a period value.</summary>
         public partial class Contain : Of<Contain>
         {
             public Contain(string name, object value) : base(name, value) { }

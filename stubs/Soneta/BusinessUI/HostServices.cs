@@ -24,6 +24,11 @@ namespace Soneta.Business.UI
                 Actions = type.GetMethods(All | BindingFlags.DeclaredOnly)
                     .Where(m => m.GetCustomAttribute<ActionAttribute>() != null)
                     .Select(m => new ActionInfo(this, m)).ToList();
+                // A registered extender (no [Action]): its public properties, read on the selected row, as the host's form shows them.
+                if (Actions.Count == 0 && registered)
+                    Actions = type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                        .Where(p => p.CanRead && p.GetCustomAttribute<ContextAttribute>() == null)
+                        .Select(p => new ActionInfo(this, p.GetMethod)).ToList();
             }
 
             public System.Type WorkerType { get; }
@@ -53,8 +58,8 @@ namespace Soneta.Business.UI
             public WorkerInfo Worker { get; }
             public MethodInfo Method { get; }
             public ActionAttribute Attribute { get; }
-            public string Name => Method.Name;
-            public string Caption => Attribute.Caption;
+            public string Name => Attribute == null && Method.Name.StartsWith("get_") ? Method.Name.Substring(4) : Method.Name;
+            public string Caption => Attribute?.Caption ?? Method.DeclaringType.GetProperty(Name)?.GetCustomAttribute<Soneta.Types.CaptionAttribute>()?.Text ?? Name;
 
             /// <summary>The [Context] properties of the worker (Session, Context, params objects, selected rows).</summary>
             public IEnumerable<PropertyInfo> ContextProperties =>
@@ -114,7 +119,10 @@ namespace Soneta.Business.UI
             var worker = Activator.CreateInstance(action.Worker.WorkerType, true);
             foreach (var property in action.ContextProperties)
             {
-                var value = ContextValue(property.PropertyType, session, context, selected, values, used, convert);
+                // A context value may also be given by name, as the context's date is chosen in the host's window.
+                var value = values.TryGetValue(property.Name, out var given) && used.Add(property.Name)
+                    ? convert(property.PropertyType, given)
+                    : ContextValue(property.PropertyType, session, context, selected, values, used, convert);
                 if (property.GetCustomAttribute<ContextAttribute>().Required && (value == null || value is Array { Length: 0 }))
                     throw new ArgumentException($"{action} needs selected rows of type {property.PropertyType.Name}");
                 property.SetValue(worker, value);
@@ -211,6 +219,52 @@ namespace Soneta.Business.UI
             if (ctor != null)
                 return ctor.Invoke(new object[] { text });
             throw new ArgumentException($"Cannot convert '{text}' to {type.Name}");
+        }
+
+        /// <summary>
+        /// A new row of the table, made as the add-on makes it: with the constructor whose parameters the given fields fill
+        /// (by parameter name, or a row of the parameter's type given as "Table:id"; e.g. <c>new DefPrzyczyny(defWniosku)</c>),
+        /// else with the parameterless one. The fields used are removed from <paramref name="fields"/>; the row is not added.
+        /// </summary>
+        public static Row NewRow(Table table, IDictionary<string, string> fields, Session session)
+        {
+            var candidates = table.RowType.GetConstructors(All)
+                .Where(c => c.GetParameters().Length > 0 && c.GetParameters().All(p => p.ParameterType != typeof(RowCreator)))
+                .OrderByDescending(c => c.GetParameters().Length);
+            foreach (var ctor in candidates)
+            {
+                var used = new List<string>();
+                var args = new List<object>();
+                foreach (var p in ctor.GetParameters())
+                {
+                    var name = fields.Keys.FirstOrDefault(k => !used.Contains(k) && string.Equals(k, p.Name, StringComparison.OrdinalIgnoreCase))
+                        ?? fields.Keys.FirstOrDefault(k => !used.Contains(k) && fields[k].Contains(':') && TryRow(session, fields[k], p.ParameterType) != null);
+                    if (name == null)
+                        break;
+                    used.Add(name);
+                    args.Add(ConvertValue(p.ParameterType, fields[name], session));
+                }
+                if (args.Count == ctor.GetParameters().Length)
+                {
+                    used.ForEach(k => fields.Remove(k));
+                    return (Row)ctor.Invoke(args.ToArray());
+                }
+            }
+            return table.RowType.GetConstructor(All, null, System.Type.EmptyTypes, null) is ConstructorInfo empty
+                ? (Row)empty.Invoke(null)
+                : table.NewRow(Table.NewRecord(table.RowType));
+        }
+
+        private static Row TryRow(Session session, string text, System.Type type)
+        {
+            try
+            {
+                return FindRow(session, text, type);
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
         }
 
         /// <summary>A row given as "Table:id".</summary>
