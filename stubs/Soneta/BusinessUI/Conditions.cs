@@ -180,7 +180,7 @@ namespace Soneta.Business
         {
             if (o == null)
                 yield break;
-            if (o is not string && o is IEnumerable items && !(o is FeatureCollection))
+            if (o is not string && o is not Soneta.Types.FromTo && o is IEnumerable items && !(o is FeatureCollection))
             {
                 foreach (var item in items)
                     foreach (var v in Step(item, name))
