@@ -148,6 +148,34 @@ namespace Tests
         }
 
         [Fact]
+        public void EmptyStartHourOfYesterdaysWorkDayIsNoticedButNotOnADayOff()
+        {
+            Run("add", "AutoTasks", "Symbol=SHG", "Nazwa=SHG", "TypZadania=GenerowanieStartHour");
+            var month = Soneta.Types.Date.Today.AddDays(-1).ToString("yyyy-MM");
+            StartHour(month, "Nowy");
+            Run("edit", "Kalendarze", "1", "Features.TypKalendarza=Podstawowy");
+            Run("add", "DniKalendarza", "Pracownik=Pracownicy:1", "Data=" + Day(-1), "Definicja=DefinicjeDni:2");
+
+            Assert.Contains("Elementów: 0", Task("ESHD", "EmptyStartHoursDay"));
+            Run("edit", "DniKalendarza", "1", "Definicja=DefinicjeDni:1");
+            Assert.Contains($"Pracownik: Kowalski Jan, Dzien: {Day(-1)}", Run("task", "ESHD"));
+        }
+
+        [Fact]
+        public void OvertimeReclassificationTakesTheEmployeeDismissedYesterdayThroughTheWorkerAction()
+        {
+            Run("add", "Pracownicy", "Kod=P3", "Imie=Piotr", "Nazwisko=Wisniewski");
+            Run("edit", "PracHistorie", "3", "Etat.Okres=2024-01-01.." + Day(-1), "Etat.Kalendarz=Kalendarze:1", "Etat.RozwiazanieUmowy.PrzyczynaRozwUmowy=Porozumienie");
+            Run("add", "AutoTasks", "Symbol=APKN", "Nazwa=APKN", "TypZadania=AutomatycznePrzekwalifikowanieNadgodzin");
+
+            Run("action", "AutoTaskWorker", "CloseAuto", $"AutoTask=AutoTasks:{AutoTaskId("APKN")}", "Miesiac=" + Day(0)[..7]);
+
+            using var session = new Login(db).CreateSession();
+            var log = TimeTrackingCoreModule.GetInstance(session).AutoTasksLog.Cast<AutoTaskLog>().Single();
+            Assert.Contains(log.Log.ToArray(), l => l.StartsWith("Przekwalifikowano nadgodziny dla: Wisniewski Piotr"));
+        }
+
+        [Fact]
         public void MonthEndClosingAcceptsTheRequestWaitingForTheManagerAndMailsTheEmployee()
         {
             Run("add", "WFDefinitions", "Symbol=RN", "Name=RN");
