@@ -1,0 +1,174 @@
+using System.IO.Compression;
+using Xunit;
+
+namespace Tests
+{
+    // Jobs D7, E1, E4, I1, I2 (and G2, H1) run through the start as a person would, on a temp database.
+    public class NotificationsLimitsTests
+    {
+        private readonly string db = Path.GetTempFileName();
+
+        private string Run(params string[] command)
+        {
+            var output = new StringWriter();
+            Host.Program.Run(db, command[0], command.Skip(1).ToArray(), output);
+            return output.ToString();
+        }
+
+        private Exception Refused(params string[] command)
+        {
+            var e = Assert.ThrowsAny<Exception>(() => Run(command));
+            while (e is System.Reflection.TargetInvocationException && e.InnerException != null)
+                e = e.InnerException;
+            return e;
+        }
+
+        [Fact]
+        public void I1_EmployeesUpdatedFromCsv_UnknownCodesSkipped()
+        {
+            Run("init");
+            Run("add", "Pracownicy", "Kod=00000000123", "Imie=Jan", "Nazwisko=Kowalski", "EMAIL=jan@old.pl");
+            var csv = Path.Combine(Path.GetDirectoryName(db), Path.GetFileNameWithoutExtension(db) + ".csv");
+            File.WriteAllText(csv, "\"EmployeeID\";\"mail\";\"SamAccountName\";\"Enabled\"\n123;jan.k@firma.pl;jkowalski;True\n999;x@y.pl;nobody;True\n");
+
+            Assert.Contains("2 rows", Run("task", "AktualizacjaPracownikowProcessor", csv));
+            var list = Run("list", "Pracownicy");
+            Assert.Contains("EMAIL=jan.k@firma.pl", list);
+            Assert.DoesNotContain("x@y.pl", list);
+        }
+
+        [Fact]
+        public void I2_BonusXmlFromExcel_MissingFolderRefused()
+        {
+            Run("init");
+            var dir = Directory.CreateTempSubdirectory();
+            WriteSheet(Path.Combine(dir.FullName, "PremieHandlowcy_03.xlsx"), "Lista do wypłaty",
+                ("K6", "Marzec 2024"), ("C13", "123"), ("M13", "1500.75"), ("R13", "-"), ("S13", "0"), ("X13", "-"));
+            File.WriteAllText(Path.Combine(dir.FullName, "notes.txt"), "skipped");
+            var output = Path.Combine(dir.FullName, "out");
+
+            Run("task", "GenerowanieFormatekPremiowychProcessor", dir.FullName, output);
+            var xml = File.ReadAllText(Path.Combine(output, "PremieHandlowcy_03.xml"));
+            Assert.Single(Directory.GetFiles(output));
+            Assert.Contains("<Pracownik>00000000123</Pracownik>", xml);
+            Assert.Contains("<Podstawa>1500 PLN</Podstawa>", xml);
+            Assert.Contains("<DataAktualizacji>2024-03-01</DataAktualizacji>", xml);
+            Assert.DoesNotContain("Premia jakościowa", xml);
+
+            Assert.Contains("does not exists", Refused("task", "GenerowanieFormatekPremiowychProcessor", Path.Combine(dir.FullName, "none"), output).Message);
+        }
+
+        [Fact]
+        public void D7_AbsenceLimits_TaskAndActionComputeEachKind_ActionNeedsDate()
+        {
+            Run("init");
+            foreach (var name in new[] { "Urlop wypoczynkowy", "Urlop wypoczynkowy dodatkowy", "Dzień wolny - jubileusz", "Wolontariat", "Dzień wolny urodziny (dni)", "Dzień wolny - AVP & Wyżej", "Dzień wolny officer (dni)" })
+                Run("add", "DefinicjeLimitow", "Nazwa=" + name, "Limit=1");
+            Run("edit", "DefinicjeLimitow", "1", "Limit=26");
+            var year = DateTime.Today.Year;
+            Run("add", "Pracownicy", "Kod=00000000001", "Imie=Anna", "Nazwisko=Nowak", $"Features.Hire date={year - 5}-03-15", "Features.Grade Code=520");
+            Run("edit", "PracHistorie", "1", $"Etat.Okres={year - 5}-03-15..9999-12-31", $"Etat.OkresZatrudnienia={year - 5}-03-15..9999-12-31",
+                "Urodzony.Data=1990-06-20", "StopienNiepelnosp.Stopien=NiepełnosprawnywUmiarkowanym", "PFRON.NaliczajUrlopDodatkowy=true", $"PFRON.NaliczajUrlopDodatkowyOd={year}-01-01");
+            Run("add", "AutoTasks", "Symbol=NL", "Nazwa=Limity", "TypZadania=AutoTaskAbsenceLimits", "TypAkceptacji=Podstawowa");
+
+            Assert.Contains("OK 1", Run("task", "NL"));
+            var limits = Run("list", "LimNieobecnosci");
+            Assert.Contains($"Definicja=DefinicjeLimitow:1 Okres={year}-01-01..{year}-12-31 Limit=26", limits);
+            Assert.Contains($"Definicja=DefinicjeLimitow:3 Okres={year}-03-15..{year + 1}-03-14", limits);
+            Assert.Contains($"Definicja=DefinicjeLimitow:6 Okres={year}-01-01..{year}-12-31", limits);
+            foreach (var kind in new[] { 2, 4, 5 })
+                Assert.Contains($"Definicja=DefinicjeLimitow:{kind} ", limits);
+            Assert.DoesNotContain("DefinicjeLimitow:7", limits);
+
+            Assert.Contains("DATA NIE MOŻE BYĆ PUSTA", Refused("action", "AbsenceLimitsProcessor", "Process", "Pracownicy", "1").Message);
+            Run("action", "AbsenceLimitsProcessor", "Process", "Pracownicy", "1", $"Data={year}-06-01");
+            Assert.Equal(limits.Split('\n').Length, Run("list", "LimNieobecnosci").Split('\n').Length);
+        }
+
+        private void RemoteWorkRequest()
+        {
+            Run("init");
+            Run("add", "Pracownicy", "Kod=00000000010", "Imie=Ewa", "Nazwisko=Kierownik", "EMAIL=ewa@firma.example");
+            Run("add", "Pracownicy", "Kod=00000000011", "Imie=Jan", "Nazwisko=Pracownik", "EMAIL=jan@firma.example");
+            Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
+            Run("add", "PoziomStruktury", "Nazwa=Kierownik", "Poziom=1", "Akceptacja=true");
+            Run("edit", "CoreConfig", "1", "DomyslnyKierownik=PoziomStruktury:1");
+            Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:2", "Kierownik=Pracownicy:1", "Poziom=PoziomStruktury:1");
+            Run("add", "WFDefinitions", "Symbol=PZD", "Name=PZD");
+            Run("add", "DefWnioski", "Symbol=PZD", "Nazwa=Praca zdalna", "DefWfWorkflow=WFDefinitions:1");
+            Run("add", "PowiadomWnioski", "Definicja=DefWnioski:1", "Krok=Powiadomienie", "Operator=Pracownik", "Temat=Wniosek {Numer}", "Tresc=Status: {StatusWniosku}");
+            Run("add", "WFWorkflows", "definition=WFDefinitions:1");
+            Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "PraZdalna", "Pracownicy:2");
+        }
+
+        [Fact]
+        public void E1_RequestNotification_ConditionByStatus_ContentMailed()
+        {
+            RemoteWorkRequest();
+            Assert.Contains("task", Refused("workflow", "CanCreate", "PraZdalna", "1", "Powiadomienie", "Pracownik").Message);
+            Run("add", "TaskDefinitions", "Definition=WFDefinitions:1", "Name=Wniosek", "IsStart=true");
+            Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Wniosek", "TaskUser=Pracownicy:2");
+            Run("edit", "PraZdalna", "1", "StatusWniosku=Wniosek");
+            Assert.Contains("CanCreate: False", Run("workflow", "CanCreate", "PraZdalna", "1", "Powiadomienie", "Pracownik"));
+            Run("edit", "PraZdalna", "1", "StatusWniosku=Zakceptowany");
+            Assert.Contains("CanCreate: True", Run("workflow", "CanCreate", "PraZdalna", "1", "Powiadomienie", "Pracownik"));
+
+            var mail = Directory.CreateTempSubdirectory().FullName;
+            Environment.SetEnvironmentVariable("TIMETRACKING_MAIL_DIR", mail);
+            Assert.Contains("mailed to jan@firma.example: Wniosek PZD/", Run("workflow", "CreateContent", "PraZdalna", "1", "Powiadomienie", "Pracownik"));
+            Assert.Contains("not mailed", Run("workflow", "CreateContent", "PraZdalna", "1", "Powiadomienie", "Kierownik"));
+            Assert.Contains("To: jan@firma.example", File.ReadAllText(Assert.Single(Directory.GetFiles(mail, "*.eml"))));
+        }
+
+        [Fact]
+        public void E4_NotificationLog_WrittenOnlyWhenSwitchedOn()
+        {
+            RemoteWorkRequest();
+            Run("add", "TaskDefinitions", "Definition=WFDefinitions:1", "Name=Wniosek", "IsStart=true");
+            Run("add", "SysNotifications", "Host=TaskDefinitions:1", "Name=Powiadomienie pracownika",
+                "CanCreateCode=return PowiadomienieWniosek.CanCreate<PracaZdalna>(workflow, task, KrokiWorkflow.Powiadomienie, OperatorWorkflow.Pracownik);");
+            Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Akceptacja", "TaskUser=Pracownicy:1");
+            Assert.Equal("", Run("list", "LogiPowiadomien"));
+
+            Run("edit", "TimeTracConfig", "1", "LogowaniePowiadomien=Wlaczone");
+            Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Akceptacja", "TaskUser=Pracownicy:1");
+            var log = Run("list", "LogiPowiadomien");
+            Assert.Contains("Wniosek=PZD/", log);
+            Assert.Contains("DefinicjaPowiadomienia=Powiadomienie pracownika", log);
+            Assert.Contains("Adresat=Pracownicy:2", log);
+        }
+
+        // A one-sheet workbook with shared strings, as Excel writes it.
+        private static void WriteSheet(string path, string sheet, params (string Cell, string Value)[] cells)
+        {
+            var strings = new List<string>();
+            var rows = cells.GroupBy(c => int.Parse(new string(c.Cell.Where(char.IsDigit).ToArray()))).OrderBy(g => g.Key).Select(g =>
+                $"<row r=\"{g.Key}\">" + string.Concat(g.Select(c => decimal.TryParse(c.Value, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out _)
+                    ? $"<c r=\"{c.Cell}\"><v>{c.Value}</v></c>"
+                    : $"<c r=\"{c.Cell}\" t=\"s\"><v>{Add(strings, c.Value)}</v></c>")) + "</row>");
+            const string ns = "xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"";
+            const string rels = "http://schemas.openxmlformats.org/package/2006/relationships";
+            const string doc = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+            var sheetXml = $"<worksheet {ns}><sheetData>{string.Concat(rows)}</sheetData></worksheet>";
+            using var zip = ZipFile.Open(path, ZipArchiveMode.Create);
+            void Entry(string name, string text)
+            {
+                using var writer = new StreamWriter(zip.CreateEntry(name).Open());
+                writer.Write("<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + text);
+            }
+            Entry("[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>" +
+                "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/><Override PartName=\"/xl/sharedStrings.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sharedStrings+xml\"/></Types>");
+            Entry("_rels/.rels", $"<Relationships xmlns=\"{rels}\"><Relationship Id=\"rId1\" Type=\"{doc}/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>");
+            Entry("xl/workbook.xml", $"<workbook {ns} xmlns:r=\"{doc}\"><sheets><sheet name=\"{sheet}\" sheetId=\"1\" r:id=\"rId1\"/></sheets></workbook>");
+            Entry("xl/_rels/workbook.xml.rels", $"<Relationships xmlns=\"{rels}\"><Relationship Id=\"rId1\" Type=\"{doc}/worksheet\" Target=\"worksheets/sheet1.xml\"/><Relationship Id=\"rId2\" Type=\"{doc}/sharedStrings\" Target=\"sharedStrings.xml\"/></Relationships>");
+            Entry("xl/worksheets/sheet1.xml", sheetXml);
+            Entry("xl/sharedStrings.xml", $"<sst {ns}>" + string.Concat(strings.Select(s => $"<si><t>{System.Security.SecurityElement.Escape(s)}</t></si>")) + "</sst>");
+        }
+
+        private static int Add(List<string> strings, string value)
+        {
+            strings.Add(value);
+            return strings.Count - 1;
+        }
+    }
+}
