@@ -27,7 +27,8 @@ commands:
   action <Worker> <Action> [<Table> <id>,...] [Param=Value ...]   runs an action on the selected rows
   task <Symbol> [yyyy-mm]                    runs an automatic task, as the host's scheduler does
   task <Processor> <file> ...                runs a scheduler process of the add-on by its class name
-  workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow";
+  workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow
+                                             (<Table>:<id> and yyyy-mm arguments go into its context)";
 
         public static readonly Assembly AddOn = typeof(dorbenor.timetracking.Model.TimeTrackingModule).Assembly;
 
@@ -232,6 +233,11 @@ commands:
                 context.Set(FindRow(session, text.Split(':')[0], text.Split(':')[1]));
                 rest.Remove(text);
             }
+            foreach (var text in rest.Where(a => System.Text.RegularExpressions.Regex.IsMatch(a, @"^\d{4}-\d{2}$")).ToList())
+            {
+                context.Set(YearMonth.Parse(text));
+                rest.Remove(text);
+            }
             var values = method.GetParameters().Select(p =>
             {
                 if (p.ParameterType == typeof(WFWorkflow)) return workflow;
@@ -264,11 +270,13 @@ commands:
                 foreach (var ctor in type.GetConstructors().OrderByDescending(c => c.GetParameters().Length))
                 {
                     var ps = ctor.GetParameters();
-                    if (ps.Length == 0 || !ps.All(p => fields.Keys.Any(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase))))
+                    if (ps.Length == 0 || !ps.All(p => p.HasDefaultValue || fields.Keys.Any(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase))))
                         continue;
                     var values = ps.Select(p =>
                     {
-                        var key = fields.Keys.First(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
+                        var key = fields.Keys.FirstOrDefault(k => k.Equals(p.Name, StringComparison.OrdinalIgnoreCase));
+                        if (key == null)
+                            return p.DefaultValue;
                         var value = HostServices.ConvertValue(p.ParameterType, fields[key], session);
                         fields.Remove(key);
                         return value;
