@@ -138,6 +138,34 @@ namespace Tests
             Assert.Contains("Adresat=Pracownicy:2", log);
         }
 
+        [Fact]
+        public void G2_PlanDayWithAcceptedDayOff_DeleteRefused_DefinitionChangeClosesRequest()
+        {
+            Run("init");
+            Run("add", "DefinicjeDni", "Kod=P", "Nazwa=Pracy", "Typ=Pracy", "OdGodziny=08:00", "Czas=08:00");
+            Run("add", "DefinicjeDni", "Kod=W", "Nazwa=Wolny", "Typ=Wolny");
+            Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2");
+            Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Kowalski");
+            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1");
+            Run("add", "Pracownicy", "Kod=K1", "Imie=Anna", "Nazwisko=Kierownik");
+            Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
+            Run("add", "PoziomStruktury", "Nazwa=Kierownik", "Poziom=1", "Akceptacja=true");
+            Run("edit", "CoreConfig", "1", "DomyslnyKierownik=PoziomStruktury:1");
+            Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:1", "Kierownik=Pracownicy:2", "Poziom=PoziomStruktury:1");
+            Run("add", "WFDefinitions", "Symbol=DWSS", "Name=DWSS");
+            Run("add", "DefWnioski", "Symbol=DWSS", "Nazwa=Dzień wolny", "DefWfWorkflow=WFDefinitions:1");
+            Run("add", "WFWorkflows", "definition=WFDefinitions:1");
+            Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "DzienWolnySwSob", "Pracownicy:1");
+            Run("add", "DniKalendarza", "Pracownik=Pracownicy:1", "Data=2026-12-19", "Definicja=DefinicjeDni:1");
+            Run("edit", "DzienWolnySwSob", "1", "Dzien=2026-12-19", "StatusWniosku=Zakceptowany");
+
+            // The hooks are joined once a session of the (long-running) host has saved, as above.
+            Assert.Contains("zaakceptowany wniosek", Refused("delete", "DniKalendarza", "1").Message);
+            Run("edit", "DniKalendarza", "1", "Definicja=DefinicjeDni:2");
+            Assert.Contains("StatusWniosku=ZaakceptowanyOstateczny", Run("list", "DzienWolnySwSob"));
+            Assert.Contains("Poprzednia definicja dnia", Run("list", "ZmianyWnioski"));
+        }
+
         // A one-sheet workbook with shared strings, as Excel writes it.
         private static void WriteSheet(string path, string sheet, params (string Cell, string Value)[] cells)
         {

@@ -47,7 +47,7 @@ namespace dorbenor.timetracking.Grafiki.Services
         {
             // The person making the change is the web user's host employee when present, otherwise
             // the employee whose calendar is being edited.
-            var host = row.Session.Login.WebUserInstance?.Host.ID;
+            var host = row.Session.Login.WebUserInstance?.Host?.ID;
 
             var pracownik = host != null ? KadryModule.GetInstance(row.Session).Pracownicy[row.Session.Login.WebUserInstance.Host.ID] : row.Kalendarz.Pracownik;
 
