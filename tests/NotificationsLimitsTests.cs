@@ -166,6 +166,46 @@ namespace Tests
             Assert.Contains("Poprzednia definicja dnia", Run("list", "ZmianyWnioski"));
         }
 
+        [Fact]
+        public void H1_ReportHelpersAndTiles_FollowTheWebUser()
+        {
+            Run("init");
+            Run("add", "DefinicjeDni", "Kod=P", "Nazwa=Pracy", "Typ=Pracy", "OdGodziny=08:00", "Czas=08:00");
+            Run("add", "DefinicjeDni", "Kod=W", "Nazwa=Wolny", "Typ=Wolny");
+            Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2");
+            Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Kowalski");
+            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1");
+            Run("add", "Pracownicy", "Kod=K1", "Imie=Anna", "Nazwisko=Kierownik");
+            Run("add", "Pracownicy", "Kod=P2", "Imie=Piotr", "Nazwisko=Inny");
+            Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
+            Run("add", "PoziomStruktury", "Nazwa=Kierownik", "Poziom=1", "Akceptacja=true");
+            Run("edit", "CoreConfig", "1", "DomyslnyKierownik=PoziomStruktury:1");
+            Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:1", "Kierownik=Pracownicy:2", "Poziom=PoziomStruktury:1");
+            Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:1", "TypStruktury=Specjalista", "Kierownik=Pracownicy:2", "Poziom=PoziomStruktury:1");
+            Run("add", "WFDefinitions", "Symbol=WP", "Name=WP");
+            Run("add", "DefWnioski", "Symbol=WP", "Nazwa=Wyjście prywatne", "DefWfWorkflow=WFDefinitions:1");
+            Run("add", "WFWorkflows", "definition=WFDefinitions:1");
+            Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "WyjPrywatne", "Pracownicy:1");
+            var today = DateTime.Today;
+            Run("edit", "WyjPrywatne", "1", $"Dzien={today:yyyy-MM-dd}", "OdGodz=10:00", "Czas=01:30", "StatusWniosku=Zakceptowany");
+
+            var login = new Soneta.Business.App.Login(db);
+            using var session = login.CreateSession();
+            var kadry = Soneta.Kadry.KadryModule.GetInstance(session);
+            Assert.Equal(3, dorbenor.timetracking.Helper.RaportsHelper.GetListPracownicy(session).Count);
+            Assert.False(dorbenor.timetracking.Helper.RaportsHelper.IsVisiblePracownik(session));
+            Assert.Equal(Soneta.Types.Time.Zero, dorbenor.timetracking.Helper.Bilans.BilansWyjsciaPrywatneCzas(session));
+
+            login.WebUserInstance.Host = kadry.Pracownicy.WgKodu["K1"];
+            Assert.Equal(new[] { "P1" }, dorbenor.timetracking.Helper.RaportsHelper.GetListPracownicy(session).Select(p => p.Kod));
+            Assert.True(dorbenor.timetracking.Helper.RaportsHelper.IsVisiblePracownik(session));
+
+            login.WebUserInstance.Host = kadry.Pracownicy.WgKodu["P1"];
+            Assert.Equal(new[] { "P1" }, dorbenor.timetracking.Helper.RaportsHelper.GetListPracownicy(session).Select(p => p.Kod));
+            Assert.False(dorbenor.timetracking.Helper.RaportsHelper.IsVisiblePracownik(session));
+            Assert.Equal(new Soneta.Types.Time(1, 30), dorbenor.timetracking.Helper.Bilans.BilansWyjsciaPrywatneCzas(session));
+        }
+
         // A one-sheet workbook with shared strings, as Excel writes it.
         private static void WriteSheet(string path, string sheet, params (string Cell, string Value)[] cells)
         {

@@ -27,7 +27,8 @@ namespace Soneta.Business.App
         /// <summary>The operator logged in (none in the console host unless set).</summary>
         public Operator Operator { get; set; }
 
-        public bool IsWebUser => false;
+        /// <summary>A web login: its web user stands for an employee (a desktop login has none).</summary>
+        public bool IsWebUser => WebUserInstance.Host != null;
 
         /// <summary>The web user of the login; Host is the employee the user stands for (null when not set).</summary>
         public WebUser WebUserInstance { get; } = new WebUser();
