@@ -206,6 +206,42 @@ namespace Tests
             Assert.Equal(new Soneta.Types.Time(1, 30), dorbenor.timetracking.Helper.Bilans.BilansWyjsciaPrywatneCzas(session));
         }
 
+        [Fact]
+        public void G1_GridCellSetsPlan_DayOffOnWeekdayRefused_PlanCheckReports()
+        {
+            Run("init");
+            Run("add", "DefinicjeDni", "Kod=P", "Nazwa=Pracy", "Typ=Pracy", "OdGodziny=08:00", "Czas=08:00");
+            Run("add", "DefinicjeDni", "Kod=W", "Nazwa=Wolny", "Typ=Wolny");
+            Run("add", "DefinicjeDni", "Kod=DW", "Nazwa=Dzień wolny/Day off", "Typ=Wolny");
+            Run("add", "DefinicjeDni", "Kod=P12", "Nazwa=Praca 12h", "Typ=Pracy", "OdGodziny=07:00", "Czas=12:00");
+            Run("add", "DefinicjeStref", "Kod=PN", "Nazwa=Praca", "Typ=CzasPracy", "Wchodzi=true");
+            Run("add", "StrefyKalendarza", "DefinicjaDnia=DefinicjeDni:4", "Definicja=DefinicjeStref:1", "OdGodziny=07:00", "Czas=12:00");
+            Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2", "NormaDobowa=08:00");
+            Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Kowalski");
+            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1");
+            Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
+            Run("add", "GrafikiKal", "Kalendarz=Kalendarze:1");
+
+            var month = Soneta.Types.YearMonth.Today.AddMonths(1);
+            var wednesday = Enumerable.Range(0, 7).Select(i => month.FirstDay.AddDays(i)).First(d => new DateTime(d.Year, d.Month, d.Day).DayOfWeek == DayOfWeek.Wednesday);
+            using (var session = new Soneta.Business.App.Login(db).CreateSession())
+            {
+                var kalend = Soneta.Kalend.KalendModule.GetInstance(session);
+                var p = Soneta.Kadry.KadryModule.GetInstance(session).Pracownicy.WgKodu["P1"];
+                var cell = new dorbenor.timetracking.Grafiki.GrafikClass(x => x.Czasy.KalkPlanu, p, wednesday, Soneta.Tools.CoreTools.CulturePL, Soneta.Types.FromTo.Day(wednesday));
+                using (var t = session.Logout(true))
+                {
+                    cell.SetDefinicja(kalend.DefinicjeDni.WgKodu["P12"].GetFirst());
+                    Assert.Contains("nie można wyznaczyć", Assert.ThrowsAny<Exception>(() => cell.SetDefinicja(kalend.DefinicjeDni.WgKodu["DW"].GetFirst())).Message);
+                    t.Commit();
+                }
+                Assert.Equal("P12", cell.GetDefinicja().Kod);
+                session.Save();
+                Assert.NotNull(dorbenor.timetracking.Grafiki.WeryfikatoryKalendarza.SprawdźPlan(p, month));
+            }
+            Assert.Contains($"Data={wednesday} Definicja=DefinicjeDni:4", Run("list", "DniKalendarza"));
+        }
+
         // A one-sheet workbook with shared strings, as Excel writes it.
         private static void WriteSheet(string path, string sheet, params (string Cell, string Value)[] cells)
         {
