@@ -57,6 +57,7 @@ commands:
         public static int Run(string file, string command, string[] args, TextWriter output)
         {
             HostServices.RegisterSessionListeners(AddOn);
+            HostServices.RegisterNotificationProviders(AddOn);
             System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
             if (command == "init" && File.Exists(file))
                 File.Delete(file);

@@ -1,6 +1,6 @@
 // Stand-in for the host framework: what the host itself does with an add-on assembly: it finds the workers and their
 // [Action] methods and runs one on selected rows with parameters, and it finds and calls the database initializers and
-// the listeners (ISessionListener, ILoginListener) by their interfaces. Used by the console host program.
+// the listeners (ISessionListener, ILoginListener) and notification provider factories by their interfaces. Used by the console host program.
 
 using System.Globalization;
 using System.Reflection;
@@ -322,6 +322,34 @@ namespace Soneta.Business.UI
             }
             return listeners.Count;
         }
+
+        /// <summary>Finds the notification provider factories of the assembly by their interface, as listeners are; the host's
+        /// template notifications (a session listener of the host's own) go through the providers they make.</summary>
+        public static int RegisterNotificationProviders(Assembly assembly)
+        {
+            var factories = CreateInstances(assembly, typeof(Soneta.Business.Db.Notifications.Provider.ISysNotificationProviderFactory))
+                .Cast<Soneta.Business.Db.Notifications.Provider.ISysNotificationProviderFactory>().ToList();
+            lock (providerFactories)
+            {
+                providerFactories.RemoveAll(f => factories.Any(n => n.GetType() == f.GetType()));
+                providerFactories.AddRange(factories);
+            }
+            lock (sessionListeners)
+                if (!sessionListeners.Any(l => l is Soneta.Business.Db.Notifications.Provider.TemplateNotifications))
+                    sessionListeners.Add(new Soneta.Business.Db.Notifications.Provider.TemplateNotifications());
+            return factories.Count;
+        }
+
+        public static IReadOnlyList<Soneta.Business.Db.Notifications.Provider.ISysNotificationProviderFactory> NotificationProviderFactories
+        {
+            get
+            {
+                lock (providerFactories)
+                    return providerFactories.ToList();
+            }
+        }
+
+        private static readonly List<Soneta.Business.Db.Notifications.Provider.ISysNotificationProviderFactory> providerFactories = new();
 
         public static IReadOnlyList<ISessionListener> SessionListeners
         {

@@ -1,9 +1,10 @@
 // Stand-in for the host framework: Soneta.Business.Db.Notifications (notification definitions made on task definitions,
 // task triggers) and Soneta.Business.Db.Notifications.Provider (e-mail templates and the provider interfaces a
-// notification is handed to).
+// notification is handed to; template notifications sent through them when a task is saved).
 
 using Soneta.Business;
 using Soneta.Business.Db;
+using Soneta.Business.Db.Notifications.Provider;
 
 namespace Soneta.Business.Db.Notifications
 {
@@ -32,13 +33,39 @@ namespace Soneta.Business.Db.Notifications
         // (written as an .eml file); the notification task stays in progress when the content has no valid recipient.
         public Task Notify(Task task, Soneta.CRM.SysNotificationContentHandleEventArgs content)
         {
+            var notification = AddNotification(task);
+            notification.Name = string.IsNullOrEmpty(content?.Subject) ? Name : content.Subject;
+            notification.Progress = content != null && content.Send(task.Session) ? TaskProgress.Zakończone : TaskProgress.WTrakcie;
+            return notification;
+        }
+
+        // The e-mail template of the definition, kept in its features DO, DW, UDW, Temat, Tresc (null when it has no subject).
+        public SzablonEmail Template => string.IsNullOrEmpty(Features.GetString("Temat")) ? null : new SzablonEmail
+        {
+            DO = Features.GetString("DO"), DW = Features.GetString("DW"), UDW = Features.GetString("UDW"),
+            Temat = Features.GetString("Temat"), Tresc = Features.GetString("Tresc")
+        };
+
+        // Makes the notification about a task from a template: the child notification task (for the task's user) is handed
+        // to the providers that the add-on's provider factories make for the template.
+        public Task Notify(Task task, ITemplate template)
+        {
+            var notification = AddNotification(task);
+            notification.Name = Name;
+            notification.TaskUser = task.TaskUser;
+            foreach (var factory in Soneta.Business.UI.HostServices.NotificationProviderFactories)
+                factory.MakeProvider(template)?.Notify(new SysNotificationProviderParams(task.Session, template, notification));
+            notification.Progress = TaskProgress.Zakończone;
+            return notification;
+        }
+
+        private Task AddNotification(Task task)
+        {
             var notification = new Task();
             BusinessModule.GetInstance(task).Tasks.AddRow(notification);
             notification.Parent = task;
             notification.SysNotification = this;
             notification.Definition = NotificationType;
-            notification.Name = string.IsNullOrEmpty(content?.Subject) ? Name : content.Subject;
-            notification.Progress = content != null && content.Send(task.Session) ? TaskProgress.Zakończone : TaskProgress.WTrakcie;
             return notification;
         }
 
@@ -55,6 +82,43 @@ namespace Soneta.Business.Db.Notifications
 
 namespace Soneta.Business.Db.Notifications.Provider
 {
+    // The host's template notifications: when a session that added workflow tasks is saved, every unlocked notification
+    // definition with a template on the task's definition is sent through the registered providers.
+    internal sealed class TemplateNotifications : ISessionListener
+    {
+        private readonly List<Task> added = new List<Task>();
+
+        public void OnAdded(Row row)
+        {
+            if (row is Task task)
+                lock (added)
+                    added.Add(task);
+        }
+
+        public void Saving(Session session)
+        {
+            List<Task> tasks;
+            lock (added)
+            {
+                tasks = added.Where(t => t.Session == session).ToList();
+                added.RemoveAll(tasks.Contains);
+            }
+            foreach (var task in tasks.Where(t => t.State != RowState.Deleted && t.SysNotification == null && t.Definition != null))
+                foreach (var definition in BusinessModule.GetInstance(session).SysNotifications.WgHost[task.Definition].Cast<SysNotification>().ToList())
+                    if (!definition.Locked && definition.Template is SzablonEmail template)
+                        definition.Notify(task, template);
+        }
+
+        public void Created(Session session) { }
+        public void BusinessCommit(Session session) { }
+        public void ServerSaving(Session session) { }
+        public void ServerSaved(Session session) { }
+        public void Saved(Session session) { }
+        public void OnLoaded(Row row) { }
+        public void OnDeleting(Row row) { }
+        public void OnDeleted(Row row) { }
+    }
+
     public interface ITemplate
     {
     }
