@@ -121,6 +121,30 @@ namespace Tests
         }
 
         [Fact]
+        public void E2_SchedulePublicationMail_OnlyForAnEmployeesTask()
+        {
+            Run("init");
+            Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Pracownik", "EMAIL=jan@firma.example");
+            Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
+            Run("add", "WFDefinitions", "Symbol=TSP", "Name=Publikacja grafiku");
+            Run("add", "DefWnioski", "Symbol=TSP", "Nazwa=Publikacja grafiku", "DefWfWorkflow=WFDefinitions:1");
+            Run("add", "WFWorkflows", "definition=WFDefinitions:1");
+            Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "PubGrafiku", "Pracownicy:1");
+            Run("add", "TaskDefinitions", "Definition=WFDefinitions:1", "Name=Publikacja", "IsStart=true");
+            Run("add", "SysNotifications", "Host=TaskDefinitions:1", "Name=Grafik opublikowany", "Features.DO=kadry@firma.example", "Features.Temat=Grafik {Numer} opublikowany", "Features.Tresc=Opublikowano grafik.");
+            var mail = Directory.CreateTempSubdirectory().FullName;
+            Environment.SetEnvironmentVariable("TIMETRACKING_MAIL_DIR", mail);
+
+            Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Publikacja");
+            Assert.Empty(Directory.GetFiles(mail));
+            Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Publikacja", "TaskUser=Pracownicy:1");
+            var eml = File.ReadAllText(Assert.Single(Directory.GetFiles(mail, "*.eml")));
+            Assert.Contains("To: kadry@firma.example", eml);
+            Assert.Contains("Subject: Grafik TSP/", eml);
+            Assert.Contains("SysNotification=SysNotifications:1", Run("list", "Tasks"));
+        }
+
+        [Fact]
         public void E4_NotificationLog_WrittenOnlyWhenSwitchedOn()
         {
             RemoteWorkRequest();
