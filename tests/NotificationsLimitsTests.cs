@@ -261,7 +261,8 @@ namespace Tests
                 }
                 Assert.Equal("P12", cell.GetDefinicja().Kod);
                 session.Save();
-                Assert.NotNull(dorbenor.timetracking.Grafiki.WeryfikatoryKalendarza.SprawdźPlan(p, month));
+                var report = dorbenor.timetracking.Grafiki.WeryfikatoryKalendarza.SprawdźPlan(p, month);
+                Assert.Contains("liczba zaplanowanych godzin pracy jest większa", report);
             }
             Assert.Contains($"Data={wednesday} Definicja=DefinicjeDni:4", Run("list", "DniKalendarza"));
         }
