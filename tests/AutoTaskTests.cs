@@ -51,7 +51,14 @@ namespace Tests
         }
     }
 
+    /// <summary>The mail folder is a process-wide setting: these tests run apart from the others.</summary>
+    [CollectionDefinition("AutoTaskMail", DisableParallelization = true)]
+    public class AutoTaskMailCollection
+    {
+    }
+
     /// <summary>D0-D11, E3: each automatic task runs from the start on input made as a person would, and its log and mails show what it did.</summary>
+    [Collection("AutoTaskMail")]
     public class AutoTaskTests : IClassFixture<AutoTaskBase>
     {
         readonly AutoTaskBase fixture;
