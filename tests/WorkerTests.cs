@@ -20,7 +20,7 @@ namespace Tests
         void Base()
         {
             Run("init");
-            foreach (var kod in new[] { "PN", "NDO", "ONG", "PND", "PZD", "OWP", "PSN", "NP" })
+            foreach (var kod in new[] { "PN", "NDO", "ONG", "PND", "PZD", "OWP", "PSN", "NP", "D" })
                 Run("add", "DefinicjeStref", "Kod=" + kod, "Nazwa=" + kod, "Typ=CzasPracy", "Wchodzi=true");
             Run("add", "DefinicjeDni", "Kod=P", "Nazwa=Pracy", "Typ=Pracy", "OdGodziny=08:00", "Czas=08:00");
             Run("add", "DefinicjeDni", "Kod=W", "Nazwa=Wolny", "Typ=Wolny");
@@ -155,7 +155,9 @@ namespace Tests
             var good = Xlsx(header, new[] { "jan", "Kowalski Jan", "Pracy", "15.12.2026", "07:00", "09:00", "08:00", "16:00", "18:00" });
             Run("action", "ImportGrafikowWorker", "Import", "ExcelFile=" + good);
             Assert.Contains("Plan=True Pracownik=Pracownicy:1 Data=2026-12-15 Definicja=DefinicjeDni:1", Run("list", "DniKalendarza"));
-            Assert.Contains("Dzien=DniKalendarza:1 Definicja=DefinicjeStref:1 OdGodziny=07:00 Czas=08:00", Run("list", "StrefyKalendarza"));
+            var strefy = Run("list", "StrefyKalendarza");
+            Assert.Contains("Dzien=DniKalendarza:1 Definicja=DefinicjeStref:1 OdGodziny=07:00 Czas=08:00", strefy);
+            Assert.Contains("Dzien=DniKalendarza:1 Definicja=DefinicjeStref:9 Czas=02:00", strefy);
         }
 
         [Fact]

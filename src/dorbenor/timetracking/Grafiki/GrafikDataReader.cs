@@ -171,7 +171,7 @@ namespace dorbenor.timetracking.Grafiki
                 // Dyzur stays default unless both ends are given.
                 if (dyzurOd != Time.Empty && dyzurDo != Time.Empty)
                 {
-                    Dyzur = new FromTime(dyzurOd, dyzurDo);
+                    Dyzur = new FromTime(dyzurOd, dyzurDo - dyzurOd);
                 }
             }
         }
