@@ -149,6 +149,8 @@ namespace Tests
             Run("add", "StrefyKalendarza", "DefinicjaDnia=DefinicjeDni:1", "Definicja=DefinicjeStref:1", "OdGodziny=08:00", "Czas=08:00");
             string[] header = { "Konto", "Nazwisko", "Definicja", "Data", "OdMin", "OdMax", "Czas", "DyzurOd", "DyzurDo" };
             var bad = Xlsx(header, new[] { "jan", "Kowalski Jan", "Pracy", "15.12.2026", "07:00", "09:00", "08:00", "x", "x" });
+            Assert.Contains("IsVisibleImport", Assert.ThrowsAny<Exception>(() => Run("action", "ImportGrafikowWorker", "Import", "ExcelFile=" + bad)).Message);
+            Run("edit", "TimeTracConfig", "1", "WidocznaWorkerImportGrafiku=true");
             var error = Assert.ThrowsAny<Exception>(() => Run("action", "ImportGrafikowWorker", "Import", "ExcelFile=" + bad));
             Assert.Contains("Linia 2", error.Message);
             Assert.Equal("", Run("list", "DniKalendarza"));
@@ -173,6 +175,8 @@ namespace Tests
 
             var sdc = Path.GetTempFileName();
             File.WriteAllText(sdc, "Pracownik;Kierownik;Poziom\nP1;K1;Kierownik\nP2;K1;\nX9;K1;\n");
+            Assert.ThrowsAny<InvalidOperationException>(() => Run("action", "ImportStrukturySdcWorker", "ImportujStrukture", "Plik=" + sdc));
+            Run("edit", "CoreConfig", "1", "TypStruktury=SDC");
             Run("action", "ImportStrukturySdcWorker", "ImportujStrukture", "Plik=" + sdc);
             var struktura = Run("list", "StrukturyWniosek").Trim().Split('\n');
             Assert.Equal(2, struktura.Length);

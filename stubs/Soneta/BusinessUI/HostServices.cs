@@ -127,6 +127,14 @@ namespace Soneta.Business.UI
                     throw new ArgumentException($"{action} needs selected rows of type {property.PropertyType.Name}");
                 property.SetValue(worker, value);
             }
+            // The action's hooks (IsVisible<Action>, IsEnabled<Action>): the host neither shows nor runs an action they turn off.
+            foreach (var hook in action.Worker.WorkerType.GetMethods(All | BindingFlags.Static)
+                         .Where(m => m.ReturnType == typeof(bool) && (m.Name == "IsVisible" + action.Name || m.Name == "IsEnabled" + action.Name)))
+            {
+                var hookArguments = hook.GetParameters().Select(p => ContextValue(p.ParameterType, session, context, selected, values, used, convert)).ToArray();
+                if (!(bool)hook.Invoke(hook.IsStatic ? null : worker, hookArguments))
+                    throw new InvalidOperationException($"{action} is not available here ({hook.Name} is false)");
+            }
             var arguments = action.Method.GetParameters().Select(p =>
             {
                 if (values.TryGetValue(p.Name, out var text))
