@@ -3,6 +3,9 @@ using Soneta.Business;
 using Soneta.Business.App;
 using Xunit;
 
+// The start is one host process with process-wide state (listeners, the mail folder), so tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>The start as a person uses it: rows of the add-on's tables that point at host rows, saved, reopened, refused.</summary>
