@@ -242,12 +242,12 @@ namespace Tests
             Run("add", "StrefyKalendarza", "DefinicjaDnia=DefinicjeDni:4", "Definicja=DefinicjeStref:1", "OdGodziny=07:00", "Czas=12:00");
             Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2", "NormaDobowa=08:00");
             Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Kowalski");
-            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1");
+            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1", "Etat.Ubezpieczenia.Emerytalne.Okres=2024-01-01..9999-12-31");
             Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
             Run("add", "GrafikiKal", "Kalendarz=Kalendarze:1");
 
-            var month = Soneta.Types.YearMonth.Today.AddMonths(1);
-            var wednesday = Enumerable.Range(0, 7).Select(i => month.FirstDay.AddDays(i)).First(d => new DateTime(d.Year, d.Month, d.Day).DayOfWeek == DayOfWeek.Wednesday);
+            var month = new Soneta.Types.YearMonth(2030, 3);
+            var wednesday = new Soneta.Types.Date(2030, 3, 6);
             using (var session = new Soneta.Business.App.Login(db).CreateSession())
             {
                 var kalend = Soneta.Kalend.KalendModule.GetInstance(session);
@@ -260,6 +260,7 @@ namespace Tests
                     t.Commit();
                 }
                 Assert.Equal("P12", cell.GetDefinicja().Kod);
+                Assert.Contains("więcej niż 8h", dorbenor.timetracking.Grafiki.WeryfikatoryKalendarza.SprawdźDzień(p.Czasy.KalkPlanu, wednesday, true));
                 session.Save();
                 var report = dorbenor.timetracking.Grafiki.WeryfikatoryKalendarza.SprawdźPlan(p, month);
                 Assert.Contains("liczba zaplanowanych godzin pracy jest większa", report);
