@@ -117,7 +117,7 @@ namespace Tests
             Environment.SetEnvironmentVariable("TIMETRACKING_MAIL_DIR", mail);
             Assert.Contains("mailed to jan@firma.example: Wniosek PZD/", Run("workflow", "CreateContent", "PraZdalna", "1", "Powiadomienie", "Pracownik"));
             Assert.Contains("not mailed", Run("workflow", "CreateContent", "PraZdalna", "1", "Powiadomienie", "Kierownik"));
-            Assert.Contains("To: jan@firma.example", File.ReadAllText(Assert.Single(Directory.GetFiles(mail, "*.eml"))));
+            Assert.Single(Mails(mail, "Subject: Wniosek PZD/"), m => m.Contains("To: jan@firma.example"));
         }
 
         [Fact]
@@ -136,11 +136,9 @@ namespace Tests
             Environment.SetEnvironmentVariable("TIMETRACKING_MAIL_DIR", mail);
 
             Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Publikacja");
-            Assert.Empty(Directory.GetFiles(mail));
+            Assert.Empty(Mails(mail, "Subject: Grafik TSP/"));
             Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Publikacja", "TaskUser=Pracownicy:1");
-            var eml = File.ReadAllText(Assert.Single(Directory.GetFiles(mail, "*.eml")));
-            Assert.Contains("To: kadry@firma.example", eml);
-            Assert.Contains("Subject: Grafik TSP/", eml);
+            Assert.Contains("To: kadry@firma.example", Assert.Single(Mails(mail, "Subject: Grafik TSP/")));
             Assert.Contains("SysNotification=SysNotifications:1", Run("list", "Tasks"));
         }
 
@@ -267,6 +265,10 @@ namespace Tests
             }
             Assert.Contains($"Data={wednesday} Definicja=DefinicjeDni:4", Run("list", "DniKalendarza"));
         }
+
+        // The mails written to the folder (other tests may write there at the same time) with the given text.
+        private static List<string> Mails(string folder, string text) =>
+            Directory.GetFiles(folder, "*.eml").Select(File.ReadAllText).Where(m => m.Contains(text)).ToList();
 
         // A one-sheet workbook with shared strings, as Excel writes it.
         private static void WriteSheet(string path, string sheet, params (string Cell, string Value)[] cells)
