@@ -162,17 +162,18 @@ namespace Tests
         }
 
         [Fact]
-        public void A4_ManagerPickup_EnteredByHand_IsAcceptedOnSave()
+        public void A4_ManagerPickup_EnteredByHand_IsAcceptedOnSaveWithZone()
         {
             var db = Path.GetTempFileName();
             File.Copy(BaseDb, db, true);
             Ok(db, "add", "WFDefinitions", "Symbol=ONK", "Name=ONK");
             Ok(db, "add", "DefWnioski", "Symbol=ONK", "Nazwa=ONK", "DefWfWorkflow=WFDefinitions:2");
             Ok(db, "add", "OdbNadgodzinKier", "definicja=DefWnioski:1", "kierownik=Pracownicy:2", "reczny=true", "Pracownik=Pracownicy:1",
-               "Dzien=" + Days[3], "TypOdbioru=Godzinowy", "OdGodz=08:00", "Czas=01:00");
+               "Dzien=" + Days[3], "TypOdbioru=Godzinowy", "OdGodz=08:00", "Czas=01:00", "CzasKiero=01:00");
             var row = Ok(db, "list", "OdbNadgodzinKier");
             Assert.Contains("StatusWniosku=Zaakceptowany", row);
             Assert.Contains("Name=Ręczny wniosek", Ok(db, "list", "WFWorkflows"));
+            Assert.Contains("OdbiorNadgodzinKierownik=OdbNadgodzinKier:1", Ok(db, "list", "WnioskiStrefy"));
         }
 
         [Fact]
