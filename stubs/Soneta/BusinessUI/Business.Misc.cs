@@ -43,12 +43,30 @@ namespace Soneta.Business
 
         public object this[string name]
         {
-            get => Values.TryGetValue(name, out var value) ? value : null;
+            get => Values.TryGetValue(name, out var value) ? value : Default(name);
             set
             {
                 (Owner as Row)?.EditBySubRow();
                 Values[name] = value;
             }
+        }
+
+        /// <summary>An unset feature declared in FeatureDefs (TableName, Name, TypeName) reads as the default of its type.</summary>
+        private object Default(string name)
+        {
+            if (Owner is not Row row || row.Session == null)
+                return null;
+            var def = Soneta.Business.Db.BusinessModule.GetInstance(row).FeatureDefs.Cast<Soneta.Business.Db.FeatureDefinition>()
+                .FirstOrDefault(d => d.TableName == row.Table?.ToString() && string.Equals(d.Name, name, StringComparison.OrdinalIgnoreCase));
+            var type = def == null ? null : def.TypeName switch
+            {
+                "int" => typeof(int),
+                "bool" => typeof(bool),
+                "decimal" => typeof(decimal),
+                "string" => typeof(string),
+                var t => System.Type.GetType(t) ?? typeof(FeatureCollection).Assembly.GetTypes().FirstOrDefault(x => x.Name == t && x.Namespace == "Soneta.Types")
+            };
+            return type == typeof(string) ? "" : type is { IsValueType: true } ? Activator.CreateInstance(type) : null;
         }
 
         /// <summary>The names of the features the row has.</summary>

@@ -26,7 +26,7 @@ namespace dorbenor.timetracking.Model
     /// TypPrzeniesieniaNadgodzin and each must stay in step with the switches in
     /// PrzeniesienieNadgGeneruj and Form.
     /// </summary>
-    public abstract class PrzeniesienieNadg : TimeTrackingModule.PrzeniesienieNadgRow, IWniosek, IWniosekAkceptacja, ICommittable
+    public abstract class PrzeniesienieNadg : TimeTrackingModule.PrzeniesienieNadgRow, IWniosek, IWniosekAkceptacja, ICommittable, IWniosekWalidacjaPage
     {
         /// <summary>
         /// Set only by the creating constructor; rows loaded through RowCreator always read false
