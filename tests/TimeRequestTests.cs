@@ -73,8 +73,10 @@ namespace Tests
                 "add StrukturyWniosek Pracownik=Pracownicy:1 Kierownik=Pracownicy:2 Poziom=PoziomStruktury:1",
                 "add WFDefinitions Symbol=RW Name=Reczny",
                 "add DefNieobecnosci Kod=UW Nazwa=Urlop",
+                "add FeatureDefs TableName=StrefyPracy Name=NDODni TypeName=int",
+                "add FeatureDefs TableName=StrefyPracy Name=NDOCzas TypeName=Time",
             };
-            foreach (var kod in new[] { "NDO", "ONG", "PZD", "OWP", "AN" })
+            foreach (var kod in new[] { "NDO", "ONG", "PZD", "OWP", "AN", "PSN" })
                 script.Add($"add DefinicjeStref Kod={kod} Nazwa={kod} Typ=CzasPracy Wchodzi=true");
             script.Add("add DefinicjeStref Kod=WP Nazwa=WP Typ=Nieobecnosc");
             foreach (var line in script)
@@ -174,6 +176,23 @@ namespace Tests
             Assert.Contains("StatusWniosku=Zaakceptowany", row);
             Assert.Contains("Name=Ręczny wniosek", Ok(db, "list", "WFWorkflows"));
             Assert.Contains("OdbiorNadgodzinKierownik=OdbNadgodzinKier:1", Ok(db, "list", "WnioskiStrefy"));
+        }
+
+        [Fact]
+        public void A5_Transfer_ZeroTimeStops_AcceptMovesOvertimeToNextPeriod()
+        {
+            var db = NewRequest("PSN", "PrzeniesNadg", "TypPrzeniesieniaNadgodzin=Podstawowa");
+            Ok(db, "add", "WFDefinitions", "Symbol=RN", "Name=RN");
+            Ok(db, "add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:3");
+            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:2", "pracownik=Pracownicy:1", "reczny=true",
+               "Dzien=" + WorkDays(DateTime.Today).First(), "OdGodz=16:00", "Czas=02:00");
+            Ok(db, "edit", "PrzeniesNadg", "1", "Czas=00:00");
+            Assert.Contains("Czas nie może być równy zero", Fails(db, "workflow", "WykonajAkcje", "PrzeniesNadg", "1", "OkKieValidPage"));
+            Ok(db, "edit", "PrzeniesNadg", "1", "Czas=01:00");
+            Step(db, "PrzeniesNadg", "OkKieValidPage");
+            Step(db, "PrzeniesNadg", "OkKie");
+            Assert.Contains("PrzeniesionyCzas=01:00", Ok(db, "list", "PozPrzeniesStref"));
+            Assert.Contains("PrzeniesienieNadg=PrzeniesNadg:1", Ok(db, "list", "WnioskiStrefy"));
         }
 
         [Fact]
