@@ -43,7 +43,7 @@ namespace Soneta.Business
 
         public object this[string name]
         {
-            get => Values.TryGetValue(name, out var value) ? value : Default(name);
+            get => Values.TryGetValue(name, out var value) ? value : IsHistory(name) ? Values[name] = new Soneta.Types.HistoryFeature() : Default(name);
             set
             {
                 (Owner as Row)?.EditBySubRow();
@@ -67,6 +67,15 @@ namespace Soneta.Business
                 var t => System.Type.GetType(t) ?? typeof(FeatureCollection).Assembly.GetTypes().FirstOrDefault(x => x.Name == t && x.Namespace == "Soneta.Types")
             };
             return type == typeof(string) ? "" : type is { IsValueType: true } ? Activator.CreateInstance(type) : null;
+        }
+
+        // A feature defined (FeatureDefs) on the row's table with a history type starts as an empty history.
+        private bool IsHistory(string name)
+        {
+            if (Owner is not Row row || row.Table == null)
+                return false;
+            return Soneta.Business.Db.BusinessModule.GetInstance(row).FeatureDefs.Cast<Soneta.Business.Db.FeatureDefinition>()
+                .Any(d => d.TableName == row.Table.ToString() && d.Name == name && d.TypeName.Contains("History"));
         }
 
         /// <summary>The names of the features the row has.</summary>
