@@ -408,5 +408,26 @@ list ElemPodzielnikow");
             Assert.Matches("PracHistorie:1 Pracownik=Pracownicy:1 .*ZaszeregowanieStawka=5000.00 PLN", log);
             Assert.Contains("ElemPodzielnikow:1 Historia=HistPodzielnikow:1 Wspolczynnik=10000 ElementPodzialowy=ElemSlownikow:3", log);
         }
+        [Theory]
+        [InlineData("ZatrudnieniaWewn", "PodzelnikiZatWew zatrudnieniewewn")]
+        [InlineData("ZmianyZatrudnien", "PodzielnikiZmZat zmianaZatrudnien")]
+        public void InternalEmploymentAndEmploymentChangeNeedCostSplitsAndWriteTheRate(string table, string split)
+        {
+            var log = Job(@"
+edit PracHistorie 1 PESEL=85031012349 Urodzony.Data=1985-03-10" + Definition("ZZW", 1, "TypDefinicji=WnioskiHr") + $@"
+add {table} definicja=DefWnioski:1 wnioskujacy=Pracownicy:2 WFWorkflow=WFWorkflows:1 Pracownik=Pracownicy:1 Wydzial=Wydzialy:1 Stawka=5000 Uzasadnienie=Awans" + Splits + $@"
+workflow WykonajAkcje {table} 1 Walidacja
+add {split}={table}:1 Salon=Centrum Kategoria=ElemSlownikow:1 Podkategoria=ElemSlownikow:2 Procent=100%
+workflow WykonajAkcje {table} 1 Walidacja
+workflow WykonajAkcje {table} 1 DoAkceptacji
+workflow WykonajAkcje {table} 1 OkKie
+list PracHistorie
+list ElemPodzielnikow");
+            Assert.Contains("error: Należy dodać podzielniki kosztów.", log);
+            Assert.Equal(1, log.Split("error:").Length - 1);
+            Assert.Contains("StatusWniosku=Zaakceptowany", log);
+            Assert.Matches("PracHistorie:1 Pracownik=Pracownicy:1 .*ZaszeregowanieStawka=5000.00 PLN", log);
+            Assert.Contains("ElemPodzielnikow:1 Historia=HistPodzielnikow:1 Wspolczynnik=10000 ElementPodzialowy=ElemSlownikow:3", log);
+        }
     }
 }
