@@ -24,10 +24,11 @@ namespace Soneta.Business.App
 
         public string UserName { get; set; } = "Administrator";
 
-        /// <summary>The operator logged in (none in the console host unless set).</summary>
-        public Operator Operator { get; set; }
+        /// <summary>The operator logged in (the host logs in as its user, Administrator).</summary>
+        public Operator Operator { get; set; } = new Operator("Administrator");
 
-        public bool IsWebUser => false;
+        /// <summary>A web login: its web user stands for an employee (a desktop login has none).</summary>
+        public bool IsWebUser => WebUserInstance.Host != null;
 
         /// <summary>The web user of the login; Host is the employee the user stands for (null when not set).</summary>
         public WebUser WebUserInstance { get; } = new WebUser();
