@@ -43,7 +43,7 @@ namespace Soneta.Business
 
         public object this[string name]
         {
-            get => Values.TryGetValue(name, out var value) ? value : IsHistory(name) ? Values[name] = new Soneta.Types.HistoryFeature() : null;
+            get => Values.TryGetValue(name, out var value) ? value : Default(name);
             set
             {
                 (Owner as Row)?.EditBySubRow();
@@ -51,13 +51,25 @@ namespace Soneta.Business
             }
         }
 
-        // A feature defined (FeatureDefs) on the row's table with a history type starts as an empty history.
-        private bool IsHistory(string name)
+        /// <summary>An unset feature declared in FeatureDefs (TableName, Name, TypeName) reads as the default of its type.</summary>
+        private object Default(string name)
         {
-            if (Owner is not Row row || row.Table == null)
-                return false;
-            return Soneta.Business.Db.BusinessModule.GetInstance(row).FeatureDefs.Cast<Soneta.Business.Db.FeatureDefinition>()
-                .Any(d => d.TableName == row.Table.ToString() && d.Name == name && d.TypeName.Contains("History"));
+            if (Owner is not Row row || row.Session == null)
+                return null;
+            var def = Soneta.Business.Db.BusinessModule.GetInstance(row).FeatureDefs.Cast<Soneta.Business.Db.FeatureDefinition>()
+                .FirstOrDefault(d => d.TableName == row.Table?.ToString() && string.Equals(d.Name, name, StringComparison.OrdinalIgnoreCase));
+            var type = def == null ? null : def.TypeName switch
+            {
+                "int" => typeof(int),
+                "bool" => typeof(bool),
+                "decimal" => typeof(decimal),
+                "string" => typeof(string),
+                var t => System.Type.GetType(t) ?? typeof(FeatureCollection).Assembly.GetTypes().FirstOrDefault(x => x.Name == t && x.Namespace == "Soneta.Types")
+            };
+            // A history feature starts as an empty history kept on the row, so values set into it are saved.
+            if (type == typeof(Soneta.Types.HistoryFeature))
+                return Values[name] = new Soneta.Types.HistoryFeature();
+            return type == typeof(string) ? "" : type is { IsValueType: true } ? Activator.CreateInstance(type) : null;
         }
 
         /// <summary>The names of the features the row has.</summary>
