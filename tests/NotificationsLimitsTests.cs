@@ -117,7 +117,7 @@ namespace Tests
             Environment.SetEnvironmentVariable("TIMETRACKING_MAIL_DIR", mail);
             Assert.Contains("mailed to jan@firma.example: Wniosek PZD/", Run("workflow", "CreateContent", "PraZdalna", "1", "Powiadomienie", "Pracownik"));
             Assert.Contains("not mailed", Run("workflow", "CreateContent", "PraZdalna", "1", "Powiadomienie", "Kierownik"));
-            Assert.Contains("To: jan@firma.example", File.ReadAllText(Assert.Single(Directory.GetFiles(mail, "*.eml"))));
+            Assert.Single(Mails(mail, "Subject: Wniosek PZD/"), m => m.Contains("To: jan@firma.example"));
         }
 
         [Fact]
@@ -136,11 +136,9 @@ namespace Tests
             Environment.SetEnvironmentVariable("TIMETRACKING_MAIL_DIR", mail);
 
             Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Publikacja");
-            Assert.Empty(Directory.GetFiles(mail));
+            Assert.Empty(Mails(mail, "Subject: Grafik TSP/"));
             Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Publikacja", "TaskUser=Pracownicy:1");
-            var eml = File.ReadAllText(Assert.Single(Directory.GetFiles(mail, "*.eml")));
-            Assert.Contains("To: kadry@firma.example", eml);
-            Assert.Contains("Subject: Grafik TSP/", eml);
+            Assert.Contains("To: kadry@firma.example", Assert.Single(Mails(mail, "Subject: Grafik TSP/")));
             Assert.Contains("SysNotification=SysNotifications:1", Run("list", "Tasks"));
         }
 
@@ -242,12 +240,12 @@ namespace Tests
             Run("add", "StrefyKalendarza", "DefinicjaDnia=DefinicjeDni:4", "Definicja=DefinicjeStref:1", "OdGodziny=07:00", "Czas=12:00");
             Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2", "NormaDobowa=08:00");
             Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Kowalski");
-            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1");
+            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1", "Etat.Ubezpieczenia.Emerytalne.Okres=2024-01-01..9999-12-31");
             Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
             Run("add", "GrafikiKal", "Kalendarz=Kalendarze:1");
 
-            var month = Soneta.Types.YearMonth.Today.AddMonths(1);
-            var wednesday = Enumerable.Range(0, 7).Select(i => month.FirstDay.AddDays(i)).First(d => new DateTime(d.Year, d.Month, d.Day).DayOfWeek == DayOfWeek.Wednesday);
+            var month = new Soneta.Types.YearMonth(2030, 3);
+            var wednesday = new Soneta.Types.Date(2030, 3, 6);
             using (var session = new Soneta.Business.App.Login(db).CreateSession())
             {
                 var kalend = Soneta.Kalend.KalendModule.GetInstance(session);
@@ -260,12 +258,17 @@ namespace Tests
                     t.Commit();
                 }
                 Assert.Equal("P12", cell.GetDefinicja().Kod);
+                Assert.Contains("więcej niż 8h", dorbenor.timetracking.Grafiki.WeryfikatoryKalendarza.SprawdźDzień(p.Czasy.KalkPlanu, wednesday, true));
                 session.Save();
                 var report = dorbenor.timetracking.Grafiki.WeryfikatoryKalendarza.SprawdźPlan(p, month);
                 Assert.Contains("liczba zaplanowanych godzin pracy jest większa", report);
             }
             Assert.Contains($"Data={wednesday} Definicja=DefinicjeDni:4", Run("list", "DniKalendarza"));
         }
+
+        // The mails written to the folder (other tests may write there at the same time) with the given text.
+        private static List<string> Mails(string folder, string text) =>
+            Directory.GetFiles(folder, "*.eml").Select(File.ReadAllText).Where(m => m.Contains(text)).ToList();
 
         // A one-sheet workbook with shared strings, as Excel writes it.
         private static void WriteSheet(string path, string sheet, params (string Cell, string Value)[] cells)
