@@ -225,7 +225,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A8_Absence_ClosedPeriodStops_AcceptApprovesTheLeaveRequest()
+        public void A8_Absence_ClosedPeriodStops_AcceptRegistersTheAbsence_CancelDeletesIt()
         {
             var db = NewRequest("WN", "RejNieob");
             Ok(db, "edit", "RejNieob", "1", "DefinicjaNieobecnosci=DefNieobecnosci:1", $"WnisekNieobecnosc.Okres={Closed}..{Closed}");
@@ -234,6 +234,13 @@ namespace Tests
             SendAndAccept(db, "RejNieob");
             Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "RejNieob"));
             Assert.Contains("Stan=Zaakceptowany", Ok(db, "list", "WnioskiUrlopowe"));
+            // the approved leave request's period is the employee's absence; cancelling the acceptance deletes it
+            Assert.Contains($"Pracownik=Pracownicy:1 Definicja=DefNieobecnosci:1 Okres={Days[2]}..{Days[3]}", Ok(db, "list", "Nieobecnosci"));
+            Assert.Contains("Nieobecnosc=Nieobecnosci:1", Ok(db, "list", "NieobecnosciIdx"));
+            foreach (var action in new[] { "AnulowanieDoAkceptacjiWalidacja", "AnulowanieDoAkceptacji", "AnulowanieAkceptacjaWalidacja", "AnulowanieAkceptacja" })
+                Step(db, "RejNieob", action);
+            Assert.Contains("Stan=Przyjety", Ok(db, "list", "WnioskiUrlopowe"));
+            Assert.DoesNotContain("Nieobecnosci:", Ok(db, "list", "Nieobecnosci"));
         }
 
         [Fact]

@@ -846,7 +846,7 @@ namespace Soneta.Kadry
                 set => Edit().Norma = value;
             }
 
-            public Soneta.Tools.StanWnioskuUrlopowego Stan
+            public virtual Soneta.Tools.StanWnioskuUrlopowego Stan
             {
                 get => Rec.Stan;
                 set => Edit().Stan = value;

@@ -476,6 +476,26 @@ namespace Soneta.Kadry
 
         public PrzyczynaUrlopu PrzyczynaUrlopu => Rec.PrzyczynaUrlopu;
 
+        /// <summary>Approving the request registers its period as the employee's absence (with the request's definition).</summary>
+        public override Soneta.Tools.StanWnioskuUrlopowego Stan
+        {
+            get => base.Stan;
+            set
+            {
+                var zatwierdzony = value == Soneta.Tools.StanWnioskuUrlopowego.Zaakceptowany && base.Stan != value && Session != null;
+                base.Stan = value;
+                if (!zatwierdzony || Pracownik == null || Definicja == null || Okresy.Pusty(Okres))
+                    return;
+                var nieobecnosc = new OkresNieobecności { Pracownik = Pracownik, Definicja = Definicja, Okres = Okres, PrzyczynaUrlopu = PrzyczynaUrlopu, Zrodlo = Pracownik };
+                if (Definicja.TypOkresu == TypOkresuNieobecności.Godzinowy)
+                {
+                    nieobecnosc.OdGodziny = OdGodziny;
+                    nieobecnosc.Czas = Norma;
+                }
+                KalendModule.GetInstance(Session).Nieobecnosci.AddRow(nieobecnosc);
+            }
+        }
+
         /// <summary>The employee's absences within the request's period.</summary>
         public IEnumerable<Row> Nieobecności => Pracownik == null ? Enumerable.Empty<Row>() : Okresy.RowsOf(Session, "NieobecnosciIdx")
             .Where(r => Okresy.Same(r.GetFieldValue("Pracownik"), Pracownik) && r.GetFieldValue("Okres") is FromTo o && !Okresy.Pusty(Okresy.Iloczyn(o, Okres)));
