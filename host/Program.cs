@@ -28,7 +28,8 @@ commands:
   task <Symbol> [yyyy-mm]                    runs an automatic task, as the host's scheduler does
   task <Processor> <file> ...                runs a scheduler process of the add-on by its class name
   workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow
-                                             (<Table>:<id> and yyyy-mm arguments go into its context)";
+                                             (<Table>:<id> and yyyy-mm arguments go into its context;
+                                             Field=Value ones fill in the request's form before the save)";
 
         public static readonly Assembly AddOn = typeof(dorbenor.timetracking.Model.TimeTrackingModule).Assembly;
 
@@ -239,6 +240,9 @@ commands:
                 context.Set(YearMonth.Parse(text));
                 rest.Remove(text);
             }
+            // Field=Value arguments: what the person fills in the form of the request the step opens, before it is saved.
+            var form = Parameters(rest.Where(a => a.Contains('=')));
+            rest.RemoveAll(a => a.Contains('='));
             var values = method.GetParameters().Select(p =>
             {
                 if (p.ParameterType == typeof(WFWorkflow)) return workflow;
@@ -251,6 +255,8 @@ commands:
                 return HostServices.ConvertValue(p.ParameterType, text, session);
             }).ToArray();
             var result = method.Invoke(null, values);
+            if (form.Count > 0)
+                SetFields(session, row is WFWorkflow && workflow.WgWFWorkflow() is Row made ? made : row, form);
             if (values.OfType<Soneta.CRM.SysNotificationContentHandleEventArgs>().FirstOrDefault() is { } content)
                 return content.Send(session) ? $"mailed to {content.To}: {content.Subject}" : $"not mailed (no recipient): {content.Subject}";
             return result;

@@ -179,6 +179,34 @@ namespace Tests
         }
 
         [Fact]
+        public void A4_ManagerPickup_ManagerGeneratesPicksEmployee_ZeroTimeStops_AcceptWritesOngZone()
+        {
+            var db = Path.GetTempFileName();
+            File.Copy(BaseDb, db, true);
+            // 3h of overtime of P1 entered by HR by hand (B2): WFDefinitions:2 RN, DefWnioski:1, its closed workflow WFWorkflows:1
+            Ok(db, "add", "WFDefinitions", "Symbol=RN", "Name=RN");
+            Ok(db, "add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:2");
+            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:1", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=03:00");
+            Ok(db, "add", "WFDefinitions", "Symbol=ONK", "Name=ONK");
+            Ok(db, "add", "DefWnioski", "Symbol=ONK", "Nazwa=ONK", "DefWfWorkflow=WFDefinitions:3");
+            Ok(db, "add", "WFWorkflows", "definition=WFDefinitions:3");
+            // the manager K1 generates it and picks the employee in the request's form
+            Ok(db, "workflow", "GenerujWniosek", "WFWorkflows", "2", "OdbNadgodzinKier", "Pracownicy:2", "Pracownik=Pracownicy:1");
+            Assert.Contains("Pracownik=Pracownicy:1 Kierownik=Pracownicy:2 WFWorkflow=WFWorkflows:2", Ok(db, "list", "OdbNadgodzinKier"));
+            Ok(db, "edit", "OdbNadgodzinKier", "1", "Dzien=" + Days[3], "TypOdbioru=Godzinowy", "OdGodz=08:00", "CzasKiero=00:00");
+            Assert.Contains("Czas nie może być równy zero", Fails(db, "workflow", "WykonajAkcje", "OdbNadgodzinKier", "1", "Walidacja"));
+            Ok(db, "edit", "OdbNadgodzinKier", "1", "Dzien=" + Days[3], "TypOdbioru=Godzinowy", "OdGodz=08:00", "CzasKiero=01:30");
+            SendAndAccept(db, "OdbNadgodzinKier");
+            Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "OdbNadgodzinKier"));
+            // the manager's 1:30 is booked as the ONG zone (DefinicjeStref:3), linked to the request
+            Assert.Contains("Definicja=DefinicjeStref:3 OdGodziny=08:00 Czas=01:30", Ok(db, "list", "StrefyPracy"));
+            Assert.Contains("OdbiorNadgodzinKierownik=OdbNadgodzinKier:1", Ok(db, "list", "WnioskiStrefy"));
+            // without the employee the generated request is not saved
+            Ok(db, "add", "WFWorkflows", "definition=WFDefinitions:3");
+            Assert.Contains("Pole 'Pracownik' musi być wypełnione", Fails(db, "workflow", "GenerujWniosek", "WFWorkflows", "3", "OdbNadgodzinKier", "Pracownicy:2"));
+        }
+
+        [Fact]
         public void A5_Transfer_ZeroTimeStops_AcceptMovesOvertimeToNextPeriod()
         {
             var db = NewRequest("PSN", "PrzeniesNadg", "TypPrzeniesieniaNadgodzin=Podstawowa");
