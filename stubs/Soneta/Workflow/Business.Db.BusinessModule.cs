@@ -254,6 +254,7 @@ namespace Soneta.Business.Db
             public string Name;
             public bool IsStart;
             public string Decisions;
+            public string Script;
         }
 
         public abstract class TaskDefinitionRow : GuidedRow
@@ -310,6 +311,18 @@ namespace Soneta.Business.Db
                 {
                     GetEdit(false);
                     record.Decisions = value;
+                }
+            }
+
+            // The step's script, named by the request it generates: "X" runs the add-on's GenerujWniosek<X>(workflow, context)
+            // when the process starts (X: the request's class or table name; empty: no script).
+            public string Script
+            {
+                get => record.Script;
+                set
+                {
+                    GetEdit(false);
+                    record.Script = value;
                 }
             }
         }

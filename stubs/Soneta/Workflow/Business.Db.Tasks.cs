@@ -1,7 +1,10 @@
 // Stand-in for the host framework: Soneta.Business.Db tasks and their definitions (the steps of a workflow), attachments,
 // and their enums. A task is decided by SetUserDecision: it is done, and the step named for that decision (if any) gets a
-// new task in the same process; a decision with no next step ends the process.
+// new task in the same process; a decision with no next step ends the process. A start step's Script (a request name)
+// stands for the step's script the host runs when the process starts: the add-on's GenerujWniosek<request>.
 
+using System.Reflection;
+using System.Runtime.ExceptionServices;
 using Soneta.Workflow;
 using Soneta.Workflow.Config;
 
@@ -60,7 +63,34 @@ namespace Soneta.Business.Db
             var task = workflow.AddTask(this, null);
             if (context?[typeof(ITaskUser)] is IRow user)
                 task.TaskUser = user;
+            RunScript(workflow, context);
             return task;
+        }
+
+        // Runs the start step's script as the host would: the add-on's WFWorkflowExtensions.GenerujWniosek<T>(workflow, context)
+        // for the request type the step names, found by reflection over the loaded assemblies (the add-on is not referenced).
+        private void RunScript(WFWorkflow workflow, Context context)
+        {
+            if (string.IsNullOrWhiteSpace(Script))
+                return;
+            var types = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a =>
+            {
+                try { return a.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+            }).ToList();
+            var method = types.Where(t => t.Name == "WFWorkflowExtensions").Select(t => t.GetMethod("GenerujWniosek")).FirstOrDefault(m => m != null)
+                ?? throw new BusException("Nie znaleziono skryptu GenerujWniosek kroku " + Name + ".");
+            var rowType = Session.Tables[Script.Trim()]?.RowType
+                ?? types.FirstOrDefault(t => t.Name == Script.Trim() && typeof(IRow).IsAssignableFrom(t) && t.Assembly == method.DeclaringType.Assembly)
+                ?? throw new BusException("Skrypt kroku " + Name + ": nieznany wniosek '" + Script + "'.");
+            try
+            {
+                method.MakeGenericMethod(rowType).Invoke(null, new object[] { workflow, context });
+            }
+            catch (TargetInvocationException e) when (e.InnerException != null)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            }
         }
 
         // The host's "start process" action of a form: starts the process and returns the first task.

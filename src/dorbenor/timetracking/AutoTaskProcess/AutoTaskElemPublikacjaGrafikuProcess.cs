@@ -108,18 +108,21 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 switch (dw.TypEtatu)
                 {
                     case TypEtatu.Full:
+                    case TypEtatu.Pelny:
                         {
                             if (prachis.Etat.Wymiar != Fraction.One)
                                 continue;
                             break;
                         }
                     case TypEtatu.Submin:
+                    case TypEtatu.Niepelny:
                         {
                             if (prachis.Etat.Wymiar == Fraction.One)
                                 continue;
                             break;
                         }
                     case TypEtatu.None: 
+                    case TypEtatu.Wszystkie:
                         break;
                     default:
                         throw new ArgumentOutOfRangeException();
