@@ -323,5 +323,21 @@ namespace Tests
             }
             Assert.Contains("unknown automatic task XYZ", Assert.Throws<ArgumentException>(() => Run("task", "XYZ")).Message);
         }
+
+        [Fact]
+        public void SchedulePublicationIsMadeByTheStartStepScriptWithTheManagersEmployees()
+        {
+            Run("edit", "PracHistorie", "1", "Etat.Ubezpieczenia.Emerytalne.Okres=2024-01-01..9999-12-31");
+            Run("edit", "PoziomStruktury", "1", "PublikacjaGrafik=true");
+            Run("add", "WFDefinitions", "Symbol=TSP", "Name=TSP");
+            Run("add", "TaskDefinitions", "Definition=WFDefinitions:2", "Name=TSP", "IsStart=true", "Script=PubGrafiku");
+            Run("add", "DefWnioski", "Symbol=TSP", "Nazwa=TSP", "DefWfWorkflow=WFDefinitions:2");
+            Run("add", "DefWnioskiKal", "DefWniosku=DefWnioski:2", "Kalendarz=Kalendarze:1");
+
+            Assert.Contains("Wygenerowano proces publikacji planu pracy dla Nowak Anna w okresie 2027-01-01..2027-01-31",
+                Task("TSP", "AutoTaskPublikacjaGrafiku", "2026-12"));
+            Assert.Contains("Kierownik=Pracownicy:2 Pracownicy=P1 - Jan Kowalski WFWorkflow=WFWorkflows:1", Run("list", "PubGrafiku"));
+            Assert.Contains("PubPracownik:1 Pracownik=Pracownicy:1 PublikacjaGrafiku=PubGrafiku:1", Run("list", "PubPracownik"));
+        }
     }
 }
