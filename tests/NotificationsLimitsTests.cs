@@ -244,8 +244,11 @@ namespace Tests
             Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
             Run("add", "GrafikiKal", "Kalendarz=Kalendarze:1");
 
-            var month = new Soneta.Types.YearMonth(2030, 3);
-            var wednesday = new Soneta.Types.Date(2030, 3, 6);
+            // A working Wednesday two months ahead: the plan may be set for it (not a past day, planned ahead).
+            var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(2);
+            var day = Enumerable.Range(0, 28).Select(i => first.AddDays(i)).First(d => d.DayOfWeek == DayOfWeek.Wednesday && !Soneta.Types.Date.IsHoliday(d));
+            var month = new Soneta.Types.YearMonth(day.Year, day.Month);
+            var wednesday = new Soneta.Types.Date(day.Year, day.Month, day.Day);
             using (var session = new Soneta.Business.App.Login(db).CreateSession())
             {
                 var kalend = Soneta.Kalend.KalendModule.GetInstance(session);

@@ -34,6 +34,28 @@ add DefStanowisk Nazwa=Sprzedawca
 add Dictionary Category=F.Zakład Value=Centrum
 add FeatureDefs TableName=Pracownicy Name=Zakład TypeName=HistoryFeature";
 
+        // Dates the code compares with today (closed periods, a month from the current one on, starts more than 10 days
+        // ahead, the schedule window of this and next month) are taken from next month on, so the tests hold on any day.
+        static readonly DateTime Next = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1);
+        static readonly DateTime[] Days = WorkDays(Next).ToArray();
+        // A working Monday (after the month's first Saturday) followed by a working Tuesday, and the Saturday before it.
+        static readonly DateTime Mon = Days.First(d => d.DayOfWeek == DayOfWeek.Monday && d.Day >= 3 && Days.Contains(d.AddDays(1)));
+        static readonly string Sat = D(Mon.AddDays(-2));
+        static readonly string Month = Next.ToString("yyyy-MM");
+        static readonly string MonthPeriod = $"{D(Next)}..{D(Next.AddMonths(1).AddDays(-1))}";
+        // The start of employment for the HR requests (more than 10 days ahead) and the change date two months later.
+        static readonly DateTime Hire = Next.AddMonths(1);
+        static readonly DateTime Change = Hire.AddMonths(2);
+
+        static string D(DateTime d) => d.ToString("yyyy-MM-dd");
+
+        static IEnumerable<DateTime> WorkDays(DateTime month)
+        {
+            for (var d = month; d.Month == month.Month; d = d.AddDays(1))
+                if (d.DayOfWeek is not DayOfWeek.Saturday and not DayOfWeek.Sunday && !Soneta.Types.Date.IsHoliday(d))
+                    yield return d;
+        }
+
         static readonly Lazy<string> BaseDb = new(() =>
         {
             var db = Path.GetTempFileName();
@@ -78,10 +100,10 @@ add WFWorkflows WorkflowDefinition=WFDefinitions:{n}";
         [Fact]
         public void DayOffForSaturdayHolidayIsWrittenIntoThePlanAfterTheSaturdayIsGiven()
         {
-            var log = Job(Definition("DWSS", 1, "RodzajWnioskuDwss=DzienWolny") + @"
-add DzienWolnySwSob definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien=2026-12-28 WFWorkflow=WFWorkflows:1
+            var log = Job(Definition("DWSS", 1, "RodzajWnioskuDwss=DzienWolny") + $@"
+add DzienWolnySwSob definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien={D(Mon)} WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje DzienWolnySwSob 1 Walidacja
-edit DzienWolnySwSob 1 DzienSob=2026-12-26
+edit DzienWolnySwSob 1 DzienSob={Sat}
 workflow WykonajAkcje DzienWolnySwSob 1 Walidacja
 workflow WykonajAkcje DzienWolnySwSob 1 DoAkceptacji
 workflow WykonajAkcje DzienWolnySwSob 1 OkKieWalid
@@ -90,29 +112,29 @@ list DniKalendarza");
             Assert.Contains("error: Należy podać datę soboty.", log);
             Assert.Equal(1, log.Split("error:").Length - 1);
             Assert.Contains("StatusWniosku=zaakceptowana", log);
-            Assert.Contains("DniKalendarza:1 Plan=True Pracownik=Pracownicy:1 Data=2026-12-28 Definicja=DefinicjeDni:4", log);
+            Assert.Contains($"DniKalendarza:1 Plan=True Pracownik=Pracownicy:1 Data={D(Mon)} Definicja=DefinicjeDni:4", log);
         }
 
         [Fact]
         public void DayOffGrantedByTheManagerIsWrittenIntoThePlan()
         {
-            var log = Job(Definition("DWSSK", 1, "RodzajWnioskuDwss=DzienWolny") + @"
-add DzienWolnySwKier definicja=DefWnioski:1 kierownik=Pracownicy:2 wniosekReczny=true Pracownik=Pracownicy:1 Dzien=2026-12-28 WFWorkflow=WFWorkflows:1
+            var log = Job(Definition("DWSSK", 1, "RodzajWnioskuDwss=DzienWolny") + $@"
+add DzienWolnySwKier definicja=DefWnioski:1 kierownik=Pracownicy:2 wniosekReczny=true Pracownik=Pracownicy:1 Dzien={D(Mon)} WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje DzienWolnySwKier 1 OkKieWalid
-edit DzienWolnySwKier 1 DzienSob=2026-12-26
+edit DzienWolnySwKier 1 DzienSob={Sat}
 workflow WykonajAkcje DzienWolnySwKier 1 OkKieWalid
 workflow WykonajAkcje DzienWolnySwKier 1 OkKie
 list DniKalendarza");
             Assert.Contains("error: Należy podać datę soboty.", log);
             Assert.Contains("StatusWniosku=Zatwierdzony", log);
-            Assert.Contains("DniKalendarza:1 Plan=True Pracownik=Pracownicy:1 Data=2026-12-28 Definicja=DefinicjeDni:4", log);
+            Assert.Contains($"DniKalendarza:1 Plan=True Pracownik=Pracownicy:1 Data={D(Mon)} Definicja=DefinicjeDni:4", log);
         }
 
         [Fact]
         public void InternWorkTimeOverEightHoursIsRefusedAndAcceptedTimeBecomesAWorkZone()
         {
-            var log = Job(Definition("WTI", 1) + @"
-add WorkTimeInterns definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien=2026-12-28 OdGodz=08:00 Czas=09:00 WFWorkflow=WFWorkflows:1
+            var log = Job(Definition("WTI", 1) + $@"
+add WorkTimeInterns definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien={D(Days[0])} OdGodz=08:00 Czas=09:00 WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje WorkTimeInterns 1 Walidacja
 edit WorkTimeInterns 1 Czas=06:00
 workflow WykonajAkcje WorkTimeInterns 1 Walidacja
@@ -127,9 +149,9 @@ list StrefyPracy");
         [Fact]
         public void StartHoursOfTheMonthNeedEveryWorkingDayAndAreWrittenAsWorkDays()
         {
-            var days = new[] { 1, 2, 3, 4, 7, 8, 9, 10, 11, 14, 15, 16, 17, 18, 21, 22, 23, 24, 28, 29, 30, 31 };
-            var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + @"
-add StartHours definicja=DefWnioski:1 pracownik=Pracownicy:1 okres=2026-12 WFWorkflow=WFWorkflows:1
+            var days = Days.Select(d => d.Day);
+            var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + $@"
+add StartHours definicja=DefWnioski:1 pracownik=Pracownicy:1 okres={Month} WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje StartHours 1 Walidacja
 workflow WykonajAkcje StartHours 1 OkKieWalid
 " + string.Join("\n", days.Select(d => $"edit DaysStartHour {d} OdGodziny=07:00")) + @"
@@ -139,14 +161,14 @@ workflow WykonajAkcje StartHours 1 OkKie
 list StrefyPracy");
             Assert.Contains("error: Należy podać godzinę rozpoczęcia pracy.", log);
             Assert.Contains("StatusWniosku=Zaakceptowany", log);
-            Assert.Contains("StrefyPracy:1 Dzien=DniPracy:1 Definicja=DefinicjeStref:1 OdGodziny=07:00 Czas=08:00", log);
+            Assert.Contains($"StrefyPracy:1 Dzien=DniPracy:{Days[0].Day} Definicja=DefinicjeStref:1 OdGodziny=07:00 Czas=08:00", log);
         }
 
         [Fact]
         public void TakingOverStartHoursNeedsTheRequestAndHandsItsOpenTaskToTheManager()
         {
-            var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + @"
-add StartHours definicja=DefWnioski:1 pracownik=Pracownicy:1 okres=2026-12 WFWorkflow=WFWorkflows:1 StatusWniosku=DoAkceptacji
+            var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + $@"
+add StartHours definicja=DefWnioski:1 pracownik=Pracownicy:1 okres={Month} WFWorkflow=WFWorkflows:1 StatusWniosku=DoAkceptacji
 add Tasks Name=Akceptacja WFWorkflow=WFWorkflows:1 Progress=WTrakcie" + Definition("SHTO", 2, "TypDefinicji=StartHour") + @"
 add StartHouTakeOver definicja=DefWnioski:2 kierownik=Pracownicy:2 Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:2
 add StartHouTakeOver definicja=DefWnioski:2 kierownik=Pracownicy:2 Pracownik=Pracownicy:1 StartHour=StartHours:1 WFWorkflow=WFWorkflows:2
@@ -162,10 +184,10 @@ list Tasks");
         [Fact]
         public void BusinessTripNeedsItsOwnDefinitionAndTimeAndIsWrittenAsATripZone()
         {
-            var log = Job(Definition("PS", 1) + @"
-add PodrSluzbowe definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien=2026-12-29 OdGodz=16:00 Czas=04:00 WFWorkflow=WFWorkflows:1
+            var log = Job(Definition("PS", 1) + $@"
+add PodrSluzbowe definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien={D(Days[1])} OdGodz=16:00 Czas=04:00 WFWorkflow=WFWorkflows:1
 edit DefWnioski 1 Guid=00000000-0099-0001-0010-000000000000
-add PodrSluzbowe definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien=2026-12-29 OdGodz=16:00 Czas=00:00 WFWorkflow=WFWorkflows:1
+add PodrSluzbowe definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien={D(Days[1])} OdGodz=16:00 Czas=00:00 WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje PodrSluzbowe 2 Walidacja
 edit PodrSluzbowe 2 Czas=04:00
 workflow WykonajAkcje PodrSluzbowe 2 Walidacja
@@ -181,8 +203,8 @@ list StrefyPracy");
         [Fact]
         public void TimeOffAfterASaturdayTripNeedsTheStatementAndMovesWithItsChange()
         {
-            var log = Job(Definition("CWPS", 1) + @"
-add WolnePodrSluzb definicja=DefWnioski:1 pracownik=Pracownicy:1 TypPodrozySluzbowej=Calodzieny DzienRozpoczeciaPodrozy=2026-12-19 DzienZakonczeniaPodrozy=2026-12-19 Dzien=2026-12-21 WFWorkflow=WFWorkflows:1
+            var log = Job(Definition("CWPS", 1) + $@"
+add WolnePodrSluzb definicja=DefWnioski:1 pracownik=Pracownicy:1 TypPodrozySluzbowej=Calodzieny DzienRozpoczeciaPodrozy={Sat} DzienZakonczeniaPodrozy={Sat} Dzien={D(Mon)} WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje WolnePodrSluzb 1 Walidacja
 workflow WykonajAkcje WolnePodrSluzb 1 DoAkceptacji
 workflow WykonajAkcje WolnePodrSluzb 1 OkKieValidPage
@@ -190,7 +212,7 @@ edit WolnePodrSluzb 1 Oswiadczenie=true
 workflow WykonajAkcje WolnePodrSluzb 1 OkKieValidPage
 workflow WykonajAkcje WolnePodrSluzb 1 OkKie
 list StrefyPracy
-edit WolnePodrSluzb 1 Dzien=2026-12-22
+edit WolnePodrSluzb 1 Dzien={D(Mon.AddDays(1))}
 workflow WykonajAkcje WolnePodrSluzb 1 DoAkceptacjiZmianaWalid
 workflow WykonajAkcje WolnePodrSluzb 1 DoAkceptacjiZmiana
 workflow WykonajAkcje WolnePodrSluzb 1 ZaakceptujZmianaWalid
@@ -201,33 +223,34 @@ list DniPracy");
             Assert.Contains("StrefyPracy:1 Dzien=DniPracy:1 Definicja=DefinicjeStref:3 OdGodziny=00:00 Czas=08:00", log);
             Assert.Contains("StatusWniosku=Accepted_Change", log);
             Assert.Contains("StrefyPracy:2 Dzien=DniPracy:2 Definicja=DefinicjeStref:3 OdGodziny=00:00 Czas=08:00", log);
-            Assert.Contains("DniPracy:2 Pracownik=Pracownicy:1 Data=2026-12-22", log);
+            Assert.Contains($"DniPracy:2 Pracownik=Pracownicy:1 Data={D(Mon.AddDays(1))}", log);
             Assert.DoesNotContain("StrefyPracy:1", log[log.LastIndexOf("Accepted_Change")..]);
         }
 
         [Fact]
         public void BreastfeedingDeclarationIsAcceptedExtendedAndEnded()
         {
+            string from = D(Next), to = D(Next.AddMonths(4).AddDays(-1)), extended = D(Next.AddMonths(7).AddDays(-1));
             var log = Job(@"
 add StrukturyWniosek pracownik=Pracownicy:1 TypStruktury=WfUrlopWychowawczy Kierownik=Pracownicy:2 Poziom=PoziomStruktury:1" +
-                Definition("DK", 1, "TypDefinicji=BreastFeeding") + @"
+                Definition("DK", 1, "TypDefinicji=BreastFeeding") + $@"
 workflow GenerujWniosek WFWorkflows 1 DeklKarmienia Pracownicy:1
 workflow WykonajAkcje DeklKarmienia 1 OkKieWalid
-edit OkresyKarmienia 1 DataOd=2026-12-14 DataDo=2027-03-31 LiczbaDzieci=1
+edit OkresyKarmienia 1 DataOd={from} DataDo={to} LiczbaDzieci=1
 workflow WykonajAkcje DeklKarmienia 1 OkKieWalid
-workflow WykonajAkcje DeklKarmienia 1 OkKie" + Definition("DKA", 2, "TypDefinicji=BreastFeeding") + @"
+workflow WykonajAkcje DeklKarmienia 1 OkKie" + Definition("DKA", 2, "TypDefinicji=BreastFeeding") + $@"
 workflow GenerujWniosek WFWorkflows 2 OkresyKarmienia Pracownicy:1
-edit OkresyKarmienia 2 DataDo=2027-06-30
+edit OkresyKarmienia 2 DataDo={extended}
 workflow WykonajAkcje OkresyKarmienia 2 OkKie
-list OkresyKarmienia" + Definition("DKZ", 3, "TypDefinicji=BreastFeeding") + @"
+list OkresyKarmienia" + Definition("DKZ", 3, "TypDefinicji=BreastFeeding") + $@"
 workflow GenerujWniosek WFWorkflows 3 DeklKarmienia Pracownicy:1
 workflow WykonajAkcje DeklKarmienia 1 OkKie
 list DeklKarmienia
-add KarmieniaManual pracownik=Pracownicy:1 DataOd=2026-12-14 DataDo=2027-03-31 LiczbaDzieci=1");
+add KarmieniaManual pracownik=Pracownicy:1 DataOd={from} DataDo={to} LiczbaDzieci=1");
             Assert.Contains("error: Należy podać liczbę dzieci.", log);
             Assert.Equal(1, log.Split("error:").Length - 1);
-            Assert.Contains("OkresyKarmienia:1 DeklaracjaKarmienie=DeklKarmienia:1 TypOkresuKarmienie=Rozpoczęcie Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:1 Okres=2026-12-14..2027-03-31 LiczbaDzieci=1 StatusWniosku=Zaakceptowany", log);
-            Assert.Contains("OkresyKarmienia:2 DeklaracjaKarmienie=DeklKarmienia:1 TypOkresuKarmienie=Przedłużenie Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:2 Okres=2027-04-01..2027-06-30 LiczbaDzieci=1 StatusWniosku=Zaakceptowany", log);
+            Assert.Contains($"OkresyKarmienia:1 DeklaracjaKarmienie=DeklKarmienia:1 TypOkresuKarmienie=Rozpoczęcie Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:1 Okres={from}..{to} LiczbaDzieci=1 StatusWniosku=Zaakceptowany", log);
+            Assert.Contains($"OkresyKarmienia:2 DeklaracjaKarmienie=DeklKarmienia:1 TypOkresuKarmienie=Przedłużenie Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:2 Okres={D(Next.AddMonths(4))}..{extended} LiczbaDzieci=1 StatusWniosku=Zaakceptowany", log);
             Assert.Contains("ZakonczonoPrzerwe=True", log);
             Assert.Contains("added KarmieniaManual:1 Pracownik=Pracownicy:1", log);
         }
@@ -235,35 +258,35 @@ add KarmieniaManual pracownik=Pracownicy:1 DataOd=2026-12-14 DataDo=2027-03-31 L
         [Fact]
         public void SchedulePublicationIsMadeForTheManagerAndAModifiedScheduleKeepsToOneMonth()
         {
-            var log = Job(Definition("TSP", 1, "TypDefinicji=Grafiki") + @"
+            var log = Job(Definition("TSP", 1, "TypDefinicji=Grafiki") + $@"
 workflow GenerujWniosek WFWorkflows 1 PubGrafiku Pracownicy:2
-edit PubGrafiku 1 Okres=2027-01-01..2027-01-31" + Definition("TSMP", 2, "TypDefinicji=Grafiki") + @"
+edit PubGrafiku 1 Okres={MonthPeriod}" + Definition("TSMP", 2, "TypDefinicji=Grafiki") + $@"
 workflow GenerujWniosek WFWorkflows 2 ZmodGrafiku Pracownicy:2
-edit ZmodGrafiku 1 Okres=2027-01-15..2027-02-15
+edit ZmodGrafiku 1 Okres={D(Next.AddDays(14))}..{D(Next.AddMonths(1).AddDays(14))}
 workflow WykonajAkcje ZmodGrafiku 1 Walidacja
-edit ZmodGrafiku 1 Okres=2027-01-01..2027-01-31
+edit ZmodGrafiku 1 Okres={MonthPeriod}
 workflow WykonajAkcje ZmodGrafiku 1 Walidacja
 list PubGrafiku");
             Assert.Contains("PubGrafiku:1 Data=", log);
-            Assert.Contains("Kierownik=Pracownicy:2 WFWorkflow=WFWorkflows:1 StatusWniosku=DoWysyłki Okres=2027-01-01..2027-01-31", log);
+            Assert.Contains($"Kierownik=Pracownicy:2 WFWorkflow=WFWorkflows:1 StatusWniosku=DoWysyłki Okres={MonthPeriod}", log);
             Assert.Equal(1, log.Split("error:").Length - 1);
             Assert.Contains("WykonajAkcje: done\nZmodGrafiku:1", log.Replace("\r", ""));
         }
 
-        const string NowyWakat = @"
+        static readonly string NowyWakat = $@"
 add WFDefinitions Symbol=NW Name=NW
 add DefWnioski Symbol=NW Nazwa=NW TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:1 KomentarzOdrzuc=true
 add WFWorkflows WorkflowDefinition=WFDefinitions:1
-add NoweWakaty definicja=DefWnioski:1 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd=2027-01-01 OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
+add NoweWakaty definicja=DefWnioski:1 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd={D(Hire)} OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
 add SalonyWydzialu Wydzial=Wydzialy:1 Salon=Centrum
-add NoweWakaty definicja=DefWnioski:1 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd=2027-01-01 OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
+add NoweWakaty definicja=DefWnioski:1 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd={D(Hire)} OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
 workflow WykonajAkcje NoweWakaty 2 DoAkceptacji
 workflow WykonajAkcje NoweWakaty 2 OdrzucWalid
 workflow WykonajAkcje NoweWakaty 2 OkKieWalid
 workflow WykonajAkcje NoweWakaty 2 OkKie
 list Wakaty";
 
-        const string NowyEtat = NowyWakat + @"
+        static readonly string NowyEtat = NowyWakat + @"
 add DefSlownikow Nazwa=KategoriePodzielnikow
 add DefSlownikow Nazwa=PodKategoriePodzielnikow
 add DefSlownikow Nazwa=Podzielnik
@@ -291,7 +314,7 @@ list PracHistorie";
             Assert.Contains("error: Należy wybrać salon.", log);
             Assert.Contains("error: Należy wpisać komentarz.", log);
             Assert.Contains("StatusWniosku=Zaakceptowane", log);
-            Assert.Contains("Wakaty:1 Kod=000001 Wnioskujacy=Pracownicy:1 Wydzial=Wydzialy:1 Typ=ZaPracownika Stanowisko=DefStanowisk:1 Wymiar=1/1 OkresZatrudnieniaOd=2027-01-01", log);
+            Assert.Contains($"Wakaty:1 Kod=000001 Wnioskujacy=Pracownicy:1 Wydzial=Wydzialy:1 Typ=ZaPracownika Stanowisko=DefStanowisk:1 Wymiar=1/1 OkresZatrudnieniaOd={D(Hire)}", log);
         }
 
         [Fact]
@@ -301,7 +324,7 @@ list PracHistorie";
             Assert.Contains("error: Data urodzenia nie zgadza się z numerem PESEL.", log);
             Assert.Contains("error: Należy dodać załączniki do wniosku.", log);
             Assert.Contains("StatusWniosku=Zatwierdzony", log);
-            Assert.Matches("PracHistorie:3 Pracownik=Pracownicy:3 .*Imie=Ewa Nazwisko=Lis PESEL=90050512341 UrodzonyData=1990-05-05 .*EtatOkres=2027-01-01..9999-12-31 .*EtatStanowisko=Sprzedawca EtatWydzial=Wydzialy:1", log);
+            Assert.Matches($"PracHistorie:3 Pracownik=Pracownicy:3 .*Imie=Ewa Nazwisko=Lis PESEL=90050512341 UrodzonyData=1990-05-05 .*EtatOkres={D(Hire)}..9999-12-31 .*EtatStanowisko=Sprzedawca EtatWydzial=Wydzialy:1", log);
         }
 
         [Fact]
@@ -325,12 +348,12 @@ list Wakaty");
         [Fact]
         public void ContractChangeNeedsCostSplitsAndOpensNewTermsFromTheChangeDate()
         {
-            var log = Job(NowyEtat + @"
+            var log = Job(NowyEtat + $@"
 edit PracHistorie 3 Etat.TypUmowy=EtatNieokreslony
 add WFDefinitions Symbol=ZEU Name=ZEU
 add DefWnioski Symbol=ZEU Nazwa=ZEU TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:3
 add WFWorkflows WorkflowDefinition=WFDefinitions:3
-add ZmianyEtatUmowa definicja=DefWnioski:3 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:3 TypWnioskuHr=Nowy TerminZmiany=2027-03-01 Pracownik=Pracownicy:3 Wymiar=1/2 Uzasadnienie=Zmiana
+add ZmianyEtatUmowa definicja=DefWnioski:3 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:3 TypWnioskuHr=Nowy TerminZmiany={D(Change)} Pracownik=Pracownicy:3 Wymiar=1/2 Uzasadnienie=Zmiana
 workflow WykonajAkcje ZmianyEtatUmowa 1 Walidacja
 add PodzelnikiZmiana zmianaetatumowa=ZmianyEtatUmowa:1 Salon=Centrum Kategoria=ElemSlownikow:1 Podkategoria=ElemSlownikow:2 Procent=100%
 workflow WykonajAkcje ZmianyEtatUmowa 1 Walidacja
@@ -338,8 +361,8 @@ workflow WykonajAkcje ZmianyEtatUmowa 1 DoAkceptacji
 workflow WykonajAkcje ZmianyEtatUmowa 1 OkKie
 list PracHistorie");
             Assert.Contains("error: Należy dodać podzielniki kosztów.", log);
-            Assert.Contains("PracHistorie:3 Pracownik=Pracownicy:3 Aktualnosc=..2027-02-28", log);
-            Assert.Contains("PracHistorie:4 Pracownik=Pracownicy:3 Aktualnosc=2027-03-01..9999-12-31 Imie=Ewa Nazwisko=Lis PESEL=90050512341 UrodzonyData=1990-05-05 UpdateReason=Nowe warunki etatu", log);
+            Assert.Contains($"PracHistorie:3 Pracownik=Pracownicy:3 Aktualnosc=..{D(Change.AddDays(-1))}", log);
+            Assert.Contains($"PracHistorie:4 Pracownik=Pracownicy:3 Aktualnosc={D(Change)}..9999-12-31 Imie=Ewa Nazwisko=Lis PESEL=90050512341 UrodzonyData=1990-05-05 UpdateReason=Nowe warunki etatu", log);
         }
         [Fact]
         public void ExitChecklistNeedsTheReasonAndIsPassedThroughEveryDepartmentToHr()

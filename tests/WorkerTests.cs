@@ -9,6 +9,12 @@ namespace Tests
     {
         readonly string db = Path.GetTempFileName();
 
+        // Request days are checked against the closed period (DzienBlokady) counted from today: working days of next month.
+        static readonly DateTime Next = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1);
+        static readonly string[] Days = Enumerable.Range(0, DateTime.DaysInMonth(Next.Year, Next.Month)).Select(i => Next.AddDays(i))
+            .Where(d => d.DayOfWeek is not DayOfWeek.Saturday and not DayOfWeek.Sunday && !Soneta.Types.Date.IsHoliday(d))
+            .Select(d => d.ToString("yyyy-MM-dd")).ToArray();
+
         string Run(params string[] args)
         {
             var output = new StringWriter();
@@ -36,14 +42,14 @@ namespace Tests
             Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:1", "Kierownik=Pracownicy:2", "Poziom=PoziomStruktury:1");
         }
 
-        /// <summary>An overtime registration RN of P1 on 2026-12-10 16:00 for 2 h, sent for acceptance (status DoAkceptacji).</summary>
+        /// <summary>An overtime registration RN of P1 on the first working day of next month 16:00 for 2 h, sent for acceptance (status DoAkceptacji).</summary>
         void Nadgodziny()
         {
             Run("add", "WFDefinitions", "Symbol=RN", "Name=RN");
             Run("add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:1", "TypRejestracjiNadgodzin=Podstawowa");
             Run("add", "WFWorkflows", "definition=WFDefinitions:1");
             Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "RejNadgodzin", "Pracownicy:1");
-            Run("edit", "RejNadgodzin", "1", "Dzien=2026-12-10", "OdGodz=16:00", "Czas=02:00");
+            Run("edit", "RejNadgodzin", "1", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=02:00");
             Run("workflow", "WykonajAkcje", "RejNadgodzin", "1", "Walidacja");
             Run("workflow", "WykonajAkcje", "RejNadgodzin", "1", "DoAkceptacji");
         }
@@ -236,7 +242,7 @@ namespace Tests
             Base();
             Nadgodziny();
             Run("action", "PodejmijDecyjeWnioskuWorker", "Import", "RejNadgodzin", "1", "Decyzja=Zaakceptuj");
-            Assert.Contains("ZamianyStref:1", Run("action", "ZamianaStrefWorker", "ZamianaStrefCreate", "Pracownicy", "1", "Data=2026-12-31", "Typ=Nadgodziny"));
+            Assert.Contains("ZamianyStref:1", Run("action", "ZamianaStrefWorker", "ZamianaStrefCreate", "Pracownicy", "1", "Data=" + Next.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd"), "Typ=Nadgodziny"));
             Assert.Contains("ZamienionePlatne=02:00", Run("list", "PozZamianyStref"));
             Assert.Contains(": Strefa", Run("action", "ZamianaStrefInfoWorker", "RodzajZamiany", "StrefyPracy", "1"));
 
@@ -251,7 +257,7 @@ namespace Tests
         {
             Base();
             Nadgodziny();
-            Run("add", "DniPracy", "Pracownik=Pracownicy:1", "Data=2026-12-18", "Definicja=DefinicjeDni:1");
+            Run("add", "DniPracy", "Pracownik=Pracownicy:1", "Data=" + Days[5], "Definicja=DefinicjeDni:1");
             Run("add", "StrefyPracy", "Dzien=DniPracy:1", "Definicja=DefinicjeStref:2", "OdGodziny=16:00", "Czas=01:00");
             var error = Assert.ThrowsAny<Exception>(() => Run("action", "DodajWniosekStrefaWorker", "DodajWniosekStrefa", "StrefyPracy", "1", "Haslo=zle", "RejestracjaNadgodzin=RejNadgodzin:1"));
             Assert.Contains("Błędne hasło", error.Message);
@@ -274,7 +280,7 @@ namespace Tests
             Run("add", "DefWnioski", "Symbol=ONK", "Nazwa=ONK", "DefWfWorkflow=WFDefinitions:3");
             Run("add", "WFWorkflows", "definition=WFDefinitions:3");
             Run("add", "OdbNadgodzinKier", "definicja=DefWnioski:3", "kierownik=Pracownicy:2", "reczny=false", "Pracownik=Pracownicy:1", "WFWorkflow=WFWorkflows:3");
-            Run("edit", "OdbNadgodzinKier", "1", "Dzien=2026-12-18", "Czas=02:00");
+            Run("edit", "OdbNadgodzinKier", "1", "Dzien=" + Days[5], "Czas=02:00");
             Run("add", "StrefyPracy", "Dzien=DniPracy:1", "Definicja=DefinicjeStref:3", "OdGodziny=08:00", "Czas=02:00");
             Run("add", "WnioskiStrefy", "StrefaPracy=StrefyPracy:2", "DzienPracy=DniPracy:1", "Pracownik=Pracownicy:1", "OdbiorNadgodzinKierownik=OdbNadgodzinKier:1");
             Run("action", "NaprawOdbiorNadgodzinKierownikWorker", "Zmien", "WnioskiStrefy", "1,2");
