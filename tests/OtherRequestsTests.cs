@@ -38,8 +38,9 @@ add FeatureDefs TableName=Pracownicy Name=Zakład TypeName=HistoryFeature";
         // ahead, the schedule window of this and next month) are taken from next month on, so the tests hold on any day.
         static readonly DateTime Next = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1);
         static readonly DateTime[] Days = WorkDays(Next).ToArray();
-        // A working Monday (after the month's first Saturday) followed by a working Tuesday, and the Saturday before it.
-        static readonly DateTime Mon = Days.First(d => d.DayOfWeek == DayOfWeek.Monday && d.Day >= 3 && Days.Contains(d.AddDays(1)));
+        // A working Monday followed by a working Tuesday, and the Saturday before it in the same month (not a holiday).
+        static readonly DateTime Mon = Days.First(d => d.DayOfWeek == DayOfWeek.Monday && d.Day >= 3 && Days.Contains(d.AddDays(1))
+            && !Soneta.Types.Date.IsHoliday(d.AddDays(-2)));
         static readonly string Sat = D(Mon.AddDays(-2));
         static readonly string Month = Next.ToString("yyyy-MM");
         static readonly string MonthPeriod = $"{D(Next)}..{D(Next.AddMonths(1).AddDays(-1))}";
