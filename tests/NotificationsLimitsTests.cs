@@ -181,7 +181,7 @@ namespace Tests
             Run("add", "DniKalendarza", "Pracownik=Pracownicy:1", "Data=2026-12-19", "Definicja=DefinicjeDni:1");
             Run("edit", "DzienWolnySwSob", "1", "Dzien=2026-12-19", "StatusWniosku=Zakceptowany");
 
-            // The hooks are joined once a session of the (long-running) host has saved, as above.
+            // The hooks join at login (the host saves its login session), in each command from the start.
             Assert.Contains("zaakceptowany wniosek", Refused("delete", "DniKalendarza", "1").Message);
             Run("edit", "DniKalendarza", "1", "Definicja=DefinicjeDni:2");
             Assert.Contains("StatusWniosku=ZaakceptowanyOstateczny", Run("list", "DzienWolnySwSob"));
@@ -267,6 +267,52 @@ namespace Tests
                 Assert.Contains("liczba zaplanowanych godzin pracy jest większa", report);
             }
             Assert.Contains($"Data={wednesday} Definicja=DefinicjeDni:4", Run("list", "DniKalendarza"));
+        }
+
+        [Fact]
+        public void G1_PlanCheck_DayWithAcceptedDwssRequest_WarnsUnlessDayIsDwss()
+        {
+            Run("init");
+            Run("add", "DefinicjeDni", "Kod=P", "Nazwa=Pracy", "Typ=Pracy", "OdGodziny=08:00", "Czas=08:00");
+            Run("add", "DefinicjeDni", "Kod=W", "Nazwa=Wolny", "Typ=Wolny");
+            Run("add", "DefinicjeDni", "Kod=DW-ŚS", "Nazwa=Dzień wolny za święto w sobotę", "Typ=Wolny");
+            Run("add", "DefinicjeDni", "Kod=P6", "Nazwa=Praca 6h", "Typ=Pracy", "OdGodziny=08:00", "Czas=06:00");
+            Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2");
+            Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Kowalski");
+            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1");
+            Run("add", "Pracownicy", "Kod=K1", "Imie=Anna", "Nazwisko=Kierownik");
+            Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
+            Run("add", "PoziomStruktury", "Nazwa=Kierownik", "Poziom=1", "Akceptacja=true");
+            Run("edit", "CoreConfig", "1", "DomyslnyKierownik=PoziomStruktury:1");
+            Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:1", "Kierownik=Pracownicy:2", "Poziom=PoziomStruktury:1");
+            Run("add", "WFDefinitions", "Symbol=DWSS", "Name=DWSS");
+            Run("add", "DefWnioski", "Symbol=DWSS", "Nazwa=Dzień wolny", "DefWfWorkflow=WFDefinitions:1");
+            Run("add", "WFWorkflows", "definition=WFDefinitions:1");
+            Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "DzienWolnySwSob", "Pracownicy:1");
+            // A working Wednesday two months ahead, given as the accepted day off.
+            var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(2);
+            var day = Enumerable.Range(0, 28).Select(i => first.AddDays(i)).First(d => d.DayOfWeek == DayOfWeek.Wednesday && !Soneta.Types.Date.IsHoliday(d));
+            var wednesday = new Soneta.Types.Date(day.Year, day.Month, day.Day);
+            Run("add", "DniKalendarza", "Pracownik=Pracownicy:1", $"Data={day:yyyy-MM-dd}", "Definicja=DefinicjeDni:1");
+            Run("edit", "DzienWolnySwSob", "1", $"Dzien={day:yyyy-MM-dd}", "StatusWniosku=Zakceptowany");
+
+            using var session = new Soneta.Business.App.Login(db).CreateSession();
+            var kalend = Soneta.Kalend.KalendModule.GetInstance(session);
+            var p = Soneta.Kadry.KadryModule.GetInstance(session).Pracownicy.WgKodu["P1"];
+            var plan = dorbenor.timetracking.Grafiki.WeryfikatoryKalendarza.GetDay(wednesday, p);
+            string Check(string kod)
+            {
+                using (var t = session.Logout(true))
+                {
+                    plan.Definicja = kalend.DefinicjeDni.WgKodu[kod].GetFirst();
+                    t.Commit();
+                }
+                dorbenor.timetracking.Grafiki.WeryfikatoryKalendarza.SprawdźDzień(p.Czasy.KalkPlanu, wednesday, true);
+                return string.Join("\n", session.Verifiers.Invalid(true).Select(v => v.Description));
+            }
+            // The plan check of a changed day warns while it is not the DW-ŚS day; with DW-ŚS planned it passes.
+            Assert.Contains("wniosek o dzień wolny za święto w sobotę", Check("P6"));
+            Assert.DoesNotContain("wniosek o dzień wolny za święto w sobotę", Check("DW-ŚS"));
         }
 
         // The mails written to the folder (other tests may write there at the same time) with the given text.
