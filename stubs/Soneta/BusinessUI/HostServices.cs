@@ -310,15 +310,12 @@ namespace Soneta.Business.UI
             return initializers.Count;
         }
 
-        /// <summary>Calls AfterLogin(login) of every ILoginListener of the assembly, then saves the login's own session (the
-        /// running host has saved sessions before any command, so session listeners have heard Saved).</summary>
+        /// <summary>Calls AfterLogin(login) of every ILoginListener of the assembly.</summary>
         public static int RunLoginListeners(Assembly assembly, Login login)
         {
             var listeners = CreateInstances(assembly, typeof(ILoginListener)).Cast<ILoginListener>().ToList();
             foreach (var listener in listeners)
                 listener.AfterLogin(login);
-            using (var session = login.CreateSession(true, false))
-                session.Save();
             return listeners.Count;
         }
 
