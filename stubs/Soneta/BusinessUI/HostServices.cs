@@ -310,12 +310,21 @@ namespace Soneta.Business.UI
             return initializers.Count;
         }
 
-        /// <summary>Calls AfterLogin(login) of every ILoginListener of the assembly.</summary>
+        private static bool loginSaved;
+
+        /// <summary>Calls AfterLogin(login) of every ILoginListener of the assembly; the first login of the process then saves
+        /// its own (read-only) session, as the running host has saved sessions before any command, so listeners heard Saved.</summary>
         public static int RunLoginListeners(Assembly assembly, Login login)
         {
             var listeners = CreateInstances(assembly, typeof(ILoginListener)).Cast<ILoginListener>().ToList();
             foreach (var listener in listeners)
                 listener.AfterLogin(login);
+            if (!loginSaved)
+            {
+                loginSaved = true;
+                using (var session = login.CreateSession(true, false))
+                    session.Save();
+            }
             return listeners.Count;
         }
 
