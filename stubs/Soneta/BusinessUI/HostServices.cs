@@ -229,52 +229,6 @@ namespace Soneta.Business.UI
             throw new ArgumentException($"Cannot convert '{text}' to {type.Name}");
         }
 
-        /// <summary>
-        /// A new row of the table, made as the add-on makes it: with the constructor whose parameters the given fields fill
-        /// (by parameter name, or a row of the parameter's type given as "Table:id"; e.g. <c>new DefPrzyczyny(defWniosku)</c>),
-        /// else with the parameterless one. The fields used are removed from <paramref name="fields"/>; the row is not added.
-        /// </summary>
-        public static Row NewRow(Table table, IDictionary<string, string> fields, Session session)
-        {
-            var candidates = table.RowType.GetConstructors(All)
-                .Where(c => c.GetParameters().Length > 0 && c.GetParameters().All(p => p.ParameterType != typeof(RowCreator)))
-                .OrderByDescending(c => c.GetParameters().Length);
-            foreach (var ctor in candidates)
-            {
-                var used = new List<string>();
-                var args = new List<object>();
-                foreach (var p in ctor.GetParameters())
-                {
-                    var name = fields.Keys.FirstOrDefault(k => !used.Contains(k) && string.Equals(k, p.Name, StringComparison.OrdinalIgnoreCase))
-                        ?? fields.Keys.FirstOrDefault(k => !used.Contains(k) && fields[k].Contains(':') && TryRow(session, fields[k], p.ParameterType) != null);
-                    if (name == null)
-                        break;
-                    used.Add(name);
-                    args.Add(ConvertValue(p.ParameterType, fields[name], session));
-                }
-                if (args.Count == ctor.GetParameters().Length)
-                {
-                    used.ForEach(k => fields.Remove(k));
-                    return (Row)ctor.Invoke(args.ToArray());
-                }
-            }
-            return table.RowType.GetConstructor(All, null, System.Type.EmptyTypes, null) is ConstructorInfo empty
-                ? (Row)empty.Invoke(null)
-                : table.NewRow(Table.NewRecord(table.RowType));
-        }
-
-        private static Row TryRow(Session session, string text, System.Type type)
-        {
-            try
-            {
-                return FindRow(session, text, type);
-            }
-            catch (ArgumentException)
-            {
-                return null;
-            }
-        }
-
         /// <summary>A row given as "Table:id".</summary>
         public static Row FindRow(Session session, string text, System.Type type = null)
         {
