@@ -24,7 +24,9 @@ commands:
   delete <Table> <id>                        deletes a row
   list <Table>                               lists the rows of a table
   actions                                    lists the workers' actions
-  action <Worker> <Action> [<Table> <id>,...] [Param=Value ...]   runs an action on the selected rows
+  action <Worker> <Action> [<Table> <id>,...] [Param=Value ...] [-- Field=Value ...]
+                                             runs an action on the selected rows (a ConfirmSave action's row is
+                                             filled in with the Field=Value ones after -- before the save)
   task <Symbol> [yyyy-mm]                    runs an automatic task, as the host's scheduler does
   task <Processor> <file> ...                runs a scheduler process of the add-on by its class name
   workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow
@@ -148,7 +150,17 @@ commands:
                                 rows.AddRange(rest[1].Split(',').Select(id => FindRow(session, rest[0], id)));
                                 rest.RemoveRange(0, 2);
                             }
-                            var result = HostServices.InvokeAction(action, session, rows, Parameters(rest));
+                            // A ConfirmSave action returns the row the host opens in its form: Field=Value arguments after "--"
+                            // fill in that form before the save.
+                            var form = Parameters(rest.SkipWhile(a => a != "--").Skip(1));
+                            var parameters = Parameters(rest.TakeWhile(a => a != "--"));
+                            var result = HostServices.InvokeAction(action, session, rows, parameters);
+                            if (form.Count > 0 && result is Row made && action.Attribute.Mode.HasFlag(ActionMode.ConfirmSave))
+                                using (var t = session.Logout(true))
+                                {
+                                    SetFields(session, made, form);
+                                    t.Commit();
+                                }
                             session.Save();
                             output.WriteLine($"{action}: {result ?? "done"}");
                             return 0;

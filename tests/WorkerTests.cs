@@ -226,7 +226,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AddedRequestIsRefusedOnSaveUntilItsDayIsFilled()
+        public void AddedRequestIsRefusedOnSaveUntilItsFormIsFilled()
         {
             Base();
             Run("add", "WFDefinitions", "Symbol=RN", "Name=RN");
@@ -234,6 +234,8 @@ namespace Tests
             Run("add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:1", "TypRejestracjiNadgodzin=Podstawowa");
             var error = Assert.ThrowsAny<Exception>(() => Run("action", "DodajWniosekWorker", "DodajWniosek", "PracHistorie", "1", "TypWniosku=RejestracjaNadgodzin"));
             Assert.Contains("Należy podać datę", error.Message);
+            Run("action", "DodajWniosekWorker", "DodajWniosek", "PracHistorie", "1", "TypWniosku=RejestracjaNadgodzin", "--", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=02:00");
+            Assert.Contains("StatusWniosku=Zaakceptowany", Run("list", "RejNadgodzin"));
         }
 
         [Fact]
