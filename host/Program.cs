@@ -29,7 +29,8 @@ commands:
                                              filled in with the Field=Value ones after -- before the save)
   task <Symbol> [yyyy-mm]                    runs an automatic task, as the host's scheduler does
   task <Processor> <file> ...                runs a scheduler process of the add-on by its class name
-  workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow
+  workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow,
+                                             or a script's call of a method of the request
                                              (<Table>:<id> and yyyy-mm arguments go into its context;
                                              Field=Value ones fill in the request's form before the save)";
 
@@ -233,8 +234,10 @@ commands:
             var workflow = row as WFWorkflow ?? row.GetFieldValue("WFWorkflow") as WFWorkflow
                            ?? throw new ArgumentException($"{row.Table}:{row.ID} has no workflow");
             var method = typeof(WFWorkflowExtensions).GetMethods(BindingFlags.Public | BindingFlags.Static)
-                             .FirstOrDefault(m => string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase))
-                         ?? throw new ArgumentException($"no workflow method {name}");
+                .FirstOrDefault(m => string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase));
+            // Otherwise the step's script calls a method of the request itself (TSP: Powiadom).
+            if (method == null)
+                return (row.GetType().GetMethod(name, System.Type.EmptyTypes) ?? throw new ArgumentException($"no workflow method {name}")).Invoke(row, null);
             if (method.IsGenericMethodDefinition)
             {
                 method = method.MakeGenericMethod(FindTable(session, rest[0]).RowType);

@@ -267,11 +267,14 @@ edit ZmodGrafiku 1 Okres={D(Next.AddDays(14))}..{D(Next.AddMonths(1).AddDays(14)
 workflow WykonajAkcje ZmodGrafiku 1 Walidacja
 edit ZmodGrafiku 1 Okres={MonthPeriod}
 workflow WykonajAkcje ZmodGrafiku 1 Walidacja
-list PubGrafiku");
+list PubGrafiku
+workflow Powiadom PubGrafiku 1");
             Assert.Contains("PubGrafiku:1 Data=", log);
             Assert.Contains($"Kierownik=Pracownicy:2 WFWorkflow=WFWorkflows:1 StatusWniosku=DoWysyłki Okres={MonthPeriod}", log);
             Assert.Equal(1, log.Split("error:").Length - 1);
             Assert.Contains("WykonajAkcje: done\nZmodGrafiku:1", log.Replace("\r", ""));
+            Assert.Contains("Powiadom: done\nPubGrafiku:1", log.Replace("\r", ""));
+            Assert.Contains("StatusWniosku=Wyslany", log);
         }
 
         static readonly string NowyWakat = $@"
@@ -299,6 +302,7 @@ add DefWnioski Symbol=NE Nazwa=NE TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinit
 add WFWorkflows WorkflowDefinition=WFDefinitions:2
 add NoweEtaty definicja=DefWnioski:2 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Imie=Ewa Nazwisko=Lis DataUrodzenia=1990-05-05 PESEL=90050512345 Uzasadnienie=Rozwoj
 add NoweEtaty definicja=DefWnioski:2 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Imie=Ewa Nazwisko=Lis DataUrodzenia=1990-05-05 PESEL=90050512341 Uzasadnienie=Rozwoj
+edit NoweEtaty 2 RodzajUmowyNE=Bezterminowa
 add PodzelnikiEtat nowyetat=NoweEtaty:2 Salon=Centrum Kategoria=ElemSlownikow:1 Podkategoria=ElemSlownikow:2 Procent=100%
 workflow WykonajAkcje NoweEtaty 2 Walidacja
 add Attachments Parent=NoweEtaty:2 Name=umowa.pdf
@@ -350,7 +354,6 @@ list Wakaty");
         public void ContractChangeNeedsCostSplitsAndOpensNewTermsFromTheChangeDate()
         {
             var log = Job(NowyEtat + $@"
-edit PracHistorie 3 Etat.TypUmowy=EtatNieokreslony
 add WFDefinitions Symbol=ZEU Name=ZEU
 add DefWnioski Symbol=ZEU Nazwa=ZEU TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:3
 add WFWorkflows WorkflowDefinition=WFDefinitions:3

@@ -13,8 +13,9 @@ namespace Soneta.Kadry
         ZaCzasNieokreslonyMandatWymiar,
         ZaCzasNieokreslonyMiantWymiar,
         BezterminowaNieokreslonyWymiar,
-        UmowaOPracęBezokresowa,
         EtatNieokreslony,
+        // The new-hire request (NE) writes the indefinite contract under this name; the contract change (ZEU) reads it as EtatNieokreslony.
+        UmowaOPracęBezokresowa = EtatNieokreslony,
         NaCzasOkreslony,
         NaCzasOkreślony,
         NaCzasOkreslonyDorywczySezonowy,
