@@ -60,6 +60,7 @@ commands:
         /// <summary>Runs one command on the database file and writes what it did.</summary>
         public static int Run(string file, string command, string[] args, TextWriter output)
         {
+            using var shown = new HostOutput(output);
             HostServices.RegisterSessionListeners(AddOn);
             HostServices.RegisterNotificationProviders(AddOn);
             System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
@@ -94,6 +95,7 @@ commands:
             }
             using (var session = login.CreateSession())
             {
+                WebLogin(session, Environment.GetEnvironmentVariable("TIMETRACKING_WEB_USER"));
                 switch (command)
                 {
                     case "add":
@@ -146,20 +148,21 @@ commands:
                                          ?? throw new ArgumentException($"no action {args[0]} {args[1]}");
                             var rest = args.Skip(2).ToList();
                             var rows = new List<object>();
-                            if (rest.Count >= 2 && !rest[0].Contains('='))
+                            if (rest.Count >= 2 && !rest[0].Contains('=') && rest[0] != "--")
                             {
                                 rows.AddRange(rest[1].Split(',').Select(id => FindRow(session, rest[0], id)));
                                 rest.RemoveRange(0, 2);
                             }
-                            // A ConfirmSave action returns the row the host opens in its form: Field=Value arguments after "--"
-                            // fill in that form before the save.
+                            // A ConfirmSave action returns the row the host opens in its form (a task or a workflow: its
+                            // request's form): Field=Value arguments after "--" fill in that form before the save.
                             var form = Parameters(rest.SkipWhile(a => a != "--").Skip(1));
                             var parameters = Parameters(rest.TakeWhile(a => a != "--"));
                             var result = HostServices.InvokeAction(action, session, rows, parameters);
                             if (form.Count > 0 && result is Row made && action.Attribute.Mode.HasFlag(ActionMode.ConfirmSave))
                                 using (var t = session.Logout(true))
                                 {
-                                    SetFields(session, made, form);
+                                    var workflow = made as WFWorkflow ?? (made as Soneta.Business.Db.Task)?.WFWorkflow as WFWorkflow;
+                                    SetFields(session, workflow?.WgWFWorkflow() as Row ?? made, form);
                                     t.Commit();
                                 }
                             session.Save();
@@ -186,6 +189,46 @@ commands:
                         Console.Error.WriteLine(Usage);
                         return 2;
                 }
+            }
+        }
+
+        /// <summary>The host's web login: the start acts as the web account of the employee with the given code (none: the
+        /// desktop operator).</summary>
+        public static void WebLogin(Session session, string code)
+        {
+            if (!string.IsNullOrEmpty(code))
+                session.Login.WebUserInstance.Host = Soneta.Kadry.KadryModule.GetInstance(session).Pracownicy.WgKodu[code]
+                                                     ?? throw new ArgumentException($"no employee {code}");
+        }
+
+        /// <summary>The host's output window and its warnings while a command runs: what workers write through Trace, and
+        /// the failing warnings of a save, a line each ("SHOWOUTPUT" only opens the window, "Progress" moves its bar).</summary>
+        sealed class HostOutput : System.Diagnostics.TraceListener
+        {
+            readonly TextWriter output;
+
+            public HostOutput(TextWriter output)
+            {
+                this.output = output;
+                System.Diagnostics.Trace.Listeners.Add(this);
+                HostServices.Warning += Warn;
+            }
+
+            void Warn(Verifier warning) => output.WriteLine($"warning: {warning.Description}");
+
+            public override void Write(string message) => WriteLine(message);
+
+            public override void WriteLine(string message)
+            {
+                if (!message.EndsWith("SHOWOUTPUT") && !message.StartsWith("Progress: "))
+                    output.WriteLine($"trace: {message}");
+            }
+
+            protected override void Dispose(bool disposing)
+            {
+                System.Diagnostics.Trace.Listeners.Remove(this);
+                HostServices.Warning -= Warn;
+                base.Dispose(disposing);
             }
         }
 

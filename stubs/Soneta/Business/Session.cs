@@ -107,8 +107,8 @@ namespace Soneta.Business
         /// <summary>True while a save writes its rows (between ServerSaving and ServerSaved).</summary>
         public bool InServerSaving { get; private set; }
         public bool ReadOnly { get; set; }
-        /// <summary>The employee the web user of the login stands for (null when none).</summary>
-        public Row WebOperator => Login?.WebUserInstance?.Host;
+        /// <summary>The employee the web user of the login stands for, as a row of this session (null when none).</summary>
+        public Row WebOperator => this[Login?.WebUserInstance?.Host];
         public ModuleCollection Modules { get; }
         public TableCollection Tables { get; }
         public KeyCollection Keys { get; }

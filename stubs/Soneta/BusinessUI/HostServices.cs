@@ -282,6 +282,11 @@ namespace Soneta.Business.UI
             return listeners.Count;
         }
 
+        /// <summary>The host shows the failing warnings of a save, which do not stop it (the console host prints them).</summary>
+        public static event Action<Verifier> Warning;
+
+        internal static void ShowWarning(Verifier warning) => Warning?.Invoke(warning);
+
         /// <summary>Creates the session listeners of the assembly; from now on every session tells them its events.</summary>
         public static int RegisterSessionListeners(Assembly assembly)
         {
