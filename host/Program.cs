@@ -25,8 +25,9 @@ commands:
   list <Table>                               lists the rows of a table
   actions                                    lists the workers' actions
   action <Worker> <Action> [<Table> <id>,...] [Param=Value ...] [-- Field=Value ...]
-                                             runs an action on the selected rows (a ConfirmSave action's row is
-                                             filled in with the Field=Value ones after -- before the save)
+                                             runs an action on the selected rows (a ConfirmSave action's row, or a
+                                             task's or workflow's request, is filled in with the Field=Value ones
+                                             after -- before the save)
   task <Symbol> [yyyy-mm]                    runs an automatic task, as the host's scheduler does
   task <Processor> <file> ...                runs a scheduler process of the add-on by its class name
   workflow <Method> <Table> <id> [args]      a workflow step: a method of WFWorkflowExtensions on a request or workflow,
@@ -214,7 +215,7 @@ commands:
                 HostServices.Warning += Warn;
             }
 
-            void Warn(Verifier warning) => output.WriteLine($"warning: {warning.Description}");
+            void Warn(string warning) => output.WriteLine($"warning: {warning}");
 
             public override void Write(string message) => WriteLine(message);
 

@@ -211,18 +211,16 @@ namespace Tests
             var today = DateTime.Today;
             Run("edit", "WyjPrywatne", "1", $"Dzien={today:yyyy-MM-dd}", "OdGodz=10:00", "Czas=01:30", "StatusWniosku=Zakceptowany");
 
-            var login = new Soneta.Business.App.Login(db);
-            using var session = login.CreateSession();
-            var kadry = Soneta.Kadry.KadryModule.GetInstance(session);
+            using var session = new Soneta.Business.App.Login(db).CreateSession();
             Assert.Equal(3, dorbenor.timetracking.Helper.RaportsHelper.GetListPracownicy(session).Count);
             Assert.False(dorbenor.timetracking.Helper.RaportsHelper.IsVisiblePracownik(session));
             Assert.Equal(Soneta.Types.Time.Zero, dorbenor.timetracking.Helper.Bilans.BilansWyjsciaPrywatneCzas(session));
 
-            login.WebUserInstance.Host = kadry.Pracownicy.WgKodu["K1"];
+            Host.Program.WebLogin(session, "K1"); // as the start logs in with TIMETRACKING_WEB_USER=K1
             Assert.Equal(new[] { "P1" }, dorbenor.timetracking.Helper.RaportsHelper.GetListPracownicy(session).Select(p => p.Kod));
             Assert.True(dorbenor.timetracking.Helper.RaportsHelper.IsVisiblePracownik(session));
 
-            login.WebUserInstance.Host = kadry.Pracownicy.WgKodu["P1"];
+            Host.Program.WebLogin(session, "P1");
             Assert.Equal(new[] { "P1" }, dorbenor.timetracking.Helper.RaportsHelper.GetListPracownicy(session).Select(p => p.Kod));
             Assert.False(dorbenor.timetracking.Helper.RaportsHelper.IsVisiblePracownik(session));
             Assert.Equal(new Soneta.Types.Time(1, 30), dorbenor.timetracking.Helper.Bilans.BilansWyjsciaPrywatneCzas(session));

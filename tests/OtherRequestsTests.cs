@@ -79,9 +79,12 @@ add FeatureDefs TableName=Pracownicy Name=Zakład TypeName=HistoryFeature";
             foreach (var line in script.Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0))
             {
                 var args = System.Text.RegularExpressions.Regex.Matches(line, "\"[^\"]*\"|\\S+").Select(m => m.Value.Trim('"')).ToArray();
+                // "TIMETRACKING_WEB_USER=<code> <command>", as in a shell: the command runs as that employee's web login.
+                var web = args[0].StartsWith("TIMETRACKING_WEB_USER=") ? 1 : 0;
+                Environment.SetEnvironmentVariable("TIMETRACKING_WEB_USER", web == 1 ? args[0].Split('=')[1] : null);
                 try
                 {
-                    Host.Program.Run(db, args[0], args.Skip(1).ToArray(), log);
+                    Host.Program.Run(db, args[web], args.Skip(web + 1).ToArray(), log);
                 }
                 catch (Exception e)
                 {
@@ -90,6 +93,7 @@ add FeatureDefs TableName=Pracownicy Name=Zakład TypeName=HistoryFeature";
                     log.WriteLine($"error: {e.Message}");
                 }
             }
+            Environment.SetEnvironmentVariable("TIMETRACKING_WEB_USER", null);
             return log.ToString();
         }
 
@@ -313,13 +317,21 @@ workflow WykonajAkcje NoweEtaty 2 OkKie
 list PracHistorie";
 
         [Fact]
-        public void NewVacancyNeedsAKnownSalonAndACommentToRejectAndMakesTheVacancy()
+        public void NewVacancyNeedsAKnownSalonAndACommentToRejectAndMakesTheVacancyAndGoesUpALevelOnlyForItsManager()
         {
-            var log = Job(NowyWakat);
+            var log = Job(NowyWakat + @"
+add Pracownicy Kod=K2
+add StrukturyWniosek pracownik=Pracownicy:2 Kierownik=Pracownicy:3 Poziom=PoziomStruktury:1
+workflow WykonajAkcje NoweWakaty 2 DoAkcHrAuto
+TIMETRACKING_WEB_USER=K1 workflow WykonajAkcje NoweWakaty 2 DoAkcHrAuto");
             Assert.Contains("error: Należy wybrać salon.", log);
             Assert.Contains("error: Należy wpisać komentarz.", log);
             Assert.Contains("StatusWniosku=Zaakceptowane", log);
+            Assert.Contains("warning: Stawka od 2026-01-01 nie może być mniejsza niż minimalne wynagrodzenie", log); // saved all the same
             Assert.Contains($"Wakaty:1 Kod=000001 Wnioskujacy=Pracownicy:1 Wydzial=Wydzialy:1 Typ=ZaPracownika Stanowisko=DefStanowisk:1 Wymiar=1/1 OkresZatrudnieniaOd={D(Hire)}", log);
+            var lines = log.Split('\n');
+            Assert.Contains("Kierownik=Pracownicy:2 ", lines[^4]); // the desktop operator is not the acceptor
+            Assert.Contains("Kierownik=Pracownicy:3 ", lines[^2]); // K1 logged in on the web hands it up
         }
 
         [Fact]

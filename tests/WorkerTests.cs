@@ -113,12 +113,19 @@ namespace Tests
         }
 
         [Fact]
-        public void ExitChecklistStartsTheWohrProcess()
+        public void ExitChecklistStartsTheWohrProcessAndItsFormTakesTheEmployee()
         {
             Base();
+            foreach (var dzial in new[] { "IT", "Magazynu", "Księgowości" })
+                Run("add", "Dzialy", "Nazwa=Dział " + dzial);
             Run("add", "WFDefinitions", "Symbol=WOHR", "Name=Obiegowka");
-            Assert.Contains("Obiegowka", Run("action", "StartObiegowkaWorker", "StartObiegowka", "Pracownicy", "1"));
-            Assert.Contains("Definition=WFDefinitions:1", Run("list", "WFWorkflows"));
+            Run("add", "TaskDefinitions", "Definition=WFDefinitions:1", "Name=Start", "Script=Obiegowki");
+            Run("add", "DefWnioski", "Symbol=WOHR", "Nazwa=Obiegowka", "TypDefinicji=Obiegowka", "DefWfWorkflow=WFDefinitions:1");
+            Run("add", "DefObiegowElems", "Definicja=DefWnioski:1", "Nazwa=Laptop", "Rodzaj=DziałIt");
+            // The worker puts the first employee by code (K1) in the context; the person picks P1 in the request's form.
+            Assert.Contains("Start", Run("action", "StartObiegowkaWorker", "StartObiegowka", "--", "Pracownik=Pracownicy:1"));
+            Assert.Contains("Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:1", Run("list", "Obiegowki"));
+            Assert.Contains("Obiegowka=Obiegowki:1 Definicja=DefObiegowElems:1", Run("list", "ObiegowkaElems"));
         }
 
         [Fact]
@@ -194,6 +201,9 @@ namespace Tests
         {
             Base();
             Assert.Contains("Nie poprawne", Run("action", "ImportStref", "Import", "Plik=strefy.csv"));
+            // The worker reports a bad row through Trace, which the start shows.
+            Assert.Contains("trace: Import stref: Błąd w wierszu 1. Szczegóły Brak pracownika o kodzie X9",
+                Run("action", "ImportStref", "Import", "Plik=" + Xlsx(new[] { "Kod" }, new[] { "X9", "2026-12-16", "16:00", "02:00", "NDO" })));
             var strefy = Xlsx(new[] { "Kod", "Dzien", "Od", "Czas", "Strefa" }, new[] { "P1", "2026-12-16", "16:00", "02:00", "NDO" });
             Run("action", "ImportStref", "Import", "Plik=" + strefy);
             Assert.Contains("Definicja=DefinicjeStref:2 OdGodziny=16:00 Czas=02:00", Run("list", "StrefyPracy"));

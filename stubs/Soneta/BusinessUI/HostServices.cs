@@ -283,9 +283,9 @@ namespace Soneta.Business.UI
         }
 
         /// <summary>The host shows the failing warnings of a save, which do not stop it (the console host prints them).</summary>
-        public static event Action<Verifier> Warning;
+        public static event Action<string> Warning;
 
-        internal static void ShowWarning(Verifier warning) => Warning?.Invoke(warning);
+        internal static void ShowWarning(string warning) => Warning?.Invoke(warning);
 
         /// <summary>Creates the session listeners of the assembly; from now on every session tells them its events.</summary>
         public static int RegisterSessionListeners(Assembly assembly)

@@ -58,15 +58,25 @@ namespace Soneta.Business
 
         /// <summary>Called by Session.Save before changes are applied; throws when a verifier of a changed (added or
         /// modified) row reports an error. Verifiers of rows the save leaves as they were are not asked. Then the failing
-        /// warnings are shown (HostServices.Warning), and the save goes on.</summary>
+        /// warnings of those rows are shown (HostServices.Warning), and the save goes on.</summary>
         internal void OnSaving()
         {
             var changed = Live().Where(v => v.Source is not Row row || row.State is RowState.Added or RowState.Modified).ToList();
             var errors = Invalid(false, changed);
             if (errors.Length > 0)
                 throw new VerifiersException(errors);
-            foreach (var warning in Invalid(true, changed.Where(v => !v.IsError)))
-                UI.HostServices.ShowWarning(warning);
+            foreach (var warning in changed.Where(v => !v.IsError))
+            {
+                try
+                {
+                    if (!warning.Validate())
+                        UI.HostServices.ShowWarning(warning.Description);
+                }
+                catch (Exception e) // a warning does not stop the save: one whose check fails is shown with its failure
+                {
+                    UI.HostServices.ShowWarning($"{warning.GetType().Name}: {e.Message}");
+                }
+            }
         }
 
         public IEnumerator<Verifier> GetEnumerator() => items.ToList().GetEnumerator();
