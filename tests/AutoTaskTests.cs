@@ -155,6 +155,19 @@ namespace Tests
         }
 
         [Fact]
+        public void WorkDayRepairAddsThePlannedZoneBesideANonCountingOng()
+        {
+            Run("add", "AutoTasks", "Symbol=SHG", "Nazwa=SHG", "TypZadania=GenerowanieStartHour");
+            StartHour("2026-12", "Nowy");
+            Run("edit", "Kalendarze", "1", "Features.TypKalendarza=Zadaniowy");
+            Run("edit", "DefinicjeStref", "3", "Wchodzi=false");
+            Run("add", "DniPracy", "Pracownik=Pracownicy:1", "Data=2026-12-07");
+            Run("add", "StrefyPracy", "Dzien=DniPracy:1", "Definicja=DefinicjeStref:3", "OdGodziny=08:00", "Czas=08:00");
+
+            Assert.Contains("Lp:1, Kod:PN, Od:08:00, Czas:08:00", Run("task", "FDP", "2026-12"));
+        }
+
+        [Fact]
         public void EmptyStartHourOfYesterdaysWorkDayIsNoticedButNotOnADayOff()
         {
             Run("add", "AutoTasks", "Symbol=SHG", "Nazwa=SHG", "TypZadania=GenerowanieStartHour");

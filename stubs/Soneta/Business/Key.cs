@@ -143,7 +143,8 @@ namespace Soneta.Business
         {
         }
 
-        public SubTable(SubTable parent, object value) : base(parent.Key, parent.Prefix.Append(value).ToArray(), parent.Filter)
+        /// <summary>The rows that continue with the value (an object[] gives several key values, as the generated keys pass).</summary>
+        public SubTable(SubTable parent, object value) : base(parent.Key, parent.Prefix.Concat(value as object[] ?? new[] { value }).ToArray(), parent.Filter)
         {
         }
 
