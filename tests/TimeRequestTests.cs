@@ -253,11 +253,17 @@ namespace Tests
         }
 
         [Fact]
-        public void A8_Absence_ClosedPeriodStops_AcceptRegistersTheAbsence_CancelDeletesIt()
+        public void A8_Absence_ClosedPeriodAndHourLimitStop_AcceptRegistersTheAbsence_CancelDeletesIt()
         {
             var db = NewRequest("WN", "RejNieob");
             Ok(db, "edit", "RejNieob", "1", "DefinicjaNieobecnosci=DefNieobecnosci:1", $"WnisekNieobecnosc.Okres={Closed}..{Closed}");
             Assert.Contains("Okres jest zamknięty", Fails(db, "workflow", "WykonajAkcje", "RejNieob", "1", "Walidacja"));
+            // an hour-based limit of 16h: three working days (24h) are more than is left
+            Ok(db, "add", "DefinicjeLimitow", "Nazwa=Opieka", "NaliczanieNaGodziny=true");
+            Ok(db, "add", "LimNieobecnosci", "Pracownik=Pracownicy:1", "Definicja=DefinicjeLimitow:1", $"Okres={Days[0][..4]}-01-01..{Days[0][..4]}-12-31", "Limit=16");
+            Ok(db, "edit", "DefNieobecnosci", "1", "Limit=DefinicjeLimitow:1");
+            Ok(db, "edit", "RejNieob", "1", $"WnisekNieobecnosc.Okres={Days[1]}..{Days[3]}");
+            Assert.Contains("Przekroczono limit nieobecności: Opieka", Fails(db, "workflow", "WykonajAkcje", "RejNieob", "1", "Walidacja"));
             Ok(db, "edit", "RejNieob", "1", $"WnisekNieobecnosc.Okres={Days[2]}..{Days[3]}");
             SendAndAccept(db, "RejNieob");
             Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "RejNieob"));

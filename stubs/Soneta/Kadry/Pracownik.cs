@@ -451,10 +451,12 @@ namespace Soneta.Kadry
         {
         }
 
+        /// <summary>A request filed for the employee (Złożony, so the limit checks of submitted requests apply).</summary>
         public WniosekUrlopowy(Pracownik pracownik, DefinicjaNieobecnosci definicja)
         {
             Pracownik = pracownik;
             Definicja = definicja;
+            Stan = Soneta.Tools.StanWnioskuUrlopowego.Złożony;
         }
 
         public Time DoGodziny => OdGodziny + Norma;
@@ -549,7 +551,10 @@ namespace Soneta.Kadry
             /// <summary>What is left of the limits; the request's days count too while it has no absences yet.</summary>
             public double PozostajeDni => Limity.Sum(l => l.Pozostalo) - (WniosekUrlopowy.Nieobecności.Any() ? 0 : WniosekUrlopowy.IlośćDni);
 
-            public Time PozostajeGodz => Time.Zero;
+            /// <summary>What is left of hour-based limits; the request's hours (an hourly one's norm, else the plan's) count as in PozostajeDni.</summary>
+            public Time PozostajeGodz => new Time(Limity.Sum(l => l.Pozostalo) * 60) - (WniosekUrlopowy.Nieobecności.Any() ? Time.Zero
+                : WniosekUrlopowy.Definicja?.TypOkresu == TypOkresuNieobecności.Godzinowy && WniosekUrlopowy.Norma != Time.Zero ? WniosekUrlopowy.Norma
+                : new KalkulatorPlanu(WniosekUrlopowy.Pracownik).Norma(WniosekUrlopowy.Okres).Czas);
         }
     }
 
