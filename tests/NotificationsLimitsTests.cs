@@ -143,21 +143,30 @@ namespace Tests
         }
 
         [Fact]
-        public void E4_NotificationLog_WrittenOnlyWhenSwitchedOn()
+        public void E4_NotificationLog_HoldsEachTasksDecision_RequestsNumberedInTurn()
         {
             RemoteWorkRequest();
+            Run("add", "WFWorkflows", "definition=WFDefinitions:1");
+            Run("workflow", "GenerujWniosek", "WFWorkflows", "2", "PraZdalna", "Pracownicy:2");
             Run("add", "TaskDefinitions", "Definition=WFDefinitions:1", "Name=Wniosek", "IsStart=true");
             Run("add", "SysNotifications", "Host=TaskDefinitions:1", "Name=Powiadomienie pracownika",
-                "CanCreateCode=return PowiadomienieWniosek.CanCreate<PracaZdalna>(workflow, task, KrokiWorkflow.Powiadomienie, OperatorWorkflow.Pracownik);");
+                "CanCreateCode=return !PowiadomienieWniosek.CanCreate<PracaZdalna>(workflow, task, KrokiWorkflow.Powiadomienie, OperatorWorkflow.Pracownik);");
             Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Akceptacja", "TaskUser=Pracownicy:1");
             Assert.Equal("", Run("list", "LogiPowiadomien"));
 
             Run("edit", "TimeTracConfig", "1", "LogowaniePowiadomien=Wlaczone");
+            var mail = Directory.CreateTempSubdirectory().FullName;
+            Environment.SetEnvironmentVariable("TIMETRACKING_MAIL_DIR", mail);
             Run("add", "Tasks", "WFWorkflow=WFWorkflows:1", "Definition=TaskDefinitions:1", "Name=Akceptacja", "TaskUser=Pracownicy:1");
-            var log = Run("list", "LogiPowiadomien");
-            Assert.Contains("Wniosek=PZD/", log);
-            Assert.Contains("DefinicjaPowiadomienia=Powiadomienie pracownika", log);
-            Assert.Contains("Adresat=Pracownicy:2", log);
+            Run("edit", "PraZdalna", "2", "StatusWniosku=Wniosek");
+            Run("add", "Tasks", "WFWorkflow=WFWorkflows:2", "Definition=TaskDefinitions:1", "Name=Akceptacja", "TaskUser=Pracownicy:1");
+            var log = Run("list", "LogiPowiadomien").Split("LogiPowiadomien:");
+            var month = DateTime.Today.ToString("yyyy/MM");
+            Assert.Contains($"Wniosek=PZD/{month}/1 Pracownik=Pracownicy:2", log[1]);
+            Assert.Contains("CzyPowiadomienie=Nie Adresat=Pracownicy:2 Opis=Warunek dodatku: nie wysyłać – wniosek nie spełnia warunku kroku", log[1]);
+            Assert.Contains($"Wniosek=PZD/{month}/2", log[2]);
+            Assert.Contains("CzyPowiadomienie=Tak Adresat=Pracownicy:2 Utworzone=True", log[2]);
+            Assert.Contains("To: jan@firma.example", Assert.Single(Mails(mail, $"Subject: Wniosek PZD/{month}/2")));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 // Stand-in for the host framework: Soneta.Business.Db.Notifications (notification definitions made on task definitions,
 // task triggers) and Soneta.Business.Db.Notifications.Provider (e-mail templates and the provider interfaces a
-// notification is handed to; template notifications sent through them when a task is saved).
+// notification is handed to; template notifications sent through them, and the other definitions' conditions run, when a
+// task is saved).
 
 using Soneta.Business;
 using Soneta.Business.Db;
@@ -59,6 +60,44 @@ namespace Soneta.Business.Db.Notifications
             return notification;
         }
 
+        // The host runs the definition's condition script for a task: a script that calls the add-on's
+        // "[!]Class.CanCreate...[<Request>](workflow, task, KrokiWorkflow.X, OperatorWorkflow.Y)" runs that call; where the
+        // script answers true, the content is made by the class's CreateContent for that step and recipient, and mailed.
+        public Task Notify(Task task)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(CanCreateCode ?? "", @"(?<nie>!\s*)?(?<klasa>\w+)\s*\.\s*(?<metoda>CanCreate\w*)\s*" +
+                @"(<\s*(?<typ>\w+)\s*>)?\s*\(.*?KrokiWorkflow\s*\.\s*(?<krok>\w+).*?OperatorWorkflow\s*\.\s*(?<odbiorca>\w+)", System.Text.RegularExpressions.RegexOptions.Singleline);
+            var klasa = !m.Success ? null : AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(Exported)
+                .FirstOrDefault(t => t.Name == m.Groups["klasa"].Value && t.GetMethods().Any(x => x.Name == m.Groups["metoda"].Value));
+            if (klasa == null)
+                return null;
+            var content = new Soneta.CRM.SysNotificationContentHandleEventArgs();
+            object[] Args(System.Reflection.MethodInfo method) => method.GetParameters().Select(p => p.ParameterType.IsEnum
+                ? Enum.Parse(p.ParameterType, m.Groups[p.ParameterType.Name == "KrokiWorkflow" ? "krok" : "odbiorca"].Value)
+                : p.ParameterType == typeof(Task) ? task : p.ParameterType.IsByRef ? content : (object)task.WFWorkflow).ToArray();
+            var warunek = klasa.GetMethod(m.Groups["metoda"].Value);
+            if (warunek.IsGenericMethodDefinition)
+                warunek = warunek.MakeGenericMethod(klasa.Assembly.GetType(klasa.Namespace + "." + m.Groups["typ"].Value));
+            if ((bool)warunek.Invoke(null, Args(warunek)) == m.Groups["nie"].Success)
+                return null;
+            var tresc = klasa.GetMethod("CreateContent");
+            var args = Args(tresc);
+            tresc.Invoke(null, args);
+            return Notify(task, args.OfType<Soneta.CRM.SysNotificationContentHandleEventArgs>().Single());
+        }
+
+        private static System.Type[] Exported(System.Reflection.Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetExportedTypes();
+            }
+            catch (Exception)
+            {
+                return System.Type.EmptyTypes;
+            }
+        }
+
         private Task AddNotification(Task task)
         {
             var notification = new Task();
@@ -83,7 +122,8 @@ namespace Soneta.Business.Db.Notifications
 namespace Soneta.Business.Db.Notifications.Provider
 {
     // The host's template notifications: when a session that added workflow tasks is saved, every unlocked notification
-    // definition with a template on the task's definition is sent through the registered providers.
+    // definition with a template on the task's definition is sent through the registered providers; the others run their
+    // condition script (Notify(task)).
     internal sealed class TemplateNotifications : ISessionListener
     {
         private readonly List<Task> added = new List<Task>();
@@ -107,6 +147,8 @@ namespace Soneta.Business.Db.Notifications.Provider
                 foreach (var definition in BusinessModule.GetInstance(session).SysNotifications.WgHost[task.Definition].Cast<SysNotification>().ToList())
                     if (!definition.Locked && definition.Template is SzablonEmail template)
                         definition.Notify(task, template);
+                    else if (!definition.Locked)
+                        definition.Notify(task);
         }
 
         public void Created(Session session) { }

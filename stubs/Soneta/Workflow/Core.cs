@@ -508,7 +508,7 @@ namespace Soneta.Core
             return symbol.Contains(Marker) ? symbol.Replace(Marker, n) : symbol + n;
         }
 
-        // The next number for the symbol among the rows of the parent's table.
+        // The next number for the symbol among the rows of the parent's table (each row's record holds its number's sub-record).
         private int NextNumber()
         {
             if (Parent is not Row parent || parent.Table == null)
@@ -516,7 +516,7 @@ namespace Soneta.Core
             int max = 0;
             foreach (Row row in parent.Table)
             {
-                if (row != parent && row.GetFieldValue(Name) is NumerDokumentu other && other.Symbol == Rec.Symbol)
+                if (row != parent && row.GetFieldValue(Name) is CoreModule.NumerDokumentuRecord other && other.Symbol == Rec.Symbol)
                     max = Math.Max(max, other.Numer);
             }
             return max + 1;

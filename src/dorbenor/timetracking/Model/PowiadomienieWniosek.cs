@@ -10,6 +10,8 @@ using Soneta.Business.Db;
 using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Interface;
+using dorbenor.timetracking.Helper;
+using System.Linq;
 
 namespace dorbenor.timetracking.Model
 {
@@ -31,6 +33,16 @@ namespace dorbenor.timetracking.Model
         /// </summary>
         public static bool CanCreate(WFWorkflow workflow, Task task, KrokiWorkflow krok, 
             OperatorWorkflow odbiorca)
+        {
+            // The decision goes to the notification log: false sends, true leaves the notification out.
+            bool pomin = CanCreateKrok(workflow, task, krok, odbiorca);
+            if (workflow.WgWFWorkflow() is IWniosekRow wniosek)
+                DziennikPowiadomien.Warunek(wniosek, workflow, task, krok, odbiorca, !pomin ? null : CheckOdbiorca(krok, odbiorca, wniosek)
+                    ? "brak wiadomości dla tego kroku i odbiorcy w definicji wniosku" : $"wniosek nie spełnia warunku kroku „{DziennikPowiadomien.Podpis(krok)}” dla odbiorcy „{DziennikPowiadomien.Podpis(odbiorca)}”");
+            return pomin;
+        }
+
+        private static bool CanCreateKrok(WFWorkflow workflow, Task task, KrokiWorkflow krok, OperatorWorkflow odbiorca)
         {
             // Only task is checked for null; workflow is used without a check.
             if(task == null) throw new ArgumentNullException(nameof(task));
@@ -765,6 +777,10 @@ namespace dorbenor.timetracking.Model
                     // nowhere.
                     throw new ArgumentOutOfRangeException(nameof(odbiorca), odbiorca, null);
             }
+            // The content's recipient (the employee with that address) and subject go to the notification log.
+            string to = EnovaMail.TestMail(args.To) ? args.To : null;
+            DziennikPowiadomien.Tresc(wniosek as IWniosekRow, workflow, krok, odbiorca, KadryModule.GetInstance(workflow).Pracownicy.Cast<Pracownik>()
+                .FirstOrDefault(p => to != null && p.EMAIL == to), null, args.Subject);
         }
     }
 }
