@@ -38,7 +38,7 @@ namespace Tests
                 "edit StrukturyWniosek 2 Kierownik=Pracownicy:2 Poziom=PoziomStruktury:1",
                 "add WFDefinitions Symbol=SH Name=SH",
                 "add DefWnioski Symbol=SH Nazwa=SH DefWfWorkflow=WFDefinitions:1",
-                "add DefWnioskiKal DefWniosku=DefWnioski:1 Kalendarz=Kalendarze:1",
+                "add DefWnioskiKal DefWniosku=DefWnioski:3 Kalendarz=Kalendarze:1",
             })
                 Run(Db, line.Split(' '));
         }
@@ -332,7 +332,7 @@ namespace Tests
             Run("add", "WFDefinitions", "Symbol=TSP", "Name=TSP");
             Run("add", "TaskDefinitions", "Definition=WFDefinitions:2", "Name=TSP", "IsStart=true", "Script=PubGrafiku");
             Run("add", "DefWnioski", "Symbol=TSP", "Nazwa=TSP", "DefWfWorkflow=WFDefinitions:2");
-            Run("add", "DefWnioskiKal", "DefWniosku=DefWnioski:2", "Kalendarz=Kalendarze:1");
+            Run("add", "DefWnioskiKal", "DefWniosku=DefWnioski:4", "Kalendarz=Kalendarze:1");
 
             Assert.Contains("Wygenerowano proces publikacji planu pracy dla Nowak Anna w okresie 2027-01-01..2027-01-31",
                 Task("TSP", "AutoTaskPublikacjaGrafiku", "2026-12"));

@@ -96,7 +96,7 @@ namespace Tests
             Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:2", "Kierownik=Pracownicy:1", "Poziom=PoziomStruktury:1");
             Run("add", "WFDefinitions", "Symbol=PZD", "Name=PZD");
             Run("add", "DefWnioski", "Symbol=PZD", "Nazwa=Praca zdalna", "DefWfWorkflow=WFDefinitions:1");
-            Run("add", "PowiadomWnioski", "Definicja=DefWnioski:1", "Krok=Powiadomienie", "Operator=Pracownik", "Temat=Wniosek {Numer}", "Tresc=Status: {StatusWniosku}");
+            Run("add", "PowiadomWnioski", "Definicja=DefWnioski:3", "Krok=Powiadomienie", "Operator=Pracownik", "Temat=Wniosek {Numer}", "Tresc=Status: {StatusWniosku}");
             Run("add", "WFWorkflows", "definition=WFDefinitions:1");
             Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "PraZdalna", "Pracownicy:2");
         }

@@ -102,7 +102,7 @@ add WFWorkflows WorkflowDefinition=WFDefinitions:{n}";
         public void DayOffForSaturdayHolidayIsWrittenIntoThePlanAfterTheSaturdayIsGiven()
         {
             var log = Job(Definition("DWSS", 1, "RodzajWnioskuDwss=DzienWolny") + $@"
-add DzienWolnySwSob definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien={D(Mon)} WFWorkflow=WFWorkflows:1
+add DzienWolnySwSob definicja=DefWnioski:3 pracownik=Pracownicy:1 Dzien={D(Mon)} WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje DzienWolnySwSob 1 Walidacja
 edit DzienWolnySwSob 1 DzienSob={Sat}
 workflow WykonajAkcje DzienWolnySwSob 1 Walidacja
@@ -120,7 +120,7 @@ list DniKalendarza");
         public void DayOffGrantedByTheManagerIsWrittenIntoThePlan()
         {
             var log = Job(Definition("DWSSK", 1, "RodzajWnioskuDwss=DzienWolny") + $@"
-add DzienWolnySwKier definicja=DefWnioski:1 kierownik=Pracownicy:2 wniosekReczny=true Pracownik=Pracownicy:1 Dzien={D(Mon)} WFWorkflow=WFWorkflows:1
+add DzienWolnySwKier definicja=DefWnioski:3 kierownik=Pracownicy:2 wniosekReczny=true Pracownik=Pracownicy:1 Dzien={D(Mon)} WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje DzienWolnySwKier 1 OkKieWalid
 edit DzienWolnySwKier 1 DzienSob={Sat}
 workflow WykonajAkcje DzienWolnySwKier 1 OkKieWalid
@@ -135,7 +135,7 @@ list DniKalendarza");
         public void InternWorkTimeOverEightHoursIsRefusedAndAcceptedTimeBecomesAWorkZone()
         {
             var log = Job(Definition("WTI", 1) + $@"
-add WorkTimeInterns definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien={D(Days[0])} OdGodz=08:00 Czas=09:00 WFWorkflow=WFWorkflows:1
+add WorkTimeInterns definicja=DefWnioski:3 pracownik=Pracownicy:1 Dzien={D(Days[0])} OdGodz=08:00 Czas=09:00 WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje WorkTimeInterns 1 Walidacja
 edit WorkTimeInterns 1 Czas=06:00
 workflow WykonajAkcje WorkTimeInterns 1 Walidacja
@@ -152,7 +152,7 @@ list StrefyPracy");
         {
             var days = Days.Select(d => d.Day);
             var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + $@"
-add StartHours definicja=DefWnioski:1 pracownik=Pracownicy:1 okres={Month} WFWorkflow=WFWorkflows:1
+add StartHours definicja=DefWnioski:3 pracownik=Pracownicy:1 okres={Month} WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje StartHours 1 Walidacja
 workflow WykonajAkcje StartHours 1 OkKieWalid
 " + string.Join("\n", days.Select(d => $"edit DaysStartHour {d} OdGodziny=07:00")) + @"
@@ -169,10 +169,10 @@ list StrefyPracy");
         public void TakingOverStartHoursNeedsTheRequestAndHandsItsOpenTaskToTheManager()
         {
             var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + $@"
-add StartHours definicja=DefWnioski:1 pracownik=Pracownicy:1 okres={Month} WFWorkflow=WFWorkflows:1 StatusWniosku=DoAkceptacji
+add StartHours definicja=DefWnioski:3 pracownik=Pracownicy:1 okres={Month} WFWorkflow=WFWorkflows:1 StatusWniosku=DoAkceptacji
 add Tasks Name=Akceptacja WFWorkflow=WFWorkflows:1 Progress=WTrakcie" + Definition("SHTO", 2, "TypDefinicji=StartHour") + @"
-add StartHouTakeOver definicja=DefWnioski:2 kierownik=Pracownicy:2 Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:2
-add StartHouTakeOver definicja=DefWnioski:2 kierownik=Pracownicy:2 Pracownik=Pracownicy:1 StartHour=StartHours:1 WFWorkflow=WFWorkflows:2
+add StartHouTakeOver definicja=DefWnioski:4 kierownik=Pracownicy:2 Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:2
+add StartHouTakeOver definicja=DefWnioski:4 kierownik=Pracownicy:2 Pracownik=Pracownicy:1 StartHour=StartHours:1 WFWorkflow=WFWorkflows:2
 workflow WykonajAkcje StartHouTakeOver 2 Walidacja
 workflow WykonajAkcje StartHouTakeOver 2 OkKieWalid
 workflow WykonajAkcje StartHouTakeOver 2 OkKie
@@ -185,12 +185,16 @@ list Tasks");
         [Fact]
         public void BusinessTripNeedsItsOwnDefinitionAndTimeAndIsWrittenAsATripZone()
         {
-            var log = Job(Definition("PS", 1) + $@"
-add PodrSluzbowe definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien={D(Days[1])} OdGodz=16:00 Czas=04:00 WFWorkflow=WFWorkflows:1
-edit DefWnioski 1 Guid=00000000-0099-0001-0010-000000000000
-add PodrSluzbowe definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien={D(Days[1])} OdGodz=16:00 Czas=00:00 WFWorkflow=WFWorkflows:1
+            // On init's PS definition (DefWnioski:1); 18h from 16:00 on an 08:00 day: the last 2h go to the next day at 08:00.
+            var log = Job($@"
+add WFDefinitions Symbol=PS Name=PS
+edit DefWnioski 1 DefWfWorkflow=WFDefinitions:1
+add WFWorkflows WorkflowDefinition=WFDefinitions:1
+add StrefyKalendarza DefinicjaDnia=DefinicjeDni:1 Definicja=DefinicjeStref:1 OdGodziny=08:00 Czas=08:00
+add PodrSluzbowe definicja=DefWnioski:2 pracownik=Pracownicy:1 Dzien={D(Mon.AddDays(1))} Czas=04:00 WFWorkflow=WFWorkflows:1
+workflow GenerujWniosek WFWorkflows 1 PodrSluzbowe Pracownicy:1 Dzien={D(Mon.AddDays(1))} Czas=00:00
 workflow WykonajAkcje PodrSluzbowe 2 Walidacja
-edit PodrSluzbowe 2 Czas=04:00
+edit PodrSluzbowe 2 Czas=18:00
 workflow WykonajAkcje PodrSluzbowe 2 Walidacja
 workflow WykonajAkcje PodrSluzbowe 2 DoAkceptacji
 workflow WykonajAkcje PodrSluzbowe 2 OkKieWalid
@@ -198,14 +202,15 @@ workflow WykonajAkcje PodrSluzbowe 2 OkKie
 list StrefyPracy");
             Assert.Contains("error: Brak definicji wniosku lub definicja jest niepoprawna.", log);
             Assert.Contains("error: Czas nie może być równy zero.", log);
-            Assert.Contains("StrefyPracy:1 Dzien=DniPracy:1 Definicja=DefinicjeStref:2 OdGodziny=16:00 Czas=04:00", log);
+            Assert.Contains("StrefyPracy:2 Dzien=DniPracy:1 Definicja=DefinicjeStref:2 OdGodziny=16:00 Czas=16:00", log);
+            Assert.Contains("Dzien=DniPracy:2 Definicja=DefinicjeStref:2 OdGodziny=08:00 Czas=02:00", log);
         }
 
         [Fact]
         public void TimeOffAfterASaturdayTripNeedsTheStatementAndMovesWithItsChange()
         {
             var log = Job(Definition("CWPS", 1) + $@"
-add WolnePodrSluzb definicja=DefWnioski:1 pracownik=Pracownicy:1 TypPodrozySluzbowej=Calodzieny DzienRozpoczeciaPodrozy={Sat} DzienZakonczeniaPodrozy={Sat} Dzien={D(Mon)} WFWorkflow=WFWorkflows:1
+add WolnePodrSluzb definicja=DefWnioski:3 pracownik=Pracownicy:1 TypPodrozySluzbowej=Calodzieny DzienRozpoczeciaPodrozy={Sat} DzienZakonczeniaPodrozy={Sat} Dzien={D(Mon)} WFWorkflow=WFWorkflows:1
 workflow WykonajAkcje WolnePodrSluzb 1 Walidacja
 workflow WykonajAkcje WolnePodrSluzb 1 DoAkceptacji
 workflow WykonajAkcje WolnePodrSluzb 1 OkKieValidPage
@@ -281,9 +286,9 @@ workflow Powiadom PubGrafiku 1");
 add WFDefinitions Symbol=NW Name=NW
 add DefWnioski Symbol=NW Nazwa=NW TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:1 KomentarzOdrzuc=true
 add WFWorkflows WorkflowDefinition=WFDefinitions:1
-add NoweWakaty definicja=DefWnioski:1 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd={D(Hire)} OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
+add NoweWakaty definicja=DefWnioski:3 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd={D(Hire)} OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
 add SalonyWydzialu Wydzial=Wydzialy:1 Salon=Centrum
-add NoweWakaty definicja=DefWnioski:1 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd={D(Hire)} OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
+add NoweWakaty definicja=DefWnioski:3 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd={D(Hire)} OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
 workflow WykonajAkcje NoweWakaty 2 DoAkceptacji
 workflow WykonajAkcje NoweWakaty 2 OdrzucWalid
 workflow WykonajAkcje NoweWakaty 2 OkKieWalid
@@ -300,8 +305,8 @@ add ElemSlownikow Definicja=DefSlownikow:3 Symbol=Centrum-SPR Nazwa=CentrumSprze
 add WFDefinitions Symbol=NE Name=NE
 add DefWnioski Symbol=NE Nazwa=NE TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:2
 add WFWorkflows WorkflowDefinition=WFDefinitions:2
-add NoweEtaty definicja=DefWnioski:2 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Imie=Ewa Nazwisko=Lis DataUrodzenia=1990-05-05 PESEL=90050512345 Uzasadnienie=Rozwoj
-add NoweEtaty definicja=DefWnioski:2 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Imie=Ewa Nazwisko=Lis DataUrodzenia=1990-05-05 PESEL=90050512341 Uzasadnienie=Rozwoj
+add NoweEtaty definicja=DefWnioski:4 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Imie=Ewa Nazwisko=Lis DataUrodzenia=1990-05-05 PESEL=90050512345 Uzasadnienie=Rozwoj
+add NoweEtaty definicja=DefWnioski:4 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Imie=Ewa Nazwisko=Lis DataUrodzenia=1990-05-05 PESEL=90050512341 Uzasadnienie=Rozwoj
 edit NoweEtaty 2 RodzajUmowyNE=Bezterminowa
 add PodzelnikiEtat nowyetat=NoweEtaty:2 Salon=Centrum Kategoria=ElemSlownikow:1 Podkategoria=ElemSlownikow:2 Procent=100%
 workflow WykonajAkcje NoweEtaty 2 Walidacja
@@ -336,12 +341,11 @@ list PracHistorie";
         public void VacancyChangeNeedsItsOwnDefinitionAndWritesBackToTheVacancy()
         {
             var log = Job(NowyWakat + @"
+add ZmianaWakatow definicja=DefWnioski:3 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 Wakat=Wakaty:1 Wymiar=1/2 Uzasadnienie=Pol_etatu
 add WFDefinitions Symbol=ZW Name=ZW
-add DefWnioski Symbol=ZW Nazwa=ZW TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:2
+edit DefWnioski 2 DefWfWorkflow=WFDefinitions:2
 add WFWorkflows WorkflowDefinition=WFDefinitions:2
-add ZmianaWakatow definicja=DefWnioski:2 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Wymiar=1/2 Uzasadnienie=Pol_etatu
-edit DefWnioski 2 Guid=00000000-0099-0002-0005-000000000000
-add ZmianaWakatow definicja=DefWnioski:2 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:2 Wakat=Wakaty:1 Wymiar=1/2 Uzasadnienie=Pol_etatu
+workflow GenerujWniosek WFWorkflows 2 ZmianaWakatow Pracownicy:1 Wakat=Wakaty:1 Wymiar=1/2 Uzasadnienie=Pol_etatu
 workflow WykonajAkcje ZmianaWakatow 2 Walidacja
 workflow WykonajAkcje ZmianaWakatow 2 DoAkceptacji
 workflow WykonajAkcje ZmianaWakatow 2 OkKie
@@ -357,7 +361,7 @@ list Wakaty");
 add WFDefinitions Symbol=ZEU Name=ZEU
 add DefWnioski Symbol=ZEU Nazwa=ZEU TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:3
 add WFWorkflows WorkflowDefinition=WFDefinitions:3
-add ZmianyEtatUmowa definicja=DefWnioski:3 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:3 TypWnioskuHr=Nowy TerminZmiany={D(Change)} Pracownik=Pracownicy:3 Wymiar=1/2 Uzasadnienie=Zmiana
+add ZmianyEtatUmowa definicja=DefWnioski:5 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:3 TypWnioskuHr=Nowy TerminZmiany={D(Change)} Pracownik=Pracownicy:3 Wymiar=1/2 Uzasadnienie=Zmiana
 workflow WykonajAkcje ZmianyEtatUmowa 1 Walidacja
 add PodzelnikiZmiana zmianaetatumowa=ZmianyEtatUmowa:1 Salon=Centrum Kategoria=ElemSlownikow:1 Podkategoria=ElemSlownikow:2 Procent=100%
 workflow WykonajAkcje ZmianyEtatUmowa 1 Walidacja
@@ -381,7 +385,7 @@ add DzialPracownicy Dzial=Dzialy:2 Pracownik=Pracownicy:2
 add DzialPracownicy Dzial=Dzialy:3 Pracownik=Pracownicy:2
 add StrukturyWniosek pracownik=Pracownicy:1 TypStruktury=Obiegowka Kierownik=Pracownicy:2 Poziom=PoziomStruktury:1" +
                 Definition("WOHR", 1, "TypDefinicji=Obiegowka") + @"
-add Obiegowki definicja=DefWnioski:1 WFWorkflow=WFWorkflows:1 Pracownik=Pracownicy:1
+add Obiegowki definicja=DefWnioski:3 WFWorkflow=WFWorkflows:1 Pracownik=Pracownicy:1
 workflow WykonajAkcje Obiegowki 1 Walidacja
 edit PracHistorie 1 Etat.RozwiazanieUmowy.PrzyczynaRozwUmowy=Porozumienie
 workflow WykonajAkcje Obiegowki 1 Walidacja
@@ -421,7 +425,7 @@ add DefPodzKosztow Nazwa=Podzielnik";
         {
             var log = Job(@"
 edit PracHistorie 1 PESEL=85031012349 Urodzony.Data=1985-03-10" + Definition("ZZ", 1, "TypDefinicji=WnioskiHr") + @"
-add ZatrudnieniaZewn definicja=DefWnioski:1 wnioskujacy=Pracownicy:2 WFWorkflow=WFWorkflows:1 Pracownik=Pracownicy:1 Wydzial=Wydzialy:1 Stawka=5000 Uzasadnienie=Awans" + Splits + @"
+add ZatrudnieniaZewn definicja=DefWnioski:3 wnioskujacy=Pracownicy:2 WFWorkflow=WFWorkflows:1 Pracownik=Pracownicy:1 Wydzial=Wydzialy:1 Stawka=5000 Uzasadnienie=Awans" + Splits + @"
 workflow WykonajAkcje ZatrudnieniaZewn 1 Walidacja
 add PodzelnikiZatZew zatrudnieniezewn=ZatrudnieniaZewn:1 Salon=Centrum Kategoria=ElemSlownikow:1 Podkategoria=ElemSlownikow:2 Procent=100%
 workflow WykonajAkcje ZatrudnieniaZewn 1 Walidacja
@@ -442,7 +446,7 @@ list ElemPodzielnikow");
         {
             var log = Job(@"
 edit PracHistorie 1 PESEL=85031012349 Urodzony.Data=1985-03-10" + Definition("ZZW", 1, "TypDefinicji=WnioskiHr") + $@"
-add {table} definicja=DefWnioski:1 wnioskujacy=Pracownicy:2 WFWorkflow=WFWorkflows:1 Pracownik=Pracownicy:1 Wydzial=Wydzialy:1 Stawka=5000 Uzasadnienie=Awans" + Splits + $@"
+add {table} definicja=DefWnioski:3 wnioskujacy=Pracownicy:2 WFWorkflow=WFWorkflows:1 Pracownik=Pracownicy:1 Wydzial=Wydzialy:1 Stawka=5000 Uzasadnienie=Awans" + Splits + $@"
 workflow WykonajAkcje {table} 1 Walidacja
 add {split}={table}:1 Salon=Centrum Kategoria=ElemSlownikow:1 Podkategoria=ElemSlownikow:2 Procent=100%
 workflow WykonajAkcje {table} 1 Walidacja

@@ -84,7 +84,7 @@ namespace Tests
             return db;
         }
 
-        /// <summary>A copy of the base database with one request kind (WFDefinitions:2, DefWnioski:1, WFWorkflows:1) and its request generated.</summary>
+        /// <summary>A copy of the base database with one request kind (WFDefinitions:2, DefWnioski:3, WFWorkflows:1) and its request generated.</summary>
         static string NewRequest(string symbol, string table, params string[] definition)
         {
             var db = Path.GetTempFileName();
@@ -155,7 +155,7 @@ namespace Tests
             // 3h of overtime entered by HR by hand (B2): accepted on save, zone NDO written
             Ok(db, "add", "WFDefinitions", "Symbol=RN", "Name=RN");
             Ok(db, "add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:3");
-            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:2", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=03:00");
+            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:4", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=03:00");
             Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "RejNadgodzin"));
             SendAndAccept(db, "OdbNadgodzin");
             Assert.Contains("OdbiorNadgodzin=OdbNadgodzin:1", Ok(db, "list", "WnioskiStrefy"));
@@ -170,7 +170,7 @@ namespace Tests
             File.Copy(BaseDb, db, true);
             Ok(db, "add", "WFDefinitions", "Symbol=ONK", "Name=ONK");
             Ok(db, "add", "DefWnioski", "Symbol=ONK", "Nazwa=ONK", "DefWfWorkflow=WFDefinitions:2");
-            Ok(db, "add", "OdbNadgodzinKier", "definicja=DefWnioski:1", "kierownik=Pracownicy:2", "reczny=true", "Pracownik=Pracownicy:1",
+            Ok(db, "add", "OdbNadgodzinKier", "definicja=DefWnioski:3", "kierownik=Pracownicy:2", "reczny=true", "Pracownik=Pracownicy:1",
                "Dzien=" + Days[3], "TypOdbioru=Godzinowy", "OdGodz=08:00", "Czas=01:00", "CzasKiero=01:00");
             var row = Ok(db, "list", "OdbNadgodzinKier");
             Assert.Contains("StatusWniosku=Zaakceptowany", row);
@@ -183,10 +183,10 @@ namespace Tests
         {
             var db = Path.GetTempFileName();
             File.Copy(BaseDb, db, true);
-            // 3h of overtime of P1 entered by HR by hand (B2): WFDefinitions:2 RN, DefWnioski:1, its closed workflow WFWorkflows:1
+            // 3h of overtime of P1 entered by HR by hand (B2): WFDefinitions:2 RN, DefWnioski:3, its closed workflow WFWorkflows:1
             Ok(db, "add", "WFDefinitions", "Symbol=RN", "Name=RN");
             Ok(db, "add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:2");
-            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:1", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=03:00");
+            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:3", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=03:00");
             Ok(db, "add", "WFDefinitions", "Symbol=ONK", "Name=ONK");
             Ok(db, "add", "DefWnioski", "Symbol=ONK", "Nazwa=ONK", "DefWfWorkflow=WFDefinitions:3");
             Ok(db, "add", "WFWorkflows", "definition=WFDefinitions:3");
@@ -212,7 +212,7 @@ namespace Tests
             var db = NewRequest("PSN", "PrzeniesNadg", "TypPrzeniesieniaNadgodzin=Podstawowa");
             Ok(db, "add", "WFDefinitions", "Symbol=RN", "Name=RN");
             Ok(db, "add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:3");
-            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:2", "pracownik=Pracownicy:1", "reczny=true",
+            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:4", "pracownik=Pracownicy:1", "reczny=true",
                "Dzien=" + WorkDays(DateTime.Today).First(), "OdGodz=16:00", "Czas=02:00");
             Ok(db, "edit", "PrzeniesNadg", "1", "Czas=00:00");
             Assert.Contains("Czas nie może być równy zero", Fails(db, "workflow", "WykonajAkcje", "PrzeniesNadg", "1", "OkKieValidPage"));
@@ -246,7 +246,7 @@ namespace Tests
             // a private exit of 1h, entered by HR by hand (B2)
             Ok(db, "add", "WFDefinitions", "Symbol=WP", "Name=WP");
             Ok(db, "add", "DefWnioski", "Symbol=WP", "Nazwa=WP", "DefWfWorkflow=WFDefinitions:3");
-            Ok(db, "add", "WyjPrywatne", "definicja=DefWnioski:2", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[3], "OdGodz=10:00", "Czas=01:00");
+            Ok(db, "add", "WyjPrywatne", "definicja=DefWnioski:4", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[3], "OdGodz=10:00", "Czas=01:00");
             SendAndAccept(db, "OdpWejPrywatne");
             Assert.Contains("StatusWniosku=Zaakceptowany", Ok(db, "list", "OdpWejPrywatne"));
             Assert.Contains("OdpracowanieWyjsciaPrywatnego=OdpWejPrywatne:1", Ok(db, "list", "WnioskiStrefy"));

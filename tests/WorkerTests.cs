@@ -281,7 +281,7 @@ namespace Tests
             Run("add", "WFDefinitions", "Symbol=ONK", "Name=ONK");
             Run("add", "DefWnioski", "Symbol=ONK", "Nazwa=ONK", "DefWfWorkflow=WFDefinitions:3");
             Run("add", "WFWorkflows", "definition=WFDefinitions:3");
-            Run("add", "OdbNadgodzinKier", "definicja=DefWnioski:3", "kierownik=Pracownicy:2", "reczny=false", "Pracownik=Pracownicy:1", "WFWorkflow=WFWorkflows:3");
+            Run("add", "OdbNadgodzinKier", "definicja=DefWnioski:5", "kierownik=Pracownicy:2", "reczny=false", "Pracownik=Pracownicy:1", "WFWorkflow=WFWorkflows:3");
             Run("edit", "OdbNadgodzinKier", "1", "Dzien=" + Days[5], "Czas=02:00");
             Run("add", "StrefyPracy", "Dzien=DniPracy:1", "Definicja=DefinicjeStref:3", "OdGodziny=08:00", "Czas=02:00");
             Run("add", "WnioskiStrefy", "StrefaPracy=StrefyPracy:2", "DzienPracy=DniPracy:1", "Pracownik=Pracownicy:1", "OdbiorNadgodzinKierownik=OdbNadgodzinKier:1");

@@ -240,13 +240,14 @@ namespace dorbenor.timetracking.Helper
 				}
 			}
 			
-			// The part after To belongs to the next day and keeps ft's own times. If ft starts at
-			// or after To, the whole of ft moves.
+			// The part after To belongs to the next day. Its times are shifted by -24h onto that
+			// day's scale, e.g. with From 6:00 and ft 14:00–32:00 the next day gets 6:00–8:00. If
+			// ft starts at or after To, the whole of ft moves.
 			if (To < ft.To)
 			{
 				dft = To <= ft.From
-					? new DateFromTime() { Data = Data.AddDays(1), From = ft.From, To = ft.To }
-					: new DateFromTime() { Data = Data.AddDays(1), From = To, To = ft.To };
+					? new DateFromTime() { Data = Data.AddDays(1), From = ft.From - new Time(24, 0), To = ft.To - new Time(24, 0) }
+					: new DateFromTime() { Data = Data.AddDays(1), From = To - new Time(24, 0), To = ft.To - new Time(24, 0) };
 			}
 			
 			if (dft == null || dft.From == dft.To)
@@ -299,8 +300,8 @@ namespace dorbenor.timetracking.Helper
 			if (To < ft.To)
 			{
 				dft = To <= ft.From
-					? new DateFromTime() { Data = Data.AddDays(1), From = ft.From, To = ft.To }
-					: new DateFromTime() { Data = Data.AddDays(1), From = To, To = ft.To };
+					? new DateFromTime() { Data = Data.AddDays(1), From = ft.From - new Time(24, 0), To = ft.To - new Time(24, 0) }
+					: new DateFromTime() { Data = Data.AddDays(1), From = To - new Time(24, 0), To = ft.To - new Time(24, 0) };
 			}
 			
 			return dft;
