@@ -112,17 +112,17 @@ namespace dorbenor.timetracking.Helper
             // When ft overruns at both ends, this later overrun replaces the one before From.
             if (this.To < ft.To)
             {
-                // If ft ends before To, ft.From is kept unchanged instead of being clipped to To.
+                // The part after To goes to the next date, shifted by -24h onto that day's clock.
                 f = ((this.To > ft.From) ? new DateFromTime
                 {
                     Data = this.Data.AddDays(1),
-                    From = this.To,
-                    To = ft.To
+                    From = this.To - new Time(24, 0),
+                    To = ft.To - new Time(24, 0)
                 } : new DateFromTime
                 {
                     Data = this.Data.AddDays(1),
-                    From = ft.From,
-                    To = ft.To
+                    From = ft.From - new Time(24, 0),
+                    To = ft.To - new Time(24, 0)
                 });
             }
             if (f == null || f.From == f.To)
@@ -168,13 +168,13 @@ namespace dorbenor.timetracking.Helper
                 f = ((this.To > ft.From) ? new DateFromTime
                 {
                     Data = this.Data.AddDays(1),
-                    From = this.To,
-                    To = ft.To
+                    From = this.To - new Time(24, 0),
+                    To = ft.To - new Time(24, 0)
                 } : new DateFromTime
                 {
                     Data = this.Data.AddDays(1),
-                    From = ft.From,
-                    To = ft.To
+                    From = ft.From - new Time(24, 0),
+                    To = ft.To - new Time(24, 0)
                 });
             }
             return f;
