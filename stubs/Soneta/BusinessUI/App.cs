@@ -141,7 +141,7 @@ namespace Soneta.Business.App
 
         public string Name { get; }
 
-        /// <summary>The operator may use the web (enova.net) part.</summary>
+        /// <summary>The operator may use the web part.</summary>
         public bool IsOperatorNet { get; set; }
 
         public override string ToString() => Name;

@@ -1,3 +1,4 @@
+using dorbenor.timetracking.Core;
 using dorbenor.timetracking.AutoTaskProcess.OpenProcesManagerNotification;
 using dorbenor.timetracking.Model;
 using Soneta.Business;

@@ -1,3 +1,4 @@
+using dorbenor.timetracking.Core;
 using dorbenor.timetracking.Enums;
 using dorbenor.timetracking.Model;
 using Soneta.Business;

@@ -43,7 +43,7 @@ namespace dorbenor.timetracking.Interface
         public static string AdresUrl(this IWniosekBase wniosek)
         {
             var url = WebAuthorizationModule.GetInstance(wniosek.Session).Config.Ogólne.enovaNetUrl;
-            return $"<a href=\"{url}\" > enova365 </a>";
+            return $"<a href=\"{url}\" >{url}</a>";
         }
 
         /// <summary>

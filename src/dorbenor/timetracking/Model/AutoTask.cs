@@ -78,7 +78,6 @@ namespace dorbenor.timetracking.Core
                         }
                         catch (Exception ex)
                         {
-                            taskProcess.LogPrzerwanie(ex);
                             exception = ex;
                         }
                     }

@@ -139,8 +139,8 @@ namespace dorbenor.timetracking.Model
                         case AutoTaskType.AutoTaskPracaZdalnaClose:
                             break;
                         default:
-                            // An unlisted task type throws, so the transaction is not committed
-                            // and nothing is saved.
+                            // An unlisted task type throws; the catch below commits and saves,
+                            // then rethrows.
                             throw new ArgumentOutOfRangeException();
                     }
                     }
