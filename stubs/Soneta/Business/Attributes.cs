@@ -39,10 +39,6 @@ namespace Soneta.Business
         public BusException(string message) : base(message)
         {
         }
-
-        public BusException(string message, Exception inner) : base(message, inner)
-        {
-        }
     }
 
     public class RequiredException : BusException

@@ -182,12 +182,6 @@ namespace Soneta.Business.App
         public System.Type TableType { get; }
         public Dictionary<int, System.Type> RowTypes { get; } = new Dictionary<int, System.Type>();
 
-        public static TableInfo Find(string tableName)
-        {
-            ModuleInfo.Discover();
-            return ModuleInfo.All.SelectMany(m => m.Tables).FirstOrDefault(t => string.Equals(t.TableName, tableName, StringComparison.OrdinalIgnoreCase));
-        }
-
         public override string ToString() => TableName;
     }
 

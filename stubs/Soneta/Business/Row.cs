@@ -330,13 +330,6 @@ namespace Soneta.Business
         protected void RecalcNumber() => DokumentNumbering.RecalcNumber(this);
     }
 
-    public abstract class Entity : GuidedRow
-    {
-        protected Entity() : base(true)
-        {
-        }
-    }
-
     /// <summary>A part of a row (e.g. a document number) kept as a sub-record in a field of the parent's record.</summary>
     public abstract class SubRow : RowBase
     {
@@ -348,8 +341,6 @@ namespace Soneta.Business
             Parent = parent;
             Name = name;
         }
-
-        public Session Session => Parent?.Session;
 
         /// <summary>The sub-record in the parent's record (the record field named as this sub-row).</summary>
         protected Record Record

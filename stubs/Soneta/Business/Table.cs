@@ -32,7 +32,6 @@ namespace Soneta.Business
         public Session Session { get; private set; }
         public TableInfo TableInfo { get; private set; }
         public Module Module => Session?.Modules[TableInfo?.Module];
-        public int Count => rows.Count;
 
         internal void Init(Session session, TableInfo info)
         {
@@ -181,16 +180,5 @@ namespace Soneta.Business
     public abstract class GuidedTable : Table
     {
         public Row this[Guid guid] => FindByGuid(guid);
-    }
-
-    public abstract class BusinessObjectTable : GuidedTable
-    {
-    }
-
-    public abstract class EntityTable<T> : BusinessObjectTable, IEnumerable<T> where T : Row
-    {
-        public new T this[int id] => (T)base[id];
-
-        public new IEnumerator<T> GetEnumerator() => Rows.Cast<T>().ToList().GetEnumerator();
     }
 }

@@ -110,13 +110,7 @@ namespace Soneta.Business
 
         public byte[] GetData() => data;
 
-        public Stream GetStream() => new MemoryStream(data, false);
-
         public override string ToString() => FileName;
-    }
-
-    public partial interface IDataSource
-    {
     }
 
     /// <summary>A listener the host calls at the events of every session.</summary>

@@ -123,12 +123,6 @@ namespace Soneta.Business
             protected override bool Test(object v) => RowValues.Compare(v, Value) is int c && c <= 0;
         }
 
-        public partial class Greater : Of<Greater>
-        {
-            public Greater(string name, object value) : base(name, value) { }
-            protected override bool Test(object v) => RowValues.Compare(v, Value) is int c && c > 0;
-        }
-
         public partial class GreaterEqual : Of<GreaterEqual>
         {
             public GreaterEqual(string name, object value) : base(name, value) { }

@@ -1,10 +1,10 @@
 // Stand-in for the host framework: a plain stand-in for a SQL connection to the database (Soneta.Business.App Connection,
 // ExecuteMode). There is no SQL server: the database is the data of the sessions, so ExecuteCommand runs only simple
 // statements over the rows of a table, in the newest open session of the login (or in a session opened on the file):
-//   SELECT col, ... | * FROM [Table] [WHERE cond]        UPDATE [Table] SET col = value, ... [WHERE cond]
-// cond: col op value joined by AND / OR (parentheses are ignored; op: = <> < > <= >=); value: a number, 'text', NULL or a
-// parameter @p0, @p1... (the parameters given). A reference column reads as the row's ID (and is set from an ID); an enum
-// reads as its number. Other SQL is not supported (NotSupportedException).
+//   SELECT col, ... FROM [Table] [WHERE cond]        UPDATE [Table] SET col = value, ... [WHERE cond]
+// cond: col op value joined by AND (parentheses are ignored; op: = <>); value: a number or a parameter @p0, @p1... (the
+// parameters given). A reference column reads as the row's ID (and is set from an ID); an enum reads as its number.
+// Other SQL is not supported (NotSupportedException).
 
 using System.Collections;
 using System.Data;
@@ -27,7 +27,7 @@ namespace Soneta.Business.App
         private const RegexOptions Options = RegexOptions.IgnoreCase | RegexOptions.Singleline;
         private static readonly Regex select = new Regex(@"^\s*SELECT\s+(?<cols>.+?)\s+FROM\s+\[?(?<table>\w+)\]?(\s+WHERE\s+(?<where>.+?))?\s*;?\s*$", Options);
         private static readonly Regex update = new Regex(@"^\s*UPDATE\s+\[?(?<table>\w+)\]?\s+SET\s+(?<set>.+?)(\s+WHERE\s+(?<where>.+?))?\s*;?\s*$", Options);
-        private static readonly Regex comparison = new Regex(@"^\[?(?<col>\w+)\]?\s*(?<op><>|<=|>=|=|<|>)\s*(?<value>'[^']*'|[-\w.@]+)$");
+        private static readonly Regex comparison = new Regex(@"^\[?(?<col>\w+)\]?\s*(?<op><>|=)\s*(?<value>[-\w.@]+)$");
 
         private readonly Session session;
         private readonly bool own;
@@ -54,15 +54,11 @@ namespace Soneta.Business.App
                 throw new NotSupportedException("The stand-in connection runs only simple SELECT and UPDATE statements: " + sql);
             var found = Rows(m, parameters);
             var cols = m.Groups["cols"].Value.Split(',').Select(c => c.Trim().Trim('[', ']')).ToList();
-            if (cols.Count == 1 && cols[0] == "*")
-                cols = found.FirstOrDefault()?.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0 && IsSimple(p.PropertyType)).Select(p => p.Name).ToList() ?? new List<string>();
             var result = new DataTable();
             foreach (var col in cols)
                 result.Columns.Add(col, typeof(object));
             foreach (var row in found)
                 result.Rows.Add(cols.Select(c => Sql(RowValues.Member(row, c))).ToArray());
-            if (mode == ExecuteMode.Scalar)
-                return result.Rows.Count > 0 ? result.Rows[0][0] : null;
             return mode == ExecuteMode.NonQuery ? result.Rows.Count : result.CreateDataReader();
         }
 
@@ -89,8 +85,7 @@ namespace Soneta.Business.App
         private static bool Matches(Row row, string where, object[] parameters)
         {
             where = where.Replace("(", " ").Replace(")", " ");
-            return Regex.Split(where, @"\s+OR\s+", RegexOptions.IgnoreCase)
-                .Any(any => Regex.Split(any, @"\s+AND\s+", RegexOptions.IgnoreCase).All(part => Compare(row, part.Trim(), parameters)));
+            return Regex.Split(where, @"\s+AND\s+", RegexOptions.IgnoreCase).All(part => Compare(row, part.Trim(), parameters));
         }
 
         private static bool Compare(Row row, string part, object[] parameters)
@@ -99,27 +94,14 @@ namespace Soneta.Business.App
             if (!m.Success)
                 throw new NotSupportedException("The stand-in connection cannot evaluate: " + part);
             var value = Sql(RowValues.Member(row, m.Groups["col"].Value));
-            var given = Value(m.Groups["value"].Value, parameters) ?? DBNull.Value;
-            int? c = RowValues.Compare(value, given);
-            return m.Groups["op"].Value switch
-            {
-                "=" => RowValues.AreEqual(value, given),
-                "<>" => !RowValues.AreEqual(value, given),
-                "<" => c < 0,
-                ">" => c > 0,
-                "<=" => c <= 0,
-                _ => c >= 0,
-            };
+            var given = Value(m.Groups["value"].Value, parameters);
+            return m.Groups["op"].Value == "=" ? RowValues.AreEqual(value, given) : !RowValues.AreEqual(value, given);
         }
 
         private static object Value(string text, object[] parameters)
         {
             if (text.StartsWith("@p", StringComparison.OrdinalIgnoreCase) && int.TryParse(text.Substring(2), out var n))
                 return Sql(parameters != null && n < parameters.Length ? parameters[n] : throw new ArgumentException("No parameter " + text));
-            if (text.StartsWith("'"))
-                return text.Trim('\'');
-            if (string.Equals(text, "NULL", StringComparison.OrdinalIgnoreCase))
-                return null;
             return decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out var d) ? d : text;
         }
 
@@ -153,7 +135,5 @@ namespace Soneta.Business.App
             Row r => r.ID,
             _ => value,
         };
-
-        private static bool IsSimple(System.Type t) => t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || typeof(Row).IsAssignableFrom(t);
     }
 }

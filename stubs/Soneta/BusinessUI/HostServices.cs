@@ -242,11 +242,8 @@ namespace Soneta.Business.UI
             return row;
         }
 
-        /// <summary>Creates one instance of every class of the assembly that implements the interface (by type or by name).</summary>
+        /// <summary>Creates one instance of every class of the assembly that implements the interface.</summary>
         public static List<object> CreateInstances(Assembly assembly, System.Type interfaceType) => CreateInstances(assembly, t => interfaceType.IsAssignableFrom(t));
-
-        public static List<object> CreateInstances(Assembly assembly, string interfaceName) =>
-            CreateInstances(assembly, t => t.GetInterfaces().Any(i => i.Name == interfaceName || i.FullName == interfaceName));
 
         private static List<object> CreateInstances(Assembly assembly, Func<System.Type, bool> filter) =>
             LoadableTypes(assembly)

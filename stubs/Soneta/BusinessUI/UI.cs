@@ -86,11 +86,6 @@ namespace Soneta.Business.UI
     [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class, AllowMultiple = true)]
     public partial class WorkerAttribute : Attribute
     {
-        public WorkerAttribute(System.Type workerType)
-        {
-            WorkerType = workerType;
-        }
-
         public WorkerAttribute(System.Type workerType, System.Type dataType)
         {
             WorkerType = workerType;

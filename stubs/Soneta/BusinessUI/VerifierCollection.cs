@@ -12,8 +12,6 @@ namespace Soneta.Business
 
         public Session Session { get; }
 
-        public int Count => items.Count;
-
         /// <summary>Adds a verifier; one of the same type, row and key is replaced.</summary>
         public void Add(Verifier verifier)
         {

@@ -15,8 +15,6 @@ namespace Soneta.Business
             this.rows = rows ?? Array.Empty<object>();
         }
 
-        protected View(IEnumerable rows) : this(null, rows) { }
-
         /// <summary>The table or key the rows come from.</summary>
         public object Source { get; }
 
@@ -42,9 +40,6 @@ namespace Soneta.Business
                 Condition = Condition, AllowNew = AllowNew, AllowEdit = AllowEdit, AllowUpdate = AllowUpdate, AllowRemove = AllowRemove,
             };
 
-        /// <summary>The first row of the view as T (or default).</summary>
-        public T GetFirst<T>() => this.Cast<object>().OfType<T>().FirstOrDefault();
-
         public IEnumerator GetEnumerator() => rows.Cast<object>().Where(r => Condition == null || Condition.IsTrue(r)).ToList().GetEnumerator();
     }
 
@@ -52,8 +47,6 @@ namespace Soneta.Business
     public partial class ViewInfo
     {
         public event EventHandler<Soneta.Ksiega.CreateViewEventArgs> CreateView;
-
-        public void OnCreateView(object sender, Soneta.Ksiega.CreateViewEventArgs args) => CreateView?.Invoke(sender, args);
     }
 
     public partial class LookupInfo
@@ -66,8 +59,6 @@ namespace Soneta.Business
         public object Source { get; }
 
         public bool ComboBox { get; set; }
-
-        public IEnumerable<object> Items => Source is IEnumerable e && Source is not string ? e.Cast<object>() : Enumerable.Empty<object>();
 
         public partial class Item
         {

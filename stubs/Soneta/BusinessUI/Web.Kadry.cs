@@ -115,20 +115,9 @@ namespace Soneta.Web.Business.Kadry
 
     public partial class StrukturaOrganizacyjna
     {
-        private static readonly List<StrukturaOrganizacyjna> all = new List<StrukturaOrganizacyjna>();
-
         public StrukturaOrganizacyjna(string nazwa)
         {
             Nazwa = nazwa;
-            lock (all)
-                all.Add(this);
-        }
-
-        /// <summary>The links of an object in every structure made (Pracownik.PowiązaniaStrOrg).</summary>
-        public static IEnumerable<PowiązanieStrukturyOrganizacyjnej> PowiązaniaOf(object zrodlo)
-        {
-            lock (all)
-                return all.SelectMany(s => s.Powiązania(zrodlo)).ToList();
         }
 
         public string Nazwa { get; }

@@ -120,6 +120,5 @@ namespace Soneta.Web.Business.Workers
     public partial class DataAppearance
     {
         public Color BackColor { get; set; } = Color.Empty;
-        public Color ForeColor { get; set; } = Color.Empty;
     }
 }

@@ -30,7 +30,6 @@ namespace Soneta.Kadry
         internal static readonly KeyInfo kiUmowaHistorieWgUmowa = new KeyInfo(tiUmowaHistorie, "WgUmowa", typeof(UmowaHistoriaTable.WgUmowaKey));
         internal static readonly KeyInfo kiWydzialyWgKodu = new KeyInfo(tiWydzialy, "WgKodu", typeof(WydzialTable.WgKoduKey));
         internal static readonly KeyInfo kiWydzialyWgParent = new KeyInfo(tiWydzialy, "WgParent", typeof(WydzialTable.WgParentKey));
-        internal static readonly KeyInfo kiWnioskiUrlopoweWgPracownik = new KeyInfo(tiWnioskiUrlopowe, "WgPracownik", typeof(WniosekUrlopowyTable.WgPracownikKey));
         internal static readonly KeyInfo kiBadaniaLekarskieWgTerminu = new KeyInfo(tiBadaniaLekarskie, "WgTerminu", typeof(BadanieLekarskieTable.WgTerminuKey));
 
         protected KadryModule(Session session) : base(session)
@@ -215,20 +214,8 @@ namespace Soneta.Kadry
             protected override Row CreateRow(RowCreator creator) => new WniosekUrlopowy();
 
             public new WniosekUrlopowy this[int id] => (WniosekUrlopowy)base[id];
-            public WgPracownikKey WgPracownik => (WgPracownikKey)Session.Keys[kiWnioskiUrlopoweWgPracownik];
 
             IEnumerator<WniosekUrlopowy> IEnumerable<WniosekUrlopowy>.GetEnumerator() => Rows.Cast<WniosekUrlopowy>().GetEnumerator();
-
-            public class WgPracownikKey : Key<WniosekUrlopowy>
-            {
-                internal WgPracownikKey(Table table) : base(table)
-                {
-                }
-
-                protected override object[] GetData(Row row, Record rec) => new object[] { ((WniosekUrlopowyRecord)rec).Pracownik, ((WniosekUrlopowyRecord)rec).Okres.From };
-
-                public SubTable<WniosekUrlopowy> this[Pracownik pracownik] => new SubTable<WniosekUrlopowy>(this, pracownik);
-            }
         }
 
         public class BadanieLekarskieTable : GuidedTable, IEnumerable<BadanieLekarskie>
@@ -797,11 +784,7 @@ namespace Soneta.Kadry
                     GetRecord();
                     return (Pracownik)GetRowReference(ref record.Pracownik);
                 }
-                set
-                {
-                    Edit().Pracownik = value;
-                    ResyncSet(kiWnioskiUrlopoweWgPracownik);
-                }
+                set => Edit().Pracownik = value;
             }
 
             public DefinicjaNieobecnosci Definicja
@@ -827,11 +810,7 @@ namespace Soneta.Kadry
             public FromTo Okres
             {
                 get => Rec.Okres;
-                set
-                {
-                    Edit().Okres = value;
-                    ResyncSet(kiWnioskiUrlopoweWgPracownik);
-                }
+                set => Edit().Okres = value;
             }
 
             public Time OdGodziny

@@ -58,8 +58,6 @@ namespace Soneta.Place
 
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((WyplataRecord)rec).Pracownik, ((WyplataRecord)rec).Data };
 
-                public SubTable<Wyplata> this[Pracownik pracownik] => new SubTable<Wyplata>(this, pracownik);
-
                 public SubTable<Wyplata> this[RowCondition condition] => new SubTable<Wyplata>(this)[condition];
             }
         }
@@ -81,8 +79,6 @@ namespace Soneta.Place
                 }
 
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((WypElementRecord)rec).Pracownik, ((WypElementRecord)rec).Data };
-
-                public SubTable<WypElement> this[Pracownik pracownik] => new SubTable<WypElement>(this, pracownik);
 
                 public SubTable<WypElement> this[RowCondition condition] => new SubTable<WypElement>(this)[condition];
             }

@@ -89,8 +89,6 @@ namespace Soneta.Kadry
             return FromTo.Empty;
         }
 
-        public Nieobecnosc NieobecnośćWgDaty(Date data) => Nieobecnosci[data];
-
         public Nieobecnosc NieobecnośćWgDaty(DateTime data) => Nieobecnosci[new Date(data.Year, data.Month, data.Day)];
 
         /// <summary>The absences on the day (with the partial-day ones unless only whole days are asked for).</summary>
@@ -296,7 +294,6 @@ namespace Soneta.Kadry
             set => historia.Edit().UbezpieczenieEmerytalne = value;
         }
 
-        public Date Od => Okres.From;
         public Date Do => Okres.To;
     }
 
@@ -532,9 +529,6 @@ namespace Soneta.Kadry
                 get => wniosek.Rec.PrzyczynaUrlopuOkolicznosciowego;
                 set => wniosek.Edit().PrzyczynaUrlopuOkolicznosciowego = value;
             }
-
-            /// <summary>Days of leave the reason allows (2 for the most important family events, else 1).</summary>
-            internal int Limit => PrzyczynaUrlopu == default ? 0 : Convert.ToInt32(PrzyczynaUrlopu) <= 3 ? 2 : 1;
         }
 
         /// <summary>What is left of the absence limit of the request's definition after the request.</summary>
@@ -638,8 +632,6 @@ namespace Soneta.Kadry
         public PracownikRows<T> this[RowCondition condition] => condition == null ? this : Where(r => condition.IsTrue(r));
 
         public T GetFirst() => this.FirstOrDefault();
-
-        public T GetLast() => this.LastOrDefault();
 
         public IEnumerator<T> GetEnumerator() => Rows.OfType<T>().ToList().GetEnumerator();
 

@@ -62,7 +62,6 @@ namespace Soneta.Kalend
             this.items = items;
         }
 
-        public int Count => items.Length;
         public Time From => items.Length == 0 ? Time.Empty : items.Min(x => x.From);
         public Time To => items.Length == 0 ? Time.Empty : items.Max(x => x.To);
 

@@ -39,7 +39,6 @@ namespace Soneta.Kalend
         internal static readonly KeyInfo kiStrefaKalendarzaDzien = new KeyInfo(tiStrefyKalendarza, "WgDzien", typeof(StrefaKalendarzaTable.DzienKey));
         internal static readonly KeyInfo kiDzienPracyPracownik = new KeyInfo(tiDniPracy, "WgPracownik", typeof(DzienPracyTable.PracownikKey));
         internal static readonly KeyInfo kiStrefaPracyDzien = new KeyInfo(tiStrefyPracy, "WgDzien", typeof(StrefaPracyTable.DzienKey));
-        internal static readonly KeyInfo kiDefNieobecnosciKod = new KeyInfo(tiDefNieobecnosci, "WgKodu", typeof(KodKey<DefinicjaNieobecnosci>));
         internal static readonly KeyInfo kiNieobecnoscPracownik = new KeyInfo(tiNieobecnosci, "WgPracownik", typeof(NieobecnoscTable.PracownikKey));
         internal static readonly KeyInfo kiNieobecnoscDefinicja = new KeyInfo(tiNieobecnosci, "WgDefinicja", typeof(NieobecnoscTable.DefinicjaKey));
         internal static readonly KeyInfo kiIdxPracownik = new KeyInfo(tiNieobecnosciIdx, "WgPracownik", typeof(NieobecnośćIdxTable.PracownikKey));
@@ -258,7 +257,6 @@ namespace Soneta.Kalend
 
         public class DefinicjaNieobecnosciTable : Table<DefinicjaNieobecnosci>
         {
-            public KodKey<DefinicjaNieobecnosci> WgKodu => (KodKey<DefinicjaNieobecnosci>)Session.Keys[kiDefNieobecnosciKod];
             public NazwaKey<DefinicjaNieobecnosci> WgNazwy => (NazwaKey<DefinicjaNieobecnosci>)Session.Keys[kiDefNieobecnosciNazwa];
             public LimitKey WgLimit => (LimitKey)Session.Keys[kiDefNieobecnosciLimit];
 

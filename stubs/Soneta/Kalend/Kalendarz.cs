@@ -901,8 +901,6 @@ namespace Soneta.Kalend
             }
         }
 
-        public Time DoGodziny => OdGodziny + Czas;
-
         public GodzinyPracy Praca => new GodzinyPracy(() => OdGodziny, v => OdGodziny = v, () => Czas, v => Czas = v);
 
         public FromTime OkresPracy() => new FromTime(OdGodziny, Czas);

@@ -107,7 +107,6 @@ namespace Soneta.Kalend
             public DefinicjaStrefy Definicja { get; }
             public Time OdGodziny { get; }
             public Time Czas { get; }
-            public Time DoGodziny => OdGodziny + Czas;
 
             /// <summary>The zone row it comes from (StrefaKalendarza or StrefaPracy).</summary>
             public Business.Row Bazowa { get; }
@@ -159,8 +158,6 @@ namespace Soneta.Kalend
                 wynik += Norma(okres);
             return wynik;
         }
-
-        public CzasDni Norma(YearMonth miesiąc) => Norma((FromTo)miesiąc);
     }
 
     /// <summary>A calendar's days.</summary>
@@ -227,8 +224,6 @@ namespace Soneta.Kalend
         }
 
         /// <summary>Worked time and days with work of the periods.</summary>
-        public CzasDni Praca(FromTo okres) => Norma(okres);
-
         public CzasDni Praca(Periods okresy) => Norma(okresy);
     }
 
@@ -289,8 +284,6 @@ namespace Soneta.Kalend
                 czas = czas * (double)wymiar;
             return new CzasDni(czas, dni);
         }
-
-        public static CzasDni NormaWym(Fraction wymiar, Time normaDobowa, YearMonth miesiąc) => NormaWym(wymiar, normaDobowa, (FromTo)miesiąc);
     }
 }
 

@@ -316,8 +316,6 @@ namespace Soneta.Kalend
             }
         }
 
-        public NieobecnośćIdx Idx => Session == null ? null : KalendModule.GetInstance(Session).NieobecnosciIdx.WgNieobecnosc.Find(this);
-
         protected override void OnAdded()
         {
             base.OnAdded();

@@ -47,23 +47,13 @@ namespace Soneta.Types
         public override bool Equals(object obj) => obj is Currency c && Equals(c);
         public override int GetHashCode() => HashCode.Combine(value, Symbol);
 
-        private string SymbolWith(Currency other) => Symbol.Length > 0 ? Symbol : other.Symbol;
-
         public static bool operator ==(Currency a, Currency b) => a.Equals(b);
         public static bool operator !=(Currency a, Currency b) => !a.Equals(b);
         public static bool operator <(Currency a, Currency b) => a.value < b.value;
         public static bool operator >(Currency a, Currency b) => a.value > b.value;
         public static bool operator <=(Currency a, Currency b) => a.value <= b.value;
         public static bool operator >=(Currency a, Currency b) => a.value >= b.value;
-        public static bool operator <(Currency a, decimal b) => a.value < b;
-        public static bool operator >(Currency a, decimal b) => a.value > b;
         public static bool operator <=(Currency a, decimal b) => a.value <= b;
         public static bool operator >=(Currency a, decimal b) => a.value >= b;
-        public static Currency operator +(Currency a, Currency b) => new Currency(a.value + b.value, a.SymbolWith(b));
-        public static Currency operator -(Currency a, Currency b) => new Currency(a.value - b.value, a.SymbolWith(b));
-        public static Currency operator -(Currency a) => new Currency(-a.value, a.Symbol);
-        public static Currency operator *(Currency a, decimal factor) => new Currency(a.value * factor, a.Symbol);
-        public static Currency operator *(decimal factor, Currency a) => a * factor;
-        public static Currency operator /(Currency a, decimal divisor) => new Currency(a.value / divisor, a.Symbol);
     }
 }

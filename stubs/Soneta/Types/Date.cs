@@ -135,7 +135,6 @@ namespace Soneta.Types
         public static Date operator -(Date a, int count) => new Date(a.days - count);
         public static int operator -(Date a, Date b) => a.days - b.days;
         public static Date operator ++(Date a) => new Date(a.days + 1);
-        public static Date operator --(Date a) => new Date(a.days - 1);
 
         public static implicit operator Date(DateTime dateTime) => new Date(dateTime);
         public static explicit operator DateTime(Date date) => date.AsDateTime;

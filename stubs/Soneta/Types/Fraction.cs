@@ -29,7 +29,6 @@ namespace Soneta.Types
         public static Fraction Zero => default;
         public static Fraction One => new Fraction(1, 1);
 
-        public int Num => num;
         public int Den => den == 0 ? 1 : den;
         public double Value => (double)num / Den;
 
@@ -56,10 +55,7 @@ namespace Soneta.Types
         public static bool operator !=(Fraction a, Fraction b) => !a.Equals(b);
         public static bool operator <(Fraction a, Fraction b) => a.CompareTo(b) < 0;
         public static bool operator >(Fraction a, Fraction b) => a.CompareTo(b) > 0;
-        public static bool operator <=(Fraction a, Fraction b) => a.CompareTo(b) <= 0;
-        public static bool operator >=(Fraction a, Fraction b) => a.CompareTo(b) >= 0;
 
         public static explicit operator double(Fraction f) => f.Value;
-        public static explicit operator decimal(Fraction f) => (decimal)f.num / f.Den;
     }
 }

@@ -14,8 +14,6 @@ namespace Soneta.Types
             this.value = value;
         }
 
-        public decimal Value => value;
-
         public static Percent Parse(string text)
         {
             text = text?.Trim().TrimEnd('%').Trim() ?? "";
@@ -34,15 +32,7 @@ namespace Soneta.Types
 
         public static bool operator ==(Percent a, Percent b) => a.value == b.value;
         public static bool operator !=(Percent a, Percent b) => a.value != b.value;
-        public static bool operator <(Percent a, Percent b) => a.value < b.value;
-        public static bool operator >(Percent a, Percent b) => a.value > b.value;
-        public static bool operator <=(Percent a, Percent b) => a.value <= b.value;
-        public static bool operator >=(Percent a, Percent b) => a.value >= b.value;
         public static Percent operator +(Percent a, Percent b) => new Percent(a.value + b.value);
-        public static Percent operator -(Percent a, Percent b) => new Percent(a.value - b.value);
         public static decimal operator *(decimal a, Percent b) => a * b.value;
-        public static decimal operator *(Percent a, decimal b) => a.value * b;
-
-        public static explicit operator decimal(Percent percent) => percent.value;
     }
 }

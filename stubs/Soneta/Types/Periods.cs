@@ -25,7 +25,6 @@ namespace Soneta.Types
         public Date To => Count == 0 ? Date.Empty : Items.Max(r => r.To);
 
         public Periods Add(FromTo range) => new Periods(Items.Append(range));
-        public Periods Add(Periods other) => new Periods(Items.Concat(other.Items));
 
         public Periods Add(Date cut)
         {
@@ -80,8 +79,6 @@ namespace Soneta.Types
         public static bool operator ==(Periods a, Periods b) => a.Equals(b);
         public static bool operator !=(Periods a, Periods b) => !a.Equals(b);
         public static Periods operator +(Periods a, FromTo b) => a.Add(b);
-        public static Periods operator +(Periods a, Periods b) => a.Add(b);
         public static Periods operator *(Periods a, FromTo b) => new Periods(a.Items.Select(r => r * b));
-        public static Periods operator *(FromTo a, Periods b) => b * a;
     }
 }

@@ -98,14 +98,9 @@ namespace Soneta.Types
 
         public static Time operator +(Time a, Time b) => new Time(a.minutes + b.minutes);
         public static Time operator -(Time a, Time b) => new Time(a.minutes - b.minutes);
-        public static Time operator -(Time a) => new Time(-a.minutes);
         public static Time operator *(Time a, int factor) => new Time(a.minutes * factor);
-        public static Time operator *(int factor, Time a) => new Time(a.minutes * factor);
         public static Time operator *(Time a, double factor) => new Time((int)Math.Round(a.minutes * factor, MidpointRounding.AwayFromZero));
-        public static Time operator *(double factor, Time a) => a * factor;
         public static Time operator /(Time a, int divisor) => new Time(a.minutes / divisor);
-        public static Time operator /(Time a, double divisor) => new Time((int)Math.Round(a.minutes / divisor, MidpointRounding.AwayFromZero));
-        public static double operator /(Time a, Time b) => (double)a.minutes / b.minutes;
 
         public static implicit operator Time(TimeSpan span) => new Time((int)span.TotalMinutes);
         public static explicit operator TimeSpan(Time time) => TimeSpan.FromMinutes(time.minutes);

@@ -91,8 +91,6 @@ namespace Soneta.Tools
         public static bool operator !=(StazPracy a, StazPracy b) => !a.Equals(b);
         public static bool operator <(StazPracy a, StazPracy b) => a.TotalDays < b.TotalDays;
         public static bool operator >(StazPracy a, StazPracy b) => a.TotalDays > b.TotalDays;
-        public static bool operator <=(StazPracy a, StazPracy b) => a.TotalDays <= b.TotalDays;
-        public static bool operator >=(StazPracy a, StazPracy b) => a.TotalDays >= b.TotalDays;
         public static StazPracy operator +(StazPracy a, StazPracy b) => new StazPracy(a.Lata + b.Lata, a.Miesiace + b.Miesiace, a.Dni + b.Dni);
         public static StazPracy operator -(StazPracy a, StazPracy b) => new StazPracy(a.Lata - b.Lata, a.Miesiace - b.Miesiace, a.Dni - b.Dni);
         public static Date operator +(Date date, StazPracy s) => date.AddYears(s.Lata).AddMonths(s.Miesiace).AddDays(s.Dni);

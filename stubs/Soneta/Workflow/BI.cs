@@ -8,10 +8,7 @@ namespace Soneta.BI
     {
         public FormPageInfo(string pageName)
         {
-            PageName = pageName;
         }
-
-        public string PageName { get; }
     }
 
     public class FormActionResult

@@ -139,8 +139,6 @@ namespace Soneta.Business.Db
                 }
 
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((FeatureDefinitionRecord)rec).TableName, ((FeatureDefinitionRecord)rec).Name };
-
-                public FeatureDefinition this[string tableName, string name] => Find(tableName, name);
             }
         }
 
@@ -495,8 +493,6 @@ namespace Soneta.Business.Db
                 }
             }
 
-            public string Decision => record.Decision;
-            public DateTime Created => record.Created;
             public DateTime ExecutionTime => record.ExecutionTime;
 
             internal void SetDecision(string decision)

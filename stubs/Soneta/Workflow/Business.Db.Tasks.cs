@@ -107,9 +107,6 @@ namespace Soneta.Business.Db
 
         public bool IsActiveProgress => Progress == TaskProgress.Nowe || Progress == TaskProgress.WTrakcie;
 
-        // The decisions the user can take on this task (from its step definition).
-        public string[] Decisions => Definition?.DecisionList.Select(d => d.Key).ToArray() ?? Array.Empty<string>();
-
         // Takes the user's decision: the task is done, and the process goes on to the step named for the decision.
         public void SetUserDecision(string decision, Context context)
         {
@@ -130,8 +127,6 @@ namespace Soneta.Business.Db
             else if (!workflow.Tasks.Any(t => t.IsActiveProgress))
                 workflow.IsClosed = true;
         }
-
-        public void SetUserDecision(string decision) => SetUserDecision(decision, null);
 
         public override string ToString() => (Name ?? Definition?.Name ?? "Zadanie") + (TaskUser != null ? " (" + TaskUser + ")" : "");
     }

@@ -22,8 +22,6 @@ namespace Soneta.CRM
 
         public static CRMModule GetInstance(ISessionable session) => (CRMModule)session?.Session?.Modules[moduleInfo];
 
-        public WiadomosciEmailTable WiadomosciEmail => (WiadomosciEmailTable)Session.Tables[tableInfoWiadomosciEmail];
-
         public CRMConfig Config => new CRMConfig();
 
         public class CRMConfig
@@ -106,7 +104,6 @@ namespace Soneta.CRM
 
     public class KontoPocztowe
     {
-        public string Nazwa { get; set; }
     }
 
     public partial class WiadomoscEmail : CRMModule.WiadomoscEmailRow

@@ -118,9 +118,7 @@ namespace Soneta.Core
 
         public class AdresRecord : Record
         {
-            public string Ulica = "";
             public string NrDomu = "";
-            public string NrLokalu = "";
             public string KodPocztowyS = "";
             public string Miejscowosc = "";
             public string Poczta = "";
@@ -376,8 +374,6 @@ namespace Soneta.Core
                 }
 
                 protected override object[] GetData(Row row, Record rec) => new object[] { ((HistoriaPodzielnikaRecord)rec).Podzielnik, ((HistoriaPodzielnikaRecord)rec).Aktualnosc.From };
-
-                public SubTable<HistoriaPodzielnika> this[PodzielnikKosztow podzielnik] => new SubTable<HistoriaPodzielnika>(this, podzielnik);
             }
         }
 
@@ -566,17 +562,13 @@ namespace Soneta.Core
 
     public partial class Adres : CoreModule.AdresRow
     {
-        private string Get(Func<CoreModule.AdresRecord, string> get) => get(Rec);
-
         private void Set(Action<CoreModule.AdresRecord> set)
         {
             Edit();
             set(Rec);
         }
 
-        public string Ulica { get => Rec.Ulica; set => Set(r => r.Ulica = value ?? ""); }
         public string NrDomu { get => Rec.NrDomu; set => Set(r => r.NrDomu = value ?? ""); }
-        public string NrLokalu { get => Rec.NrLokalu; set => Set(r => r.NrLokalu = value ?? ""); }
         public string KodPocztowyS { get => Rec.KodPocztowyS; set => Set(r => r.KodPocztowyS = value ?? ""); }
         public string Miejscowosc { get => Rec.Miejscowosc; set => Set(r => r.Miejscowosc = value ?? ""); }
         public string Poczta { get => Rec.Poczta; set => Set(r => r.Poczta = value ?? ""); }
@@ -597,7 +589,7 @@ namespace Soneta.Core
         });
 
         public override string ToString()
-            => string.Join(", ", new[] { (Ulica + " " + NrDomu + (NrLokalu != "" ? "/" + NrLokalu : "")).Trim(), (KodPocztowyS + " " + Miejscowosc).Trim() }.Where(s => s != ""));
+            => string.Join(", ", new[] { NrDomu, (KodPocztowyS + " " + Miejscowosc).Trim() }.Where(s => s != ""));
     }
 
     public enum Wojewodztwa

@@ -19,7 +19,6 @@ namespace Soneta.Workflow
         internal static readonly TableInfo tableInfoWFDefs = new TableInfo(moduleInfo, "WFDefinitions", typeof(WFDefinitionTable), typeof(WFDefinition));
         internal static readonly TableInfo tableInfoWFWorkflows = new TableInfo(moduleInfo, "WFWorkflows", typeof(WFWorkflowTable), typeof(WFWorkflow));
         internal static readonly KeyInfo keyInfoWFDefinitionWgSymbolu = new KeyInfo(tableInfoWFDefs, "WgSymbolu", typeof(WFDefinitionTable.WgSymboluKey));
-        internal static readonly KeyInfo keyInfoWFWorkflowWgDefinition = new KeyInfo(tableInfoWFWorkflows, "WgDefinition", typeof(WFWorkflowTable.WgDefinitionKey));
 
         public WorkflowModule(Session session) : base(session)
         {
@@ -102,7 +101,6 @@ namespace Soneta.Workflow
 
         public class WFDefinitionTable : GuidedTable
         {
-            public new WorkflowModule Module => (WorkflowModule)base.Module;
             public new WFDefinition this[int id] => (WFDefinition)base[id];
             public new WFDefinition this[Guid guid] => (WFDefinition)base[guid];
             public WgSymboluKey WgSymbolu => (WgSymboluKey)Session.Keys[keyInfoWFDefinitionWgSymbolu];
@@ -221,21 +219,8 @@ namespace Soneta.Workflow
 
         public class WFWorkflowTable : GuidedTable
         {
-            public new WorkflowModule Module => (WorkflowModule)base.Module;
             public new WFWorkflow this[int id] => (WFWorkflow)base[id];
             public new WFWorkflow this[Guid guid] => (WFWorkflow)base[guid];
-            public WgDefinitionKey WgDefinition => (WgDefinitionKey)Session.Keys[keyInfoWFWorkflowWgDefinition];
-
-            public class WgDefinitionKey : Key<WFWorkflow>
-            {
-                internal WgDefinitionKey(Table table) : base(table)
-                {
-                }
-
-                protected override object[] GetData(Row row, Record rec) => new object[] { ((WFWorkflowRecord)rec).Definition, row.ID };
-
-                public SubTable<WFWorkflow> this[WFDefinition definition] => new SubTable<WFWorkflow>(this, definition);
-            }
         }
     }
 

@@ -46,61 +46,6 @@ namespace dorbenor.timetracking.Core
             internal static RowAccessRightsDelegate<DefPrzyczynyRow> OnCalcObjectRight;
             internal static RowAccessRightsDelegate<DefPrzyczynyRow> OnCalcParentsObjectRight;
             internal static RowReadOnlyDelegate<DefPrzyczynyRow> OnCalcReadOnly;
-
-            public static void AddNazwaBeforeEdit(RowDelegate<DefPrzyczynyRow, string> value)
-            {
-                NazwaBeforeEdit = (RowDelegate<DefPrzyczynyRow, string>)Delegate.Combine(NazwaBeforeEdit, value);
-            }
-
-            public static void AddNazwaAfterEdit(RowDelegate<DefPrzyczynyRow> value)
-            {
-                NazwaAfterEdit = (RowDelegate<DefPrzyczynyRow>)Delegate.Combine(NazwaAfterEdit, value);
-            }
-
-            public static void AddOnLoaded(RowDelegate<DefPrzyczynyRow> value)
-            {
-                OnLoaded = (RowDelegate<DefPrzyczynyRow>)Delegate.Combine(OnLoaded, value);
-            }
-
-            public static void AddOnAdded(RowDelegate<DefPrzyczynyRow> value)
-            {
-                OnAdded = (RowDelegate<DefPrzyczynyRow>)Delegate.Combine(OnAdded, value);
-            }
-
-            public static void AddOnEditing(RowDelegate<DefPrzyczynyRow> value)
-            {
-                OnEditing = (RowDelegate<DefPrzyczynyRow>)Delegate.Combine(OnEditing, value);
-            }
-
-            public static void AddOnDeleting(RowDelegate<DefPrzyczynyRow> value)
-            {
-                OnDeleting = (RowDelegate<DefPrzyczynyRow>)Delegate.Combine(OnDeleting, value);
-            }
-
-            public static void AddOnDeleted(RowDelegate<DefPrzyczynyRow> value)
-            {
-                OnDeleted = (RowDelegate<DefPrzyczynyRow>)Delegate.Combine(OnDeleted, value);
-            }
-
-            public static void AddOnRepacked(RowDelegate<DefPrzyczynyRow> value)
-            {
-                OnRepacked = (RowDelegate<DefPrzyczynyRow>)Delegate.Combine(OnRepacked, value);
-            }
-
-            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DefPrzyczynyRow> value)
-            {
-                OnCalcObjectRight = (RowAccessRightsDelegate<DefPrzyczynyRow>)Delegate.Combine(OnCalcObjectRight, value);
-            }
-
-            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DefPrzyczynyRow> value)
-            {
-                OnCalcParentsObjectRight = (RowAccessRightsDelegate<DefPrzyczynyRow>)Delegate.Combine(OnCalcParentsObjectRight, value);
-            }
-
-            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DefPrzyczynyRow> value)
-            {
-                OnCalcReadOnly = (RowReadOnlyDelegate<DefPrzyczynyRow>)Delegate.Combine(OnCalcReadOnly, value);
-            }
         }
 
         [Caption("Przyczyna wniosku")]

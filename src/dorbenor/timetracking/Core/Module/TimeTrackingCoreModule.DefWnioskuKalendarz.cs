@@ -47,61 +47,6 @@ namespace dorbenor.timetracking.Core
             internal static RowAccessRightsDelegate<DefWnioskuKalendarzRow> OnCalcObjectRight;
             internal static RowAccessRightsDelegate<DefWnioskuKalendarzRow> OnCalcParentsObjectRight;
             internal static RowReadOnlyDelegate<DefWnioskuKalendarzRow> OnCalcReadOnly;
-
-            public static void AddKalendarzBeforeEdit(RowDelegate<DefWnioskuKalendarzRow, Soneta.Kalend.KalendarzBase> value)
-            {
-                KalendarzBeforeEdit = (RowDelegate<DefWnioskuKalendarzRow, Soneta.Kalend.KalendarzBase>)Delegate.Combine(KalendarzBeforeEdit, value);
-            }
-
-            public static void AddKalendarzAfterEdit(RowDelegate<DefWnioskuKalendarzRow> value)
-            {
-                KalendarzAfterEdit = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(KalendarzAfterEdit, value);
-            }
-
-            public static void AddOnLoaded(RowDelegate<DefWnioskuKalendarzRow> value)
-            {
-                OnLoaded = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnLoaded, value);
-            }
-
-            public static void AddOnAdded(RowDelegate<DefWnioskuKalendarzRow> value)
-            {
-                OnAdded = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnAdded, value);
-            }
-
-            public static void AddOnEditing(RowDelegate<DefWnioskuKalendarzRow> value)
-            {
-                OnEditing = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnEditing, value);
-            }
-
-            public static void AddOnDeleting(RowDelegate<DefWnioskuKalendarzRow> value)
-            {
-                OnDeleting = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnDeleting, value);
-            }
-
-            public static void AddOnDeleted(RowDelegate<DefWnioskuKalendarzRow> value)
-            {
-                OnDeleted = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnDeleted, value);
-            }
-
-            public static void AddOnRepacked(RowDelegate<DefWnioskuKalendarzRow> value)
-            {
-                OnRepacked = (RowDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnRepacked, value);
-            }
-
-            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<DefWnioskuKalendarzRow> value)
-            {
-                OnCalcObjectRight = (RowAccessRightsDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcObjectRight, value);
-            }
-
-            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<DefWnioskuKalendarzRow> value)
-            {
-                OnCalcParentsObjectRight = (RowAccessRightsDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcParentsObjectRight, value);
-            }
-
-            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<DefWnioskuKalendarzRow> value)
-            {
-                OnCalcReadOnly = (RowReadOnlyDelegate<DefWnioskuKalendarzRow>)Delegate.Combine(OnCalcReadOnly, value);
-            }
         }
 
         [Caption("Kalendarz definicji wniosku")]

@@ -51,61 +51,6 @@ namespace dorbenor.timetracking.Model
             internal static RowAccessRightsDelegate<KonfiguracjaUIRow> OnCalcObjectRight;
             internal static RowAccessRightsDelegate<KonfiguracjaUIRow> OnCalcParentsObjectRight;
             internal static RowReadOnlyDelegate<KonfiguracjaUIRow> OnCalcReadOnly;
-
-            public static void AddNazwaBeforeEdit(RowDelegate<KonfiguracjaUIRow, string> value)
-            {
-                NazwaBeforeEdit = (RowDelegate<KonfiguracjaUIRow, string>)Delegate.Combine(NazwaBeforeEdit, value);
-            }
-
-            public static void AddNazwaAfterEdit(RowDelegate<KonfiguracjaUIRow> value)
-            {
-                NazwaAfterEdit = (RowDelegate<KonfiguracjaUIRow>)Delegate.Combine(NazwaAfterEdit, value);
-            }
-
-            public static void AddOnLoaded(RowDelegate<KonfiguracjaUIRow> value)
-            {
-                OnLoaded = (RowDelegate<KonfiguracjaUIRow>)Delegate.Combine(OnLoaded, value);
-            }
-
-            public static void AddOnAdded(RowDelegate<KonfiguracjaUIRow> value)
-            {
-                OnAdded = (RowDelegate<KonfiguracjaUIRow>)Delegate.Combine(OnAdded, value);
-            }
-
-            public static void AddOnEditing(RowDelegate<KonfiguracjaUIRow> value)
-            {
-                OnEditing = (RowDelegate<KonfiguracjaUIRow>)Delegate.Combine(OnEditing, value);
-            }
-
-            public static void AddOnDeleting(RowDelegate<KonfiguracjaUIRow> value)
-            {
-                OnDeleting = (RowDelegate<KonfiguracjaUIRow>)Delegate.Combine(OnDeleting, value);
-            }
-
-            public static void AddOnDeleted(RowDelegate<KonfiguracjaUIRow> value)
-            {
-                OnDeleted = (RowDelegate<KonfiguracjaUIRow>)Delegate.Combine(OnDeleted, value);
-            }
-
-            public static void AddOnRepacked(RowDelegate<KonfiguracjaUIRow> value)
-            {
-                OnRepacked = (RowDelegate<KonfiguracjaUIRow>)Delegate.Combine(OnRepacked, value);
-            }
-
-            public static void AddOnCalcObjectRight(RowAccessRightsDelegate<KonfiguracjaUIRow> value)
-            {
-                OnCalcObjectRight = (RowAccessRightsDelegate<KonfiguracjaUIRow>)Delegate.Combine(OnCalcObjectRight, value);
-            }
-
-            public static void AddOnCalcParentsObjectRight(RowAccessRightsDelegate<KonfiguracjaUIRow> value)
-            {
-                OnCalcParentsObjectRight = (RowAccessRightsDelegate<KonfiguracjaUIRow>)Delegate.Combine(OnCalcParentsObjectRight, value);
-            }
-
-            public static void AddOnCalcReadOnly(RowReadOnlyDelegate<KonfiguracjaUIRow> value)
-            {
-                OnCalcReadOnly = (RowReadOnlyDelegate<KonfiguracjaUIRow>)Delegate.Combine(OnCalcReadOnly, value);
-            }
         }
 
         [Caption("Konfiguracja UI")]
