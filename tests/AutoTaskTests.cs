@@ -3,6 +3,9 @@ using dorbenor.timetracking.Model;
 using Soneta.Business.App;
 using Xunit;
 
+// The start is one host process with process-wide state (listeners, the mail folder), so tests run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>The input every automatic-task test starts from, made once through the start: two employees and their
@@ -314,12 +317,12 @@ namespace Tests
             Run("add", "AutoTasks", "Symbol=TSP", "Nazwa=TSP", "TypZadania=AutoTaskPublikacjaGrafiku");
             Run("delete", "CoreConfig", "1");
 
-            Assert.ThrowsAny<Exception>(() => Run("task", "TSP"));
+            Assert.Contains("Object reference not set", Assert.ThrowsAny<Exception>(() => Run("task", "TSP")).Message);
             using (var session = new Login(db).CreateSession())
             {
                 var log = TimeTrackingCoreModule.GetInstance(session).AutoTasksLog.Cast<AutoTaskLog>().Single();
                 Assert.Equal(dorbenor.timetracking.Enums.AutoTaskStatus.Bledne, log.StatusZadania);
-                Assert.Contains(log.Log.ToArray(), l => l.StartsWith("Zadanie przerwane błędem"));
+                Assert.Single(log.Log.ToArray(), l => l.StartsWith("Zadanie przerwane błędem"));
             }
             Assert.Contains("unknown automatic task XYZ", Assert.Throws<ArgumentException>(() => Run("task", "XYZ")).Message);
         }

@@ -181,7 +181,7 @@ namespace Tests
 
             var sdc = Path.GetTempFileName();
             File.WriteAllText(sdc, "Pracownik;Kierownik;Poziom\nP1;K1;Kierownik\nP2;K1;\nX9;K1;\n");
-            Assert.ThrowsAny<InvalidOperationException>(() => Run("action", "ImportStrukturySdcWorker", "ImportujStrukture", "Plik=" + sdc));
+            Assert.Contains("IsVisibleImportujStrukture is false", Assert.Throws<InvalidOperationException>(() => Run("action", "ImportStrukturySdcWorker", "ImportujStrukture", "Plik=" + sdc)).Message);
             Run("edit", "CoreConfig", "1", "TypStruktury=SDC");
             Run("action", "ImportStrukturySdcWorker", "ImportujStrukture", "Plik=" + sdc);
             var struktura = Run("list", "StrukturyWniosek").Trim().Split('\n');
