@@ -121,7 +121,7 @@ namespace Tests
             Run("add", "WFDefinitions", "Symbol=WOHR", "Name=Obiegowka");
             Run("add", "TaskDefinitions", "Definition=WFDefinitions:1", "Name=Start", "Script=Obiegowki");
             Run("add", "DefWnioski", "Symbol=WOHR", "Nazwa=Obiegowka", "TypDefinicji=Obiegowka", "DefWfWorkflow=WFDefinitions:1");
-            Run("add", "DefObiegowElems", "Definicja=DefWnioski:1", "Nazwa=Laptop", "Rodzaj=DziałIt");
+            Run("add", "DefObiegowElems", "Definicja=DefWnioski:3", "Nazwa=Laptop", "Rodzaj=DziałIt");
             // The worker puts the first employee by code (K1) in the context; the person picks P1 in the request's form.
             Assert.Contains("Start", Run("action", "StartObiegowkaWorker", "StartObiegowka", "--", "Pracownik=Pracownicy:1"));
             Assert.Contains("Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:1", Run("list", "Obiegowki"));

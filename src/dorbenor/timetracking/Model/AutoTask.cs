@@ -78,6 +78,7 @@ namespace dorbenor.timetracking.Core
                         }
                         catch (Exception ex)
                         {
+                            taskProcess.LogPrzerwanie(ex);
                             exception = ex;
                         }
                     }
