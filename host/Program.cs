@@ -375,6 +375,8 @@ commands:
                     Row r => $"{f}={r.Table}:{r.ID}",
                     string s when s.Length == 0 => null,
                     _ when string.IsNullOrEmpty(value.ToString()) => null,
+                    // A value with aliases is shown under its first declared name.
+                    Enum e => $"{f}={e.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(x => x.GetValue(null).Equals(e))?.Name ?? e.ToString()}",
                     _ => $"{f}={value}"
                 };
             }).Where(f => f != null);

@@ -98,14 +98,13 @@ namespace Tests
                 .Where(m => m.Contains("To: " + address) && m.Contains(subjectStart)).ToArray();
 
         /// <summary>Jan's SH request of the month, as the SH workflow's start step makes it.</summary>
-        void StartHour(string month, string status)
+        void StartHour(string month)
         {
             Run("task", "SHG", month);
             // SHG takes Nowak Anna first, then Kowalski Jan: his workflow is the last one.
             using (var session = new Login(db).CreateSession())
                 Run("workflow", "GenerujWniosek", "WFWorkflows", session.Tables["WFWorkflows"].Cast<Soneta.Business.Row>().Max(r => r.ID).ToString(),
                     "StartHours", "Pracownicy:1", month);
-            Run("edit", "StartHours", StartHourId(month).ToString(), "StatusWniosku=" + status);
         }
 
         int StartHourId(string month)
@@ -122,16 +121,17 @@ namespace Tests
             Assert.Contains("Wygenerowano proces Start Hour dla pracownika Kowalski Jan w okresie 2026-12", first);
             Assert.Contains("przetworzono 2 | OK 2", first);
 
-            StartHour("2026-12", "Nowy");
+            StartHour("2026-12");
             var second = Run("task", "SHG", "2026-12");
             Assert.Contains("Kowalski Jan w okresie: 2026-12 istnieje już proces start hour", second);
         }
 
         [Fact]
-        public void StartHourClosingAcceptsThePendingRequestAndMailsEmployeeAndManager()
+        public void StartHourClosingFillsTheOpenDaysAcceptsTheRequestWritesItsDaysAndMailsEmployeeAndManager()
         {
             Run("add", "AutoTasks", "Symbol=SHG", "Nazwa=SHG", "TypZadania=GenerowanieStartHour");
-            StartHour("2026-10", "OczekujacyKierownika");
+            StartHour("2026-10");
+            Run("edit", "DaysStartHour", "1", "OdGodziny=07:00");
             Run("add", "AutoTasks", "Symbol=SHC", "Nazwa=SHC", "TypZadania=ZamykanieStartHour");
             Notify("SHC", "WgPracownik");
             Notify("SHC", "WgKierownika");
@@ -140,17 +140,24 @@ namespace Tests
 
             Assert.Contains("Zamknięto automatycznie proces Start Hour", log);
             Assert.Contains("StatusWniosku=Zaakceptowany", Run("list", "StartHours"));
+            var days = Run("list", "StrefyPracy");
+            Assert.Contains("Dzien=DniPracy:1 Definicja=DefinicjeStref:1 OdGodziny=07:00 Czas=08:00", days);
+            Assert.Contains("Dzien=DniPracy:2 Definicja=DefinicjeStref:1 OdGodziny=08:00 Czas=08:00", days);
             Assert.Single(MailsTo("Subject: SHC-mail", "jan@firma.example"));
             Assert.Single(MailsTo("Subject: SHC-mail", "anna@firma.example"));
         }
 
         [Fact]
-        public void StartHourRepairTakesOnlySettledRequestsOfTheMonth()
+        public void StartHourRepairRewritesTheWorkDaysOfTheAcceptedRequestOfTheMonth()
         {
             Run("add", "AutoTasks", "Symbol=SHG", "Nazwa=SHG", "TypZadania=GenerowanieStartHour");
-            StartHour("2026-11", "Rozliczona");
+            StartHour("2026-11");
+            Run("edit", "DaysStartHour", "2", "OdGodziny=07:00");
+            Run("workflow", "WykonajAkcje", "StartHours", StartHourId("2026-11").ToString(), "OkKie");
+            Run("edit", "StrefyPracy", "1", "Czas=05:00");
 
             Assert.Contains("Naprawiono automatycznie proces Start Hour", Task("FSH", "AutoTaskFixStartHours", "2026-11"));
+            Assert.Contains("StrefyPracy:1 Dzien=DniPracy:2 Definicja=DefinicjeStref:1 OdGodziny=07:00 Czas=08:00", Run("list", "StrefyPracy"));
             Assert.Contains("Elementów: 0", Run("task", "FSH", "2026-10"));
         }
 
@@ -159,7 +166,7 @@ namespace Tests
         {
             Run("add", "AutoTasks", "Symbol=SHG", "Nazwa=SHG", "TypZadania=GenerowanieStartHour");
             var month = Soneta.Types.Date.Today.AddDays(-1).ToString("yyyy-MM");
-            StartHour(month, "Nowy");
+            StartHour(month);
             Run("edit", "Kalendarze", "1", "Features.TypKalendarza=Podstawowy");
             Run("add", "DniKalendarza", "Pracownik=Pracownicy:1", "Data=" + Day(-1), "Definicja=DefinicjeDni:2");
 
@@ -202,19 +209,24 @@ namespace Tests
         }
 
         [Fact]
-        public void BreastfeedingDeclarationWhosePeriodEndedIsRenewedByADkaWorkflow()
+        public void BreastfeedingDeclarationWhosePeriodEndedIsRenewedOnceByADkaWorkflowOnceAccepted()
         {
             Run("add", "WFDefinitions", "Symbol=DK", "Name=DK");
             Run("add", "DefWnioski", "Symbol=DK", "Nazwa=DK", "DefWfWorkflow=WFDefinitions:2");
             Run("add", "WFDefinitions", "Symbol=DKA", "Name=DKA");
+            Run("add", "TaskDefinitions", "Definition=WFDefinitions:3", "Name=DKA", "IsStart=true", "Script=OkresyKarmienia");
             Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:1", "TypStruktury=WfUrlopWychowawczy");
             Run("edit", "StrukturyWniosek", "3", "Kierownik=Pracownicy:2");
             Run("add", "WFWorkflows", "definition=WFDefinitions:2");
             Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "DeklKarmienia", "Pracownicy:1");
-            Run("edit", "OkresyKarmienia", "1", "DataOd=" + Day(-183), "DataDo=" + Day(-1));
+            Run("edit", "OkresyKarmienia", "1", "DataOd=" + Day(-183), "DataDo=" + Day(-1), "LiczbaDzieci=1");
 
+            Assert.Contains("Pracownik ma nie zaakceptowanę deklarację", Run("task", "DKA"));
+            Run("workflow", "WykonajAkcje", "DeklKarmienia", "1", "OkKie");
             Assert.Contains("Wygenerowano deklarajce karmienia dla pracownika Kowalski Jan", Run("task", "DKA"));
-            Assert.Contains("Name=DKA", Run("list", "WFWorkflows"));
+            Assert.DoesNotContain("Wygenerowano", Run("task", "DKA"));
+            Assert.Single(Run("list", "WFWorkflows").Split("Name=DKA").Skip(1));
+            Assert.Contains($"TypOkresuKarmienie=Przedłużenie Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:2 Okres={Day(0)}", Run("list", "OkresyKarmienia"));
         }
 
         [Fact]
@@ -253,7 +265,10 @@ namespace Tests
             Run("add", "DefWnioski", "Symbol=WP", "Nazwa=WP", "DefWfWorkflow=WFDefinitions:2");
             Run("add", "WFWorkflows", "definition=WFDefinitions:2");
             Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "WyjPrywatne", "Pracownicy:1");
-            Run("edit", "WyjPrywatne", "1", "Dzien=2026-12-14", "OdGodz=10:00", "Czas=01:00", "StatusWniosku=CzekaNaZatwierdzenieHR");
+            Run("edit", "WyjPrywatne", "1", "Dzien=2026-12-14", "OdGodz=10:00", "Czas=01:00");
+            Run("edit", "TimeTracConfig", "1", "LimitWyjscPrywatnych=08:00");
+            Run("workflow", "WykonajAkcje", "WyjPrywatne", "1", "Walidacja");
+            Run("workflow", "WykonajAkcje", "WyjPrywatne", "1", "DoAkceptacji");
             Run("add", "AutoTasks", "Symbol=OPE", "Nazwa=OPE", "TypZadania=AutoTaskOpenProcessEmployee");
             Notify("OPE", "Pracownik");
             Run("add", "AutoTasks", "Symbol=OPH", "Nazwa=OPH", "TypZadania=AutoTaskOpenProcessHr", "AdresEmailHr=hr@firma.example");

@@ -127,7 +127,7 @@ workflow WykonajAkcje DzienWolnySwKier 1 OkKieWalid
 workflow WykonajAkcje DzienWolnySwKier 1 OkKie
 list DniKalendarza");
             Assert.Contains("error: Należy podać datę soboty.", log);
-            Assert.Contains("StatusWniosku=Zatwierdzony", log);
+            Assert.Contains("StatusWniosku=Zaakceptowany", log);
             Assert.Contains($"DniKalendarza:1 Plan=True Pracownik=Pracownicy:1 Data={D(Mon)} Definicja=DefinicjeDni:4", log);
         }
 
@@ -142,8 +142,12 @@ workflow WykonajAkcje WorkTimeInterns 1 Walidacja
 workflow WykonajAkcje WorkTimeInterns 1 DoAkceptacji
 workflow WykonajAkcje WorkTimeInterns 1 OkKieWalid
 workflow WykonajAkcje WorkTimeInterns 1 OkKie
+add WFWorkflows WorkflowDefinition=WFDefinitions:1
+add WorkTimeInterns definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien={D(Days[0])} OdGodz=15:00 Czas=03:00 WFWorkflow=WFWorkflows:2
+workflow WykonajAkcje WorkTimeInterns 2 Walidacja
 list StrefyPracy");
-            Assert.Contains("error: Czas pracy praktykanta nie może być większy niż 8 godzin.", log);
+            // 9:00 alone, then 3:00 beside the accepted 6:00 of the same day
+            Assert.Equal(2, log.Split("error: Czas pracy praktykanta nie może być większy niż 8 godzin.").Length - 1);
             Assert.Contains("StrefyPracy:1 Dzien=DniPracy:1 Definicja=DefinicjeStref:1 OdGodziny=08:00 Czas=06:00", log);
         }
 
@@ -157,7 +161,6 @@ workflow WykonajAkcje StartHours 1 Walidacja
 workflow WykonajAkcje StartHours 1 OkKieWalid
 " + string.Join("\n", days.Select(d => $"edit DaysStartHour {d} OdGodziny=07:00")) + @"
 workflow WykonajAkcje StartHours 1 OkKieWalid
-edit StartHours 1 StatusWniosku=Zapisany
 workflow WykonajAkcje StartHours 1 OkKie
 list StrefyPracy");
             Assert.Contains("error: Należy podać godzinę rozpoczęcia pracy.", log);
@@ -178,7 +181,7 @@ workflow WykonajAkcje StartHouTakeOver 2 OkKieWalid
 workflow WykonajAkcje StartHouTakeOver 2 OkKie
 list Tasks");
             Assert.Contains("error: Pole 'StartHour' musi być wypełnione", log);
-            Assert.Contains("StatusWniosku=Zatwierdzony", log);
+            Assert.Contains("StatusWniosku=Zaakceptowany", log);
             Assert.Contains("Tasks:1 Name=Akceptacja WFWorkflow=WFWorkflows:1 TaskUser=Pracownicy:2 Progress=WTrakcie OperatorRoleType=TaskUser", log);
         }
 
@@ -328,7 +331,7 @@ list PracHistorie";
             var log = Job(NowyEtat);
             Assert.Contains("error: Data urodzenia nie zgadza się z numerem PESEL.", log);
             Assert.Contains("error: Należy dodać załączniki do wniosku.", log);
-            Assert.Contains("StatusWniosku=Zatwierdzony", log);
+            Assert.Contains("StatusWniosku=Zaakceptowany", log);
             Assert.Matches($"PracHistorie:3 Pracownik=Pracownicy:3 .*Imie=Ewa Nazwisko=Lis PESEL=90050512341 UrodzonyData=1990-05-05 .*EtatOkres={D(Hire)}..9999-12-31 .*EtatStanowisko=Sprzedawca EtatWydzial=Wydzialy:1", log);
         }
 

@@ -221,6 +221,13 @@ namespace Tests
             Step(db, "PrzeniesNadg", "OkKie");
             Assert.Contains("PrzeniesionyCzas=01:00", Ok(db, "list", "PozPrzeniesStref"));
             Assert.Contains("PrzeniesienieNadg=PrzeniesNadg:1", Ok(db, "list", "WnioskiStrefy"));
+            // the hour moved counts in next month's balance: a 1h pickup there passes its check
+            Ok(db, "add", "WFDefinitions", "Symbol=ON", "Name=ON");
+            Ok(db, "add", "DefWnioski", "Symbol=ON", "Nazwa=ON", "DefWfWorkflow=WFDefinitions:4");
+            Ok(db, "add", "WFWorkflows", "definition=WFDefinitions:4");
+            Ok(db, "workflow", "GenerujWniosek", "WFWorkflows", "3", "OdbNadgodzin", "Pracownicy:1");
+            Ok(db, "edit", "OdbNadgodzin", "1", "Dzien=" + Days[2], "TypOdbioru=Godzinowy", "OdGodz=08:00", "Czas=01:00");
+            Step(db, "OdbNadgodzin", "Walidacja");
         }
 
         [Fact]

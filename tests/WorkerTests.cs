@@ -243,10 +243,20 @@ namespace Tests
         {
             Base();
             Nadgodziny();
+            Run("edit", "TimeTracConfig", "1", "MonoznikNadgodzin=1");
             Run("action", "PodejmijDecyjeWnioskuWorker", "Import", "RejNadgodzin", "1", "Decyzja=Zaakceptuj");
+            // 1h of the 2h is picked up: only the other hour is paid
+            Run("add", "WFDefinitions", "Symbol=ON", "Name=ON");
+            Run("add", "DefWnioski", "Symbol=ON", "Nazwa=ON", "DefWfWorkflow=WFDefinitions:2");
+            Run("add", "WFWorkflows", "definition=WFDefinitions:2");
+            Run("workflow", "GenerujWniosek", "WFWorkflows", "2", "OdbNadgodzin", "Pracownicy:1");
+            Run("edit", "OdbNadgodzin", "1", "Dzien=" + Days[3], "TypOdbioru=Godzinowy", "OdGodz=08:00", "Czas=01:00");
+            foreach (var step in new[] { "Walidacja", "DoAkceptacji", "OkKieWalid", "OkKie" })
+                Run("workflow", "WykonajAkcje", "OdbNadgodzin", "1", step);
             Assert.Contains("ZamianyStref:1", Run("action", "ZamianaStrefWorker", "ZamianaStrefCreate", "Pracownicy", "1", "Data=" + Next.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd"), "Typ=Nadgodziny"));
-            Assert.Contains("ZamienionePlatne=02:00", Run("list", "PozZamianyStref"));
-            Assert.Contains(": Strefa", Run("action", "ZamianaStrefInfoWorker", "RodzajZamiany", "StrefyPracy", "1"));
+            Assert.Contains("Zamieniona=True ZamienionePlatne=01:00", Run("list", "PozZamianyStref"));
+            Assert.Contains("StrefyPracy:3 Dzien=DniPracy:1 Definicja=DefinicjeStref:8 OdGodziny=17:00 Czas=01:00", Run("list", "StrefyPracy"));
+            Assert.Contains(": Strefa", Run("action", "ZamianaStrefInfoWorker", "RodzajZamiany", "StrefyPracy", "3"));
 
             Run("action", "WycofajPrzekwalifikowanieWorker", "Wycofaj", "Pracownicy", "1", "ZamianaStref=ZamianyStref:1");
             Assert.Equal("", Run("list", "ZamianyStref"));

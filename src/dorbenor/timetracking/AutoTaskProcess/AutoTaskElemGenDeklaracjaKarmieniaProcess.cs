@@ -72,7 +72,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 return false;
             }
 
-            if (IsExist())
+            if (IsActive())
             {
                 AddLog($"Pomijam deklaracja pracownika: {dkObject.Pracownik}. Pracownik ma nie zaakceptowanę deklarację.");
                 var autotasklog = this.AutoTaskLog;

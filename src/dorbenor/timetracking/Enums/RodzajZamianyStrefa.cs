@@ -28,8 +28,8 @@ namespace dorbenor.timetracking.Enums
         [Caption("Wybor okresu")]
         WyborOkresu = 5,
         [Caption("Niepelnie")]
-        Niepelnie = 6,
+        Niepelnie = Bezplatny,
         [Caption("Tak")]
-        Tak = 7,
+        Tak = NieRozliczony,
     }
 }

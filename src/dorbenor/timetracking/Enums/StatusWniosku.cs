@@ -39,7 +39,7 @@ namespace dorbenor.timetracking.Enums
         [Caption("Wykasowany")]
         Wykasowany = 11,
         [Caption("Wyslany")]
-        Wyslany = 12,
+        Wyslany = Zaakceptowany,
         [Caption("Do anulowania")]
         DoAnulowania = 13,
         [Caption("Wykorzystany")]
@@ -59,13 +59,13 @@ namespace dorbenor.timetracking.Enums
         [Caption("Akceptacja")]
         Akceptacja = Zaakceptowany,
         [Caption("Zapisany")]
-        Zapisany = 22,
+        Zapisany = Nowy,
         [Caption("Do wprowadzenia")]
         DoWprowadzenia = 23,
         [Caption("Zlozony")]
         Zlozony = 24,
         [Caption("Zatwierdzony")]
-        Zatwierdzony = 25,
+        Zatwierdzony = Zaakceptowany,
         [Caption("Wyplatony czesciowo")]
         WyplatonyCzesciowo = 26,
         [Caption("Nowy wniosek")]
@@ -121,7 +121,7 @@ namespace dorbenor.timetracking.Enums
         [Caption("Nowy niezatwierdzony")]
         NowyNiezatwierdzony = 52,
         [Caption("Oczekujacy kierownika")]
-        OczekujacyKierownika = 53,
+        OczekujacyKierownika = Nowy,
         [Caption("Zaakceptowany lider")]
         ZAAKCEPTOWANY_LIDER = 54,
         [Caption("Nowe oczekujacy dodatkowy kierownik")]
@@ -179,11 +179,11 @@ namespace dorbenor.timetracking.Enums
         [Caption("Tworzenie wniosku")]
         TworzenieWniosku = 81,
         [Caption("Rozliczona")]
-        Rozliczona = 82,
+        Rozliczona = Zaakceptowany,
         [Caption("Czeka na zatwierdzenie HR")]
         CzekaNaZatwierdzenieHR = 83,
         [Caption("Czeka na zatwierdzenie manager")]
-        CzekaNaZatwierdzenieManager = 84,
+        CzekaNaZatwierdzenieManager = DoAkceptacji,
         [Caption("Wniosek uzupelniony czeka na zatwierdzenie")]
         WniosekUzupelnionyCzekaNaZatwierdzenie = 85,
         [Caption("Zmiana przypisania karty")]
@@ -457,7 +457,7 @@ namespace dorbenor.timetracking.Enums
         [Caption("Wycofany")]
         wycofany = Wycofany,
         [Caption("Wysłany")]
-        Wysłany = Wyslany,
+        Wysłany = 12,
         [Caption("Niezatwierdzony")]
         Niezatwierdzony = NieZatwierdzony,
     }

@@ -18,8 +18,6 @@ namespace dorbenor.timetracking.Enums
         Nadgodziny,
         [Caption("Przeniesienie wyjść prywatnych")]
         WyjsciaPrywatne,
-        [Caption("Godzinom")]
-        Godzinom = 2,
         [Caption("Zadeklarowane")]
         Zadeklarowane = 3,
         [Caption("Przeniesienie")]
@@ -32,6 +30,8 @@ namespace dorbenor.timetracking.Enums
         PrzeniesienieWyjscPrywatnych = WyjsciaPrywatne,
         [Caption("Przeniesnienie")]
         Przeniesnienie = Przeniesienie,
+        [Caption("Godzinom")]
+        Godzinom = Przeniesienie,
     }
 
 }

@@ -192,7 +192,8 @@ public class ZamianaNadgodzin
     {
         List<PozycjaZamianaStref> pozycje = module.PozZamianyStref.WgStrefa[strefaNadgodziny].ToList();
 
-        // Any partly settled position blocks conversion of the zone entirely.
+        // A position settled in full (free) blocks conversion of the zone entirely; a partly settled one
+        // (Tak) gets its remainder added as paid.
         if (pozycje.Count(x => x.Rozliczono == RodzajZamianyStrefa.Niepelnie) > 0)
         {
             return;
