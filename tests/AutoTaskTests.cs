@@ -168,7 +168,7 @@ namespace Tests
         public void WorkDayRepairAddsThePlannedZoneBesideANonCountingOng()
         {
             Run("add", "AutoTasks", "Symbol=SHG", "Nazwa=SHG", "TypZadania=GenerowanieStartHour");
-            StartHour("2026-12", "Nowy");
+            StartHour("2026-12");
             Run("edit", "Kalendarze", "1", "Features.TypKalendarza=Zadaniowy");
             Run("edit", "DefinicjeStref", "3", "Wchodzi=false");
             Run("add", "DniPracy", "Pracownik=Pracownicy:1", "Data=2026-12-07");

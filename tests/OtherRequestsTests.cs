@@ -147,7 +147,7 @@ workflow WykonajAkcje WorkTimeInterns 1 DoAkceptacji
 workflow WykonajAkcje WorkTimeInterns 1 OkKieWalid
 workflow WykonajAkcje WorkTimeInterns 1 OkKie
 add WFWorkflows WorkflowDefinition=WFDefinitions:1
-add WorkTimeInterns definicja=DefWnioski:1 pracownik=Pracownicy:1 Dzien={D(Days[0])} OdGodz=15:00 Czas=03:00 WFWorkflow=WFWorkflows:2
+add WorkTimeInterns definicja=DefWnioski:3 pracownik=Pracownicy:1 Dzien={D(Days[0])} OdGodz=15:00 Czas=03:00 WFWorkflow=WFWorkflows:2
 workflow WykonajAkcje WorkTimeInterns 2 Walidacja
 list StrefyPracy");
             // 9:00 alone, then 3:00 beside the accepted 6:00 of the same day
