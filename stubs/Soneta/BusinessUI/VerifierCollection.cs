@@ -63,18 +63,8 @@ namespace Soneta.Business
             var errors = Invalid(false, changed);
             if (errors.Length > 0)
                 throw new VerifiersException(errors);
-            foreach (var warning in changed.Where(v => !v.IsError))
-            {
-                try
-                {
-                    if (!warning.Validate())
-                        UI.HostServices.ShowWarning(warning.Description);
-                }
-                catch (Exception e) // a warning does not stop the save: one whose check fails is shown with its failure
-                {
-                    UI.HostServices.ShowWarning($"{warning.GetType().Name}: {e.Message}");
-                }
-            }
+            foreach (var warning in changed.Where(v => !v.IsError && !v.Validate()))
+                UI.HostServices.ShowWarning(warning.Description);
         }
 
         public IEnumerator<Verifier> GetEnumerator() => items.ToList().GetEnumerator();

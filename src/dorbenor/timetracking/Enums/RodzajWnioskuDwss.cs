@@ -10,13 +10,13 @@ namespace dorbenor.timetracking.Enums
         [Caption("Zwyczajny")]
         Zwyczajny = 0,
         [Caption("Dzień wolny")]
-        DzienWolny = 1,
+        DzienWolny = Zwyczajny,
         [Caption("Dzień wolny (nieobecny)")]
         DzienWolnyNieobecny = 2,
         [Caption("Dzień wolny do wykorzystania")]
-        DwD = 3,
+        DwD = DzienWolny,
         [Caption("Odbiór dnia wolnego")]
-        ODwD = 4,
+        ODwD = DzienWolnyNieobecny,
         [Caption("Udzielenie poza okresem")]
         UdzieleniePozaOkresem = 5,
     }
