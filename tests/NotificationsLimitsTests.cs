@@ -169,13 +169,9 @@ namespace Tests
             Assert.Contains("To: jan@firma.example", Assert.Single(Mails(mail, $"Subject: Wniosek PZD/{month}/2")));
         }
 
-        [Fact]
-        public void G2_PlanDayWithAcceptedDayOff_DeleteRefused_DefinitionChangeClosesRequest()
+        /// <summary>Jan (P1) on the calendar, manager K1, and his DWSS request made by its workflow.</summary>
+        private void DwssRequest()
         {
-            Run("init");
-            Run("add", "DefinicjeDni", "Kod=P", "Nazwa=Pracy", "Typ=Pracy", "OdGodziny=08:00", "Czas=08:00");
-            Run("add", "DefinicjeDni", "Kod=W", "Nazwa=Wolny", "Typ=Wolny");
-            Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2");
             Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Kowalski");
             Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1");
             Run("add", "Pracownicy", "Kod=K1", "Imie=Anna", "Nazwisko=Kierownik");
@@ -187,6 +183,16 @@ namespace Tests
             Run("add", "DefWnioski", "Symbol=DWSS", "Nazwa=Dzień wolny", "DefWfWorkflow=WFDefinitions:1");
             Run("add", "WFWorkflows", "definition=WFDefinitions:1");
             Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "DzienWolnySwSob", "Pracownicy:1");
+        }
+
+        [Fact]
+        public void G2_PlanDayWithAcceptedDayOff_DeleteRefused_DefinitionChangeClosesRequest()
+        {
+            Run("init");
+            Run("add", "DefinicjeDni", "Kod=P", "Nazwa=Pracy", "Typ=Pracy", "OdGodziny=08:00", "Czas=08:00");
+            Run("add", "DefinicjeDni", "Kod=W", "Nazwa=Wolny", "Typ=Wolny");
+            Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2");
+            DwssRequest();
             Run("add", "DniKalendarza", "Pracownik=Pracownicy:1", "Data=2026-12-19", "Definicja=DefinicjeDni:1");
             Run("edit", "DzienWolnySwSob", "1", "Dzien=2026-12-19", "StatusWniosku=Zakceptowany");
 
@@ -285,17 +291,7 @@ namespace Tests
             Run("add", "DefinicjeDni", "Kod=DW-ŚS", "Nazwa=Dzień wolny za święto w sobotę", "Typ=Wolny");
             Run("add", "DefinicjeDni", "Kod=P6", "Nazwa=Praca 6h", "Typ=Pracy", "OdGodziny=08:00", "Czas=06:00");
             Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2");
-            Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Kowalski");
-            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1");
-            Run("add", "Pracownicy", "Kod=K1", "Imie=Anna", "Nazwisko=Kierownik");
-            Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
-            Run("add", "PoziomStruktury", "Nazwa=Kierownik", "Poziom=1", "Akceptacja=true");
-            Run("edit", "CoreConfig", "1", "DomyslnyKierownik=PoziomStruktury:1");
-            Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:1", "Kierownik=Pracownicy:2", "Poziom=PoziomStruktury:1");
-            Run("add", "WFDefinitions", "Symbol=DWSS", "Name=DWSS");
-            Run("add", "DefWnioski", "Symbol=DWSS", "Nazwa=Dzień wolny", "DefWfWorkflow=WFDefinitions:1");
-            Run("add", "WFWorkflows", "definition=WFDefinitions:1");
-            Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "DzienWolnySwSob", "Pracownicy:1");
+            DwssRequest();
             // A working Wednesday two months ahead, given as the accepted day off.
             var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(2);
             var day = Enumerable.Range(0, 28).Select(i => first.AddDays(i)).First(d => d.DayOfWeek == DayOfWeek.Wednesday && !Soneta.Types.Date.IsHoliday(d));

@@ -346,7 +346,7 @@ namespace Soneta.Business.UI
             return int.TryParse(digits, out var n) ? n : 0;
         }
 
-        private static IEnumerable<System.Type> LoadableTypes(Assembly assembly)
+        internal static IEnumerable<System.Type> LoadableTypes(Assembly assembly)
         {
             try
             {

@@ -67,7 +67,7 @@ namespace Soneta.Business.Db.Notifications
         {
             var m = System.Text.RegularExpressions.Regex.Match(CanCreateCode ?? "", @"(?<nie>!\s*)?(?<klasa>\w+)\s*\.\s*(?<metoda>CanCreate\w*)\s*" +
                 @"(<\s*(?<typ>\w+)\s*>)?\s*\(.*?KrokiWorkflow\s*\.\s*(?<krok>\w+).*?OperatorWorkflow\s*\.\s*(?<odbiorca>\w+)", System.Text.RegularExpressions.RegexOptions.Singleline);
-            var klasa = !m.Success ? null : AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(Exported)
+            var klasa = !m.Success ? null : AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(UI.HostServices.LoadableTypes)
                 .FirstOrDefault(t => t.Name == m.Groups["klasa"].Value && t.GetMethods().Any(x => x.Name == m.Groups["metoda"].Value));
             if (klasa == null)
                 return null;
@@ -84,18 +84,6 @@ namespace Soneta.Business.Db.Notifications
             var args = Args(tresc);
             tresc.Invoke(null, args);
             return Notify(task, args.OfType<Soneta.CRM.SysNotificationContentHandleEventArgs>().Single());
-        }
-
-        private static System.Type[] Exported(System.Reflection.Assembly assembly)
-        {
-            try
-            {
-                return assembly.GetExportedTypes();
-            }
-            catch (Exception)
-            {
-                return System.Type.EmptyTypes;
-            }
         }
 
         private Task AddNotification(Task task)

@@ -778,9 +778,10 @@ namespace dorbenor.timetracking.Model
                     throw new ArgumentOutOfRangeException(nameof(odbiorca), odbiorca, null);
             }
             // The content's recipient (the employee with that address) and subject go to the notification log.
-            string to = EnovaMail.TestMail(args.To) ? args.To : null;
-            DziennikPowiadomien.Tresc(wniosek as IWniosekRow, workflow, krok, odbiorca, KadryModule.GetInstance(workflow).Pracownicy.Cast<Pracownik>()
-                .FirstOrDefault(p => to != null && p.EMAIL == to), null, args.Subject);
+            string to = args.To;
+            Pracownik adresat = !EnovaMail.TestMail(to) ? null
+                : KadryModule.GetInstance(workflow).Pracownicy.Cast<Pracownik>().FirstOrDefault(p => p.EMAIL == to);
+            DziennikPowiadomien.Tresc(wniosek as IWniosekRow, workflow, krok, odbiorca, adresat, null, args.Subject);
         }
     }
 }
