@@ -346,6 +346,10 @@ namespace Soneta.Business.UI
             return int.TryParse(digits, out var n) ? n : 0;
         }
 
+        /// <summary>The types of every loaded assembly (as the host finds an add-on's scripts).</summary>
+        internal static IEnumerable<System.Type> LoadedTypes() =>
+            AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(LoadableTypes);
+
         internal static IEnumerable<System.Type> LoadableTypes(Assembly assembly)
         {
             try

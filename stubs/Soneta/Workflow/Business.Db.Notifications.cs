@@ -67,7 +67,7 @@ namespace Soneta.Business.Db.Notifications
         {
             var m = System.Text.RegularExpressions.Regex.Match(CanCreateCode ?? "", @"(?<nie>!\s*)?(?<klasa>\w+)\s*\.\s*(?<metoda>CanCreate\w*)\s*" +
                 @"(<\s*(?<typ>\w+)\s*>)?\s*\(.*?KrokiWorkflow\s*\.\s*(?<krok>\w+).*?OperatorWorkflow\s*\.\s*(?<odbiorca>\w+)", System.Text.RegularExpressions.RegexOptions.Singleline);
-            var klasa = !m.Success ? null : AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(UI.HostServices.LoadableTypes)
+            var klasa = !m.Success ? null : UI.HostServices.LoadedTypes()
                 .FirstOrDefault(t => t.Name == m.Groups["klasa"].Value && t.GetMethods().Any(x => x.Name == m.Groups["metoda"].Value));
             if (klasa == null)
                 return null;

@@ -73,11 +73,7 @@ namespace Soneta.Business.Db
         {
             if (string.IsNullOrWhiteSpace(Script))
                 return;
-            var types = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a =>
-            {
-                try { return a.GetTypes(); }
-                catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
-            }).ToList();
+            var types = UI.HostServices.LoadedTypes().ToList();
             var method = types.Where(t => t.Name == "WFWorkflowExtensions").Select(t => t.GetMethod("GenerujWniosek")).FirstOrDefault(m => m != null)
                 ?? throw new BusException("Nie znaleziono skryptu GenerujWniosek kroku " + Name + ".");
             var rowType = Session.Tables[Script.Trim()]?.RowType
