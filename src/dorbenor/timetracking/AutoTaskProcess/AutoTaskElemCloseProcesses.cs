@@ -26,6 +26,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
         /// </summary>
         public override Boolean Process()
         {
+            var poprawne = this.AutoTaskLog.IloscPoprawnych;
             try
             {
                 IWniosek iw = GlobalHelpers.GetTypeIWniosek(this.ProcessObject);
@@ -81,11 +82,15 @@ namespace dorbenor.timetracking.AutoTaskProcess
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.AddLog($"Błąd automatycznego zamykania procesu: {ex.Message}", true, false);
+                this.AutoTaskLog.IloscPoprawnych = poprawne;
+                this.AutoTaskLog.IloscBledow++;
+                return false;
             }
-            // Always returns true, so the caller commits whatever completed before an exception;
-            // failures are not counted as errors.
+            // Returns true only when no exception occurred; on failure false is returned so the
+            // caller does not commit partial changes.
             return true;
         }
     }
