@@ -24,7 +24,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             {
                 // A setting sends only when its level equals the object's structure level. This
                 // lets managers at different levels get separate schedules.
-                if (base.ProcessObject.PoziomStruktury == powiadomienie.Poziom)
+                if (base.ProcessObject.PoziomStruktury == powiadomienie.Poziom && base.ProcessObject.Kierownik != null)
                 {
                     this.AddLog($"Kierownik: {base.ProcessObject.Kierownik} " +
                                 $"Ilość otwarych procesów: {base.ProcessObject.Rows.Count}");
