@@ -49,7 +49,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                         // If several contracts cover today, the last one in the collection is
                         // taken as the current one.
                         var aktualnaUmowa = prac.Umowy[rowCondAkt].LastOrDefault();
-                        if (aktualnaUmowa != null)
+                        if (aktualnaUmowa != null && aktualnaUmowa.Okres.To != Soneta.Types.Date.MaxValue)
                         {
                             // A contract that covers the day after this one ends counts as a
                             // continuation, and no notice is raised.
