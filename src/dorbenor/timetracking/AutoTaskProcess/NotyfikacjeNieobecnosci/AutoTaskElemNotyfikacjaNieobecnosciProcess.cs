@@ -29,6 +29,7 @@ namespace dorbenor.timetracking.AutoTaskProcess.NotyfikacjeNieobecnosci
         //Ta metoda uruchamiana jest raz dla każdego otwartego procesu. Public bool zwraca czy proces został zakończony sukcesem. 
         public override bool Process()
         {
+            var wyslano = false;
             try
             {
                 // A notification entry fires when its Dni is 0, meaning every day, or when it
@@ -42,6 +43,7 @@ namespace dorbenor.timetracking.AutoTaskProcess.NotyfikacjeNieobecnosci
                         AddLog( "", false, true );
                         // The email goes to the manager's address from the employee record, not to
                         // the employee.
+                        wyslano = true;
                         email.SendAdminEmail( ProcessObject, ProcessObject.Kierownik.EMAIL );
                         AddLog( $"Wysłano maila do {ProcessObject.Kierownik} dla pracownika:", false, false );
                         AddLog( ProcessObject.NieobecnosciString ?? "", false, false );
@@ -50,10 +52,11 @@ namespace dorbenor.timetracking.AutoTaskProcess.NotyfikacjeNieobecnosci
             }
             finally
             {
-                // This runs in finally, so the absences are flagged even when sending the email
-                // throws. That means a failed send will not be retried on the next run; the
+                // This runs in finally, so once a send has been attempted the absences are flagged
+                // even when sending the email throws. That means a failed send will not be retried on the next run; the
                 // exception still propagates, so the success counter is not raised.
-                CheckNieobecnosc( ProcessObject.NieobecnosciPracownika );
+                if ( wyslano )
+                    CheckNieobecnosc( ProcessObject.NieobecnosciPracownika );
             }
 
             // This counter is reached only when no exception escaped the loop.
