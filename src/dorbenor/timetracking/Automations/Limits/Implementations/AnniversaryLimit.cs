@@ -25,7 +25,7 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
         {
             var wholeYearFromTo = Helpers.ActualWholeYearPeriod(date);
             // The hire date comes from a text feature value, so its format must parse as a Date.
-            var hireDate = Date.Parse(worker[date].Pracownik.Features.GetHistory(HireDateFeatureName).ToString());
+            var hireDate = Date.Parse(worker[date].Pracownik.Features.GetHistory(HireDateFeatureName)[date].ToString());
 
             if (hireDate == Date.Empty) 
                 return;
