@@ -50,7 +50,7 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                 if (managementLevel != OfficerGradeName) return;
 
                 var count = worker.Session.KalendModule().Nieobecnosci.Cast<Nieobecnosc>()
-                    .Count(x => x.Definicja.Limit == _officerLimitDefinition && x.Okres.Contains(Date.Now));
+                    .Count(x => x.Pracownik == worker && x.Definicja.Limit == _officerLimitDefinition && x.Okres.Contains(Date.Now));
 
                 var d1 = Helpers.RetrievePendingOfficerApprovals(worker, officerLimit);
                 // Allowance minus absences already recorded against this limit today and pending
