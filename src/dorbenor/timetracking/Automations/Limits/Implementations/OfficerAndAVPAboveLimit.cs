@@ -143,7 +143,7 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                             // When a grade change follows an earlier row, the previous non-officer
                             // row is cut to end the day before the change, or at its own
                             // employment end if that day falls outside the worker's employment.
-                            if (limits2.Count > 1)
+                            if (limits2.Count > 0)
                             {
                                 var limitPracWithPreviousGrade = limits2.FirstOrDefault(x => x.Id == aktualny.Id);
                                 if (limitPracWithPreviousGrade != null)
@@ -285,9 +285,9 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
             var gradeHistory = worker.Features.GetHistory("Grade Code");
             string last = gradeHistory[okres.From].ToString();
 
-            if (last != null)
+            if (!string.IsNullOrEmpty(last))
             {
-                // int.Parse throws on an empty code, which the null check does not exclude.
+                // An empty code is skipped, since int.Parse would throw on it.
                 if (_avpAboveRange.IsInRange(int.Parse(last)) && okres.From == okres.From.FirstDayYear())
                     return 4;
             }
@@ -302,7 +302,7 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                     break;
 
                 var temp = gradeHistory[date].ToString();
-                if (temp != null)
+                if (!string.IsNullOrEmpty(temp))
                 {
                     if (_avpAboveRange.IsInRange(int.Parse(temp)))
                     {
@@ -326,7 +326,7 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                     break;
 
                 var temp = gradeHistory[date].ToString();
-                if (temp != null)
+                if (!string.IsNullOrEmpty(temp))
                 {
                     if (_officerGradeRange.IsInRange(int.Parse(temp)))
                     {
