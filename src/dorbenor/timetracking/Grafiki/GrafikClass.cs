@@ -34,11 +34,10 @@ namespace dorbenor.timetracking.Grafiki
         private PracHistoria PracHist { get; }
         private GrafikKalendarz GrafikKalendarz { get; }
         /// <summary>
-        /// Static, so it is shared by every instance. Each constructor call replaces it with the
-        /// configuration of the newest instance's session, and the instance lock checks read
-        /// whichever was built last.
+        /// Configuration of this instance's session, set in the constructor and read by the
+        /// instance lock checks.
         /// </summary>
-        private static TimeTrackinGrafikConfig Config { get; set; }
+        private TimeTrackinGrafikConfig Config { get; set; }
         #endregion
 
         #region Constructor
@@ -135,7 +134,7 @@ namespace dorbenor.timetracking.Grafiki
 
             // For a task-based worker (BlokadaZadaniowiec) the requested times are ignored. A
             // working day is reset to a copy of the calendar day.
-            if (gk.BlokadaZadaniowiec)
+            if (gk != null && gk.BlokadaZadaniowiec)
             {
                 if (dzienPlanu.Definicja.Typ != TypDnia.Roboczy)
                     return;
@@ -154,7 +153,7 @@ namespace dorbenor.timetracking.Grafiki
 
             StrefaKalendarza strefa1LB = null;
 
-            if (gk.CzyLb)
+            if (gk != null && gk.CzyLb)
             {
                 strefa1LB = dzienPlanu.Strefy.FirstOrDefault(x => x.Definicja.Kod == "LB");
                 // A break is inserted only for a work time of at least 6:00. A shorter day drops
@@ -657,24 +656,27 @@ namespace dorbenor.timetracking.Grafiki
         }
         /// <summary>
         /// Compares the shift with the calendar's night range, both as start plus length. Example:
-        /// shift 20:00 for 4:00 against night 21:00–7:00 (length 21:00 − 7:00 as computed here).
+        /// shift 20:00 for 4:00 against night 21:00–7:00 (length wrapped past midnight, 10:00).
         /// Any overlap refuses the plan.
         /// </summary>
         private bool BlokadaPlanNocne(Time odGodziny, Time czas)
         {
             var gk = TimeTrackingModule.GetInstance(Pracownik.Session).GrafikiKal.WgKalendarz[Pracownik[Data].Etat.Kalendarz];
-            if (!gk.BlokadaPlanNocne)
+            if (gk == null || !gk.BlokadaPlanNocne)
                 return false;
 
             var zmiana = new FromTime(odGodziny, czas);
             var nocne = Pracownik[Data].Etat.Kalendarz.Nocne;
-            var nocka = new FromTime(nocne.Od, nocne.Do - nocne.Od);
+            var dlugoscNocy = nocne.Do - nocne.Od;
+            if (dlugoscNocy < Time.Zero)
+                dlugoscNocy += Time.Midnight;
+            var nocka = new FromTime(nocne.Od, dlugoscNocy);
 
             return zmiana.IsIntersection(nocka);
         }
         /// <summary>
         /// Static twin of the instance lock, used by the bulk path. It reads the configuration of
-        /// the given context's session, not the static Config.
+        /// the given context's session, not an instance's Config.
         /// </summary>
         private static bool Blokada(Context context, Date data)
         {
@@ -791,7 +793,7 @@ namespace dorbenor.timetracking.Grafiki
         private static bool BlokadaPlanNiedziela(Pracownik prac, Date data, DefinicjaDnia definicja)
         {
             var gk = TimeTrackingModule.GetInstance(prac.Session).GrafikiKal.WgKalendarz[prac[data].Etat.Kalendarz];
-            if (!gk.BlokadaPlanNiedziela)
+            if (gk == null || !gk.BlokadaPlanNiedziela)
                 return false;
 
             // Goes through GetDay for the weekday, which loads the plan calculator for that date
@@ -802,7 +804,7 @@ namespace dorbenor.timetracking.Grafiki
         private static bool BlokadaPlanSobota(Pracownik prac, Date data, DefinicjaDnia definicja)
         {
             var gk = TimeTrackingModule.GetInstance(prac.Session).GrafikiKal.WgKalendarz[prac[data].Etat.Kalendarz];
-            if (!gk.BlokadaPlanSobota)
+            if (gk == null || !gk.BlokadaPlanSobota)
                 return false;
 
             return
@@ -811,7 +813,7 @@ namespace dorbenor.timetracking.Grafiki
         private static bool BlokadaPlanSwieto(Pracownik prac, Date data, DefinicjaDnia definicja)
         {
             var gk = TimeTrackingModule.GetInstance(prac.Session).GrafikiKal.WgKalendarz[prac[data].Etat.Kalendarz];
-            if (!gk.BlokadaPlanSwieto)
+            if (gk == null || !gk.BlokadaPlanSwieto)
                 return false;
 
             var dzien = GetDay(data, prac);
@@ -824,12 +826,15 @@ namespace dorbenor.timetracking.Grafiki
         private static bool BlokadaPlanNocne(Pracownik prac, Date data, Time odGodziny, Time czas)
         {
             var gk = TimeTrackingModule.GetInstance(prac.Session).GrafikiKal.WgKalendarz[prac[data].Etat.Kalendarz];
-            if (!gk.BlokadaPlanNocne)
+            if (gk == null || !gk.BlokadaPlanNocne)
                 return false;
 
             var zmiana = new FromTime(odGodziny, czas);
             var nocne = prac[data].Etat.Kalendarz.Nocne;
-            var nocka = new FromTime(nocne.Od, nocne.Do - nocne.Od);
+            var dlugoscNocy = nocne.Do - nocne.Od;
+            if (dlugoscNocy < Time.Zero)
+                dlugoscNocy += Time.Midnight;
+            var nocka = new FromTime(nocne.Od, dlugoscNocy);
 
             return zmiana.IsIntersection(nocka);
         }
@@ -959,7 +964,7 @@ namespace dorbenor.timetracking.Grafiki
             {
                 var gk = TimeTrackingModule.GetInstance(dp.Session).GrafikiKal.WgKalendarz[this.Pracownik[dp.Data].Etat.Kalendarz];
 
-                if (gk.CzyLb)
+                if (gk != null && gk.CzyLb)
                 {
                     var przerwa = dp.Strefy.FirstOrDefault(x => x.Definicja.Kod == "LB");
                     if (przerwa != null)
@@ -1238,7 +1243,7 @@ namespace dorbenor.timetracking.Grafiki
 
             var gk = TimeTrackingModule.GetInstance(dp.Session).GrafikiKal.WgKalendarz[this.Pracownik[dp.Data].Etat.Kalendarz];
 
-            if (gk.CzyLb)
+            if (gk != null && gk.CzyLb)
                 UstawDzien(ref dp, value, dp.Czas, czyTylkoPn);
             else
             {
@@ -1362,7 +1367,7 @@ namespace dorbenor.timetracking.Grafiki
 
             var gk = TimeTrackingModule.GetInstance(dp.Session).GrafikiKal.WgKalendarz[this.Pracownik[dp.Data].Etat.Kalendarz];
 
-            if (gk.CzyLb)
+            if (gk != null && gk.CzyLb)
             {
                 var strefa = dp.Strefy.FirstOrDefault(x => x.Definicja.Kod == "LB");
                 var czyTylkoPn = strefa?.OdGodziny ?? dp.OdGodziny + dp.Czas / 2;
@@ -1493,7 +1498,7 @@ namespace dorbenor.timetracking.Grafiki
 
             var gk = TimeTrackingModule.GetInstance(dp.Session).GrafikiKal.WgKalendarz[this.Pracownik[dp.Data].Etat.Kalendarz];
 
-            if (gk.CzyLb)
+            if (gk != null && gk.CzyLb)
             {
                 var strefa = dp.Strefy.FirstOrDefault(x => x.Definicja.Kod == "LB");
                 var czyTylkoPn = strefa?.OdGodziny ?? dp.OdGodziny + dp.Czas / 2;
@@ -1672,7 +1677,7 @@ namespace dorbenor.timetracking.Grafiki
 
             var gk = TimeTrackingModule.GetInstance(dp.Session).GrafikiKal.WgKalendarz[this.Pracownik[dp.Data].Etat.Kalendarz];
 
-            if (gk.CzyLb)
+            if (gk != null && gk.CzyLb)
                 UstawDzien(ref dp, dp.OdGodziny, dp.Czas, value);
             else
             {
@@ -1684,7 +1689,7 @@ namespace dorbenor.timetracking.Grafiki
         public bool ReadOnlyPrzerwaOd()
         {
             var gk = TimeTrackingModule.GetInstance(Pracownik.Session).GrafikiKal.WgKalendarz[this.Pracownik[Data].Etat.Kalendarz];
-            return (!Zatrudiony() || !gk.CzyLb || gk.BlokadaZadaniowiec);
+            return (!Zatrudiony() || gk == null || !gk.CzyLb || gk.BlokadaZadaniowiec);
         }
         /// <summary>
         /// The duty start is held in the zone feature "Od godziny", not in the zone's work start.
@@ -1956,13 +1961,15 @@ namespace dorbenor.timetracking.Grafiki
             {
                 if (dzien.Definicja.Kod == "D")
                 {
-                    // Stored place text is mapped back: "Office" to Dom, "Other" to Inny; anything
-                    // else, including empty, reads as Brak.
+                    // Stored place text is mapped back: "Office" or the member name to Dom, "Other"
+                    // or the member name to Inny; anything else, including empty, reads as Brak.
                     switch (dzien.Features.GetString("Miejsce dyżuru"))
                     {
                         case "Office":
+                        case nameof(MiejsceDyzuru.Dom):
                             return MiejsceDyzuru.Dom;
                         case "Other":
+                        case nameof(MiejsceDyzuru.Inny):
                             return MiejsceDyzuru.Inny;
                         default:
                             return MiejsceDyzuru.Brak;
@@ -2053,7 +2060,7 @@ namespace dorbenor.timetracking.Grafiki
             var pracownik = session.Login.WebUserInstance.Host as Pracownik;
             var tt = TimeTrackingModule.GetInstance(pracownik);
             var gk = tt.GrafikiKal.WgKalendarz[pracHistoria.Etat.Kalendarz];
-            if (!gk.CzyWidelki)
+            if (gk == null || !gk.CzyWidelki)
                 return false;
 
             if (odGodziny > odMaxGodziny)
@@ -2090,6 +2097,7 @@ namespace dorbenor.timetracking.Grafiki
         public static void ZmienPlan(IEnumerable<Pracownik> pracownicy, Context context, CultureInfo lanCultures, bool wszystkie, bool pomin, bool pn, bool wt, bool sr, bool cz, bool pt, bool so, bool nd, DefinicjaDnia definicjaDnia, Time odPraca, Time odMaxPraca, Time czas, Time przerwaOd, Time przerwa, Time odDyzur, Time czasDyzur, MiejsceDyzuru miejsceDyzuru)
         {
             var okres = (FromTo)context[typeof(FromTo)];
+            var definicjaDniaWejscie = definicjaDnia;
 
             var kalend = KalendModule.GetInstance(context);
 
@@ -2120,9 +2128,9 @@ namespace dorbenor.timetracking.Grafiki
                         if (SprawdzParametryDni(wszystkie, pomin, pn, wt, sr, cz, pt, so, nd, kalkulatorPlanu, d))
                             continue;
 
-                        // definicjaDnia is reassigned, not copied. After the first swap the name
-                        // no longer matches the generic work day, so later days and employees keep
-                        // the first employee's calendar definition.
+                        // definicjaDnia is restored to the value passed in for every day, then a
+                        // generic work day is swapped for this employee's calendar definition.
+                        definicjaDnia = definicjaDniaWejscie;
                         if (definicjaDnia.Nazwa == "Dzień pracy/Work day" || definicjaDnia.Nazwa == "Dzień pracy2/Work day")
                         {
                             if (definicjaDnia.Nazwa != prac[d].Etat.Kalendarz.DefinicjaDnia.Nazwa)
@@ -2252,7 +2260,7 @@ namespace dorbenor.timetracking.Grafiki
 
                         // The latest start is stored only for flexible working days on calendars
                         // with the start-window option.
-                        if (dp.RuchomyCzasPracy && dp.Definicja.Typ == TypDnia.Roboczy && gk.CzyWidelki)
+                        if (dp.RuchomyCzasPracy && dp.Definicja.Typ == TypDnia.Roboczy && gk != null && gk.CzyWidelki)
                             dp.WejścieDo = odMaxPraca;
 
                         DzienPracyZamiena.ZmienCzasPracy(dp);
