@@ -96,7 +96,7 @@ namespace dorbenor.timetracking.Grafiki
                 // conversion adds, e.g. "3/7/2024 12:00:00 AM".
                 if (Record.Data.Contains("/"))
                 {
-                    if(DateTime.TryParseExact(Record.Data, "M/d/yyyy", null, System.Globalization.DateTimeStyles.None, out var x))
+                    if(DateTime.TryParseExact(Record.Data, "M/d/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var x))
                     {
                         Dzien = x;
                         return;
