@@ -126,9 +126,9 @@ namespace dorbenor.timetracking.Grafiki
 			foreach (var strefa in dzienPlanu.Strefy)
 			{
 				if (strefa.Definicja == null) continue;
-				// Only break-type zones that count as working time and have a start and a length
+				// Only work-type zones that count as working time and have a start and a length
 				// are counted. "D" zones add duty time from the "Od godziny" feature.
-				if (strefa.Definicja.Wchodzi && strefa.Definicja.Typ == TypStrefy.Przerwa &&
+				if (strefa.Definicja.Wchodzi && strefa.Definicja.Typ == TypStrefy.CzasPracy &&
 				    strefa.Czas != Time.Zero && strefa.OdGodziny != Time.Empty)
 				{
 					fromTime = fromTime.Add(new FromTime(strefa));
