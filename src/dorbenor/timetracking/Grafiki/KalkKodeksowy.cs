@@ -21,11 +21,11 @@ namespace dorbenor.timetracking.Grafiki
                 // An empty range has no norm and is rejected.
                 throw new ArgumentException();
             }
-            // Holidays are taken only from the year of the range's end, so a range crossing a year
-            // end misses holidays from the earlier year.
-            int ni = Date.Holidays(okres.To.Year).Count((Date x) => x.DayOfWeek != DayOfWeek.Saturday && x.DayOfWeek != DayOfWeek.Sunday && okres.Contains(x));
+            // Holidays are taken from every year the range touches.
+            var swieta = Enumerable.Range(okres.From.Year, okres.To.Year - okres.From.Year + 1).SelectMany(y => Date.Holidays(y)).ToList();
+            int ni = swieta.Count((Date x) => x.DayOfWeek != DayOfWeek.Saturday && x.DayOfWeek != DayOfWeek.Sunday && okres.Contains(x));
             // Each holiday on a Saturday takes a further working day off the norm.
-            int num = Date.Holidays(okres.To.Year).Count((Date x) => x.DayOfWeek == DayOfWeek.Saturday && okres.Contains(x));
+            int num = swieta.Count((Date x) => x.DayOfWeek == DayOfWeek.Saturday && okres.Contains(x));
             int item = okres.Count((Date x) => x.DayOfWeek != DayOfWeek.Saturday && x.DayOfWeek != DayOfWeek.Sunday);
             // Example: 22 weekdays, one weekday holiday and one Saturday holiday give 20 days and
             // 160 hours.
