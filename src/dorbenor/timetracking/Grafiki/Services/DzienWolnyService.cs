@@ -89,7 +89,7 @@ namespace dorbenor.timetracking.Grafiki.Services
         public static bool ZaakceptowanyWniosek(DzienKalendarzaBaseRow row)
         {
             return TimeTrackingModule.GetInstance(row.Session).DzienWolnySwSob.WgPracownikDzien[row.Kalendarz.Pracownik, row.Data]
-                .Where(x => x.StatusWniosku == StatusWniosku.Zaakceptowany).Any();
+                .Where(x => x.StatusWniosku == StatusWniosku.Zaakceptowany || x.StatusWniosku == StatusWniosku.ZaakceptowanyOstateczny).Any();
         }
     }
 }
