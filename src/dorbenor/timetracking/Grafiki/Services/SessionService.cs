@@ -6,6 +6,8 @@ namespace dorbenor.timetracking.Grafiki.Services
 {
     class SessionService : ISessionListener
     {
+        private static int targetAdded;
+
         /// <summary>
         /// Blocks deleting a calendar day while an accepted request exists, but only when the DWSS
         /// request definition is of the ordinary kind.
@@ -33,9 +35,9 @@ namespace dorbenor.timetracking.Grafiki.Services
 
         public void BusinessCommit(Session session)
         {
-            // The before-edit handler is registered on each business commit and again on each
-            // save, so it can be added more than once.
-            DzienKalendarzaBaseSchema.AddDefinicjaBeforeEdit(Target);
+            // The before-edit handler is registered on the first business commit or save only.
+            if (System.Threading.Interlocked.Exchange(ref targetAdded, 1) == 0)
+                DzienKalendarzaBaseSchema.AddDefinicjaBeforeEdit(Target);
         }
 
         public void Created(Session session)
@@ -62,7 +64,8 @@ namespace dorbenor.timetracking.Grafiki.Services
         {
             // The delete guard is registered only after a session has been saved.
             DzienKalendarzaBaseSchema.AddOnDeleting(Deleting);
-            DzienKalendarzaBaseSchema.AddDefinicjaBeforeEdit(Target);
+            if (System.Threading.Interlocked.Exchange(ref targetAdded, 1) == 0)
+                DzienKalendarzaBaseSchema.AddDefinicjaBeforeEdit(Target);
         }
 
         public void Saving(Session session)
