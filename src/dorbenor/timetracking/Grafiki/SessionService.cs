@@ -2,12 +2,13 @@ using System;
 using dorbenor.timetracking.Grafiki.Services;
 using Soneta.Business;
 using Soneta.Kalend;
-using Soneta.Kalend.KalendModule;
+using static Soneta.Kalend.KalendModule;
 
 namespace dorbenor.timetracking.Grafiki
 {
     class SessionService : ISessionListener
     {
+        private static int targetAdded;
 
         private void Deleting(DzienKalendarzaBaseRow row)
         {
@@ -24,9 +25,9 @@ namespace dorbenor.timetracking.Grafiki
 
         public void BusinessCommit(Session session)
         {
-            // The handlers are re-registered on every commit and save; nothing here removes
-            // earlier registrations, so repeats may accumulate.
-            DzienKalendarzaBaseSchema.AddDefinicjaBeforeEdit(Target);
+            // The before-edit handler is registered on the first business commit or save only.
+            if (System.Threading.Interlocked.Exchange(ref targetAdded, 1) == 0)
+                DzienKalendarzaBaseSchema.AddDefinicjaBeforeEdit(Target);
         }
 
         public void Created(Session session)
@@ -52,7 +53,8 @@ namespace dorbenor.timetracking.Grafiki
         public void Saved(Session session)
         {
             DzienKalendarzaBaseSchema.AddOnDeleting(Deleting);
-            DzienKalendarzaBaseSchema.AddDefinicjaBeforeEdit(Target);
+            if (System.Threading.Interlocked.Exchange(ref targetAdded, 1) == 0)
+                DzienKalendarzaBaseSchema.AddDefinicjaBeforeEdit(Target);
         }
 
         public void Saving(Session session)
