@@ -248,9 +248,8 @@ namespace dorbenor.timetracking.Grafiki
             for (Date i = startDate; i <= sprawdzanyOkres.To; i += 7)
             {
                 FromTo period = new FromTo(i, i + 6);
-                // The last day of each block is excluded, so a date that closes a block falls
-                // through to the next block, and the period's final date returns FromTo.Empty.
-                if (period.Contains(date) && period.To != date)
+                // Every day of a block, including its last day, belongs to that block.
+                if (period.Contains(date))
                 {
                     return period;
                 }
@@ -363,8 +362,8 @@ namespace dorbenor.timetracking.Grafiki
             var norma2 = pracaPrac.Praca(periods).Czas;
 
             var msg = Equals(GetJezykKierownika(kp.Pracownik), CoreTools.CulturePL) ? "Zaplanowano normę ({0}) większą niż suma godzin w okresie rozliczeniowym {1} z definicji kalendarza ({2})" : "Number of planned working hours ({0}) exceeds maximum number of hours in  the settlement period {1} defined in the calendar ({2})";
-            if (norma > norma2)
-                Append(ref result, string.Format(msg, norma, periods, norma2));
+            if (norma2 > norma)
+                Append(ref result, string.Format(msg, norma2, periods, norma));
             return result;
         }
 
@@ -394,11 +393,10 @@ namespace dorbenor.timetracking.Grafiki
             // The standard calendar norm is scaled by the FTE fraction valid on the given date,
             // not per day.
             var norma = kZ.Norma(pr).Czas * (double)pracownik[data].Etat.Wymiar;
-            // Every "DW-Ś" day in the whole standard calendar adds one daily norm, regardless of
-            // the period pr.
+            // Every "DW-Ś" day of the standard calendar within the period pr adds one daily norm.
             foreach (DzienKalendarzaBase d in kal.Dni)
             {
-                if (d.Definicja.Kod == "DW-Ś")
+                if (d.Definicja.Kod == "DW-Ś" && pr.Contains(d.Data))
                     norma += kal.NormaDobowa * (double)pracownik[data].Etat.Wymiar;
             }
             return norma;
@@ -420,12 +418,16 @@ namespace dorbenor.timetracking.Grafiki
                 d = d.NextDay;
                 f = GetFromTime(d, kp, false);
             }
+            var start = (TimeSpan)f.From;
             // A start before midnight belongs to the previous calendar day.
             if (f.From < new Time(0, 0))
+            {
                 d = d.PrevDay;
+                start = start.Add(TimeSpan.FromDays(1));
+            }
             // Whole days carried in the start time are added to the day number, e.g. 26:00 on the
             // 5th gives the 6th at 02:00.
-            return new DateTime(d.Year, d.Month, d.Day + ((TimeSpan)f.From).Days, ((TimeSpan)f.From).Hours, ((TimeSpan)f.From).Minutes, 0);
+            return new DateTime(d.Year, d.Month, d.Day).Add(start);
         }
 
         /// <summary>
@@ -800,7 +802,7 @@ namespace dorbenor.timetracking.Grafiki
                             if (dzienZ.Definicja != null && dzienZ.Definicja.Kod.Contains("Ś") && dzien.OdGodziny != Time.Empty)
                             {
                                 day++;
-                                if (kalendarzDzien.DwaDniZaSwietoSobota)
+                                if (kalendarzDzien != null && kalendarzDzien.DwaDniZaSwietoSobota)
                                 {
                                     if (kp.Pracownik.NieobecnościWgDaty(current, true).ToList().Count(x => x.Zwolnienie != null) == 0)
                                         day++;
