@@ -18,16 +18,16 @@ namespace dorbenor.timetracking.Helper
 
         public object FieldUpdated(string fieldName, object value, Context cx, Exception exception)
         {
-            // Runs before the field name and exception checks, so a null value throws; the test
+            if (fieldName != "Data" || exception != null || value == null)
+            {
+                return null;
+            }
+
+            // Runs after the field name and exception checks; the test
             // matches ".pdf" anywhere in the name and is case-sensitive.
             if (!((Soneta.Business.NamedStream)value).FileName.Contains(".pdf"))
             {
                 return new MessageBoxInformation("", "Niepoprawne rozszerzenie pliku");
-            }
-
-            if (fieldName != "Data" || exception != null)
-            {
-                return null;
             }
 
             return this.Import((NamedStream)value);
