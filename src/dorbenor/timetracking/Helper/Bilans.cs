@@ -535,13 +535,12 @@ namespace dorbenor.timetracking.Helper
                 }
             }
 
-            // The OtwarteWnioskiDni calls always use the logged-in employee, even when prac is
-            // given.
-            dniOdbiorKier += OtwarteWnioskiDni<OdbiorNadgodzin>(session);
+            // The open-day sums use the same employee as the rest of this balance.
+            dniOdbiorKier += OtwarteWnioskiDniPracownika<OdbiorNadgodzin>(session, pracownik);
             // Open registrations add days only when they are marked OdbiorNadgodzinSobota, because
             // kafelZaakceptowane is true.
-            dniOdbiorReg += OtwarteWnioskiDni<RejestracjaNadgodzin>(session, kafelZaakceptowane: true);
-            dniOdbiorKier += OtwarteWnioskiDni<OdbiorNadgodzinKierownik>(session);
+            dniOdbiorReg += OtwarteWnioskiDniPracownika<RejestracjaNadgodzin>(session, pracownik, kafelZaakceptowane: true);
+            dniOdbiorKier += OtwarteWnioskiDniPracownika<OdbiorNadgodzinKierownik>(session, pracownik);
 
             RowCondition ro = new FieldCondition.Contain(nameof(PozycjaPrzeniesStref.DataOkres), okresRozliczeniowy);
             ro &= new FieldCondition.Equal($"{nameof(PozycjaPrzeniesStref.ZamianaStref)}.{nameof(ZamianaStref.TypZamiany)}", TypZamiany.Godzinom);
@@ -563,9 +562,8 @@ namespace dorbenor.timetracking.Helper
             Pracownik pracownik = wniosek.Pracownik;
             if (pracownik == null)
                 return czasOdbioru;
-            // The period is recalculated from today's date. It can therefore differ from the
-            // request's own OkresRoliczeniowy that the caller used.
-            FromTo okresRozliczeniowy = OkresRozliczeniowyPracownika.WyliczOkresRozliczeniowy(pracownik, Date.Today);
+            // The period is the request's own OkresRoliczeniowy, the same one the caller used.
+            FromTo okresRozliczeniowy = wniosek.OkresRoliczeniowy;
             if (okresRozliczeniowy == FromTo.Empty)
                 return czasOdbioru;
             RowCondition rc = new FieldCondition.Contain(nameof(RejestracjaNadgodzin.Dzien), okresRozliczeniowy);
@@ -703,7 +701,7 @@ namespace dorbenor.timetracking.Helper
             Pracownik pracownik = wniosek.Pracownik;
             if (pracownik == null)
                 return dniOdbioru;
-            FromTo okresRozliczeniowy = OkresRozliczeniowyPracownika.WyliczOkresRozliczeniowy(pracownik, Date.Today);
+            FromTo okresRozliczeniowy = wniosek.OkresRoliczeniowy;
             if (okresRozliczeniowy == FromTo.Empty)
                 return dniOdbioru;
             RowCondition rc = new FieldCondition.Contain(nameof(RejestracjaNadgodzin.Dzien), okresRozliczeniowy);
@@ -792,6 +790,40 @@ namespace dorbenor.timetracking.Helper
                 {
                     dniOdbioru += o.OdbieraneDni;
                 }
+            }
+            return dniOdbioru;
+        }
+
+        /// <summary>
+        /// Sum of open days of type T for the given employee, in the period containing today.
+        /// </summary>
+        private static int OtwarteWnioskiDniPracownika<T>(Session session, Pracownik pracownik, bool kafelZaakceptowane = false) where T : IWniosek
+        {
+            int dniOdbioru = 0;
+            FromTo okresRozliczeniowy = OkresRozliczeniowyPracownika.WyliczOkresRozliczeniowy(pracownik, Date.Today);
+            if (okresRozliczeniowy == FromTo.Empty)
+                return dniOdbioru;
+            RowCondition rc = new FieldCondition.Contain(nameof(RejestracjaNadgodzin.Dzien), okresRozliczeniowy);
+            rc &= new FieldCondition.Equal(nameof(RejestracjaNadgodzin.StatusWniosku), StatusWniosku.Zlozony)
+                  | new FieldCondition.Equal(nameof(RejestracjaNadgodzin.StatusWniosku), StatusWniosku.DoWiadomosci)
+                  | new FieldCondition.Equal(nameof(RejestracjaNadgodzin.StatusWniosku), StatusWniosku.DoPoprawy);
+            if (typeof(RejestracjaNadgodzin) == typeof(T))
+            {
+                foreach (var wr in TimeTrackingModule.GetInstance(session).RejNadgodzin.WgPracownik[pracownik][rc].ToList())
+                {
+                    if (!kafelZaakceptowane || wr.OdbiorNadgodzinSobota)
+                        dniOdbioru += wr.WyliczoneDniDoOdbioru;
+                }
+            }
+            if (typeof(OdbiorNadgodzin) == typeof(T))
+            {
+                foreach (var o in TimeTrackingModule.GetInstance(session).OdbNadgodzin.WgPracownik[pracownik][rc].ToList())
+                    dniOdbioru += o.OdbieraneDni;
+            }
+            if (typeof(OdbiorNadgodzinKierownik) == typeof(T))
+            {
+                foreach (var o in TimeTrackingModule.GetInstance(session).OdbNadgodzinKier.WgPracownik[pracownik][rc].ToList())
+                    dniOdbioru += o.OdbieraneDni;
             }
             return dniOdbioru;
         }
