@@ -127,11 +127,9 @@ namespace dorbenor.timetracking.Helper
                     {
                         dzien = ((KalkulatorBase)pracownik.Czasy.KalkPlanu)[data];
                     }
-                    // Unlike the overload without a start hour, this checks the same day, which
-                    // was already found to be Working, so the Sunday/holiday branch here is
-                    // reached only if the calculator returns a different type on the second
-                    // lookup.
-                    if (((KalkulatorBase)pracownik.Czasy.KalkPracy)[data].Definicja.Typ == TypDnia.Free)
+                    // Like the overload without a start hour, a Working day that follows a Free
+                    // day starts at the configured Sunday/holiday hour.
+                    if (((KalkulatorBase)pracownik.Czasy.KalkPracy)[data.AddDays(-1)].Definicja.Typ == TypDnia.Free)
                     {
                         return TimeTrackingConfig.GetTimeTrackingConfig(session).RozpoczeciePracyNiedzielaSwieto;
                     }
