@@ -86,7 +86,7 @@ namespace dorbenor.timetracking.Helper
             if (Dzien == null)
                 return false;
 
-            foreach (IStrefa strefa in (IEnumerable<IStrefaExt>)this.Dzien)
+            foreach (IStrefa strefa in (IEnumerable<IStrefa>)this.Dzien)
             {
                 if (strefa.Definicja.Kod == "LB")
                     return true;
