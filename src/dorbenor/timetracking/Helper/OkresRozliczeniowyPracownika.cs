@@ -66,6 +66,7 @@ namespace dorbenor.timetracking.Helper
 					lista.Add(poprzedni);
 
 					okresNadgodzinAktualna = okresNadgodzinHistoria;
+					odDniaAktulna = odDniaHistoria;
 
 					biezacyOkres = new FromTo(pracHistoria.Aktualnosc.From, okresHistoryczny.To);
 				}
