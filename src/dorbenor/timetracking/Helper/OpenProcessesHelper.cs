@@ -193,10 +193,10 @@ namespace dorbenor.timetracking.Helper
             wnioski.AddRange(RetrieveOpenProcessesByApprover<PracaZdalna>(approver));
             wnioski.AddRange(RetrieveOpenProcessesByApprover<WyjsciePrywatne>(approver));
             
-            // Unlike the lines above, manager overtime pickups are matched with the approver as
-            // the requesting worker, not as the approver.
+            // Like the lines above, manager overtime pickups are matched with the approver as
+            // the approver.
             foreach (var k in new PodwladniKalkulator(approver.Session, approver).JestKierownikiem 
-                              ? RetrieveOpenProcessesByWorker<OdbiorNadgodzinKierownik>(approver) : new OdbiorNadgodzinKierownik[]{}) 
+                              ? RetrieveOpenProcessesByApprover<OdbiorNadgodzinKierownik>(approver) : new OdbiorNadgodzinKierownik[]{}) 
                 wnioski.Add(k);
 
             return wnioski;
