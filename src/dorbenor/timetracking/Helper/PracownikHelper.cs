@@ -107,7 +107,7 @@ namespace dorbenor.timetracking.Helper
                         var planOdGodziny = Time.IsEmptyOrZero(planDnia.OdGodziny) ? new Time(7, 0) : planDnia.OdGodziny;
                         // Returns the earlier of the requested hour and the planned start, e.g.
                         // 06:30 against 08:00 gives 06:30.
-                        return odGodziny < planOdGodziny ? odGodziny : planOdGodziny;
+                        return !Time.IsEmptyOrZero(odGodziny) && odGodziny < planOdGodziny ? odGodziny : planOdGodziny;
                     }
                     else
                     {
