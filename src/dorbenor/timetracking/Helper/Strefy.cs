@@ -546,6 +546,9 @@ namespace dorbenor.timetracking.Helper
                 if (strefa != null && strefa.IsReadOnly == false)
                 {
                     strefa.Delete();
+                    strefa.Zmieniona = true;
+                    StrefaEx strefaNext = Next(strefa);
+                    ZmianaGodzinyRozpoczeciaPracy(newStart, ref strefaNext, ref czasDzien, standard);
                 }
                 else if(strefa is { IsReadOnly: true })
                 {
