@@ -468,11 +468,11 @@ public class ZamianaNadgodzin
         rozliczenie.StrefaRozliczajaca = strefaOdbiory;
 
         // Settles no more than the zone's overtime days. Example: zone 2 days, 1 already settled,
-        // taking 3 days: 2 - 1 - 3 < 0, so 2 is added.
+        // taking 3 days: 2 - 1 - 3 < 0, so 1 is added.
         if (strefaNadgodziny.DniNadgodziny - pozZam.RozliczoneDni - iloscDnii < 0)
         {
-            pozZam.RozliczoneDni += strefaNadgodziny.DniNadgodziny;
-            rozliczenie.RozliczoneDni += strefaNadgodziny.DniNadgodziny;
+            rozliczenie.RozliczoneDni += strefaNadgodziny.DniNadgodziny - pozZam.RozliczoneDni;
+            pozZam.RozliczoneDni = strefaNadgodziny.DniNadgodziny;
         }
         else
         {
@@ -480,9 +480,9 @@ public class ZamianaNadgodzin
             rozliczenie.RozliczoneDni += iloscDnii;
         }
 
-        // Completion is checked against the taking's requested days, not the zone's days, so a
-        // position can stay open across several takings.
-        if (pozZam.RozliczoneDni == strefaOdbiory.DniOdbior)
+        // Completion is checked against the zone's overtime days, so a position can stay open
+        // across several takings.
+        if (pozZam.RozliczoneDni == strefaNadgodziny.DniNadgodziny)
         {
             pozZam.RozliczonoDni = true;
         }
