@@ -90,6 +90,6 @@ namespace Soneta.Core
             return Directory.GetFiles(dir, "*.eml").FirstOrDefault(f => !before.Contains(f));
         }
 
-        public void SendMailAsync() => SendMail();
+        public System.Threading.Tasks.Task SendMailAsync() => System.Threading.Tasks.Task.Run(SendMail);
     }
 }

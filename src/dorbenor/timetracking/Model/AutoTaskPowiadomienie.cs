@@ -50,7 +50,7 @@ namespace dorbenor.timetracking.Core
             mail.AddTo(mailTo);
             try
             {
-                mail.SendMailAsync();
+                mail.SendMailAsync().GetAwaiter().GetResult();
             }
             catch (System.Exception ex)
             {
@@ -111,7 +111,7 @@ namespace dorbenor.timetracking.Core
 
             try
             {
-                mail.SendMailAsync();
+                mail.SendMailAsync().GetAwaiter().GetResult();
             }
             catch (System.Exception ex)
             {
