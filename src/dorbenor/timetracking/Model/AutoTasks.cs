@@ -448,10 +448,9 @@ namespace dorbenor.timetracking.Core
         {
             void IDatabaseInitializer.Initialize(Login login, int version)
             {
-                // The guard compares against 194 rather than the class's own number. It returns on
-                // version 0 or on any version from 194 up, so this block runs only for databases
-                // below 194.
-                if (version == 0 || version >= 194) return;
+                // The guard compares against the class's own number. It returns on version 0 or on
+                // any version from 195 up, so this block runs only for databases below 195.
+                if (version == 0 || version >= 195) return;
 
                 using (var session = login.CreateSession())
                 {
