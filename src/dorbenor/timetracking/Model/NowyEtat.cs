@@ -975,7 +975,7 @@ namespace dorbenor.timetracking.Model
             {
                 // Matching by PESEL is used only here; CzyPracownikZatrudniony never checks PESEL,
                 // so the two may disagree when PESEL is filled in but the names differ.
-                if (this.PESEL != "")
+                if (this.PESEL != "" && kadry.Pracownicy.WgPESEL[this.PESEL].FirstOrDefault() != null)
                 {
                     return kadry.Pracownicy.WgPESEL[this.PESEL].FirstOrDefault();
                 }
@@ -1009,10 +1009,6 @@ namespace dorbenor.timetracking.Model
                 this.StatusWniosku = StatusWniosku.PracownikMerytorycznyAkceptacja;
                 this.KomentarzSave();
                 this.ZmianaWniosek();
-                // When there is no manager the method returns without committing, so the status
-                // change is not saved.
-                if (this.Kierownik == null)
-                    return;
                 transaction.Commit();
             }
         }
