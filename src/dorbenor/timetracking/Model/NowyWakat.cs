@@ -448,6 +448,7 @@ namespace dorbenor.timetracking.Model
 			// The element array is non-empty here, because a positive sum needs at least one
 			// element.
 			int ile = new FromTo(elementyWyplat.First().Data, elementyWyplat.Last().Data).Months;
+			if (ile < 1) { ile = 1; }
 			decimal razem = wartosc / ile;
 			if (razem <= 0)
 			{
@@ -681,9 +682,9 @@ namespace dorbenor.timetracking.Model
 				StatusWniosku = StatusWniosku.DoAkceptacji;
 				this.KomentarzSave();
 				this.ZmianaWniosek();
-				// With no manager, the method returns before Commit, so the changes made in this
-				// transaction are not committed here.
-				if (this.Kierownik == null) { return; }
+				// With no manager, the changes made in this transaction are committed before the
+				// method returns.
+				if (this.Kierownik == null) { t.Commit(); return; }
 				t.Commit();
 			}
 		}
