@@ -89,6 +89,7 @@ namespace dorbenor.timetracking.Model
             // The row is added to the module before the workflow is linked, so OnAdded has already
             // built the checklist by the time WFWorkflow is set.
             module.Obiegowki.AddRow(obieg);
+            obieg.Pracownik = pracownik;
             obieg.WFWorkflow = workflow;
 
             return obieg;
@@ -359,7 +360,7 @@ namespace dorbenor.timetracking.Model
             {
                 var listPracownikZaklad = module.PracownikZaklady.WgZaklad[this.Salon].ToList();
 
-                var dzialPracownikL = listPracownikZaklad.Select(x => x.DzialPracownik).ToList();
+                var dzialPracownikL = listPracownikZaklad.Select(x => x.DzialPracownik).Where(x => x.Dzial == dzial).ToList();
 
                 wynik.AddRange(dzialPracownikL.Select(x => x.Pracownik));
             }
@@ -381,7 +382,7 @@ namespace dorbenor.timetracking.Model
             {
                 var listPracownikZaklad = module.PracownikZaklady.WgZaklad[this.Salon].ToList();
 
-                var dzialPracownikL = listPracownikZaklad.Select(x => x.DzialPracownik).ToList();
+                var dzialPracownikL = listPracownikZaklad.Select(x => x.DzialPracownik).Where(x => x.Dzial == dzial).ToList();
 
                 wynik.AddRange(dzialPracownikL.Select(x => x.Pracownik));
             }
@@ -403,7 +404,7 @@ namespace dorbenor.timetracking.Model
             {
                 var listPracownikZaklad = module.PracownikZaklady.WgZaklad[this.Salon].ToList();
 
-                var dzialPracownikL = listPracownikZaklad.Select(x => x.DzialPracownik).ToList();
+                var dzialPracownikL = listPracownikZaklad.Select(x => x.DzialPracownik).Where(x => x.Dzial == dzial).ToList();
 
                 wynik.AddRange(dzialPracownikL.Select(x => x.Pracownik));
             }
