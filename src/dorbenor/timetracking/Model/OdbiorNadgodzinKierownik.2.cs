@@ -621,7 +621,7 @@ namespace dorbenor.timetracking.Model
           value = value.TrimEnd();
         // The check counts trimmed characters: "ABC     " counts as 3, while an 11-character
         // symbol throws.
-        if (value.Length > SymbolLength)
+        if (value != null && value.Length > SymbolLength)
           throw new ValueToLongException(this, "Symbol", SymbolLength);
         // Opens the row for editing and loads the record if it is missing; this happens only after
         // validation has passed.
