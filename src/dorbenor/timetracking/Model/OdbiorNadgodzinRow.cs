@@ -115,7 +115,7 @@ namespace dorbenor.timetracking.Model
                     }
 
                     // The limit of 10 matches the MaxLength attribute on this property.
-                    if (value.Length > OdbiorNadgodzinRow.SymbolLength)
+                    if (value != null && value.Length > OdbiorNadgodzinRow.SymbolLength)
                     {
                         throw new ValueToLongException((IRow) this, "Symbol", OdbiorNadgodzinRow.SymbolLength);
                     }
