@@ -97,7 +97,7 @@ namespace dorbenor.timetracking.Model
                     OdpracowanieWyjsciaPrywatnegoSchema.SymbolBeforeEdit?.Invoke((OdpracowanieWyjsciaPrywatnego)this, ref value);
                     if (value != null)
                         value = value.TrimEnd();
-                    if (value.Length > SymbolLength)
+                    if (value != null && value.Length > SymbolLength)
                         throw new ValueToLongException(this, "Symbol", SymbolLength);
                     // The first argument tells GetEdit whether it must also load the record before
                     // editing.
