@@ -474,7 +474,10 @@ namespace dorbenor.timetracking.Model
                     // Manual entries bypass approval, so the status goes straight to accepted.
                     StatusWniosku = StatusWniosku.Zaakceptowany;
                     DataAkceptacji = Date.Today;
+                    Time odGodzReczny = OdGodz;
                     Przelicz(true);
+                    OdGodz = odGodzReczny;
+                    Przelicz();
 
                     List<StrefaPracy> picoOlejka = new List<StrefaPracy>();
                     if (Doba1 != null && !Time.IsEmptyOrZero(Doba1.Czas))
