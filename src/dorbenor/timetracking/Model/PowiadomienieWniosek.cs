@@ -84,7 +84,8 @@ namespace dorbenor.timetracking.Model
                             // sprawdź czy określone jest rozwiązanie, kiedy mail ma być wysłany do osoby nieposiadającej
                             // uprawnienia edycji wniosku lub żeby nie wysyłać jej maila
                             if(wniosek.Definicja.RozszezonePowiadomiaMail != WniosekPowiadomieMail.Standardowe ||
-                                zmieniajacy.ID == wniosekZmiana.ZmianaKierownik.ID)
+                                (zmieniajacy != null && wniosekZmiana.ZmianaKierownik != null &&
+                                zmieniajacy.ID == wniosekZmiana.ZmianaKierownik.ID))
                                 return false;
 
                             return true;
@@ -116,7 +117,7 @@ namespace dorbenor.timetracking.Model
                         // sprawdź czy określone jest rozwiązanie, kiedy mail ma być wysłany do osoby nieposiadającej
                         // uprawnienia edycji wniosku lub żeby nie wysyłać jej maila
                         if(wniosek.Definicja.RozszezonePowiadomiaMail != WniosekPowiadomieMail.Standardowe ||
-                            zmieniajacy.ID == wniosekKier.Kierownik.ID)
+                            (zmieniajacy != null && zmieniajacy.ID == wniosekKier.Kierownik.ID))
                             return false;
 
                         return true;
@@ -388,7 +389,7 @@ namespace dorbenor.timetracking.Model
                         // sprawdź czy określone jest rozwiązanie, kiedy mail ma być wysłany do osoby nieposiadającej
                         // uprawnienia edycji wniosku lub żeby nie wysyłać jej maila
                         if(wniosek.Definicja.RozszezonePowiadomiaMail != WniosekPowiadomieMail.Standardowe ||
-                            zmieniajacy.ID == wniosekKier.Kierownik.ID)
+                            (zmieniajacy != null && zmieniajacy.ID == wniosekKier.Kierownik.ID))
                             return false;
 
                         return true;
@@ -512,7 +513,7 @@ namespace dorbenor.timetracking.Model
                         // sprawdź czy określone jest rozwiązanie, kiedy mail ma być wysłany do osoby nieposiadającej
                         // uprawnienia edycji wniosku lub żeby nie wysyłać jej maila
                         if(wniosek.Definicja.RozszezonePowiadomiaMail != WniosekPowiadomieMail.Standardowe ||
-                            zmieniajacy.ID == wniosekKier.Kierownik.ID)
+                            (zmieniajacy != null && zmieniajacy.ID == wniosekKier.Kierownik.ID))
                             return false;
 
                         return true;
@@ -641,7 +642,7 @@ namespace dorbenor.timetracking.Model
                                         wS = wniosek as WolnePodrozSluzb;
 
                                     // status zmiana i w zmianie wybrano pracownika
-                                    if(wS.StatusWniosku == StatusWniosku.WniosekZmiana && wniosekZ.ZmianaWFWorkflow != null)
+                                    if(wS != null && wS.StatusWniosku == StatusWniosku.WniosekZmiana && wniosekZ.ZmianaWFWorkflow != null)
                                     {
                                         Pracownik pracZmiana = wniosekZ.ZmianaKierownik;
                                         if(pracZmiana != null && EnovaMail.TestMail(pracZmiana.EMAIL))
