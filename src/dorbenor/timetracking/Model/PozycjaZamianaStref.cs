@@ -29,6 +29,8 @@ public class PozycjaZamianaStref : TimeTrackingModule.PozycjaZamianaStrefRow
     {
         get
         {
+            if (Strefa == null)
+                return dorbenor.timetracking.Enums.RodzajZamianyStrefa.WyborOkresu;
             var rodzaj1 = dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny;
             // Days and time are both summed over the same linked rows; with no rows both stay
             // zero.
