@@ -467,11 +467,12 @@ namespace dorbenor.timetracking.Model
             {
                 // The linked Saturday time-off request is deleted together with the rejected
                 // request, in the same transaction.
+                var odbiorPowiazany = OdbiorNadgodzinSobota ? this.OdbiorNadgodzin : null;
                 Delete();
 
-                if (OdbiorNadgodzinSobota && this.OdbiorNadgodzin != null)
+                if (odbiorPowiazany != null)
                 {
-                    this.OdbiorNadgodzin.Delete();
+                    odbiorPowiazany.Delete();
                 }
 
                 t.Commit();
