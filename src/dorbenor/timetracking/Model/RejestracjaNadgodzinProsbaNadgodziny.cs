@@ -222,7 +222,11 @@ namespace dorbenor.timetracking.Model
                 // Employee rejection returns the request to NowyWniosek so it can be edited and
                 // sent again.
                 StatusWniosku = StatusWniosku.NowyWniosek;
-                Session.Verifiers.Add(new KomentarzVerifier(this));
+                var komentarzVerifier = new KomentarzVerifier(this);
+                Session.Verifiers.Add(komentarzVerifier);
+                Session.Verifiers.VerifyAllErrors();
+                Session.Verifiers.Remove(komentarzVerifier);
+                this.KomentarzSave();
                 this.ZmianaWniosek();
                 t.Commit();
             }
