@@ -558,8 +558,9 @@ namespace dorbenor.timetracking.Model
         {
             using (ITransaction transaction = this.Session.Logout(true))
             {
+                WniosekUrlopowy wniosek = WnisekNieobecnosc;
                 this.Delete();
-                WnisekNieobecnosc?.Delete();
+                wniosek?.Delete();
                 transaction.Commit();
             }
         }
@@ -814,7 +815,7 @@ namespace dorbenor.timetracking.Model
             {
                 // Reads the definition again by ID so the request is built from this session's
                 // row.
-                DefinicjaNieobecnosci definicjaNieobecnosci = this.Session.GetKalend().DefNieobecnosci[this.DefinicjaNieobecnosci.ID];
+                DefinicjaNieobecnosci definicjaNieobecnosci = this.DefinicjaNieobecnosci == null ? null : this.Session.GetKalend().DefNieobecnosci[this.DefinicjaNieobecnosci.ID];
 
                 if (this.WnisekNieobecnosc == null && definicjaNieobecnosci != null)
                 {
@@ -848,9 +849,10 @@ namespace dorbenor.timetracking.Model
         }
 
         /// <summary>
-        /// Falls back to the generic name while no absence request is attached.
+        /// Falls back to the generic name while no absence request, or one without a definition,
+        /// is attached.
         /// </summary>
-        public override string ToString() => this.WnisekNieobecnosc == null ? Strings.Def_RejestracjaNieobecnosci : CoreTools.Translate(this.WnisekNieobecnosc.Definicja.Nazwa);
+        public override string ToString() => this.WnisekNieobecnosc?.Definicja == null ? Strings.Def_RejestracjaNieobecnosci : CoreTools.Translate(this.WnisekNieobecnosc.Definicja.Nazwa);
 
         /// <summary>
         /// Only manual requests act here: they get a closed "RW" workflow, run the submission
