@@ -107,29 +107,29 @@ namespace dorbenor.timetracking.Core
             if (kierownik != null)
                 result.Add(kierownik);
 
-            // Throws when no row is the default manager but some row is the deputy, because
-            // kierownik is then null. The same holds for the filters below that read kierownik.ID.
-            if (zastepca == null || kierownik.ID == zastepca.ID)
+            // kierownik is null when no row is the default manager. The filters below then
+            // exclude no row on its account.
+            if (zastepca == null || kierownik?.ID == zastepca.ID)
             {
-                var listZ = strukturyWnioskow.Where(o => o.Kierownik.ID != kierownik.ID).ToList();
+                var listZ = strukturyWnioskow.Where(o => o.Kierownik.ID != kierownik?.ID).ToList();
                 if (listZ.Count > 0)
                 {
                     // If no default deputy differs from the manager, the deputy becomes the
                     // manager of the lowest-numbered approval level that has a different manager.
                     // For example, with levels 1 (manager A), 2 (manager B) and 3 (manager C), and
                     // A as the default, the deputy is B.
-                    zastepca = strukturyWnioskow.FirstOrDefault(x => x.Poziom.Poziom == listZ.Min(y => y.Poziom.Poziom) && x.Kierownik.ID != kierownik.ID)?.Kierownik;
+                    zastepca = strukturyWnioskow.FirstOrDefault(x => x.Poziom.Poziom == listZ.Min(y => y.Poziom.Poziom) && x.Kierownik.ID != kierownik?.ID)?.Kierownik;
                     if(zastepca != null)
                         result.Add(zastepca);
                     // Throws if line 109 found no deputy. The filter compares against zastepca.ID
                     // whether or not the deputy was added.
-                    var listKZ = strukturyWnioskow.Where(o => o.Kierownik.ID != kierownik.ID && o.Kierownik.ID != zastepca.ID).ToList();
+                    var listKZ = strukturyWnioskow.Where(o => o.Kierownik.ID != kierownik?.ID && o.Kierownik.ID != zastepca.ID).ToList();
                     if (listKZ.Count > 0)
                     {
                         // The third approver is the manager of the lowest level left after the
                         // default manager and the deputy are excluded. In the example above, that
                         // is C.
-                        var nowyKierownik = strukturyWnioskow.FirstOrDefault(x => x.Poziom.Poziom == listKZ.Min(y => y.Poziom.Poziom) && x.Kierownik.ID != kierownik.ID && x.Kierownik.ID != zastepca.ID)?.Kierownik;
+                        var nowyKierownik = strukturyWnioskow.FirstOrDefault(x => x.Poziom.Poziom == listKZ.Min(y => y.Poziom.Poziom) && x.Kierownik.ID != kierownik?.ID && x.Kierownik.ID != zastepca.ID)?.Kierownik;
                         if (nowyKierownik != null)
                             result.Add(nowyKierownik);
                     }
@@ -138,10 +138,10 @@ namespace dorbenor.timetracking.Core
             else
             {
                 result.Add(zastepca);
-                var listKZ = strukturyWnioskow.Where(o => o.Kierownik.ID != kierownik.ID && o.Kierownik.ID != zastepca.ID).ToList();
+                var listKZ = strukturyWnioskow.Where(o => o.Kierownik.ID != kierownik?.ID && o.Kierownik.ID != zastepca.ID).ToList();
                 if (listKZ.Count > 0)
                 {
-                    var nowyKierownik = strukturyWnioskow.FirstOrDefault(x => x.Poziom.Poziom == listKZ.Min(y => y.Poziom.Poziom) && x.Kierownik.ID != kierownik.ID && x.Kierownik.ID != zastepca.ID)?.Kierownik;
+                    var nowyKierownik = strukturyWnioskow.FirstOrDefault(x => x.Poziom.Poziom == listKZ.Min(y => y.Poziom.Poziom) && x.Kierownik.ID != kierownik?.ID && x.Kierownik.ID != zastepca.ID)?.Kierownik;
                     if (nowyKierownik != null)
                         result.Add(nowyKierownik);
                 }
@@ -234,16 +234,15 @@ namespace dorbenor.timetracking.Core
             var kierownik = strukturyWnioskow.FirstOrDefault(x => x.Domyslny)?.Kierownik;
             var zastepca = strukturyWnioskow.FirstOrDefault(x => x.Zastepca)?.Kierownik;
 
-            // Throws when a deputy row exists but no default-manager row does, because kierownik
-            // is null.
-            if (zastepca == null || kierownik.ID == zastepca.ID)
+            // kierownik is null when no default-manager row exists.
+            if (zastepca == null || kierownik?.ID == zastepca.ID)
             {
                 // The check compares by reference, while line 214 compares by ID. Both apply only
                 // when the default deputy is missing or equals the manager.
                 var listZ = strukturyWnioskow.Where(o => (object)o.Kierownik != kierownik).ToList();
                 if (listZ.Count > 0)
                 {
-                    zastepca = strukturyWnioskow.FirstOrDefault(x => x.Poziom.Poziom == listZ.Min(y => y.Poziom.Poziom) && x.Kierownik.ID != kierownik.ID)?.Kierownik;
+                    zastepca = strukturyWnioskow.FirstOrDefault(x => x.Poziom.Poziom == listZ.Min(y => y.Poziom.Poziom) && x.Kierownik.ID != kierownik?.ID)?.Kierownik;
                 }
                 else return false;
             }
@@ -258,12 +257,12 @@ namespace dorbenor.timetracking.Core
             var kierownik = strukturyWnioskow.FirstOrDefault(x => x.Domyslny)?.Kierownik;
             var zastepca = strukturyWnioskow.FirstOrDefault(x => x.Zastepca)?.Kierownik;
 
-            if (zastepca == null || kierownik.ID == zastepca.ID)
+            if (zastepca == null || kierownik?.ID == zastepca.ID)
             {
                 var listZ = strukturyWnioskow.Where(o => (object)o.Kierownik != kierownik).ToList();
                 if (listZ.Count > 0)
                 {
-                    zastepca = strukturyWnioskow.FirstOrDefault(x => x.Poziom.Poziom == listZ.Min(y => y.Poziom.Poziom) && x.Kierownik.ID != kierownik.ID)?.Kierownik;
+                    zastepca = strukturyWnioskow.FirstOrDefault(x => x.Poziom.Poziom == listZ.Min(y => y.Poziom.Poziom) && x.Kierownik.ID != kierownik?.ID)?.Kierownik;
                 }
                 else return false;
             }
