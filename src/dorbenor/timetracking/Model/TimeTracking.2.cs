@@ -272,7 +272,7 @@ namespace dorbenor.timetracking.Model {
 					// letter.
 					value = value.TrimEnd();
 				}
-				if (value.Length > SymbolLength)
+				if (value != null && value.Length > SymbolLength)
 				{
 					throw new ValueToLongException(this, "Symbol", SymbolLength);
 				}
