@@ -184,7 +184,7 @@ using global::Soneta.Workflow;
           value = value.TrimEnd();
         // The limit is measured after trimming, so trailing spaces do not count toward it.
         // SymbolLength is 10, the same as MaxLength on the property.
-        if (value.Length > SymbolLength)
+        if (value != null && value.Length > SymbolLength)
 					throw new Soneta.Business.ValueToLongException(this, "Symbol", SymbolLength);
 				// The row is switched into edit mode before the record is written. Every setter in
 				// this class follows the same order: handler, validation, GetEdit, write, key
