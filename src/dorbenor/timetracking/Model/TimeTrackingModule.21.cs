@@ -199,7 +199,7 @@ namespace dorbenor.timetracking.Model
                         value = value.TrimEnd();
                     }
                     // The limit is ten characters, the same as MaxLength on the record field.
-                    if (value.Length > SymbolLength)
+                    if (value != null && value.Length > SymbolLength)
                         throw new ValueToLongException(this, nameof(Symbol), ZmodfikowanyGrafik.SymbolLength);
                     // Edit mode is entered only after the value has passed its checks, so a
                     // rejected value leaves the row unchanged.
