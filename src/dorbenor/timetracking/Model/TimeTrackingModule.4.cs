@@ -321,12 +321,12 @@ namespace dorbenor.timetracking.Model
 
       /// <summary>
       /// Effective rights from the linked requests. Each of the ten links is checked in turn. A
-      /// null link or a Denied link returns Denied at once, and later links are not read. A
+      /// null link is skipped; a Denied link returns Denied at once, and later links are not read. A
       /// ReadOnly link lowers the result to ReadOnly but checking goes on, because a later link can
       /// still deny. Any other right leaves the result as it is, so Granted comes back only when
-      /// every link is present and none is ReadOnly or Denied. For example, with all links set, a
+      /// no link that is set is ReadOnly or Denied. For example, with all links set, a
       /// ReadOnly WyjsciePrywatne and a Granted WolnePodrozSluzb give ReadOnly. The same ten links
-      /// with PracaZdalna left null give Denied.
+      /// with PracaZdalna left null still give ReadOnly.
       /// </summary>
       protected override AccessRights CalcParentsObjectRight()
       {
@@ -335,10 +335,9 @@ namespace dorbenor.timetracking.Model
         // up.
         AccessRights right = AccessRights.Granted;
         row = RejestracjeNadgodzin;
-        // A link that is not set counts as Denied, not as "no restriction". A record that has only
-        // some of the links filled is therefore denied here.
-        if (row == null) return AccessRights.Denied;
-        AccessRights parentRight = row.GetObjectRight();
+        // A link that is not set counts as "no restriction". A record that has only some of the
+        // links filled is judged by the links that are set.
+        AccessRights parentRight = row == null ? AccessRights.Granted : row.GetObjectRight();
         switch (parentRight)
         {
           case AccessRights.ReadOnly: right = AccessRights.ReadOnly; break;
@@ -346,8 +345,7 @@ namespace dorbenor.timetracking.Model
           default: break;
         }
         row = OdbiorNadgodzin;
-        if (row == null) return AccessRights.Denied;
-        parentRight = row.GetObjectRight();
+        parentRight = row == null ? AccessRights.Granted : row.GetObjectRight();
         switch (parentRight)
         {
           case AccessRights.ReadOnly: right = AccessRights.ReadOnly; break;
@@ -355,8 +353,7 @@ namespace dorbenor.timetracking.Model
           default: break;
         }
         row = OdbiorNadgodzinKierownik;
-        if (row == null) return AccessRights.Denied;
-        parentRight = row.GetObjectRight();
+        parentRight = row == null ? AccessRights.Granted : row.GetObjectRight();
         switch (parentRight)
         {
           case AccessRights.ReadOnly: right = AccessRights.ReadOnly; break;
@@ -366,8 +363,7 @@ namespace dorbenor.timetracking.Model
         // From this point on, the links being checked are ones this class can edit through its own
         // setters.
         row = WyjsciePrywatne;
-        if (row == null) return AccessRights.Denied;
-        parentRight = row.GetObjectRight();
+        parentRight = row == null ? AccessRights.Granted : row.GetObjectRight();
         switch (parentRight)
         {
           case AccessRights.ReadOnly: right = AccessRights.ReadOnly; break;
@@ -375,8 +371,7 @@ namespace dorbenor.timetracking.Model
           default: break;
         }
         row = OdpracowanieWyjsciaPrywatnego;
-        if (row == null) return AccessRights.Denied;
-        parentRight = row.GetObjectRight();
+        parentRight = row == null ? AccessRights.Granted : row.GetObjectRight();
         switch (parentRight)
         {
           case AccessRights.ReadOnly: right = AccessRights.ReadOnly; break;
@@ -384,8 +379,7 @@ namespace dorbenor.timetracking.Model
           default: break;
         }
         row = PracaZdalna;
-        if (row == null) return AccessRights.Denied;
-        parentRight = row.GetObjectRight();
+        parentRight = row == null ? AccessRights.Granted : row.GetObjectRight();
         switch (parentRight)
         {
           case AccessRights.ReadOnly: right = AccessRights.ReadOnly; break;
@@ -393,8 +387,7 @@ namespace dorbenor.timetracking.Model
           default: break;
         }
         row = WorkTimeIntern;
-        if (row == null) return AccessRights.Denied;
-        parentRight = row.GetObjectRight();
+        parentRight = row == null ? AccessRights.Granted : row.GetObjectRight();
         switch (parentRight)
         {
           case AccessRights.ReadOnly: right = AccessRights.ReadOnly; break;
@@ -402,8 +395,7 @@ namespace dorbenor.timetracking.Model
           default: break;
         }
         row = PrzeniesienieNadg;
-        if (row == null) return AccessRights.Denied;
-        parentRight = row.GetObjectRight();
+        parentRight = row == null ? AccessRights.Granted : row.GetObjectRight();
         switch (parentRight)
         {
           case AccessRights.ReadOnly: right = AccessRights.ReadOnly; break;
@@ -411,8 +403,7 @@ namespace dorbenor.timetracking.Model
           default: break;
         }
         row = PodrozeSluzbowe;
-        if (row == null) return AccessRights.Denied;
-        parentRight = row.GetObjectRight();
+        parentRight = row == null ? AccessRights.Granted : row.GetObjectRight();
         switch (parentRight)
         {
           case AccessRights.ReadOnly: right = AccessRights.ReadOnly; break;
@@ -420,15 +411,14 @@ namespace dorbenor.timetracking.Model
           default: break;
         }
         row = WolnePodrozSluzb;
-        if (row == null) return AccessRights.Denied;
-        parentRight = row.GetObjectRight();
+        parentRight = row == null ? AccessRights.Granted : row.GetObjectRight();
         switch (parentRight)
         {
           case AccessRights.ReadOnly: right = AccessRights.ReadOnly; break;
           case AccessRights.Denied: return AccessRights.Denied;
           default: break;
         }
-        // Reached only when no link was null or Denied.
+        // Reached only when no link was Denied.
         return right;
       }
 
@@ -498,8 +488,8 @@ namespace dorbenor.timetracking.Model
     public sealed class WniosekStrefaRecord : Soneta.Business.GuidedRecord
     {
       /// <summary>
-      /// Only the zone is marked Required. Every other link may be empty in storage, even though
-      /// CalcParentsObjectRight denies access when any of the ten checked links is null.
+      /// Only the zone is marked Required. Every other link may be empty in storage, and
+      /// CalcParentsObjectRight skips any of the ten checked links that is null.
       /// </summary>
       [Required]
       [ParentTable("StrefaPracy")]
