@@ -204,7 +204,7 @@ public partial class TimeTrackingModule : Module
                 ZatrudnienieZewnSchema.SymbolBeforeEdit?.Invoke((TimeTrackingModule.ZatrudnienieZewnRow)(object)this, ref value);
                 if (value != null)
                     value = value.TrimEnd();
-                if (value.Length > SymbolLength)
+                if (value != null && value.Length > SymbolLength)
                     throw new ValueToLongException((IRow)this, "Symbol", SymbolLength);
                 this.GetEdit(this.record == null, false);
                 this.record.Symbol = value;
@@ -500,7 +500,7 @@ public partial class TimeTrackingModule : Module
                 ZatrudnienieZewnSchema.RodzajZatrudnieniaBeforeEdit?.Invoke((TimeTrackingModule.ZatrudnienieZewnRow)(object)this, ref value);
                 if (value != null)
                     value = value.TrimEnd();
-                if (value.Length > RodzajZatrudnieniaLength)
+                if (value != null && value.Length > RodzajZatrudnieniaLength)
                     throw new ValueToLongException((IRow)this, "RodzajZatrudnienia", RodzajZatrudnieniaLength);
                 this.GetEdit(this.record == null, false);
                 this.record.RodzajZatrudnienia = value;
@@ -544,7 +544,7 @@ public partial class TimeTrackingModule : Module
                 ZatrudnienieZewnSchema.ImieBeforeEdit?.Invoke((TimeTrackingModule.ZatrudnienieZewnRow)(object)this, ref value);
                 if (value != null)
                     value = value.TrimEnd();
-                if (value.Length > ImieLength)
+                if (value != null && value.Length > ImieLength)
                     throw new ValueToLongException((IRow)this, "Imie", ImieLength);
                 this.GetEdit(this.record == null, false);
                 this.record.Imie = value;
@@ -567,7 +567,7 @@ public partial class TimeTrackingModule : Module
                 ZatrudnienieZewnSchema.NazwiskoBeforeEdit?.Invoke((TimeTrackingModule.ZatrudnienieZewnRow)(object)this, ref value);
                 if (value != null)
                     value = value.TrimEnd();
-                if (value.Length > NazwiskoLength)
+                if (value != null && value.Length > NazwiskoLength)
                     throw new ValueToLongException((IRow)this, "Nazwisko", NazwiskoLength);
                 this.GetEdit(this.record == null, false);
                 this.record.Nazwisko = value;
@@ -611,7 +611,7 @@ public partial class TimeTrackingModule : Module
                 ZatrudnienieZewnSchema.PESELBeforeEdit?.Invoke((TimeTrackingModule.ZatrudnienieZewnRow)(object)this, ref value);
                 if (value != null)
                     value = value.TrimEnd();
-                if (value.Length > PESELLength)
+                if (value != null && value.Length > PESELLength)
                     throw new ValueToLongException((IRow)this, "PESEL", PESELLength);
                 this.GetEdit(this.record == null, false);
                 this.record.PESEL = value;
@@ -633,7 +633,7 @@ public partial class TimeTrackingModule : Module
                 ZatrudnienieZewnSchema.SalonBeforeEdit?.Invoke((TimeTrackingModule.ZatrudnienieZewnRow)(object)this, ref value);
                 if (value != null)
                     value = value.TrimEnd();
-                if (value.Length > SalonLength)
+                if (value != null && value.Length > SalonLength)
                     throw new ValueToLongException((IRow)this, "Salon", SalonLength);
                 this.GetEdit(this.record == null, false);
                 this.record.Salon = value;
@@ -656,7 +656,7 @@ public partial class TimeTrackingModule : Module
                 ZatrudnienieZewnSchema.StanowiskoBeforeEdit?.Invoke((TimeTrackingModule.ZatrudnienieZewnRow)(object)this, ref value);
                 if (value != null)
                     value = value.TrimEnd();
-                if (value.Length > StanowiskoLength)
+                if (value != null && value.Length > StanowiskoLength)
                     throw new ValueToLongException((IRow)this, "Stanowisko", StanowiskoLength);
                 this.GetEdit(this.record == null, false);
                 this.record.Stanowisko = value;
@@ -679,7 +679,7 @@ public partial class TimeTrackingModule : Module
                 ZatrudnienieZewnSchema.RodzajUmowyBeforeEdit?.Invoke((TimeTrackingModule.ZatrudnienieZewnRow)(object)this, ref value);
                 if (value != null)
                     value = value.TrimEnd();
-                if (value.Length > RodzajUmowyLength)
+                if (value != null && value.Length > RodzajUmowyLength)
                     throw new ValueToLongException((IRow)this, "RodzajUmowy", RodzajUmowyLength);
                 this.GetEdit(this.record == null, false);
                 this.record.RodzajUmowy = value;
