@@ -71,7 +71,7 @@ public partial class TimeTrackingModule : Soneta.Business.Module
                     value = value.TrimEnd();
                 // The limit of 10 is checked after TrimEnd, so trailing spaces do not count. For
                 // example, "ABC1234567   " trims to 10 characters and is accepted.
-                if (value.Length > 10)
+                if (value != null && value.Length > 10)
                     throw new Soneta.Business.ValueToLongException((Soneta.Business.IRow)this, "Symbol", SymbolLength);
                 // GetEdit must run before the record field is written so the change is recorded in
                 // the row's edit state. The first argument asks it to load the record when this
@@ -649,6 +649,8 @@ public partial class TimeTrackingModule : Soneta.Business.Module
                 {
                     this.Session.Verifiers.Add((Soneta.Business.Verifier)new dorbenor.timetracking.Weryfikatory.OkresOdWniosekHrVerifier((ZmianaEtatUmowa)this));
                     this.Session.Verifiers.Add((Soneta.Business.Verifier)new dorbenor.timetracking.Weryfikatory.RodzajUmowyZmianaEtatUmowaVerifier((ZmianaEtatUmowa)this));
+                    this.Session.Verifiers.Add((Soneta.Business.Verifier)new dorbenor.timetracking.Weryfikatory.UmowaCzasOkreslony33MiesiaceZmianaEtatUmowaVerifier((ZmianaEtatUmowa)this));
+                    this.Session.Verifiers.Add((Soneta.Business.Verifier)new dorbenor.timetracking.Weryfikatory.UmowaCzasProbny3MiesiaceZmianaEtatUmowaVerifier((ZmianaEtatUmowa)this));
                 }
 
                 TimeTrackingModule.ZmianaEtatUmowaSchema.OkresZatrudnieniaOdAfterEdit?.Invoke((TimeTrackingModule.ZmianaEtatUmowaRow)(ZmianaEtatUmowa)this);
