@@ -254,7 +254,7 @@ namespace dorbenor.timetracking.Model {
           if ((value != null)) {
             value = value.TrimEnd();
           }
-          if ((value.Length > SymbolLength)) {
+          if (((value != null) && (value.Length > SymbolLength))) {
             throw new ValueToLongException(this, "Symbol", SymbolLength);
           }
           // Edit mode is requested before the field is written. The first argument forces record
