@@ -552,7 +552,7 @@ namespace dorbenor.timetracking.Model
           // The check runs after the BeforeEdit handler, so a value replaced by a handler is still
           // held to ZaakceptowalLength. A value of exactly 150 characters is accepted and 151
           // throws. The record is left untouched when this throws.
-          if ((value.Length > ZaakceptowalLength))
+          if ((value != null) && (value.Length > ZaakceptowalLength))
           {
             throw new Soneta.Business.ValueToLongException(this, "Zaakceptowal", ZaakceptowalLength);
           }
