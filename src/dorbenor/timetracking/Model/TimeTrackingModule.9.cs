@@ -147,7 +147,7 @@ namespace dorbenor.timetracking.Model {
           }
           // The limit matches MaxLengthAttribute(150) on both the property and the record field.
           // Change all three together.
-          if ((value.Length > 150)) {
+          if (((value != null) && (value.Length > 150))) {
             throw new Soneta.Business.ValueToLongException(this, "StatusWnioskuOpis", 150);
           }
           this.GetEdit(((this.record == null)), false);
@@ -201,7 +201,7 @@ namespace dorbenor.timetracking.Model {
           if ((value != null)) {
             value = value.TrimEnd();
           }
-          if ((value.Length > 150)) {
+          if (((value != null) && (value.Length > 150))) {
             throw new Soneta.Business.ValueToLongException(this, "ZmieniającyOpis", 150);
           }
           this.GetEdit(((this.record == null)), false);
@@ -289,10 +289,10 @@ namespace dorbenor.timetracking.Model {
 
       /// <summary>
       /// Combines the access rights of every parent request link into one result for this entry.
-      /// Any link that is null, or any parent that reports Denied, makes the whole result Denied
+      /// A link that is null is skipped, and any parent that reports Denied makes the result Denied
       /// straight away. A ReadOnly parent lowers the result to ReadOnly, but the checks go on, so a
-      /// later Denied still wins. Granted is returned only when every link is set and none of them
-      /// reports ReadOnly or Denied. For example, if one parent is ReadOnly and all the others are
+      /// later Denied still wins. Granted is returned only when no link that is set reports
+      /// ReadOnly or Denied. For example, if one parent is ReadOnly and all the others are
       /// Granted, the result is ReadOnly.
       /// </summary>
       protected override Soneta.Business.AccessRights CalcParentsObjectRight() {
@@ -300,10 +300,7 @@ namespace dorbenor.timetracking.Model {
         // Starts at Granted and can only be lowered, never raised, by the checks below.
         Soneta.Business.AccessRights result = Soneta.Business.AccessRights.Granted;
         row = this.RejestracjeNadgodzin;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        Soneta.Business.AccessRights right = row.GetObjectRight();
+        Soneta.Business.AccessRights right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         // Values other than ReadOnly and Denied leave the result as it is.
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
@@ -313,10 +310,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.OdbiorNadgodzin;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -325,10 +319,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.OdbiorNadgodzinKierownik;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -337,10 +328,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.WyjsciePrywatne;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -349,10 +337,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.OdpracowanieWyjsciaPrywatnego;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -361,10 +346,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.PracaZdalna;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -373,10 +355,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.RejestracjeNieobecnosci;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -385,10 +364,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.StartHour;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -397,10 +373,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.StartHourTakeOver;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -409,10 +382,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.DzienWolnySwSoboty;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -421,10 +391,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.WorkTimeIntern;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -433,10 +400,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.NowyWakat;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -445,10 +409,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.NowyEtat;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -457,10 +418,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.ZmianaEtatUmowa;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -469,10 +427,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.Obiegowka;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -481,10 +436,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.PrzeniesienieNadg;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -493,10 +445,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.KarmienieManual;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -505,10 +454,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.DeklaracjaKarmienie;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -517,10 +463,7 @@ namespace dorbenor.timetracking.Model {
               return Soneta.Business.AccessRights.Denied;
         }
         row = this.ZmianaWakatu;
-        if ((row == null)) {
-          return Soneta.Business.AccessRights.Denied;
-        }
-        right = row.GetObjectRight();
+        right = ((row == null) ? Soneta.Business.AccessRights.Granted : row.GetObjectRight());
         switch (right) {
           case Soneta.Business.AccessRights.ReadOnly:
               result = Soneta.Business.AccessRights.ReadOnly;
@@ -528,8 +471,7 @@ namespace dorbenor.timetracking.Model {
           case Soneta.Business.AccessRights.Denied:
               return Soneta.Business.AccessRights.Denied;
         }
-        // This point is reached only when all nineteen links are non-null and none of their
-        // parents denies access.
+        // This point is reached only when none of the nineteen linked parents denies access.
         return result;
       }
 
