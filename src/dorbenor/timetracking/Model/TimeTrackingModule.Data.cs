@@ -100,7 +100,7 @@ namespace dorbenor.timetracking.Model
 				}
 				// The limit applies to the trimmed value, after the before-edit hook has had its
 				// chance to change it.
-				if(value.Length > SymbolLength)
+				if(value != null && value.Length > SymbolLength)
 					throw new Soneta.Business.ValueToLongException(this, "Symbol", SymbolLength);
 				// GetEdit must come before the write so the row enters edit mode. When the record
 				// is not loaded yet, it is fetched first. After-edit hooks always see the value
