@@ -349,7 +349,7 @@ namespace dorbenor.timetracking.Model  {
           if (value != null) {
             value = value.TrimEnd();
           }
-          if (value.Length > SymbolLength)
+          if (value != null && value.Length > SymbolLength)
               throw new ValueToLongException(this, @"Symbol", SymbolLength);
           GetEdit(this.record == null, false);
           this.record.Symbol = value;
