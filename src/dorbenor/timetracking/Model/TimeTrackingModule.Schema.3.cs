@@ -64,10 +64,9 @@ public abstract partial class ZmianaWakatuRow : GuidedRow, IRowInvoker
 				
 				if (value != null)
 				  value = value.TrimEnd();
-				// A null Symbol that survives the hook is not guarded here, so the Length read
-				// throws a NullReferenceException rather than ValueToLongException. Trailing
+				// A null Symbol that survives the hook skips the length check. Trailing
 				// spaces are trimmed before counting, so "AB  " counts as 2 characters.
-				if ((value).Length > TimeTrackingModule.ZmianaWakatuRow.SymbolLength)
+				if (value != null && (value).Length > TimeTrackingModule.ZmianaWakatuRow.SymbolLength)
 					throw new Soneta.Business.ValueToLongException(this, "Symbol", TimeTrackingModule.ZmianaWakatuRow.SymbolLength);
 				
 				GetEdit(record == null, false);
