@@ -730,7 +730,7 @@ namespace dorbenor.timetracking.Model {
         set {
           TimeTrackingModule.WorkTimeInternSchema.SymbolBeforeEdit?.Invoke(this, ref value);
           var value_tmp = value?.TrimEnd();
-          if(value_tmp.Length > SymbolLength) {
+          if(value_tmp?.Length > SymbolLength) {
             throw new Soneta.Business.ValueToLongException(this, "Symbol", SymbolLength);
           }
           base.GetEdit((this.@record == null), false);
