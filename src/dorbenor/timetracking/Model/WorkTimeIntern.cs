@@ -529,9 +529,10 @@ namespace dorbenor.timetracking.Model
                     Session.Verifiers.Add(new OdGodzWielokrotnoscVerifier(this));
                     Session.Verifiers.VerifyAllErrors();
 
-                    // Approval here writes no entry to the work calendar, unlike AkcjaZaakceptuj.
+                    // Approval here writes the entry to the work calendar, as AkcjaZaakceptuj does.
                     this.StatusWniosku = StatusWniosku.Zaakceptowany;
                     DataAkceptacji = Date.Today;
+                    this.AddCzasPracy();
                     t.CommitUI();
                     return null; 
 
