@@ -36,6 +36,7 @@ public class ZatrudnienieWewn : TimeTrackingModule.ZatrudnienieWewnRow, IWniosek
         : base(definicja)
     {
         this.Wnioskujacy = wnioskujacy;
+        this.WniosekReczny = reczny;
     }
 
     /// <summary>
