@@ -715,14 +715,14 @@ namespace dorbenor.timetracking.Model
 
             this.Wnioskujacy= wakat.Wnioskujacy;
             this.Wydzial = wakat.Wydzial;
-            this.ZaPracownika = wakat.ZaPracownika;
-            if (this.ZaPracownika != null)
-                this.CzyZaPracownika = true;
             this.Stanowisko = wakat.Stanowisko;
             this.RodzajUmowyNE = (RodzajUmowyNE)wakat.RodzajUmowy;
             // RodzajUmowy is assigned again because the setter above may compare against a cached
             // kind.
             this.RodzajUmowy = wakat.RodzajUmowy;
+            this.ZaPracownika = wakat.ZaPracownika;
+            if (this.ZaPracownika != null)
+                this.CzyZaPracownika = true;
             this.Wymiar = wakat.Wymiar;
             this.OkresZatrudnieniaOd = wakat.OkresZatrudnieniaOd;
             this.OkresZatrudnieniaDo = wakat.OkresZatrudnieniaDo;
@@ -1057,10 +1057,6 @@ namespace dorbenor.timetracking.Model
 
         #region AkcjaDoAkceptacji
 
-        /// <summary>
-        /// When there is no manager the method returns before Commit. The disposed transaction then
-        /// discards the status change and the saved comment.
-        /// </summary>
         public void AkcjaDoAkceptacji()
         {
             using (var t = Session.Logout(true))
@@ -1068,9 +1064,6 @@ namespace dorbenor.timetracking.Model
                 StatusWniosku = StatusWniosku.OCzekanie;
                 ((IWniosekBase)this).KomentarzSave();
                 ((IWniosekBase)this).ZmianaWniosek();
-
-                if (Kierownik == null)
-                    return;
 
                 t.Commit();
             }
@@ -1229,7 +1222,8 @@ namespace dorbenor.timetracking.Model
                 historiaUmowa = ((KadryModule.UmowaRow)Pracownik.Umowy.FirstOrDefault(x => x.Okres.Contains(TerminZmiany)))?.Historia.Update(TerminZmiany);
             if (historiaUmowa != null)
             {
-                Session.AddRow(historiaUmowa);
+                if (historiaUmowa != historia)
+                    Session.AddRow(historiaUmowa);
                 ((IUpdateReason)historiaUmowa).UpdateReason = "Nowe warunki umowy";
                 ((KadryModule.UmowaHistoriaRow)historiaUmowa).Umowa.Wydzial = Wydzial;
                 ((KadryModule.UmowaRow)((KadryModule.UmowaHistoriaRow)historiaUmowa).Umowa).Tytul = ((HRModule.DefinicjaStanowiskaRow)Stanowisko).Stanowisko;
