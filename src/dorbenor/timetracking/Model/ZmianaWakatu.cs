@@ -642,6 +642,10 @@ public class ZmianaWakatu : TimeTrackingModule.ZmianaWakatuRow,
             // Bonus total is divided by the number of months between the first and last bonus
             // dates, e.g. 1200 over a span of 4 months gives 300.00.
             var days = new FromTo(premie.First().Data, premie.Last().Data).Months;
+            if (days <= 0)
+            {
+                days = 1;
+            }
 
             var result = kwota / days;
 
@@ -702,13 +706,6 @@ public class ZmianaWakatu : TimeTrackingModule.ZmianaWakatuRow,
         StatusWniosku = StatusWniosku.DoAkceptacji;
         this.KomentarzSave();
         this.ZmianaWniosek();
-
-        // With no manager the transaction is left uncommitted, so the status and comment changes
-        // are not saved.
-        if (Kierownik == null)
-        {
-            return;
-        }
 
         t.Commit();
     }
