@@ -645,13 +645,6 @@ namespace dorbenor.timetracking.Model
                 this.KomentarzSave();
                 this.ZmianaWniosek();
 
-                // With no manager the transaction is left without commit, so the status change is
-                // not kept by this transaction.
-                if (Kierownik == null)
-                {
-                    return;
-                }
-
                 t.Commit();
             }
         }
@@ -866,6 +859,14 @@ namespace dorbenor.timetracking.Model
 
                         if (nowaUmowaHistoria != null)
                         {
+                            if (GodzinowaStawka == true)
+                            {
+                                nowaUmowaHistoria.Wartosc = StawkaGodzinowa;
+                            }
+                            else
+                            {
+                                nowaUmowaHistoria.Wartosc = Stawka;
+                            }
                             // Entries that start after the new one are overwritten with the new
                             // rate, so the change is not undone by later history.
                             foreach (var d in Umowa.Historia.Where(x => x.Aktualnosc.From > nowaUmowaHistoria.Aktualnosc.From))
