@@ -45,7 +45,7 @@ public partial class TimeTrackingModule
         // Trailing spaces are cut before the length check, so "Salon A   " is stored as "Salon A"
         // and only the trimmed length counts toward the 50-character limit.
         if (value != null) value = value.TrimEnd();
-        if (value.Length > 50) throw new ValueToLongException((IRow) this, "Salon", 50);
+        if (value != null && value.Length > 50) throw new ValueToLongException((IRow) this, "Salon", 50);
         // GetEdit runs only after validation, so a rejected value never puts the row into edit
         // mode; the first argument tells it whether the record still has to be loaded.
         GetEdit((object) record == null, false);
@@ -380,7 +380,7 @@ public partial class TimeTrackingModule
         ZmianaWakatuSchema.OldSalonBeforeEdit?.Invoke((ZmianaWakatu)this, ref value);
         // The previous location follows the same trimming and 50-character rule as Salon.
         if (value != null) value = value.TrimEnd();
-        if (value.Length > 50) throw new ValueToLongException((IRow) this, "OldSalon", 50);
+        if (value != null && value.Length > 50) throw new ValueToLongException((IRow) this, "OldSalon", 50);
         GetEdit((object) record == null, false);
         record.OldSalon = value;
         ZmianaWakatuSchema.OldSalonAfterEdit?.Invoke((ZmianaWakatu)this);
