@@ -250,10 +250,8 @@ namespace dorbenor.timetracking.Struktura
         // keeps no filter between calls.
         tmp.Condition &= new FieldCondition.Equal( "Features.Kierownik", kierownik );
 
-        // Each employee appears only once in the dictionary, keyed by Guid. Recursion still
-        // follows every child, though, so a loop in the Kierownik feature chain would recurse
-        // without end. The catch below swallows the resulting failure, and the list keeps whatever
-        // was collected up to that point.
+        // Each employee appears only once in the dictionary, keyed by Guid. Recursion follows
+        // only children not collected before, so a loop in the Kierownik feature chain ends.
         foreach ( Pracownik child in tmp )
         {
           // The manager and their virtual manager can point back at themselves through the
@@ -264,8 +262,10 @@ namespace dorbenor.timetracking.Struktura
 
           var podwladny = new Podwladny( child );
 
-          if ( !podwladni.Contains( child.Guid ) )
-            podwladni.Add( child.Guid, podwladny );
+          if ( podwladni.Contains( child.Guid ) )
+            continue;
+
+          podwladni.Add( child.Guid, podwladny );
 
           if ( !bezpośredni )
             this.CollectCascadeEmployee( podwladni, child, false );
