@@ -36,7 +36,7 @@ namespace dorbenor.timetracking.Weryfikatory
             if (dzienKalendarza == null)
                 return true;
 
-            if (dzienKalendarza.Definicja.Typ != TypDnia.Pracowy)
+            if (dzienKalendarza.Definicja.Typ != TypDnia.Pracy)
                 return true;
 
             Time odDo;
