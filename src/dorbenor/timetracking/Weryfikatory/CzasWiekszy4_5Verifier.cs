@@ -53,8 +53,8 @@ namespace dorbenor.timetracking.Weryfikatory
 
     protected override bool IsAccept(object data, string property, VerifierAction action)
     {
-      // Any explicit Accept action clears this warning regardless of the property.
-      return action == VerifierAction.Accept;
+      // The warning is re-evaluated on every change, regardless of the property or action.
+      return true;
     }
 
   }
