@@ -7,7 +7,7 @@ namespace dorbenor.timetracking.Weryfikatory;
 public class CzasWielokrotnoscOdbKierVerifier : RowVerifier
 {
     private readonly OdbiorNadgodzinKierownik _wniosek;
-    private const string PropName = "Czas";
+    private const string PropName = "CzasKiero";
 
     public CzasWielokrotnoscOdbKierVerifier(OdbiorNadgodzinKierownik row) : base(row) { _wniosek = row; }
 
