@@ -61,8 +61,8 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != record2.ID && wniosekOdGodzDo.Contain(new Time(24, 0)))
         {
           // The new request clashes when its start lies inside a window that begins at midnight
-          // and has the earlier request's Czas as its length.
-          if (new FromTime(Soneta.Types.Time.Zero, record2.Czas).Contain(wniosek.OdGodz))
+          // and has the part of the earlier request's Czas past 24:00 as its length.
+          if (new FromTime(Soneta.Types.Time.Zero, record2.Czas - (new Time(24, 0) - record2.OdGodz)).Contain(wniosek.OdGodz))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
@@ -226,9 +226,8 @@ namespace dorbenor.timetracking.Weryfikatory
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
       foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
-        // Requests whose day differs from wniosek.Dzien are skipped, so hour overlaps are compared
-        // only on that day, not on every day of the period.
-        if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        // Hour overlaps are compared on every day of the period selected by the row condition.
+        if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
@@ -236,27 +235,27 @@ namespace dorbenor.timetracking.Weryfikatory
       }
       foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
+        if (wniosek.ID != record2.ID && record2.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
       foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
+        if (wniosek.ID != record2.ID && record2.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
       foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
-        if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
@@ -264,7 +263,7 @@ namespace dorbenor.timetracking.Weryfikatory
       }
       foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
-        if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
         {
           String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
@@ -274,7 +273,7 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         if (record2.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
-          if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+          if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
@@ -1087,8 +1086,7 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<WyjsciePrywatne> source = tt.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition1].CreateView();
       RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
-      rowCondition2 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany);
-      rowCondition2 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.DoAnulowania);
+      rowCondition2 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany) | (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.DoAnulowania);
       View<OdpracowanieWyjsciaPrywatnego> view = tt.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition2].CreateView();
       Time zero1 = Time.Zero;
       Time zero3 = Time.Zero;
@@ -1151,8 +1149,7 @@ namespace dorbenor.timetracking.Weryfikatory
     {
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
       RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
-      rowCondition1 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany);
-      rowCondition1 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.DoAnulowania);
+      rowCondition1 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany) | (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.DoAnulowania);
       View<WyjsciePrywatne> source = timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView();
       RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
