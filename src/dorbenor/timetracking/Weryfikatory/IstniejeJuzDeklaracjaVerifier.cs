@@ -29,9 +29,11 @@ public class IstniejeJuzDeklaracjaVerifier : RowVerifier<OkresKarmienia>
         foreach (var okres in x)
         {
             _miesiac = fromTo.ToString();
-            // Only the endpoints of other periods are tested against this range, so another period
-            // that fully encloses this one is not caught.
+            // The endpoints of other periods are tested against this range, and another period
+            // that fully encloses this one is caught by testing this row's start against it.
             if (fromTo.Contains(okres.DataOd))
+                return false;
+            if (new FromTo(okres.DataOd, okres.DataDo).Contains(Row.DataOd))
                 return false;
             if (fromTo.Contains(okres.DataDo))
                 return false;
