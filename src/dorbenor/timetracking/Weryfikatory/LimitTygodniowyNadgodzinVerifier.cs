@@ -73,7 +73,7 @@ namespace dorbenor.timetracking.Weryfikatory
             for (Date d = sprawdzanyOkres.From; d <= sprawdzanyOkres.To; d += 7)
             {
                 FromTo tydzien = new FromTo(d, d + 6);
-                if (tydzien.Contains(date) && tydzien.To != date)
+                if (tydzien.Contains(date))
                     return tydzien;
             }
             return FromTo.Empty;
