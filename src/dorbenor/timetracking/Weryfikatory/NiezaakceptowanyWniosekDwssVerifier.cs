@@ -31,15 +31,15 @@ namespace dorbenor.timetracking.Weryfikatory
             if (this.lz is DzienWolnySwSobota d)
             {
                 RowCondition cond = new FieldCondition.Equal(nameof(DzienWolnySwSobota.StatusWniosku), StatusWniosku.Nowy);
-                // The check runs on a row of the same table, so a row that is itself still new is
-                // found by its own lookup.
-                invalid = !TimeTrackingModule.GetInstance(lz.Session).DzienWolnySwSob.WgPracownikDzienSob[d.Pracownik, d.DzienSob][cond].Any();
+                // The check runs on a row of the same table, so the row itself is skipped in its own
+                // lookup.
+                invalid = !TimeTrackingModule.GetInstance(lz.Session).DzienWolnySwSob.WgPracownikDzienSob[d.Pracownik, d.DzienSob][cond].Any(r => !Object.Equals(r, d));
             }
             else if(this.lz.GetType() == typeof(DzienWolnySwKierownik))
             {
                 DzienWolnySwKierownik kier = (DzienWolnySwKierownik)this.lz;
                 RowCondition cond = new FieldCondition.Equal(nameof(DzienWolnySwKierownik.StatusWniosku), StatusWniosku.Nowy);
-                invalid = !TimeTrackingModule.GetInstance(lz.Session).DzienWolnySwKier.WgPracownikDzienSob[kier.Pracownik, kier.DzienSob][cond].Any();
+                invalid = !TimeTrackingModule.GetInstance(lz.Session).DzienWolnySwKier.WgPracownikDzienSob[kier.Pracownik, kier.DzienSob][cond].Any(r => !Object.Equals(r, kier));
             }
                 // Other request types pass.
                 return invalid;                        
