@@ -84,8 +84,8 @@ namespace dorbenor.timetracking.Weryfikatory
             //sprawdzenie na RejestracjaNadgodzin - bo ma pierwszenstwo - zakonczone presencje
             RejestracjaNadgodzin[] lista =
                 TimeTrackingModule.GetInstance(_wniosek.Session).RejNadgodzin.WgPracownik[_wniosek.Pracownik]
-                    .Where(x => x.Dzien == _wniosek.Dzien && x.State == RowState.Persistent && x.StatusWniosku == StatusWniosku.WRealizacji
-                    || x.StatusWniosku == StatusWniosku.Zatwierdzony || x.StatusWniosku == StatusWniosku.Rozliczono).ToArray();
+                    .Where(x => x.Dzien == _wniosek.Dzien && x.State == RowState.Persistent && (x.StatusWniosku == StatusWniosku.WRealizacji
+                    || x.StatusWniosku == StatusWniosku.Zatwierdzony || x.StatusWniosku == StatusWniosku.Rozliczono)).ToArray();
             foreach (RejestracjaNadgodzin r in lista)
             {
                 if (r.OdGodzDay > Time.Zero)
