@@ -7,8 +7,8 @@ using dorbenor.timetracking.Model;
 namespace dorbenor.timetracking.Weryfikatory
 {
     /// <summary>
-    /// The requested time must fit within the employee's daily norm for that day. _wniosek is never
-    /// assigned here, so it must be set before IsValid runs.
+    /// The requested time must fit within the employee's daily norm for that day. _wniosek is the
+    /// verified row, set in the constructor.
     /// </summary>
     public class OdbiorCzasMiesciSieNormieVerifier : RowVerifier
     {
