@@ -9,7 +9,7 @@ namespace dorbenor.timetracking.Weryfikatory
 {
     /// <summary>
     /// The sum of all active pickups on the same day for the employee must not exceed that day's
-    /// norm. _wniosek must be set before IsValid runs.
+    /// norm. _wniosek is the verified row, set in the constructor.
     /// </summary>
     public class OdbiorWdniuWiekszyOdNormyVerifier : RowVerifier
     {
