@@ -43,6 +43,8 @@ namespace dorbenor.timetracking.Weryfikatory
 
         protected override bool IsValid()
         {
+            _listOfError.Clear();
+            _strefyDni.Clear();
             // The configuration switch turns the whole check off.
             if (_wniosek.Session.TimeTrackingConfig().WylaczonaPrzerwa11hVerifier)
             {
