@@ -50,10 +50,10 @@ namespace dorbenor.timetracking.Weryfikatory
             var onGod = mod.OdbNadgodzin.WgPracownik[condition].ToList();
             foreach (var item in onGod)
             {
-                // An hours-type pickup ends the whole check as valid, so later pickups, private
-                // exits and absences go untested.
+                // An hours-type pickup is skipped, and later pickups, private exits and absences
+                // are still tested.
                 if (item.TypOdbioru == TypOdbioru.Godziny)
-                    return true;
+                    continue;
                 FromTime czasOdbioru = new FromTime(item.OdGodz, item.Czas);
                 if (czasPrzerwy.IsIntersection(czasOdbioru))
                     return false;
@@ -62,10 +62,10 @@ namespace dorbenor.timetracking.Weryfikatory
             var onGodKier = mod.OdbNadgodzinKier.WgPracownik[condition].ToList();
             foreach (var item in onGodKier)
             {
-                // Same early valid return as for ordinary pickups: one hours-type manager pickup
-                // skips all remaining checks.
+                // Same as for ordinary pickups: an hours-type manager pickup is skipped and the
+                // remaining checks still run.
                 if (item.TypOdbioru == TypOdbioru.Godziny)
-                    return true;
+                    continue;
                 FromTime czasOdbioru = new FromTime(item.OdGodz, item.Czas);
                 if (czasPrzerwy.IsIntersection(czasOdbioru))
                     return false;
@@ -78,9 +78,8 @@ namespace dorbenor.timetracking.Weryfikatory
                     return false;
             }
 
-            // The filter reads WnisekNieobecnosc.Okres before the null test inside the loop, so a
-            // row without a request fails here rather than being skipped.
-            var rejNieobecnosci = mod.RejNieob.WgPracownik[Row.StartHour.Pracownik].Where(x => x.WnisekNieobecnosc.Okres.Contains(Row.Data) &&
+            // The filter skips rows without a request before reading WnisekNieobecnosc.Okres.
+            var rejNieobecnosci = mod.RejNieob.WgPracownik[Row.StartHour.Pracownik].Where(x => x.WnisekNieobecnosc != null && x.WnisekNieobecnosc.Okres.Contains(Row.Data) &&
                                                   x.StatusWniosku != StatusWniosku.Odrzucony && x.StatusWniosku != StatusWniosku.Zaakceptowany).ToList();
             foreach (var item in rejNieobecnosci)
             {
