@@ -10,8 +10,7 @@ using Time = Soneta.Types.Time;
 namespace dorbenor.timetracking.Weryfikatory
 {
     /// <summary>
-    /// Break 2 counterpart of the break 1 check: same request kinds, same pending-only filter and
-    /// same early exits.
+    /// Break 2 counterpart of the break 1 check: same request kinds and same pending-only filter.
     /// </summary>
     public class Przerwa2WnioskiCzasPracyVerifier : RowVerifier<DayStartHour>
     {
@@ -45,10 +44,10 @@ namespace dorbenor.timetracking.Weryfikatory
             var onGod = mod.OdbNadgodzin.WgPracownik[condition].ToList();
             foreach (var item in onGod)
             {
-                // An hours-type pickup returns valid at once, skipping every later check, as in
-                // the break 1 check.
+                // An hours-type pickup is skipped and the later checks still run, as in the break 1
+                // check.
                 if (item.TypOdbioru == TypOdbioru.Godziny)
-                    return true;
+                    continue;
                 FromTime czasOdbioru = new FromTime(item.OdGodz, item.Czas);
                 if (czasPrzerwy.IsIntersection(czasOdbioru))
                     return false;
@@ -58,7 +57,7 @@ namespace dorbenor.timetracking.Weryfikatory
             foreach (var item in onGodKier)
             {
                 if (item.TypOdbioru == TypOdbioru.Godziny)
-                    return true;
+                    continue;
                 FromTime czasOdbioru = new FromTime(item.OdGodz, item.Czas);
                 if (czasPrzerwy.IsIntersection(czasOdbioru))
                     return false;
@@ -71,9 +70,9 @@ namespace dorbenor.timetracking.Weryfikatory
                     return false;
             }
 
-            // Reads WnisekNieobecnosc.Okres before the later null test, so a row without a request
-            // fails in this filter.
-            var rejNieobecnosci = mod.RejNieob.WgPracownik[Row.StartHour.Pracownik].Where(x => x.WnisekNieobecnosc.Okres.Contains(Row.Data) &&
+            // Rows without a linked request are skipped in this filter before WnisekNieobecnosc.Okres
+            // is read.
+            var rejNieobecnosci = mod.RejNieob.WgPracownik[Row.StartHour.Pracownik].Where(x => x.WnisekNieobecnosc != null && x.WnisekNieobecnosc.Okres.Contains(Row.Data) &&
                                                   x.StatusWniosku != StatusWniosku.Odrzucony && x.StatusWniosku != StatusWniosku.Zaakceptowany).ToList();
             foreach (var item in rejNieobecnosci)
             {
