@@ -34,6 +34,7 @@ namespace dorbenor.timetracking.Weryfikatory
 
         protected override bool IsValid()
         {
+            if (na == null) return true;
             Session session = ((ISessionable)na).Session;
             TimeTrackingConfig timeTrackingConfig = TimeTrackingConfig.GetTimeTrackingConfig(session);
 
@@ -42,6 +43,7 @@ namespace dorbenor.timetracking.Weryfikatory
             if (timeTrackingConfig.WylaczonaPrzerwa35hVerifier) return true;
 
             if (_strefyDni == null) return true;
+            _strefyDni.Clear();
 
             if (na == null) return true;
 
@@ -253,8 +255,7 @@ namespace dorbenor.timetracking.Weryfikatory
             // move the date forward.
             if (fromTime.From < new Time(0, 0))
                 d = d.PrevDay;
-            var date = new Date(d.Year, d.Month, d.Day).AddDays(((TimeSpan)fromTime.From).Days);
-            return new DateTime(date.Year, date.Month, date.Day, ((TimeSpan)fromTime.From).Hours, ((TimeSpan)fromTime.From).Minutes, 0);
+            return new DateTime(d.Year, d.Month, d.Day).AddDays(fromTime.From < new Time(0, 0) ? 1 : 0).Add((TimeSpan)fromTime.From);
         }
 
         private DateTime GetToDateTime(Date d, Session session, Date minDate)
@@ -282,15 +283,14 @@ namespace dorbenor.timetracking.Weryfikatory
 
         /// <summary>
         /// Returns the seven-day window, counted in steps of 7 from startDate, that contains the
-        /// date but does not end on it. It returns Empty if no such window exists up to the
-        /// period's end.
+        /// date. It returns Empty if no such window exists up to the period's end.
         /// </summary>
         private static FromTo GetWeekFromDate(Date date, Date startDate, FromTo sprawdzanyOkres)
         {
             for (Date t = startDate; t <= sprawdzanyOkres.To; t += 7)
             {
                 var fromTo = new FromTo(t, t + 6);
-                if (fromTo.Contains(date) && fromTo.To != date)
+                if (fromTo.Contains(date))
                     return fromTo;
             }
             return FromTo.Empty;
