@@ -294,7 +294,7 @@ namespace dorbenor.timetracking.Weryfikatory
             // A start before midnight belongs to the previous day.
             if (fromTimesNext.From < new Time(0, 0))
                 d = d.PrevDay;
-            return new DateTime(d.Year, d.Month, d.Day + ((TimeSpan)fromTimesNext.From).Days, ((TimeSpan)fromTimesNext.From).Hours, ((TimeSpan)fromTimesNext.From).Minutes, 0);
+            return new DateTime(d.Year, d.Month, d.Day).AddDays(fromTimesNext.From < new Time(0, 0) ? 1 : 0).Add((TimeSpan)fromTimesNext.From);
         }
         /// <summary>
         /// Finds the last work end at or before d, moving back day by day; if none is found, the
@@ -324,15 +324,15 @@ namespace dorbenor.timetracking.Weryfikatory
             return new DateTime(d.Year, d.Month, d.Day - ((TimeSpan)fromTimes.From).Days, ((TimeSpan)fromTimes.To).Hours, ((TimeSpan)fromTimes.To).Minutes, 0);
         }
         /// <summary>
-        /// Weeks are 7-day blocks counted from startDate; a date on the last day of a block is not
-        /// matched, so for it the next block or Empty is returned.
+        /// Weeks are 7-day blocks counted from startDate; every day of a block, including its last
+        /// day, belongs to that block.
         /// </summary>
         private static FromTo GetWeekFromDate(Date date, Date startDate, FromTo sprawdzanyOkres)
         {
             for (Date dt = startDate; dt <= sprawdzanyOkres.To; dt += 7)
             {
                 FromTo fromTo = new FromTo(dt, dt + 6);
-                if (fromTo.Contains(date) && fromTo.To != date)
+                if (fromTo.Contains(date))
                     return fromTo;
             }
             return FromTo.Empty;
