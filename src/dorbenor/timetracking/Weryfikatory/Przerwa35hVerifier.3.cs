@@ -30,7 +30,7 @@ public class Przerwa35hVerifier<T> : RowVerifier
     public Przerwa35hVerifier(IDoba<T> row, List<Strefy> strefyDni)
         : base(row)
     {
-        strefyDni = new List<Strefy>();
+        this.strefyDni = new List<Strefy>();
         this.wniosek = row;
     }
 
@@ -46,6 +46,7 @@ public class Przerwa35hVerifier<T> : RowVerifier
     {
         if (strefyDni == null)
             return true;
+        strefyDni.Clear();
         if (wniosek == null)
             return true;
 
@@ -390,7 +391,7 @@ public class Przerwa35hVerifier<T> : RowVerifier
         if (fromTime.From < new Time(0, 0))
             d = d.PrevDay;
 
-        return new DateTime(d.Year, d.Month, d.Day + ((TimeSpan)fromTime.From).Days, ((TimeSpan)fromTime.From).Hours, ((TimeSpan)fromTime.From).Minutes, 0);
+        return new DateTime(d.Year, d.Month, d.Day).Add((TimeSpan)(fromTime.From < new Time(0, 0) ? fromTime.From + new Time(24, 0) : fromTime.From));
     }
     /// <summary>
     /// Searches backward from d until a day with zones is found or minDate is passed. With no zones
