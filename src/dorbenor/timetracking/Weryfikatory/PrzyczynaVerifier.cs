@@ -23,6 +23,7 @@ namespace dorbenor.timetracking.Weryfikatory
 
         protected override bool IsValid()
         {
+            nb = (IWniosek)Row;
             return ((RejestracjaNadgodzin)nb).Przyczyna != null;
         }
 
