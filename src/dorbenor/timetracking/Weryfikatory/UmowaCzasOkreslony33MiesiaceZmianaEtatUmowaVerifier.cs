@@ -99,6 +99,12 @@ namespace dorbenor.timetracking.Weryfikatory
                 num += fromTo.From.LastDayMonth().Day - fromTo.From.Day;
                 if (fromTo.From.AddMonths(1).FirstDayMonth() <= fromTo.To)
                     fromTo = new FromTo(fromTo.From.AddMonths(1).FirstDayMonth(), fromTo.To);
+                else if (fromTo.To != fromTo.To.LastDayMonth())
+                {
+                    // Start and end in the same month: days after the start day up to the end day.
+                    miesiaceDni.Dni = fromTo.To.Day - fromTo.From.Day;
+                    return miesiaceDni;
+                }
             }
             if (fromTo.To != fromTo.To.LastDayMonth())
             {
