@@ -64,7 +64,7 @@ namespace dorbenor.timetracking.Weryfikatory
             List<MiesiaceDni> miesiaceDniList = new List<MiesiaceDni>();
             foreach (FromTo okres in okresy)
                 miesiaceDniList.Add(this.GetMiesiaceDni(okres));
-            if (Row.OkresZatrudnieniaOd != Date.Empty || Row.OkresZatrudnieniaDo != Date.Empty)
+            if (Row.OkresZatrudnieniaOd != Date.Empty && Row.OkresZatrudnieniaDo != Date.Empty)
                 miesiaceDniList.Add(this.GetMiesiaceDni(new FromTo(Row.OkresZatrudnieniaOd, Row.OkresZatrudnieniaDo)));
             MiesiaceDni miesiaceDni1 = new MiesiaceDni();
             decimal num = Math.Floor((Decimal)miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) / new Decimal(30));
