@@ -133,13 +133,13 @@ namespace Tests
         public void StartHourClosingFillsTheOpenDaysAcceptsTheRequestWritesItsDaysAndMailsEmployeeAndManager()
         {
             Run("add", "AutoTasks", "Symbol=SHG", "Nazwa=SHG", "TypZadania=GenerowanieStartHour");
-            StartHour("2026-10");
+            StartHour("2026-12");
             Run("edit", "DaysStartHour", "1", "OdGodziny=07:00");
             Run("add", "AutoTasks", "Symbol=SHC", "Nazwa=SHC", "TypZadania=ZamykanieStartHour");
             Notify("SHC", "WgPracownik");
             Notify("SHC", "WgKierownika");
 
-            var log = Run("task", "SHC", "2026-10");
+            var log = Run("task", "SHC", "2026-12");
 
             Assert.Contains("Zamknięto automatycznie proces Start Hour", log);
             Assert.Contains("StatusWniosku=Zaakceptowany", Run("list", "StartHours"));

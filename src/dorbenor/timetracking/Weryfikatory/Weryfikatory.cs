@@ -93,9 +93,9 @@ namespace dorbenor.timetracking.Weryfikatory
             // Nowe warunki: Plus jeden dzien kalendarzowy
             if (dzienBlokadyRok > 0)
             {
-                // Any period earlier than the current month returns true here, so the day checks
-                // below only see the current or a later period.
-                if (Row.Okres < Date.Today.ToYearMonth())
+                // The current or a later period returns true here, so the day checks below only
+                // see periods earlier than the current month.
+                if (!(Row.Okres < Date.Today.ToYearMonth()))
                 {
                     return true;
                 }
