@@ -58,7 +58,7 @@ namespace dorbenor.timetracking.Workers
                     {
                         var result = excelReader.AsDataSet();
                         // Exactly one sheet with a header and at least one data row is required;
-                        // otherwise no row is read but the commit still runs.
+                        // otherwise no row is read and the user is told why.
                         if (result.Tables.Count == 1)
                         {
                             var table = result.Tables[0];
@@ -101,9 +101,10 @@ namespace dorbenor.timetracking.Workers
                                             Time Czas = new Time(int.Parse(godzina_split[0]), int.Parse(godzina_split[1]));
                                             var kodStrefy = row[4].ToString();
                                             // Takes the first zone definition with the code from
-                                            // column 4; an unknown code leaves it null and the
-                                            // zone is added without a definition.
+                                            // column 4; an unknown code fails the row.
                                             var strefa = Session.GetKalend().DefinicjeStref.WgKodu[kodStrefy].Cast<DefinicjaStrefy>().FirstOrDefault();
+                                            if (strefa == null)
+                                                throw new Exception($"Brak definicji strefy o kodzie {kodStrefy} w programie!");
                                             FromTo okres = new FromTo(dzien, dzien);
 
                                             var planCalc = new KalkulatorPlanu(pracownik);
@@ -190,7 +191,11 @@ namespace dorbenor.timetracking.Workers
                                     Trace.WriteLine($"Strefa została wgrana dla pracownika: {kadryModule.Pracownicy.WgKodu[row[0].ToString()]}", "Zaimportowne strefy");
                                 }
                             }
+                            else
+                                return new MessageBoxInformation("", "Plik musi zawierać nagłówek i co najmniej jeden wiersz danych");
                         }
+                        else
+                            return new MessageBoxInformation("", "Plik musi zawierać dokładnie jeden arkusz");
                         if (!error)
                         {
                             trans.CommitUI();
