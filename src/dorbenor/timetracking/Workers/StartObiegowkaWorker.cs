@@ -24,6 +24,9 @@ namespace dorbenor.timetracking.Workers
         [Context]
         public Session Session { get; set; }
 
+        [Context]
+        public Pracownik Pracownik { get; set; }
+
         [Action("Nowy proces obiegowka", Target = ActionTarget.ToolbarWithText,
            Mode = ActionMode.SingleSession | ActionMode.ConfirmSave)]
         public object StartObiegowka()
@@ -36,9 +39,9 @@ namespace dorbenor.timetracking.Workers
             using (Soneta.Business.ITransaction t = Session.Logout(true))
             {
 
-                // Takes the first employee in code order, not the employee selected in the UI, and
-                // places it in the shared context.
-                var pracownik = KadryModule.GetInstance(Session).Pracownicy.WgKodu.FirstOrDefault();
+                // Takes the employee selected in the UI, or the first one by code when none is
+                // selected, and places it in the shared context.
+                var pracownik = Pracownik != null ? Session[Pracownik] : KadryModule.GetInstance(Session).Pracownicy.WgKodu.FirstOrDefault();
 
                 Context.Set(pracownik);
 
