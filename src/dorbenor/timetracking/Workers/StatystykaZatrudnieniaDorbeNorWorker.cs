@@ -236,6 +236,8 @@ namespace dorbenor.timetracking.Workers
                     // Each contract is added once. The loop then jumps to its termination record,
                     // so the history entries in between are skipped.
                     h = h.Etat.Zwolnienie;
+                    if (h == null)
+                        break;
                 }
             }
             this.list = new ListWithView(this.umowyOPracę, pracownik.Module.PracHistorie.WgPracownik);
