@@ -108,7 +108,7 @@ namespace dorbenor.timetracking.Workers
                 }
 
                 // The conversion header is deleted only when no items remain from any employee.
-                if (!timeTrackingModule.PozZamianyStref
+                if (zamianaStrefa != null && !timeTrackingModule.PozZamianyStref
                     .WgZamianaStref[zamianaStrefa].Any())
                 {
                     wycofaniePrzekwa.AddLog(log, "Usunieto zamiana strefe ZamianeStref z powodu braku pozycji zamiany");
