@@ -129,6 +129,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ExitChecklistStartedOnASelectedEmployeeIsForThatEmployee()
+        {
+            Base();
+            foreach (var dzial in new[] { "IT", "Magazynu", "Księgowości" })
+                Run("add", "Dzialy", "Nazwa=Dział " + dzial);
+            Run("add", "WFDefinitions", "Symbol=WOHR", "Name=Obiegowka");
+            Run("add", "TaskDefinitions", "Definition=WFDefinitions:1", "Name=Start", "Script=Obiegowki");
+            Run("add", "DefWnioski", "Symbol=WOHR", "Nazwa=Obiegowka", "TypDefinicji=Obiegowka", "DefWfWorkflow=WFDefinitions:1");
+            Run("action", "StartObiegowkaWorker", "StartObiegowka", "Pracownicy", "1");
+            Assert.Contains("Pracownik=Pracownicy:1 WFWorkflow=WFWorkflows:1", Run("list", "Obiegowki"));
+        }
+
+        [Fact]
         public void LeaveRequestIsCancelledOnlyWhenAccepted()
         {
             Base();
