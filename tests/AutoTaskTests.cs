@@ -327,6 +327,19 @@ namespace Tests
         }
 
         [Fact]
+        public void SickLeaveIsLeftForALaterRunWhenNoNotificationIsDueToday()
+        {
+            Run("add", "DefNieobecnosci", "Kod=ZC", "Nazwa=Zwolnienie chorobowe", "Przyczyna=Zwolnienie");
+            Run("add", "Nieobecnosci", "Pracownik=Pracownicy:1", "Definicja=DefNieobecnosci:1", "Okres=" + Day(-27) + ".." + Day(18), "Features.A1_WyslanoPowiadomienie=false");
+            Run("add", "AutoTasks", "Symbol=NNHR", "Nazwa=NNHR", "TypZadania=AutoTaskNotyfikacjaNieobecnoscHR");
+            Notify("NNHR", "PowiadomPracownika", "Dni=" + (Soneta.Types.Date.Today.Day % 28 + 1));
+            Run("task", "NNHR");
+            Notify("NNHR", "PowiadomPracownika");
+
+            Assert.Contains($"Jan Kowalski -  - zostało wystawione zwolnienie lekarskie na okres {Day(-27)} do {Day(18)}", Run("task", "NNHR"));
+        }
+
+        [Fact]
         public void MedicalExamDueInTheNotifiedNumberOfDaysIsMailedToManagerAndHr()
         {
             Run("add", "BadaniaLekarskie", "Pracownik=Pracownicy:1", "Termin=" + Soneta.Types.Date.Today.AddDays(7).ToString("yyyy-MM-dd"));
