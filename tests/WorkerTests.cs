@@ -226,6 +226,15 @@ namespace Tests
         }
 
         [Fact]
+        public void ZoneImportRefusesAZoneCodeWithoutADefinition()
+        {
+            Base();
+            var strefy = Xlsx(new[] { "Kod", "Dzien", "Od", "Czas", "Strefa" }, new[] { "P1", "2026-12-16", "16:00", "02:00", "NDX" });
+            Assert.Contains("Brak definicji strefy o kodzie NDX", Run("action", "ImportStref", "Import", "Plik=" + strefy));
+            Assert.Equal("", Run("list", "StrefyPracy"));
+        }
+
+        [Fact]
         public void ForcedDecisionChecksTheStatusAndAcceptsTheRequest()
         {
             Base();
