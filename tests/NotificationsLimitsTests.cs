@@ -313,6 +313,34 @@ namespace Tests
         }
 
         [Fact]
+        public void G1_GridCellSetsPlan_StartInNightHoursRefused()
+        {
+            Run("init");
+            Run("add", "DefinicjeDni", "Kod=P", "Nazwa=Pracy", "Typ=Pracy", "OdGodziny=08:00", "Czas=08:00");
+            Run("add", "DefinicjeDni", "Kod=W", "Nazwa=Wolny", "Typ=Wolny");
+            Run("add", "DefinicjeStref", "Kod=PN", "Nazwa=Praca", "Typ=CzasPracy", "Wchodzi=true");
+            Run("add", "StrefyKalendarza", "DefinicjaDnia=DefinicjeDni:1", "Definicja=DefinicjeStref:1", "OdGodziny=08:00", "Czas=08:00");
+            Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2", "NormaDobowa=08:00");
+            Run("add", "Pracownicy", "Kod=P1", "Imie=Jan", "Nazwisko=Kowalski");
+            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01..9999-12-31", "Etat.OkresZatrudnienia=2024-01-01..9999-12-31", "Etat.Kalendarz=Kalendarze:1");
+            Run("add", "TimeTracConfig", "RodzajStruktury=Nowa");
+            Run("add", "GrafikiKal", "Kalendarz=Kalendarze:1", "BlokadaPlanNocne=true");
+
+            // The calendar's night (22:00-06:00 by default) runs past midnight: a start at 08:00 is taken, one at 20:00 for 8 hours is refused.
+            var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(2);
+            var day = Enumerable.Range(0, 28).Select(i => first.AddDays(i)).First(d => d.DayOfWeek == DayOfWeek.Wednesday && !Soneta.Types.Date.IsHoliday(d));
+            var wednesday = new Soneta.Types.Date(day.Year, day.Month, day.Day);
+            using var session = new Soneta.Business.App.Login(db).CreateSession();
+            var p = Soneta.Kadry.KadryModule.GetInstance(session).Pracownicy.WgKodu["P1"];
+            var cell = new dorbenor.timetracking.Grafiki.GrafikClass(x => x.Czasy.KalkPlanu, p, wednesday, Soneta.Tools.CoreTools.CulturePL, Soneta.Types.FromTo.Day(wednesday));
+            using (var t = session.Logout(true))
+            {
+                cell.SetOdGodziny(new Soneta.Types.Time(8, 0));
+                Assert.Contains("porze nocnej", Assert.ThrowsAny<Exception>(() => cell.SetOdGodziny(new Soneta.Types.Time(20, 0))).Message);
+            }
+        }
+
+        [Fact]
         public void G1_PlanCheck_DayWithAcceptedDwssRequest_WarnsUnlessDayIsDwss()
         {
             Run("init");
