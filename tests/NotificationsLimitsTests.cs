@@ -204,6 +204,22 @@ namespace Tests
         }
 
         [Fact]
+        public void G2_PlanDayWithFinallyAcceptedDayOff_DeleteRefused()
+        {
+            Run("init");
+            Run("add", "DefinicjeDni", "Kod=P", "Nazwa=Pracy", "Typ=Pracy", "OdGodziny=08:00", "Czas=08:00");
+            Run("add", "DefinicjeDni", "Kod=W", "Nazwa=Wolny", "Typ=Wolny");
+            Run("add", "Kalendarze", "Nazwa=Standard", "DefinicjaDnia=DefinicjeDni:1", "DefinicjaWolnego=DefinicjeDni:2", "DefinicjaSwieta=DefinicjeDni:2");
+            DwssRequest();
+            Run("add", "DniKalendarza", "Pracownik=Pracownicy:1", "Data=2026-12-19", "Definicja=DefinicjeDni:1");
+            Run("edit", "DzienWolnySwSob", "1", "Dzien=2026-12-19", "StatusWniosku=Zakceptowany");
+
+            // The definition change moves the request to final acceptance; the day still may not be deleted.
+            Run("edit", "DniKalendarza", "1", "Definicja=DefinicjeDni:2");
+            Assert.Contains("zaakceptowany wniosek", Refused("delete", "DniKalendarza", "1").Message);
+        }
+
+        [Fact]
         public void H1_ReportHelpersAndTiles_FollowTheWebUser()
         {
             Run("init");
