@@ -135,6 +135,19 @@ namespace Tests
         }
 
         [Fact]
+        public void A1_Overtime_EarlyOnAMondayStartsItsDayAtTheSundayHour()
+        {
+            var db = NewRequest("RN", "RejNadgodzin", "TypRejestracjiNadgodzin=Podstawowa");
+            var monday = WorkDays(DateTime.Today.AddMonths(1)).First(d => DateTime.Parse(d).DayOfWeek == DayOfWeek.Monday);
+            Ok(db, "edit", "TimeTracConfig", "1", "RozpoczeciePracyNiedzielaSwieto=06:00");
+            Ok(db, "edit", "RejNadgodzin", "1", "Dzien=" + monday, "OdGodz=06:00", "Czas=02:00");
+            SendAndAccept(db, "RejNadgodzin");
+            Assert.Contains("CzasDoOdbioru=02:00", Ok(db, "list", "RejNadgodzin"));
+            Assert.Contains("Data=" + monday, Ok(db, "list", "DniPracy"));
+            Assert.Contains("OdGodziny=06:00 Czas=02:00", Ok(db, "list", "StrefyPracy"));
+        }
+
+        [Fact]
         public void A2_ManagerRequest_ZeroTimeStops_EmployeeAgreesManagerAccepts()
         {
             var db = NewRequest("RNP", "RejNadgodzin", "TypRejestracjiNadgodzin=ProsbaNabadgodziny");
