@@ -173,6 +173,25 @@ list StrefyPracy");
         }
 
         [Fact]
+        public void AnEarlierStartHourLeavesNoCalendarZoneBeyondTheDaysTime()
+        {
+            var days = Days.Select(d => d.Day);
+            var log = Job(@"
+add StrefyKalendarza DefinicjaDnia=DefinicjeDni:1 Definicja=DefinicjeStref:1 OdGodziny=08:00 Czas=02:00
+add StrefyKalendarza DefinicjaDnia=DefinicjeDni:1 Definicja=DefinicjeStref:1 OdGodziny=10:00 Czas=03:00
+add StrefyKalendarza DefinicjaDnia=DefinicjeDni:1 Definicja=DefinicjeStref:1 OdGodziny=13:00 Czas=03:00" + Definition("SH", 1, "TypDefinicji=StartHour") + $@"
+add StartHours definicja=DefWnioski:3 pracownik=Pracownicy:1 okres={Month} WFWorkflow=WFWorkflows:1
+workflow WykonajAkcje StartHours 1 Walidacja
+" + string.Join("\n", days.Select(d => $"edit DaysStartHour {d} OdGodziny=07:00")) + @"
+workflow WykonajAkcje StartHours 1 OkKieWalid
+workflow WykonajAkcje StartHours 1 OkKie
+list StrefyPracy");
+            Assert.Contains("StatusWniosku=Zaakceptowany", log);
+            var zones = log.Split('\n').Where(l => l.StartsWith("StrefyPracy:") && l.Contains($"Dzien=DniPracy:{Days[0].Day} ")).ToArray();
+            Assert.Equal(new[] { "OdGodziny=07:00 Czas=08:00" }, zones.Select(l => l[l.IndexOf("OdGodziny=")..].Trim()));
+        }
+
+        [Fact]
         public void TakingOverStartHoursNeedsTheRequestAndHandsItsOpenTaskToTheManager()
         {
             var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + $@"
