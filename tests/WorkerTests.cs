@@ -297,6 +297,27 @@ namespace Tests
         }
 
         [Fact]
+        public void ZoneConversionKeepsOvertimeDaysPickedUpByOneTwoDayPickup()
+        {
+            Base();
+            Run("edit", "TimeTracConfig", "1", "MonoznikNadgodzin=1");
+            Run("add", "WFDefinitions", "Symbol=RW", "Name=Reczne");
+            Run("add", "WFDefinitions", "Symbol=RN", "Name=RN");
+            Run("add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:2");
+            // two Saturdays of overtime, a day to pick up each, and one pickup of both days, entered by HR by hand
+            foreach (var saturday in Enumerable.Range(0, 14).Select(i => Next.AddDays(i)).Where(d => d.DayOfWeek == DayOfWeek.Saturday))
+                Run("add", "RejNadgodzin", "definicja=DefWnioski:3", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + saturday.ToString("yyyy-MM-dd"), "OdGodz=08:00", "Czas=08:00");
+            Run("add", "WFDefinitions", "Symbol=ON", "Name=ON");
+            Run("add", "DefWnioski", "Symbol=ON", "Nazwa=ON", "DefWfWorkflow=WFDefinitions:3");
+            Run("add", "OdbNadgodzin", "definicja=DefWnioski:4", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[5], "TypOdbioru=WCalymDniu", "OdbieraneDni=2", "Czas=08:00");
+            Assert.Contains("StatusWniosku=Zaakceptowany", Run("list", "OdbNadgodzin"));
+            Run("action", "ZamianaStrefWorker", "ZamianaStrefCreate", "Pracownicy", "1", "Data=" + Next.AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd"), "Typ=Nadgodziny");
+            var positions = Run("list", "PozZamianyStref");
+            Assert.Equal(2, positions.Split("RozliczonoDni=True RozliczoneDni=1").Length - 1);
+            Assert.DoesNotContain("ZamienionePlatne", positions);
+        }
+
+        [Fact]
         public void RepairToolsNeedThePassword()
         {
             Base();
