@@ -160,6 +160,20 @@ namespace Tests
         }
 
         [Fact]
+        public void A2_ManagerRequest_EmployeeRejectsWithAComment_CommentKept()
+        {
+            var db = NewRequest("RNP", "RejNadgodzin", "TypRejestracjiNadgodzin=ProsbaNabadgodziny");
+            Ok(db, "edit", "RejNadgodzin", "1", "Dzien=" + Days[1], "OdGodz=16:00", "Czas=01:00");
+            Step(db, "RejNadgodzin", "ProsbaNadgodzinyValid");
+            Step(db, "RejNadgodzin", "ProsbaNadgodziny");
+            Ok(db, "edit", "RejNadgodzin", "1", "Komentarz=Urlop");
+            Step(db, "RejNadgodzin", "OdrzucPracownik");
+            var list = Ok(db, "list", "RejNadgodzin");
+            Assert.Contains("StatusWniosku=NowyWniosek", list);
+            Assert.Contains(": Urlop</P>", list);
+        }
+
+        [Fact]
         public void A3_Pickup_NeedsBalance_AcceptedAfterOvertime()
         {
             var db = NewRequest("ON", "OdbNadgodzin");
