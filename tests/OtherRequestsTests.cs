@@ -156,6 +156,19 @@ list StrefyPracy");
         }
 
         [Fact]
+        public void InternWorkTimeEnteredByHandIsAcceptedAndBecomesAWorkZone()
+        {
+            var log = Job($@"
+add WFDefinitions Symbol=RW Name=RW
+add WFDefinitions Symbol=WTI Name=WTI
+add DefWnioski Symbol=WTI Nazwa=WTI DefWfWorkflow=WFDefinitions:2
+add WorkTimeInterns definicja=DefWnioski:3 pracownik=Pracownicy:1 reczny=true Dzien={D(Days[0])} OdGodz=08:00 Czas=06:00
+list StrefyPracy");
+            Assert.Contains("StatusWniosku=Zaakceptowany", log);
+            Assert.Contains("StrefyPracy:1 Dzien=DniPracy:1 Definicja=DefinicjeStref:1 OdGodziny=08:00 Czas=06:00", log);
+        }
+
+        [Fact]
         public void StartHoursOfTheMonthNeedEveryWorkingDayAndAreWrittenAsWorkDays()
         {
             var days = Days.Select(d => d.Day);
