@@ -375,6 +375,21 @@ TIMETRACKING_WEB_USER=K1 workflow WykonajAkcje NoweWakaty 2 DoAkcHrAuto");
         }
 
         [Fact]
+        public void NewVacancyOfARequesterWithoutAManagerIsSentForAcceptance()
+        {
+            var log = Job($@"
+add WFDefinitions Symbol=NW Name=NW
+add DefWnioski Symbol=NW Nazwa=NW TypDefinicji=WnioskiHr DefWfWorkflow=WFDefinitions:1
+add WFWorkflows WorkflowDefinition=WFDefinitions:1
+add SalonyWydzialu Wydzial=Wydzialy:1 Salon=Centrum
+add NoweWakaty definicja=DefWnioski:3 wnioskujacy=Pracownicy:2 WFWorkflow=WFWorkflows:1 Wydzial=Wydzialy:1 Stanowisko=DefStanowisk:1 RodzajUmowy=0 OkresZatrudnieniaOd={D(Hire)} OkresZatrudnieniaDo=9999-12-31 Salon=Centrum Uzasadnienie=Rozwoj
+workflow WykonajAkcje NoweWakaty 1 DoAkceptacji
+list ZmianyIWnioski");
+            Assert.Contains("StatusWniosku=DoAkceptacji", log[log.LastIndexOf("WykonajAkcje: done")..]);
+            Assert.Contains("Wniosek=NoweWakaty:1", log);
+        }
+
+        [Fact]
         public void NewHireNeedsAValidPeselAndAttachmentsAndCreatesTheEmployeeFromTheVacancy()
         {
             var log = Job(NowyEtat);
