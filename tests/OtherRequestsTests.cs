@@ -434,6 +434,18 @@ list PracHistorie");
             Assert.Contains($"PracHistorie:3 Pracownik=Pracownicy:3 Aktualnosc=..{D(Change.AddDays(-1))}", log);
             Assert.Contains($"PracHistorie:4 Pracownik=Pracownicy:3 Aktualnosc={D(Change)}..9999-12-31 Imie=Ewa Nazwisko=Lis PESEL=90050512341 UrodzonyData=1990-05-05 UpdateReason=Nowe warunki etatu", log);
         }
+
+        [Fact]
+        public void ContractChangeWhoseStartAloneIsMovedIsCheckedAgainstThe33MonthLimit()
+        {
+            var log = Job(Definition("ZEU", 1, "TypDefinicji=WnioskiHr") + $@"
+add SalonyWydzialu Wydzial=Wydzialy:1 Salon=Centrum
+edit Pracownicy 1 Features.Zakład=Centrum
+add ZmianyEtatUmowa definicja=DefWnioski:3 wnioskujacy=Pracownicy:1 WFWorkflow=WFWorkflows:1 TerminZmiany={D(Change)} Pracownik=Pracownicy:1 RodzajUmowy=3 OkresZatrudnieniaOd={D(Hire.AddYears(1))} OkresZatrudnieniaDo={D(Hire.AddMonths(42).AddDays(-1))} Uzasadnienie=Zmiana
+edit ZmianyEtatUmowa 1 OkresZatrudnieniaOd={D(Hire)}");
+            Assert.Contains("added ZmianyEtatUmowa:1", log);
+            Assert.Contains("error: Łączny okres umów na czas określony przekroczy 33 miesiące", log);
+        }
         [Fact]
         public void ExitChecklistNeedsTheReasonAndIsPassedThroughEveryDepartmentToHr()
         {
