@@ -312,6 +312,20 @@ namespace Tests
         }
 
         [Fact]
+        public void A8_HourlyAbsenceOverSeveralDays_OvertimeOnALaterDayClashes()
+        {
+            var db = NewRequest("WN", "RejNieob");
+            Ok(db, "add", "WFDefinitions", "Symbol=RN", "Name=RN");
+            Ok(db, "add", "DefWnioski", "Symbol=RN", "Nazwa=RN", "DefWfWorkflow=WFDefinitions:3");
+            // overtime entered by HR by hand (B2): 16:00-17:00 before the absence, 16:00-18:00 on its second day
+            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:4", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[0], "OdGodz=16:00", "Czas=01:00");
+            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:4", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + Days[2], "OdGodz=16:00", "Czas=02:00");
+            Ok(db, "edit", "RejNieob", "1", "DefinicjaNieobecnosci=DefNieobecnosci:1", $"WnisekNieobecnosc.Okres={Days[1]}..{Days[3]}");
+            Ok(db, "edit", "RejNieob", "1", "WnisekNieobecnosc.OdGodziny=16:00", "WnisekNieobecnosc.Norma=01:00");
+            Assert.Contains("W podanych godzinach istnieje już wniosek: RN", Fails(db, "workflow", "WykonajAkcje", "RejNieob", "1", "Walidacja"));
+        }
+
+        [Fact]
         public void A9_RemoteWork_ClosedPeriodStops_AcceptWritesZone()
         {
             var db = NewRequest("PZD", "PraZdalna");
