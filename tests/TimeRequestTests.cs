@@ -148,6 +148,19 @@ namespace Tests
         }
 
         [Fact]
+        public void A1_Overtime_WeeklyLimitHoldsOnTheLastDayOfAWeek()
+        {
+            // weeks are 7-day blocks from the settlement period's first day, so the 7th of a month ends the first one
+            var month = Enumerable.Range(1, 12).Select(i => DateTime.Today.AddMonths(i)).First(m => WorkDays(m).Contains($"{m:yyyy-MM}-07"));
+            var db = NewRequest("RN", "RejNadgodzin", "TypRejestracjiNadgodzin=Podstawowa");
+            Ok(db, "edit", "TimeTracConfig", "1", "LimitTygodniowyNadgodzin=04:00", "WeryfikatorLimitTygodniowyNadgodzin=wymuszone_z_sumowaniem");
+            // 3h of overtime entered by HR by hand (B2) earlier in that week
+            Ok(db, "add", "RejNadgodzin", "definicja=DefWnioski:3", "pracownik=Pracownicy:1", "reczny=true", "Dzien=" + WorkDays(month).First(), "OdGodz=16:00", "Czas=03:00");
+            Ok(db, "edit", "RejNadgodzin", "1", $"Dzien={month:yyyy-MM}-07", "OdGodz=16:00", "Czas=02:00");
+            Assert.Contains("Przekroczono tygodniowy limit nadgodzin (04:00)", Fails(db, "workflow", "WykonajAkcje", "RejNadgodzin", "1", "Walidacja"));
+        }
+
+        [Fact]
         public void A2_ManagerRequest_ZeroTimeStops_EmployeeAgreesManagerAccepts()
         {
             var db = NewRequest("RNP", "RejNadgodzin", "TypRejestracjiNadgodzin=ProsbaNabadgodziny");
