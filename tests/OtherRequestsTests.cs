@@ -205,6 +205,26 @@ list StrefyPracy");
         }
 
         [Fact]
+        public void StartHourBreakOverlappingAPendingPrivateExitIsRefusedBesideAnHoursPickupOfTheDay()
+        {
+            var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + $@"
+add StartHours definicja=DefWnioski:3 pracownik=Pracownicy:1 okres={Month} WFWorkflow=WFWorkflows:1
+add StrukturyWniosek pracownik=Pracownicy:1 TypStruktury=WfUrlopWychowawczy Kierownik=Pracownicy:2 Poziom=PoziomStruktury:1" +
+                Definition("DK", 2, "TypDefinicji=BreastFeeding") + $@"
+workflow GenerujWniosek WFWorkflows 2 DeklKarmienia Pracownicy:1
+edit OkresyKarmienia 1 DataOd={D(Next)} DataDo={D(Next.AddMonths(4).AddDays(-1))} LiczbaDzieci=1
+workflow WykonajAkcje DeklKarmienia 1 OkKieWalid
+workflow WykonajAkcje DeklKarmienia 1 OkKie" + Definition("ON", 3) + $@"
+workflow GenerujWniosek WFWorkflows 3 OdbNadgodzin Pracownicy:1
+edit OdbNadgodzin 1 Dzien={D(Mon)} TypOdbioru=Godzinowy OdGodz=08:00 Czas=01:00" + Definition("WP", 4) + $@"
+workflow GenerujWniosek WFWorkflows 4 WyjPrywatne Pracownicy:1
+edit WyjPrywatne 1 Dzien={D(Mon)} OdGodz=10:00 Czas=01:00
+edit DaysStartHour {Mon.Day} Przerwa1OdGodziny=10:15");
+            // the hours pickup at 08:00 does not end the check: the private exit at 10:00 still collides
+            Assert.Contains($"error: Przerwa w dniu {D(Mon)} koliduje z wnioskami o czas pracy.", log);
+        }
+
+        [Fact]
         public void TakingOverStartHoursNeedsTheRequestAndHandsItsOpenTaskToTheManager()
         {
             var log = Job(Definition("SH", 1, "TypDefinicji=StartHour") + $@"
