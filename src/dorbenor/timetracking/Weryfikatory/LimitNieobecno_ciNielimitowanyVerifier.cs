@@ -124,7 +124,7 @@ namespace dorbenor.timetracking.Weryfikatory
 
                 return timeTrackingModule.RejNieob.WgPracownik[Row.Pracownik]
                                                  .AsQueryable()
-                                                 .Where(x => x.WnisekNieobecnosc.Okres.IsIntersected(okres) && limity.Contains(x.DefinicjaNieobecnosci.Limit)
+                                                 .Where(x => x.WnisekNieobecnosc != null && x.WnisekNieobecnosc.Okres.IsIntersected(okres) && limity.Contains(x.DefinicjaNieobecnosci.Limit)
                                                  && statusyWniosku.Contains(x.StatusWniosku)).Any();
             }
         }
