@@ -428,7 +428,7 @@ namespace dorbenor.timetracking.Weryfikatory
             RowCondition condition = new FieldCondition.NotEqual("StatusWniosku", Enums.StatusWniosku.Anulowany);
             condition &= new FieldCondition.NotEqual("StatusWniosku", Enums.StatusWniosku.Wykasowany);
             return !TimeTrackingModule.GetInstance(Row.Session).RejNieob.WgPracownik[Row.Pracownik][condition]
-                .Any(x => x.WnisekNieobecnosc.Okres.Contains(Row.Dzien) || Row.DzienDrugiOdbioru != Date.Empty && x.WnisekNieobecnosc.Okres.Contains(Row.DzienDrugiOdbioru));
+                .Any(x => x.WnisekNieobecnosc != null && (x.WnisekNieobecnosc.Okres.Contains(Row.Dzien) || Row.DzienDrugiOdbioru != Date.Empty && x.WnisekNieobecnosc.Okres.Contains(Row.DzienDrugiOdbioru)));
         }
 
         public override VerifierType Type => VerifierType.Critical;
