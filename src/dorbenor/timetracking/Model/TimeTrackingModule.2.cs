@@ -156,7 +156,7 @@ namespace dorbenor.timetracking.Model
 					  GrafikKalendarzSchema.NazwaPlBeforeEdit?.Invoke(this, ref value); 
 					  if (value != null)
 						  value = value.TrimEnd(); 
-					  if (value.Length > NazwaPlLength) throw new ValueToLongException(this, "NazwaPl", NazwaPlLength); 
+					  if (value != null && value.Length > NazwaPlLength) throw new ValueToLongException(this, "NazwaPl", NazwaPlLength); 
 					  // The read-only check runs after the length check, so an over-long value
 					  // reports ValueToLongException even on a locked row.
 					  if (!AllowsEditImportantFields("NazwaPl")) throw new ColReadOnlyException(this, "NazwaPl");
@@ -182,7 +182,7 @@ namespace dorbenor.timetracking.Model
 					  GrafikKalendarzSchema.NazwaEnBeforeEdit?.Invoke(this, ref value); 
 					  if (value != null)
 						  value = value.TrimEnd(); 
-					  if (value.Length > NazwaEnLength) throw new ValueToLongException(this, "NazwaEn", NazwaEnLength); 
+					  if (value != null && value.Length > NazwaEnLength) throw new ValueToLongException(this, "NazwaEn", NazwaEnLength); 
 					  if (!AllowsEditImportantFields("NazwaEn")) throw new ColReadOnlyException(this, "NazwaEn");
 					  GetEdit(record == null); 
 					  record.NazwaEn = value; 

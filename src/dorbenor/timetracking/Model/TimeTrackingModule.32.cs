@@ -351,7 +351,7 @@ namespace dorbenor.timetracking.Model
             value = value.TrimEnd();
           // The check runs after trimming. A value padded past 10 characters is accepted if its
           // trimmed form fits, for example "ABC" followed by 12 spaces.
-          if (value.Length > SymbolLength)
+          if (value != null && value.Length > SymbolLength)
             throw new Soneta.Business.ValueToLongException(this, "Symbol", SymbolLength);
           // Puts the row into edit state before the write. When no record is loaded yet, one is
           // fetched first.

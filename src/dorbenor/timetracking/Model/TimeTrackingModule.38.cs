@@ -136,7 +136,7 @@ public partial class TimeTrackingModule
                 // Only trailing spaces are cut, so "AB  " is stored as "AB" and the length limit
                 // counts the trimmed text.
                 if (val != null) val = val.TrimEnd();
-                if (val.Length > SymbolLength) throw new ValueToLongException(this, nameof(Symbol), SymbolLength);
+                if (val != null && val.Length > SymbolLength) throw new ValueToLongException(this, nameof(Symbol), SymbolLength);
                 // The first argument is true only when the record has not been loaded yet.
                 this.GetEdit(record == null ? true : false, false);
                 this.record.Symbol = val;
@@ -624,7 +624,7 @@ public partial class TimeTrackingModule
                 if (val != null) val = val.TrimEnd();
                 // The limit applies to the trimmed text, so an 11-character PESEL with trailing
                 // spaces is accepted.
-                if (val.Length > PESELLength) throw new ValueToLongException(this, nameof(PESEL), PESELLength);
+                if (val != null && val.Length > PESELLength) throw new ValueToLongException(this, nameof(PESEL), PESELLength);
                 this.GetEdit(record == null ? true : false, false);
                 this.record.PESEL = val;
                 // A PESEL edit re-queues the check against the birth date for attached rows only.

@@ -94,7 +94,7 @@ namespace dorbenor.timetracking.Model
                         value = value.TrimEnd();
                     // The limit matches MaxLength(255). A longer value throws ValueToLongException
                     // before the row enters edit mode.
-                    if (value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "RodzajZatrudnienia", 255);
+                    if (value != null && value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "RodzajZatrudnienia", 255);
                     GetEdit(this.record == null);
                     record.RodzajZatrudnienia = value;
                     ZatrudnienieWewnSchema.RodzajZatrudnieniaAfterEdit?.Invoke((ZatrudnienieWewn)this);
@@ -134,7 +134,7 @@ namespace dorbenor.timetracking.Model
                     ZatrudnienieWewnSchema.ImieBeforeEdit?.Invoke((ZatrudnienieWewn)this, ref value);
                     if (value != null)
                         value = value.TrimEnd();
-                    if (value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Imie", 255);
+                    if (value != null && value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Imie", 255);
                     GetEdit(this.record == null);
                     record.Imie = value;
                     ZatrudnienieWewnSchema.ImieAfterEdit?.Invoke((ZatrudnienieWewn)this);
@@ -156,7 +156,7 @@ namespace dorbenor.timetracking.Model
                     ZatrudnienieWewnSchema.NazwiskoBeforeEdit?.Invoke((ZatrudnienieWewn)this, ref value);
                     if (value != null)
                         value = value.TrimEnd();
-                    if (value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Nazwisko", 255);
+                    if (value != null && value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Nazwisko", 255);
                     GetEdit(this.record == null);
                     record.Nazwisko = value;
                     ZatrudnienieWewnSchema.NazwiskoAfterEdit?.Invoke((ZatrudnienieWewn)this);
@@ -197,7 +197,7 @@ namespace dorbenor.timetracking.Model
                         value = value.TrimEnd();
                     // The limit comes from PESELLength, the same constant used in the MaxLength
                     // attribute, so both stay in step.
-                    if (value.Length > PESELLength) throw new Soneta.Business.ValueToLongException(this, "PESEL", PESELLength);
+                    if (value != null && value.Length > PESELLength) throw new Soneta.Business.ValueToLongException(this, "PESEL", PESELLength);
                     GetEdit(this.record == null);
                     record.PESEL = value;
                     ZatrudnienieWewnSchema.PESELAfterEdit?.Invoke((ZatrudnienieWewn)this);
@@ -219,7 +219,7 @@ namespace dorbenor.timetracking.Model
                     if (value != null)
                         value = value.TrimEnd();
                     // SalonLength bounds both the attribute and this check.
-                    if (value.Length > SalonLength) throw new Soneta.Business.ValueToLongException(this, "Salon", SalonLength);
+                    if (value != null && value.Length > SalonLength) throw new Soneta.Business.ValueToLongException(this, "Salon", SalonLength);
                     GetEdit(this.record == null);
                     record.Salon = value;
                     ZatrudnienieWewnSchema.SalonAfterEdit?.Invoke((ZatrudnienieWewn)this);
@@ -241,7 +241,7 @@ namespace dorbenor.timetracking.Model
                     ZatrudnienieWewnSchema.StanowiskoBeforeEdit?.Invoke((ZatrudnienieWewn)this, ref value);
                     if (value != null)
                         value = value.TrimEnd();
-                    if (value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Stanowisko", 255);
+                    if (value != null && value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Stanowisko", 255);
                     GetEdit(this.record == null);
                     record.Stanowisko = value;
                     ZatrudnienieWewnSchema.StanowiskoAfterEdit?.Invoke((ZatrudnienieWewn)this);
@@ -263,7 +263,7 @@ namespace dorbenor.timetracking.Model
                     ZatrudnienieWewnSchema.RodzajUmowyBeforeEdit?.Invoke((ZatrudnienieWewn)this, ref value);
                     if (value != null)
                         value = value.TrimEnd();
-                    if (value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "RodzajUmowy", 255);
+                    if (value != null && value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "RodzajUmowy", 255);
                     GetEdit(this.record == null);
                     record.RodzajUmowy = value;
                     ZatrudnienieWewnSchema.RodzajUmowyAfterEdit?.Invoke((ZatrudnienieWewn)this);

@@ -625,9 +625,7 @@ namespace dorbenor.timetracking.Model
                     // as "ABC" and counts as 3 characters out of the 10 allowed.
                     if (value != null)
                         value = value.TrimEnd();
-                    // A null value reaching this line throws, because Length is read without a
-                    // null check.
-                    if (value.Length > SymbolLength)
+                    if (value != null && value.Length > SymbolLength)
                         throw new ValueToLongException(this, "Symbol", SymbolLength);
                     // Edit mode is entered only after validation, so a rejected value leaves the
                     // row unchanged.

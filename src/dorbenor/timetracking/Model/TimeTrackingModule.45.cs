@@ -288,7 +288,7 @@ namespace dorbenor.timetracking.Model
                     if (value != null) value = value.TrimEnd();
                     // The limit matches the MaxLength attribute. Going over it throws before
                     // GetEdit, so the row is not put into edit state.
-                    if (value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "RodzajZatrudnienia", 255);
+                    if (value != null && value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "RodzajZatrudnienia", 255);
                     GetEdit(@record == null, false);
                     @record.RodzajZatrudnienia = value;
                     if (ZmianaZatrudnienSchema.RodzajZatrudnieniaAfterEdit != null) ZmianaZatrudnienSchema.RodzajZatrudnieniaAfterEdit((ZmianaZatrudnien)this);
@@ -362,7 +362,7 @@ namespace dorbenor.timetracking.Model
                     // Same trim-then-check rule: the name is stored without trailing spaces and
                     // must then fit in 255 characters.
                     if (value != null) value = value.TrimEnd();
-                    if (value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Imie", 255);
+                    if (value != null && value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Imie", 255);
                     GetEdit(@record == null, false);
                     @record.Imie = value;
                     if (ZmianaZatrudnienSchema.ImieAfterEdit != null) ZmianaZatrudnienSchema.ImieAfterEdit((ZmianaZatrudnien)this);
@@ -383,7 +383,7 @@ namespace dorbenor.timetracking.Model
                     if (ZmianaZatrudnienSchema.NazwiskoBeforeEdit != null) ZmianaZatrudnienSchema.NazwiskoBeforeEdit((ZmianaZatrudnien)this, ref value);
                     // Same trim-then-check rule as Imie, with a 255-character limit.
                     if (value != null) value = value.TrimEnd();
-                    if (value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Nazwisko", 255);
+                    if (value != null && value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Nazwisko", 255);
                     GetEdit(@record == null, false);
                     @record.Nazwisko = value;
                     if (ZmianaZatrudnienSchema.NazwiskoAfterEdit != null) ZmianaZatrudnienSchema.NazwiskoAfterEdit((ZmianaZatrudnien)this);
@@ -422,7 +422,7 @@ namespace dorbenor.timetracking.Model
                     // The limit comes from PESELLength, not from the literal 11 in the attribute.
                     // A value counts as too long only after trailing spaces are trimmed, so an
                     // 11-character value followed by spaces is accepted.
-                    if (value.Length > PESELLength) throw new Soneta.Business.ValueToLongException(this, "PESEL", PESELLength);
+                    if (value != null && value.Length > PESELLength) throw new Soneta.Business.ValueToLongException(this, "PESEL", PESELLength);
                     GetEdit(@record == null, false);
                     @record.PESEL = value;
                     if (ZmianaZatrudnienSchema.PESELAfterEdit != null) ZmianaZatrudnienSchema.PESELAfterEdit((ZmianaZatrudnien)this);
@@ -443,7 +443,7 @@ namespace dorbenor.timetracking.Model
                     if (value != null) value = value.TrimEnd();
                     // SalonLength sets both the attribute and this check, so both follow that one
                     // constant.
-                    if (value.Length > SalonLength) throw new Soneta.Business.ValueToLongException(this, "Salon", SalonLength);
+                    if (value != null && value.Length > SalonLength) throw new Soneta.Business.ValueToLongException(this, "Salon", SalonLength);
                     GetEdit(@record == null, false);
                     @record.Salon = value;
                     if (ZmianaZatrudnienSchema.SalonAfterEdit != null) ZmianaZatrudnienSchema.SalonAfterEdit((ZmianaZatrudnien)this);
@@ -465,7 +465,7 @@ namespace dorbenor.timetracking.Model
                     if (value != null) value = value.TrimEnd();
                     // Same trim-then-check rule as the other text fields, with a 255-character
                     // limit.
-                    if (value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Stanowisko", 255);
+                    if (value != null && value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "Stanowisko", 255);
                     GetEdit(@record == null, false);
                     @record.Stanowisko = value;
                     if (ZmianaZatrudnienSchema.StanowiskoAfterEdit != null) ZmianaZatrudnienSchema.StanowiskoAfterEdit((ZmianaZatrudnien)this);
@@ -486,7 +486,7 @@ namespace dorbenor.timetracking.Model
                     if (ZmianaZatrudnienSchema.RodzajUmowyBeforeEdit != null) ZmianaZatrudnienSchema.RodzajUmowyBeforeEdit((ZmianaZatrudnien)this, ref value);
                     if (value != null) value = value.TrimEnd();
                     // Same trim-then-check rule, 255 characters.
-                    if (value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "RodzajUmowy", 255);
+                    if (value != null && value.Length > 255) throw new Soneta.Business.ValueToLongException(this, "RodzajUmowy", 255);
                     GetEdit(@record == null, false);
                     @record.RodzajUmowy = value;
                     if (ZmianaZatrudnienSchema.RodzajUmowyAfterEdit != null) ZmianaZatrudnienSchema.RodzajUmowyAfterEdit((ZmianaZatrudnien)this);

@@ -678,7 +678,7 @@ namespace dorbenor.timetracking.Model
                     {
                         value = value.TrimEnd();
                     }
-                    if ((value.Length > SymbolLength))
+                    if (((value != null) && (value.Length > SymbolLength)))
                     {
                         throw new Soneta.Business.ValueToLongException(this, "Symbol", SymbolLength);
                     }
@@ -955,7 +955,7 @@ namespace dorbenor.timetracking.Model
                     {
                         value = value.TrimEnd();
                     }
-                    if ((value.Length > SalonLength))
+                    if (((value != null) && (value.Length > SalonLength)))
                     {
                         throw new Soneta.Business.ValueToLongException(this, "Salon", SalonLength);
                     }

@@ -896,9 +896,7 @@ CoreModule.NumerDokumentuRecord.PrepareNames(names, divider + "Numer");
           if (value != null) {
             value = value.TrimEnd();
           }
-          // A null value gets past the trim above and fails here on the Length access, so Symbol
-          // cannot be set to null.
-          if (value.Length > SymbolLength) {
+          if (value != null && value.Length > SymbolLength) {
             throw new ValueToLongException(this, "Symbol", SymbolLength);
           }
           // GetEdit is called only after validation. A value that is too long therefore throws

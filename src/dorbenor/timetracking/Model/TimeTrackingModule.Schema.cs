@@ -169,7 +169,7 @@ namespace dorbenor.timetracking.Model
                     return record.Symbol; }
                 set { RejestracjaNieobecnosciSchema.SymbolBeforeEdit?.Invoke(this, ref value);
                     if(value!=null)value=value.TrimEnd();
-                    if(value.Length > SymbolLength) throw new ValueToLongException(this, "Symbol", SymbolLength);
+                    if(value!=null && value.Length > SymbolLength) throw new ValueToLongException(this, "Symbol", SymbolLength);
                     GetEdit(record==null);
                     record.Symbol=value;
                     RejestracjaNieobecnosciSchema.SymbolAfterEdit?.Invoke(this); }
@@ -427,7 +427,7 @@ namespace dorbenor.timetracking.Model
                     return record.OsobaImie; }
                 set { RejestracjaNieobecnosciSchema.OsobaImieBeforeEdit?.Invoke(this, ref value);
                     if(value!=null)value=value.TrimEnd();
-                    if(value.Length > OsobaImieLength) throw new ValueToLongException(this, "OsobaImie", OsobaImieLength);
+                    if(value!=null && value.Length > OsobaImieLength) throw new ValueToLongException(this, "OsobaImie", OsobaImieLength);
                     GetEdit(record==null);
                     record.OsobaImie=value;
                     RejestracjaNieobecnosciSchema.OsobaImieAfterEdit?.Invoke(this); }
@@ -443,7 +443,7 @@ namespace dorbenor.timetracking.Model
                     return record.OsobaNazwisko; }
                 set { RejestracjaNieobecnosciSchema.OsobaNazwiskoBeforeEdit?.Invoke(this, ref value);
                     if(value!=null)value=value.TrimEnd();
-                    if(value.Length > OsobaNazwiskoLength) throw new ValueToLongException(this, "OsobaNazwisko", OsobaNazwiskoLength);
+                    if(value!=null && value.Length > OsobaNazwiskoLength) throw new ValueToLongException(this, "OsobaNazwisko", OsobaNazwiskoLength);
                     GetEdit(record==null);
                     record.OsobaNazwisko=value;
                     RejestracjaNieobecnosciSchema.OsobaNazwiskoAfterEdit?.Invoke(this); }

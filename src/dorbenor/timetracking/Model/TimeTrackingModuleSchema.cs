@@ -551,7 +551,7 @@ namespace dorbenor.timetracking.Model
                     // characters after trimming.
                     if (value != null) value = value.TrimEnd();
 
-                    if (value.Length > 500)
+                    if (value != null && value.Length > 500)
                         throw new ValueToLongException(this, "Stanowisko", 500);
 
                     GetEdit(this.record == null);
@@ -590,7 +590,7 @@ namespace dorbenor.timetracking.Model
                     // once trimmed.
                     if (value != null) value = value.TrimEnd();
 
-                    if (value.Length > 50)
+                    if (value != null && value.Length > 50)
                         throw new ValueToLongException(this, "Salon", 50);
 
                     GetEdit(this.record == null);
