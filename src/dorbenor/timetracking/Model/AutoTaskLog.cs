@@ -39,7 +39,7 @@ namespace dorbenor.timetracking.Core
         /// </summary>
         protected override void OnAdded()
         {
-            this.Data = (Date)Date.Now;
+            this.Data = Date.Now;
             this.Czas = Time.Now;
             // The number is recalculated from the Symbol present at this point, before it is
             // replaced by the task's symbol.

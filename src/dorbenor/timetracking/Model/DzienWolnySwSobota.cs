@@ -51,7 +51,7 @@ public sealed class DzienWolnySwSobota : TimeTrackingModule.DzienWolnySwSobotaRo
 
     protected override void OnAdded()
     {
-        Data = (Date)Date.Now;
+        Data = Date.Now;
         StatusWniosku = StatusWniosku.wprowadzony;
         // The settlement period starts from today; setting Dzien later moves it if the day falls
         // outside.

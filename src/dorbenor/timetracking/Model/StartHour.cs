@@ -169,7 +169,7 @@ public class StartHour : TimeTrackingModule.StartHourRow, IWniosekBase, IWniosek
             AddDays();
         }
 
-        Data = (Date)Date.Now;
+        Data = Date.Now;
         StatusWniosku = StatusWniosku.Nowy;
         this.RecalcNumber();
         base.OnAdded();

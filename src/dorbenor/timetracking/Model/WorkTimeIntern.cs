@@ -56,7 +56,7 @@ namespace dorbenor.timetracking.Model
         /// </summary>
         protected override void OnAdded()
         {
-            this.Data = (Date)Date.Now;
+            this.Data = Date.Now;
             this.StatusWniosku = StatusWniosku.TworzenieWniosku;
             this.RecalcNumber();
             base.OnAdded();

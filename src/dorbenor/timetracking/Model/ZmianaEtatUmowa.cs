@@ -46,7 +46,7 @@ namespace dorbenor.timetracking.Model
 
         protected override void OnAdded()
         {
-            this.Data = (Date)Date.Now;
+            this.Data = Date.Now;
             this.StatusWniosku = StatusWniosku.Nowy;
             this.Wymiar = Fraction.One;
             this.RodzajUmowy = 99;
@@ -84,7 +84,7 @@ namespace dorbenor.timetracking.Model
             get => ((IWniosekBase)this).AdresUrl();
         }
 
-        public override string ToString() => (string)this.Numer.NumerPelny;
+        public override string ToString() => this.Numer.NumerPelny;
 
 
 
@@ -260,7 +260,7 @@ namespace dorbenor.timetracking.Model
             get
             {
                 RodzajUmowyNE rodzajUmowy = RodzajUmowyNE.Null;
-                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo((Date)TerminZmiany, (Date)TerminZmiany);
+                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo(TerminZmiany, TerminZmiany);
                 Date naDzien = TerminZmiany == Date.Empty ? Date.Today : TerminZmiany;
 
 
@@ -322,7 +322,7 @@ namespace dorbenor.timetracking.Model
             {
                 var defNull = HRModule.GetInstance(this.Session).DefStanowisk.WgNazwa["BRAK DEFINICJI STANOWISKA"];
 
-                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo((Date)TerminZmiany, (Date)TerminZmiany);
+                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo(TerminZmiany, TerminZmiany);
                 Date naDzien = TerminZmiany == Date.Empty ? Date.Today : TerminZmiany;
 
                 if (Pracownik == null)
@@ -354,7 +354,7 @@ namespace dorbenor.timetracking.Model
             {
                 Fraction wymiar = Fraction.Zero;
 
-                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo((Date)TerminZmiany, (Date)TerminZmiany);
+                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo(TerminZmiany, TerminZmiany);
                 Date naDzien = TerminZmiany == Date.Empty ? Date.Today : TerminZmiany;
 
                 if (Pracownik == null)
@@ -379,7 +379,7 @@ namespace dorbenor.timetracking.Model
             {
                 Currency zero = Currency.Empty;
 
-                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo((Date)TerminZmiany, (Date)TerminZmiany);
+                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo(TerminZmiany, TerminZmiany);
                 Date naDzien = TerminZmiany == Date.Empty ? Date.Today : TerminZmiany;
 
                 if (Pracownik == null)
@@ -408,7 +408,7 @@ namespace dorbenor.timetracking.Model
         {
             get
             {
-                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo((Date)TerminZmiany, (Date)TerminZmiany);
+                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo(TerminZmiany, TerminZmiany);
                 Date naDzien = TerminZmiany == Date.Empty ? Date.Today : TerminZmiany;
 
                 if (Pracownik == null)
@@ -438,7 +438,7 @@ namespace dorbenor.timetracking.Model
                 // The "FIRMA" department is the fallback when the employee has no department data
                 // on the date.
                 Wydzial wydzial = KadryModule.GetInstance(this.Session).Wydzialy.WgKodu["FIRMA"];
-                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo((Date)TerminZmiany, (Date)TerminZmiany);
+                FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo(TerminZmiany, TerminZmiany);
                 Date naDzien = TerminZmiany == Date.Empty ? Date.Today : TerminZmiany;
 
                 if (Pracownik == null)
@@ -1032,7 +1032,7 @@ namespace dorbenor.timetracking.Model
             get
             {
                 // The web operator is treated as the accepting employee.
-                return (Pracownik)(object)this.Session.WebOperator;
+                return (Pracownik)this.Session.WebOperator;
             }
 
         }
