@@ -63,10 +63,10 @@ namespace dorbenor.timetracking.Model
             dorbenor.timetracking.Core.DefWniosku definicja = dorbenor.timetracking.Core.StaticsTimeTrackingCoreModule.GetTimeTrackingCore(((Row)workflow).Session).DefWnioski.WgDefWfWorkflow[workflow.WorkflowDefinition];
             if (definicja == null)
                 throw new Exception("Brak definicji wniosku: (ZEU) - ZmianaEtatUmowa");
-            ZmianaEtatUmowa priceProjectRow = new ZmianaEtatUmowa(definicja, pracownik);
-            module.ZmianyEtatUmowa.AddRow(priceProjectRow);
-            priceProjectRow.WFWorkflow=workflow;
-                        return(IRow)priceProjectRow;
+            ZmianaEtatUmowa wniosek = new ZmianaEtatUmowa(definicja, pracownik);
+            module.ZmianyEtatUmowa.AddRow(wniosek);
+            wniosek.WFWorkflow=workflow;
+                        return(IRow)wniosek;
         }
 
         IDefinicjaDokumentu IDokument.Definicja => (IDefinicjaDokumentu)this.Definicja;
@@ -999,13 +999,13 @@ namespace dorbenor.timetracking.Model
 
                     FromTo ft = new FromTo(Date.Today.AddMonths(-12), Date.Today);
 
-                    RowCondition conditionventures = RowCondition.IsIntersected("Okres", ft);
-                    conditionventures &= (RowCondition)new FieldCondition.Equal("Pracownik", (object)ZaPracownika);
+                    RowCondition condition = RowCondition.IsIntersected("Okres", ft);
+                    condition &= (RowCondition)new FieldCondition.Equal("Pracownik", (object)ZaPracownika);
                     // Only payroll elements whose name starts with "Premia" count as bonuses. Any
                     // element overlapping the last 12 months is included.
-                    conditionventures &= (RowCondition)new FieldCondition.Like("Nazwa", "Premia%");
+                    condition &= (RowCondition)new FieldCondition.Like("Nazwa", "Premia%");
 
-                    WypElement[] lista = ((Key<WypElement>)PlaceModule.GetInstance(this.Session).WypElementy.WgPracownik)[conditionventures].OrderBy(x => x.Data).ToArray();
+                    WypElement[] lista = ((Key<WypElement>)PlaceModule.GetInstance(this.Session).WypElementy.WgPracownik)[condition].OrderBy(x => x.Data).ToArray();
                     decimal sum = lista.Sum(x => x.Wartosc);
 
                     // A sum of zero or less returns zero before the first/last dates are read, so
