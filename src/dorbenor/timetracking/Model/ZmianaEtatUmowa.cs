@@ -1451,8 +1451,7 @@ namespace dorbenor.timetracking.Model
                     ElementPodzielnika elementPodzielnika = new ElementPodzielnika(historiaPodzielnika);
                     elementPodzielnika.Wspolczynnik = Convert.ToDouble(wspolczynnik);
                     elementPodzielnika.ElementPodzialowy = (IElementSlownika)elemSlownika;
-                    ElementPodzielnika nowyElement = elementPodzielnika;
-                    coreModule.ElemPodzielnikow.AddRow((Row)nowyElement);
+                    coreModule.ElemPodzielnikow.AddRow((Row)elementPodzielnika);
                 }
             }
         }
