@@ -62,8 +62,7 @@ namespace dorbenor.timetracking.Model
             {
                 // The current period is the one with the latest DataDo; on a tie the earlier one
                 // is kept, and it is null when there are no periods.
-                var time = OkresyKarmienia?.Any() ?? false ? OkresyKarmienia.Aggregate((x, y) => x.DataDo < y.DataDo ? y : x) : null;
-                return time;
+                return OkresyKarmienia?.Any() ?? false ? OkresyKarmienia.Aggregate((x, y) => x.DataDo < y.DataDo ? y : x) : null;
             }
         }
 

@@ -119,8 +119,7 @@ namespace dorbenor.timetracking.Model
             {
                 var table = KadryModule.GetInstance(Session).Pracownicy;
                 var view = table.CreateView();
-                var item = new Soneta.Business.LookupInfo.EnumerableItem("T", view, "Kod") { ComboBox = false };
-                return item;
+                return new Soneta.Business.LookupInfo.EnumerableItem("T", view, "Kod") { ComboBox = false };
             }
         }
 
@@ -164,8 +163,7 @@ namespace dorbenor.timetracking.Model
         public object GetListDzienSobotaSwieto()
         {
             List<DniSobotaSwieto> listDni = GlobalHelpers.GetSwietaSobota(Pracownik, OkresRoliczeniowy, this);
-            var item = new Soneta.Business.LookupInfo.EnumerableItem("T", listDni) { ComboBox = true };
-            return item;
+            return new Soneta.Business.LookupInfo.EnumerableItem("T", listDni) { ComboBox = true };
         }
 
         /// <summary>

@@ -161,8 +161,7 @@ namespace dorbenor.timetracking.Model
 			// The fallback definition is excluded so it cannot be picked by hand.
 			condition &= new FieldCondition.NotEqual("Nazwa", "BRAK DEFINICJI STANOWISKA");
 			List<DefinicjaStanowiska> listaStan = HRModule.GetInstance(this.Session).DefStanowisk.WgNazwa[condition].ToList() as List<DefinicjaStanowiska>;
-			Soneta.Business.LookupInfo.EnumerableItem enumerable = new Soneta.Business.LookupInfo.EnumerableItem("T", listaStan, new string[] { "Nazwa" }) { ComboBox = true };
-			return enumerable;
+			return new Soneta.Business.LookupInfo.EnumerableItem("T", listaStan, new string[] { "Nazwa" }) { ComboBox = true };
 		}
 
 		public bool WniosekIsReadOnly

@@ -71,8 +71,7 @@ namespace dorbenor.timetracking.Model {
           dataSource.AddRange(StrukturaWniosek.KierownicyAkceptacja(WniosekObject.Pracownik));
           break;
       }
-      var kier = new LookupInfo.EnumerableItem("T", dataSource, new[] {"Kod"}) {ComboBox = true};
-      return kier;
+      return new LookupInfo.EnumerableItem("T", dataSource, new[] {"Kod"}) {ComboBox = true};
     }
     
     public List<ITaskUser> GetTaskKierownik() {
@@ -113,8 +112,7 @@ namespace dorbenor.timetracking.Model {
           dataSource.AddRange(StrukturaWniosek.KierownicyAkceptacja(WniosekObject.Pracownik));
           break;
       }
-      var kier = new LookupInfo.EnumerableItem("T", dataSource, new[] {"Kod"}) {ComboBox = true};
-      return kier;
+      return new LookupInfo.EnumerableItem("T", dataSource, new[] {"Kod"}) {ComboBox = true};
     }
 
     public void ZmianaKierownikaWniosek() {
@@ -195,8 +193,7 @@ namespace dorbenor.timetracking.Model {
         view = KadryModule.GetInstance(WniosekObject.Session).Pracownicy.CreateView();
       }
 
-      var podw = new LookupInfo.EnumerableItem("T", view, new[] {"Kod"}) {ComboBox = false};
-      return podw;
+      return new LookupInfo.EnumerableItem("T", view, new[] {"Kod"}) {ComboBox = false};
     }
 
     #endregion
