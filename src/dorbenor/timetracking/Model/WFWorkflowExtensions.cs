@@ -273,10 +273,10 @@ namespace dorbenor.timetracking.Model
         {
             Pracownik pracownik = null;
             var userLogin = workflow.Session.Login.WebUserInstance;
-            var wnioseko = WgWFWorkflow(workflow) as IWniosekBase;
+            var wniosek = WgWFWorkflow(workflow) as IWniosekBase;
             // If the workflow already has a request record, that record's workflow is returned and
             // nothing new is created. This makes repeated calls on the same workflow harmless.
-            if (wnioseko != null) return wnioseko.WFWorkflow;
+            if (wniosek != null) return wniosek.WFWorkflow;
             // For a web user who is hosted by a Pracownik, the employee is taken from the host ID.
             if (userLogin != null && typeof(Pracownik).IsAssignableFrom(userLogin.HostType))
                 pracownik = KadryModule.GetInstance(workflow.Session).Pracownicy[userLogin.Host.ID];
@@ -351,40 +351,39 @@ namespace dorbenor.timetracking.Model
                 return null;
             }
             var module = TimeTrackingModule.GetInstance(workflow.Session);
-            // Despite its name, this list is the set of request types searched, in the order they
-            // are tried. It is not a set of excluded types.
-            var ignorujWnioski = new List<Type>();
-            ignorujWnioski.Add(typeof(PublikacjaGrafiku));
-            ignorujWnioski.Add(typeof(ZmodfikowanyGrafik));
-            ignorujWnioski.Add(typeof(DeklaracjaKarmienie));
-            ignorujWnioski.Add(typeof(OkresKarmienia));
-            ignorujWnioski.Add(typeof(StartHour));
-            ignorujWnioski.Add(typeof(StartHourTakeOver));
-            ignorujWnioski.Add(typeof(RejestracjaNadgodzinPodstawowa));
-            ignorujWnioski.Add(typeof(OdbiorNadgodzin));
-            ignorujWnioski.Add(typeof(OdbiorNadgodzinKierownik));
-            ignorujWnioski.Add(typeof(WyjsciePrywatne));
-            ignorujWnioski.Add(typeof(OdpracowanieWyjsciaPrywatnego));
-            ignorujWnioski.Add(typeof(RejestracjaNieobecnosci));
-            ignorujWnioski.Add(typeof(PracaZdalna));
-            ignorujWnioski.Add(typeof(DzienWolnySwSobota));
-            ignorujWnioski.Add(typeof(DzienWolnySwKierownik));
-            ignorujWnioski.Add(typeof(WorkTimeIntern));
-            ignorujWnioski.Add(typeof(NowyWakat));
-            ignorujWnioski.Add(typeof(ZmianaWakatu));
-            ignorujWnioski.Add(typeof(NowyEtat));
-            ignorujWnioski.Add(typeof(ZmianaEtatUmowa));
-            ignorujWnioski.Add(typeof(Obiegowka));
-            ignorujWnioski.Add(typeof(RejestracjaNadgodzinProsbaNadgodziny));
-            ignorujWnioski.Add(typeof(PrzeniesienieNadgPodstawowa));
-            ignorujWnioski.Add(typeof(PrzeniesienieNadgMnoznik));
-            ignorujWnioski.Add(typeof(PrzeniesienieNadgPodstawowaCzasDni));
-            ignorujWnioski.Add(typeof(PodrozeSluzbowe));
-            ignorujWnioski.Add(typeof(WolnePodrozSluzb));
+            // The request types searched, in the order they are tried.
+            var szukaneWnioski = new List<Type>();
+            szukaneWnioski.Add(typeof(PublikacjaGrafiku));
+            szukaneWnioski.Add(typeof(ZmodfikowanyGrafik));
+            szukaneWnioski.Add(typeof(DeklaracjaKarmienie));
+            szukaneWnioski.Add(typeof(OkresKarmienia));
+            szukaneWnioski.Add(typeof(StartHour));
+            szukaneWnioski.Add(typeof(StartHourTakeOver));
+            szukaneWnioski.Add(typeof(RejestracjaNadgodzinPodstawowa));
+            szukaneWnioski.Add(typeof(OdbiorNadgodzin));
+            szukaneWnioski.Add(typeof(OdbiorNadgodzinKierownik));
+            szukaneWnioski.Add(typeof(WyjsciePrywatne));
+            szukaneWnioski.Add(typeof(OdpracowanieWyjsciaPrywatnego));
+            szukaneWnioski.Add(typeof(RejestracjaNieobecnosci));
+            szukaneWnioski.Add(typeof(PracaZdalna));
+            szukaneWnioski.Add(typeof(DzienWolnySwSobota));
+            szukaneWnioski.Add(typeof(DzienWolnySwKierownik));
+            szukaneWnioski.Add(typeof(WorkTimeIntern));
+            szukaneWnioski.Add(typeof(NowyWakat));
+            szukaneWnioski.Add(typeof(ZmianaWakatu));
+            szukaneWnioski.Add(typeof(NowyEtat));
+            szukaneWnioski.Add(typeof(ZmianaEtatUmowa));
+            szukaneWnioski.Add(typeof(Obiegowka));
+            szukaneWnioski.Add(typeof(RejestracjaNadgodzinProsbaNadgodziny));
+            szukaneWnioski.Add(typeof(PrzeniesienieNadgPodstawowa));
+            szukaneWnioski.Add(typeof(PrzeniesienieNadgMnoznik));
+            szukaneWnioski.Add(typeof(PrzeniesienieNadgPodstawowaCzasDni));
+            szukaneWnioski.Add(typeof(PodrozeSluzbowe));
+            szukaneWnioski.Add(typeof(WolnePodrozSluzb));
 
-            ignorujWnioski.Add(typeof(ZatrudnienieZewn));
-            ignorujWnioski.Add(typeof(ZatrudnienieWewn));
-            ignorujWnioski.Add(typeof(ZmianaZatrudnien));
+            szukaneWnioski.Add(typeof(ZatrudnienieZewn));
+            szukaneWnioski.Add(typeof(ZatrudnienieWewn));
+            szukaneWnioski.Add(typeof(ZmianaZatrudnien));
 
             // Several entries fall back to a second index when the direct lookup is empty. The
             // anulowanie and zmiana indexes can hold many rows, so FirstOrDefault takes an
@@ -423,12 +422,12 @@ namespace dorbenor.timetracking.Model
                 {typeof(PrzeniesienieNadgPodstawowaCzasDni), () => module.PrzeniesNadg.WgWFWorkflowTyp[workflow, TypPrzeniesieniaNadgodzin.TypCzasDni] }
             };
 
-            // The order of ignorujWnioski sets the priority. The first type whose lookup returns a
+            // The order of szukaneWnioski sets the priority. The first type whose lookup returns a
             // row wins, and later types are not queried. A matching lookup runs twice, once in
             // Where and again in Select. Every type in the list must also be a key in the
             // dictionary, or the indexer throws KeyNotFoundException. A dictionary key missing
             // from the list is never queried.
-            return ignorujWnioski.Where(item => dictionary[item]() != null).Select(item => dictionary[item]()).FirstOrDefault();
+            return szukaneWnioski.Where(item => dictionary[item]() != null).Select(item => dictionary[item]()).FirstOrDefault();
         }
     }
 }
