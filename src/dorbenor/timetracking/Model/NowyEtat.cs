@@ -938,7 +938,7 @@ namespace dorbenor.timetracking.Model
         }
         #endregion
         #region Akceptujacy
-        public Pracownik Akceptujący => (Pracownik)(object)Session.WebOperator;
+        public Pracownik Akceptujący => (Pracownik)Session.WebOperator;
 
         public string AkceptującyPowiadomienie => this.AkceptującyName();
 
