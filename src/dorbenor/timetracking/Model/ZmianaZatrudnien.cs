@@ -150,19 +150,19 @@ namespace dorbenor.timetracking.Model
                 // salon's list of departments. Otherwise the current choice stays.
                 if(Salon != null)
                 {
-                    var s = TimeTrackingModule.GetInstance(base.Session).SalonyWydzialu.WgSalon[Salon].Select(x => x.Wydzial);
-                    var c = s.ToList();
+                    var wydzialySalonu = TimeTrackingModule.GetInstance(base.Session).SalonyWydzialu.WgSalon[Salon].Select(x => x.Wydzial);
+                    var listaWydzialow = wydzialySalonu.ToList();
 
                     if (RodzajZatrudnienia == "Etat")
                     {
-                        if (c.Contains(PracHistoria.Etat.Wydzial))
+                        if (listaWydzialow.Contains(PracHistoria.Etat.Wydzial))
                         {
                             this.Wydzial = PracHistoria.Etat.Wydzial;
                         }
                     }
                     else if (RodzajZatrudnienia == "Umowa")
                     {
-                        if (c.Contains(Umowa.Wydzial))
+                        if (listaWydzialow.Contains(Umowa.Wydzial))
                         {
                             this.Wydzial = Umowa.Wydzial;
                         }
@@ -352,17 +352,17 @@ namespace dorbenor.timetracking.Model
         }
         public Wydzial[] GetListWydzial()
         {
-            var w = new List<Wydzial>();
+            var wydzialy = new List<Wydzial>();
 
             if (Salon == null)
             {
-                return w.ToArray();
+                return wydzialy.ToArray();
             }
 
-            var s = TimeTrackingModule.GetInstance(base.Session).SalonyWydzialu.WgSalon[Salon].Select(x => x.Wydzial);
-            w.AddRange(s.ToList());
+            var wydzialySalonu = TimeTrackingModule.GetInstance(base.Session).SalonyWydzialu.WgSalon[Salon].Select(x => x.Wydzial);
+            wydzialy.AddRange(wydzialySalonu.ToList());
 
-            return w.ToArray();
+            return wydzialy.ToArray();
         }
         public new bool SamochodSluzbowy
         {
@@ -807,15 +807,15 @@ namespace dorbenor.timetracking.Model
                 else
                 {
                     UmowaHistoria nowaUmowaHistoria = null;
-                    var b = Umowa[DataAktuazliacji];
-                    if (b != null)
+                    var historiaUmowy = Umowa[DataAktuazliacji];
+                    if (historiaUmowy != null)
                     {
-                        var d = b.Aktualnosc;
+                        var aktualnosc = historiaUmowy.Aktualnosc;
                         // An entry starting exactly on the update date is reused. Otherwise a new
                         // entry is opened, but only when the rate actually differs.
-                        if (d.From == DataAktuazliacji)
+                        if (aktualnosc.From == DataAktuazliacji)
                         {
-                            nowaUmowaHistoria = b;
+                            nowaUmowaHistoria = historiaUmowy;
                         }
                     }
 
@@ -823,9 +823,9 @@ namespace dorbenor.timetracking.Model
                     {
                         if (GodzinowaStawka == true)
                         {
-                            // b is the entry in force on the update date. It is dereferenced here,
+                            // historiaUmowy is the entry in force on the update date. It is dereferenced here,
                             // so a contract with no entry on that date throws.
-                            if (nowaUmowaHistoria == null && b.Wartosc != StawkaGodzinowa)
+                            if (nowaUmowaHistoria == null && historiaUmowy.Wartosc != StawkaGodzinowa)
                             {
                                 nowaUmowaHistoria = Umowa.Historia.Update(DataAktuazliacji);
                                 this.Session.GetKadry().UmowaHistorie.AddRow(nowaUmowaHistoria);
@@ -841,7 +841,7 @@ namespace dorbenor.timetracking.Model
                         }
                         else
                         {
-                            if (nowaUmowaHistoria == null && b.Wartosc != Stawka)
+                            if (nowaUmowaHistoria == null && historiaUmowy.Wartosc != Stawka)
                             {
                                 nowaUmowaHistoria = Umowa.Historia.Update(DataAktuazliacji);
                                 this.Session.GetKadry().UmowaHistorie.AddRow(nowaUmowaHistoria);
@@ -890,7 +890,7 @@ namespace dorbenor.timetracking.Model
                     {
                         // Non-task contracts (no "dzieło" in the name) are always settled hourly,
                         // so only StawkaGodzinowa is written.
-                        if (nowaUmowaHistoria == null && b.Wartosc != StawkaGodzinowa)
+                        if (nowaUmowaHistoria == null && historiaUmowy.Wartosc != StawkaGodzinowa)
                         {
                             nowaUmowaHistoria = Umowa.Historia.Update(DataAktuazliacji);
                             this.Session.GetKadry().UmowaHistorie.AddRow(nowaUmowaHistoria);
@@ -946,12 +946,12 @@ namespace dorbenor.timetracking.Model
                 else
                 {
                     PracHistoria nowaPracHistoria = null;
-                    var a = Pracownik[DataAktuazliacji];
-                    if (a != null)
+                    var historiaEtatu = Pracownik[DataAktuazliacji];
+                    if (historiaEtatu != null)
                     {
-                        if (a.Aktualnosc.From == DataAktuazliacji)
+                        if (historiaEtatu.Aktualnosc.From == DataAktuazliacji)
                         {
-                            nowaPracHistoria = a;
+                            nowaPracHistoria = historiaEtatu;
                         }
                     }
                     bool brakZmiany = false;
@@ -960,9 +960,9 @@ namespace dorbenor.timetracking.Model
                     // nothing is written and later entries are left alone.
                     if (nowaPracHistoria == null)
                     {
-                        // a is the entry in force on DataAktuazliacji. It is dereferenced here, so
+                        // historiaEtatu is the entry in force on DataAktuazliacji. It is dereferenced here, so
                         // an employee with no history on that date throws.
-                        if (a.Etat.Zaszeregowanie.Stawka != Stawka)
+                        if (historiaEtatu.Etat.Zaszeregowanie.Stawka != Stawka)
                         {
                             nowaPracHistoria = Pracownik.Historia.Update(DataAktuazliacji);
                             this.Session.GetKadry().PracHistorie.AddRow(nowaPracHistoria);
