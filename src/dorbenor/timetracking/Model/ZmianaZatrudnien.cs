@@ -144,7 +144,6 @@ namespace dorbenor.timetracking.Model
             set
             {
                 base.CzyAktualizacja = value;
-                var w = new List<Wydzial>();
 
                 // The department from the person's records is copied only when it belongs to the
                 // salon's list of departments. Otherwise the current choice stays.
