@@ -625,8 +625,8 @@ namespace dorbenor.timetracking.Model
             {
                 return listCombo.ToArray();
             }
-            var obj = TimeTrackingModule.GetInstance(this.Session).SalonyWydzialu.WgSalon[this.Salon].Select(x => x.Wydzial).ToList();
-            listCombo.AddRange(obj);
+            var wydzialySalonu = TimeTrackingModule.GetInstance(this.Session).SalonyWydzialu.WgSalon[this.Salon].Select(x => x.Wydzial).ToList();
+            listCombo.AddRange(wydzialySalonu);
 
             return listCombo.ToArray();
         }
