@@ -10,10 +10,10 @@ namespace dorbenor.timetracking.Helper
 {
     public class AttachmentNowyEtatPdfFilter : IFieldExtender
     {
-        private NowyEtat nn;
+        private NowyEtat nowyEtat;
         public AttachmentNowyEtatPdfFilter(NowyEtat zas)
         {
-            nn = zas;
+            nowyEtat = zas;
         }
 
         public object FieldUpdated(string fieldName, object value, Context cx, Exception exception)
@@ -40,15 +40,15 @@ namespace dorbenor.timetracking.Helper
 
         private object Import(NamedStream nstream)
         {
-            using (ITransaction result = nn.Session.Logout(true))
+            using (ITransaction transaction = nowyEtat.Session.Logout(true))
             {
                 // Stored with the Graphic attachment type although only PDFs pass the filter.
-                var res2 = new Attachment(nn, AttachmentType.Graphic);
+                var attachment = new Attachment(nowyEtat, AttachmentType.Graphic);
                 
-                ((Soneta.Business.Table)BusinessModule.GetInstance(((Soneta.Business.Row)nn).Session).Attachments).AddRow(res2);
+                ((Soneta.Business.Table)BusinessModule.GetInstance(nowyEtat.Session).Attachments).AddRow(attachment);
                 // Go passes null here, creating an attachment without content.
-                res2.DataStream = nstream;
-                result.CommitUI();
+                attachment.DataStream = nstream;
+                transaction.CommitUI();
                 return null;
             }
         }
