@@ -44,17 +44,17 @@ namespace dorbenor.timetracking.Helper
                             Data = dzienPracy.Data,
                             Czas = strefaPracy.Czas,
                             GodzinaOd = strefaPracy.Praca.OdGodziny,
-                            FeatureGodzinaOd = ((Row)strefaPracy).Features.GetTime("OdGodziny"),
+                            FeatureGodzinaOd = strefaPracy.Features.GetTime("OdGodziny"),
                             Definicja = strefaPracy.Definicja,
-                            NdoCzas = ((Row)strefaPracy).Features.GetTime("NDOCzas"),
-                            NdoDni = ((Row)strefaPracy).Features.GetInt("NDODni"),
+                            NdoCzas = strefaPracy.Features.GetTime("NDOCzas"),
+                            NdoDni = strefaPracy.Features.GetInt("NDODni"),
                         WniosekiStrefaKopia = new List<WniosekStrefaKopia>(),
                         };
 
                         // Each linked WniosekStrefa is deleted right after its links are copied.
                         // The returned list is then the only record of those links, so losing it
                         // loses them.
-                        foreach (WniosekStrefa wniosek1 in GetWniosek(strefaPracy, ((Row)wniosek).Session))
+                        foreach (WniosekStrefa wniosek1 in GetWniosek(strefaPracy, wniosek.Session))
                         {
                             WniosekStrefaKopia wniosek2 = new WniosekStrefaKopia
                             {
@@ -94,7 +94,7 @@ namespace dorbenor.timetracking.Helper
         /// </summary>
         public static void RevertStrefyPracy (DzienPracy dzienPracy, List<StrefaKopia> listStrefKopia)
         {
-            KalendModule kalendModule = KalendModule.GetInstance(((Row)dzienPracy).Session);
+            KalendModule kalendModule = KalendModule.GetInstance(dzienPracy.Session);
 
             // Zones with these definition codes are never recreated, and their copied requests are
             // dropped too.
@@ -126,9 +126,9 @@ namespace dorbenor.timetracking.Helper
                         }
                     }
 
-                    ((Row)strefaPracy).Features["NDOCzas"] = (object)strefaKopia.NdoCzas;
-                    ((Row)strefaPracy).Features["NDODni"] = (object)strefaKopia.NdoDni;
-                    ((Row)strefaPracy).Features["OdGodziny"] = (object)strefaKopia.FeatureGodzinaOd;
+                    strefaPracy.Features["NDOCzas"] = strefaKopia.NdoCzas;
+                    strefaPracy.Features["NDODni"] = strefaKopia.NdoDni;
+                    strefaPracy.Features["OdGodziny"] = strefaKopia.FeatureGodzinaOd;
                     // Each non-null request reference gets its own WniosekStrefa link. A copy
                     // holding several types produces several links.
                     foreach (WniosekStrefaKopia wniosekStrefaKopia in strefaKopia.WniosekiStrefaKopia)
