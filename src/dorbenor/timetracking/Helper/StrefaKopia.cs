@@ -54,21 +54,21 @@ namespace dorbenor.timetracking.Helper
                         // Each linked WniosekStrefa is deleted right after its links are copied.
                         // The returned list is then the only record of those links, so losing it
                         // loses them.
-                        foreach (WniosekStrefa wniosek1 in GetWniosek(strefaPracy, wniosek.Session))
+                        foreach (WniosekStrefa wniosekStrefa in GetWniosek(strefaPracy, wniosek.Session))
                         {
-                            WniosekStrefaKopia wniosek2 = new WniosekStrefaKopia
+                            WniosekStrefaKopia wniosekStrefaKopia = new WniosekStrefaKopia
                             {
-                                RejestracjeNadgodzin = wniosek1.RejestracjeNadgodzin,
-                                OdbiorNadgodzin = wniosek1.OdbiorNadgodzin,
-                                OdbiorNadgodzinKierownik = wniosek1.OdbiorNadgodzinKierownik,
-                                WyjsciePrywatne = wniosek1.WyjsciePrywatne,
-                                OdpracowanieWyjsciaPrywatnego = wniosek1.OdpracowanieWyjsciaPrywatnego,
-                                PracaZdalna = wniosek1.PracaZdalna,
-                                WolnePodrozSluzb = wniosek1.WolnePodrozSluzb
+                                RejestracjeNadgodzin = wniosekStrefa.RejestracjeNadgodzin,
+                                OdbiorNadgodzin = wniosekStrefa.OdbiorNadgodzin,
+                                OdbiorNadgodzinKierownik = wniosekStrefa.OdbiorNadgodzinKierownik,
+                                WyjsciePrywatne = wniosekStrefa.WyjsciePrywatne,
+                                OdpracowanieWyjsciaPrywatnego = wniosekStrefa.OdpracowanieWyjsciaPrywatnego,
+                                PracaZdalna = wniosekStrefa.PracaZdalna,
+                                WolnePodrozSluzb = wniosekStrefa.WolnePodrozSluzb
                             };
 
-                            strefaKopia.WniosekiStrefaKopia.Add(wniosek2);
-                            wniosek1.Delete();
+                            strefaKopia.WniosekiStrefaKopia.Add(wniosekStrefaKopia);
+                            wniosekStrefa.Delete();
 
                         }
                         listStrefaKopia.Add(strefaKopia);
