@@ -370,7 +370,7 @@ namespace dorbenor.timetracking.Helper
         {
 
             //Zdefiniowanie _dayStartHour czyli tworzenie nowego obiektu musi być poza blokiem uzycia using (var transaction = this.Session.Logout(true)) 
-            //gdzie jest wykonywane newTransaction() ponieważ narusza zasady programowania w Sonecie -> Zgłoszenie numer 249.
+            //gdzie jest wykonywane newTransaction() ponieważ narusza zasady programowania w Sonecie.
             this._dayStartHour = dayStartHour;
 
             if (this.IsNieobeconoscCalodzienna || this.IsZwolniony)
