@@ -72,8 +72,7 @@ namespace dorbenor.timetracking.Helper
             }
             // An empty code list gives an In condition with no values, so the view is then built
             // from an empty set of codes.
-            var view = KadryModule.GetInstance(prac.Session).Pracownicy.WgWlasciciel[new FieldCondition.In("Kod", listaStrings.ToArray())].CreateView();
-            return view;
+            return KadryModule.GetInstance(prac.Session).Pracownicy.WgWlasciciel[new FieldCondition.In("Kod", listaStrings.ToArray())].CreateView();
         }
 
         /// <summary>
@@ -197,8 +196,7 @@ namespace dorbenor.timetracking.Helper
             // Uses the literal "Matrix", which must match the StructureLevelToNameMap entry;
             // returns the first Matrix manager found, or null.
             var structureLevel = TimeTrackingModule.GetInstance(pracownik.Session).PoziomStruktury.WgNazwa["Matrix"];
-            var manager = strukturyWniosek.FirstOrDefault(x => x.Poziom == structureLevel)?.Kierownik;
-            return manager;
+            return strukturyWniosek.FirstOrDefault(x => x.Poziom == structureLevel)?.Kierownik;
         }
 
         public static List<Pracownik> RetrieveManagerByLevel(StructureLevel level, Session session)

@@ -192,8 +192,7 @@ namespace dorbenor.timetracking.Helper
                 var godzinyKalkulator = pracownik.Czasy.KalkPlanu[data];
                 // Without a planned start the result is Time.Empty rather than a 07:00-style
                 // default.
-                var godziny = !Time.IsEmptyOrZero(godzinyKalkulator.OdGodziny) ? godzinyKalkulator.Praca.To : Time.Empty;
-                return godziny;
+                return !Time.IsEmptyOrZero(godzinyKalkulator.OdGodziny) ? godzinyKalkulator.Praca.To : Time.Empty;
             }
         }
 

@@ -20,8 +20,7 @@ namespace dorbenor.timetracking.Helper
             Soneta.Business.Db.Task task = TaskDefinitionExtender.StartProcess(wfDefinition.GetStartPoint(), null, null, context);
             task.TaskUser = pracownik;
             task.OperatorRoleType = Soneta.Business.Db.OperatorRoleType.Operator;
-            WFWorkflow wf = (WFWorkflow)task.WFWorkflow;
-            return wf;
+            return (WFWorkflow)task.WFWorkflow;
         }
         /// <summary>
         /// Terminates the workflow; no checks on its state are made first.
