@@ -350,9 +350,9 @@ namespace dorbenor.timetracking.Helper
             // Requests of the day count unless they are unapproved or cancelled; every other
             // status, including pending ones, is included.
             RowCondition rowCondition =
-                (RowCondition)new FieldCondition.Equal("Dzien", (object)data)
-                & (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.NieZatwierdzony)
-                & (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.AnulowanyWniosek);
+                (RowCondition)new FieldCondition.Equal("Dzien", data)
+                & (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.NieZatwierdzony)
+                & (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.AnulowanyWniosek);
 
 
             // Each request type is collected separately, keeping only its zone entries defined as

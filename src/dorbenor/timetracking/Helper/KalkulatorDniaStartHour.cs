@@ -249,7 +249,7 @@ namespace dorbenor.timetracking.Helper
                     czasStart = strefa.Bazowa.Features.GetTime("Od godziny");
             }
             foreach (var strefa in this.DzienPracy.Strefy.Where(x => x.Definicja.Kod == "D"))
-                strefa.Features["OdGodziny"] = (object)czasStart;
+                strefa.Features["OdGodziny"] = czasStart;
         }
 
         /// <summary>

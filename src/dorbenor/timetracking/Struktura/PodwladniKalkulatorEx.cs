@@ -98,9 +98,9 @@ namespace dorbenor.timetracking.Struktura
         /// </summary>
         public RowCondition FiltrEtatu(FromTo okres, Wydzial? wydzial)
         {
-            var condition = RowCondition.Empty & RowCondition.IsIntersected("Aktualnosc", (object)okres) &
-                            RowCondition.IsIntersected("Etat.Okres", (object)okres) &
-                            (RowCondition)new FieldCondition.NotEqual("Etat.Wydzial.Blokada", (object)true);
+            var condition = RowCondition.Empty & RowCondition.IsIntersected("Aktualnosc", okres) &
+                            RowCondition.IsIntersected("Etat.Okres", okres) &
+                            (RowCondition)new FieldCondition.NotEqual("Etat.Wydzial.Blokada", true);
             if (wydzial != null)
             {
                 var objArray = this.PrzeliczWydzialy(wydzial);
@@ -118,8 +118,8 @@ namespace dorbenor.timetracking.Struktura
         /// </summary>
         public RowCondition FiltrNiezatrudnionych(FromTo okres)
         {
-            var condition = RowCondition.Empty & RowCondition.IsIntersected("Aktualnosc", (object)okres) &
-                            RowCondition.IsIntersected("Etat.Okres", (object)okres);
+            var condition = RowCondition.Empty & RowCondition.IsIntersected("Aktualnosc", okres) &
+                            RowCondition.IsIntersected("Etat.Okres", okres);
             return !(RowCondition)new RowCondition.Exists("PracHistorie", "Pracownik", condition);
         }
 
@@ -139,8 +139,8 @@ namespace dorbenor.timetracking.Struktura
         /// </summary>
         public RowCondition FiltrUmowy(FromTo okres, Wydzial? wydzial)
         {
-            var condition = RowCondition.Empty & RowCondition.IsIntersected("Okres", (object)okres) &
-                            (RowCondition)new FieldCondition.NotEqual("Wydzial.Blokada", (object)true);
+            var condition = RowCondition.Empty & RowCondition.IsIntersected("Okres", okres) &
+                            (RowCondition)new FieldCondition.NotEqual("Wydzial.Blokada", true);
             if (wydzial != null)
             {
                 var objArray = this.PrzeliczWydzialy(wydzial);
@@ -174,7 +174,7 @@ namespace dorbenor.timetracking.Struktura
         /// </summary>
         public object[] PrzeliczWydzialy(Wydzial wydzial)
         {
-            var source = new List<object>() { (object)wydzial };
+            var source = new List<object>() { wydzial };
             source.AddRange(wydzial.WszystkiePodwydziały.Cast<Wydzial>().Where<Wydzial>((Func<Wydzial, bool>)(w => !w.Blokada)));
             return source.ToArray();
         }
