@@ -209,7 +209,7 @@ namespace dorbenor.timetracking.Helper
             this.Dzien = new KalkulatorPlanu(this.Pracownik)[data];
             this.Session = this.Pracownik.Session;
             // The existing work day may be null. The save methods then create one.
-            this.DzienPracy = ((KadryModule.PracownikRow)Pracownik).DniPracy[Data];
+            this.DzienPracy = Pracownik.DniPracy[Data];
             // Must come before SetOdGodziny, which reads the absence values through these lazy
             // fields.
             this.LazyLoad();
