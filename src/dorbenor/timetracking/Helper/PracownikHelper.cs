@@ -71,13 +71,13 @@ namespace dorbenor.timetracking.Helper
                     return new Time(7, 0);
             }
 
-            var obiektPlan = TimeTrackingModule.GetInstance(pracownik);
-            var obiekt = obiektPlan.DaysStartHour.WgPracownikDzien[pracownik, data, 0];
+            var timeTrackingModule = TimeTrackingModule.GetInstance(pracownik);
+            var dayStartHour = timeTrackingModule.DaysStartHour.WgPracownikDzien[pracownik, data, 0];
 
             // A planner entry with a set start hour overrides the schedule and the calendar.
-            if (obiekt != null && obiekt.OdGodziny != Time.Empty)
+            if (dayStartHour != null && dayStartHour.OdGodziny != Time.Empty)
             {
-                    return obiekt.OdGodziny;
+                    return dayStartHour.OdGodziny;
             }
             else
             {
@@ -145,12 +145,12 @@ namespace dorbenor.timetracking.Helper
                     return new Time(7, 0);
             }
 
-            var obiektPlan = TimeTrackingModule.GetInstance(pracownik);
-            var obiekt = obiektPlan.DaysStartHour.WgPracownikDzien[pracownik, data, 0];
+            var timeTrackingModule = TimeTrackingModule.GetInstance(pracownik);
+            var dayStartHour = timeTrackingModule.DaysStartHour.WgPracownikDzien[pracownik, data, 0];
 
-            if (obiekt != null && obiekt.OdGodziny != Time.Empty)
+            if (dayStartHour != null && dayStartHour.OdGodziny != Time.Empty)
             {
-                    return obiekt.OdGodziny;
+                    return dayStartHour.OdGodziny;
             }
             else
             {
