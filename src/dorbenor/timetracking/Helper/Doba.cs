@@ -523,8 +523,8 @@ namespace dorbenor.timetracking.Helper
 		private Time CzasRozucenie()
 		{
 			var czasDopelnienie = CzasDopelnienie();
-			var abc = CzasDoba.Time - czasDopelnienie;
-			return abc > Time.Zero ? abc : Time.Zero;
+			var czasPozostaly = CzasDoba.Time - czasDopelnienie;
+			return czasPozostaly > Time.Zero ? czasPozostaly : Time.Zero;
 		}
 
 		/// <summary>
