@@ -305,12 +305,12 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
             // The number of removed lines, reported to the external listener because those lines
             // were already streamed live.
-            var przyczyna = AutoTaskLog.Log.Count - doIlosci;
+            var usunietych = AutoTaskLog.Log.Count - doIlosci;
             while (AutoTaskLog.Log.Count > doIlosci)
                 AutoTaskLog.Log.RemoveAt(AutoTaskLog.Log.Count - 1);
 
-            if (przyczyna > 0)
-                DoZewnetrznego($"(w logu enova cofnięto {przyczyna} poprzednich linii tej paczki – elementy zostaną ponowione pojedynczo)");
+            if (usunietych > 0)
+                DoZewnetrznego($"(w logu enova cofnięto {usunietych} poprzednich linii tej paczki – elementy zostaną ponowione pojedynczo)");
         }
 
         /// <summary>Oznacza wiersze logu od wskazanej liczby jako wycofane.</summary>
