@@ -26,8 +26,8 @@ namespace dorbenor.timetracking.AutoTaskProcess
             this.AddLog($"{this.ProcessObject.BadanieLekarskie.Pracownik} termin badania: {this.ProcessObject.BadanieLekarskie.Termin}", false, true);
             // Only rules whose Dni equals the offset that selected this exam apply, so an exam
             // picked for a 7-day lead ignores rules with other offsets.
-            foreach (AutoTaskPowiadomienie autoTaskPowiadomienie in (IEnumerable<Core.AutoTaskPowiadomienie>)((TimeTrackingCoreModule.AutoTaskRow)this.AutoTaskLog.AutoTask)
-                .PowiadomienieAutoTask.Where<Core.AutoTaskPowiadomienie>((Func<Core.AutoTaskPowiadomienie, bool>)
+            foreach (AutoTaskPowiadomienie autoTaskPowiadomienie in this.AutoTaskLog.AutoTask
+                .PowiadomienieAutoTask.Where<Core.AutoTaskPowiadomienie>(
                 (x => x.Dni == this.ProcessObject.Dni)))
             {
                 switch (autoTaskPowiadomienie.Operator)
@@ -46,7 +46,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                             this.AddLog($"Email do kierownika nie został wysłany - brak adresu email kierownika: {kierownik} dla pracownika: {this.ProcessObject.BadanieLekarskie.Pracownik}");
                             break;
                         }
-                        autoTaskPowiadomienie.SendAdminEmail((object)this.ProcessObject, kierownik.EMAIL, "");
+                        autoTaskPowiadomienie.SendAdminEmail(this.ProcessObject, kierownik.EMAIL, "");
                         this.AddLog($"Email do kierownika {kierownik} został wysłany dla pracownika {this.ProcessObject.BadanieLekarskie.Pracownik}");
                         break;
 
@@ -56,7 +56,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                             this.AddLog("Email do Hr nie został wysłany - brak uzupełnionego adresu HR na autotasku");
                             break;
                         }
-                        autoTaskPowiadomienie.SendAdminEmail((object)this.ProcessObject, autoTaskPowiadomienie.AutoTask.AdresEmailHr, "");
+                        autoTaskPowiadomienie.SendAdminEmail(this.ProcessObject, autoTaskPowiadomienie.AutoTask.AdresEmailHr, "");
                         this.AddLog("Email do HR został wysłany na adres " + autoTaskPowiadomienie.AutoTask.AdresEmailHr);
                         break;
 
@@ -72,14 +72,14 @@ namespace dorbenor.timetracking.AutoTaskProcess
                             this.AddLog($"Email do HRBP nie został wysłany - brak uzupełnionego adresu email HRBP dla pracownika: {this.ProcessObject.BadanieLekarskie.Pracownik}");
                             break;
                         }
-                        autoTaskPowiadomienie.SendAdminEmail((object)this.ProcessObject, pracownik.EMAIL, "");
+                        autoTaskPowiadomienie.SendAdminEmail(this.ProcessObject, pracownik.EMAIL, "");
                         this.AddLog("Email do HRBP został wysłany na adres " + pracownik.EMAIL);
                         break;
                 }
             }
             // Counted as a success even when every email was skipped for a missing recipient;
             // skips appear only in the log.
-            ++((TimeTrackingCoreModule.AutoTaskLogRow)this.AutoTaskLog).IloscPoprawnych;
+            ++this.AutoTaskLog.IloscPoprawnych;
             return true;
         }
     }
@@ -100,9 +100,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
             KadryModule kadryModule = StaticsKadryModule.GetKadry(this.Session);
             // Collects the distinct day offsets of non-"Zawsze" rules; zero offsets are excluded,
             // so exams due today are never picked here.
-            IEnumerable<int> ints = ((TimeTrackingCoreModule.AutoTaskRow)this.AutoTask).PowiadomienieAutoTask
-                .Where<Core.AutoTaskPowiadomienie>((Func<Core.AutoTaskPowiadomienie, bool>)(x => x.Operator != AutoTaskOperator.Zawsze && x.Dni != 0))
-                .Select<Core.AutoTaskPowiadomienie, int>((Func<Core.AutoTaskPowiadomienie, int>)(x => x.Dni)).Distinct<int>();
+            IEnumerable<int> ints = this.AutoTask.PowiadomienieAutoTask
+                .Where<Core.AutoTaskPowiadomienie>(x => x.Operator != AutoTaskOperator.Zawsze && x.Dni != 0)
+                .Select<Core.AutoTaskPowiadomienie, int>(x => x.Dni).Distinct<int>();
             List<NotyfikacjaBadaniaLekarskie> badaniaLekarskieList = new List<NotyfikacjaBadaniaLekarskie>();
 
             foreach (int num in ints)
@@ -113,15 +113,15 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 Date date = Date.Today.AddDays(num);
                 // Keeps exams with no completion date that are not cancelled.
                 List<BadanieLekarskie> list = kadryModule.BadaniaLekarskie.WgTerminu[date][
-                        new FieldCondition.Equal("Data", (object)Date.Empty)
-                        & new FieldCondition.Equal("Anulowany", (object)false)]
+                        new FieldCondition.Equal("Data", Date.Empty)
+                        & new FieldCondition.Equal("Anulowany", false)]
                     .Cast<BadanieLekarskie>().ToList<BadanieLekarskie>();
-                badanieLekarskieList.AddRange((IEnumerable<BadanieLekarskie>)list);
+                badanieLekarskieList.AddRange(list);
                 foreach (BadanieLekarskie badanieLekarskie in badanieLekarskieList)
                 {
                     // A contract active today takes precedence: such a person is labelled a
                     // contractor even if an employment period also covers today.
-                    if (((KadryModule.PracownikRow)badanieLekarskie.Pracownik).Umowy.Any<Umowa>((Func<Umowa, bool>)(x => x.Okres.Contains(Date.Today))))
+                    if (((KadryModule.PracownikRow)badanieLekarskie.Pracownik).Umowy.Any<Umowa>(x => x.Okres.Contains(Date.Today)))
                     {
                         // The same exam can yield several wrappers, one per matching offset, each
                         // carrying its own Dni.
@@ -141,8 +141,8 @@ namespace dorbenor.timetracking.AutoTaskProcess
                     }
                 }
             }
-            this.ProcessObjectList = (IList<IRow>)new List<IRow>();
-            this.ProcessObjectList = (IList<IRow>)badaniaLekarskieList.Cast<IRow>().ToList<IRow>();
+            this.ProcessObjectList = new List<IRow>();
+            this.ProcessObjectList = badaniaLekarskieList.Cast<IRow>().ToList<IRow>();
         }
         public override string ToString()
         {
