@@ -26,10 +26,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
             // Rules are filtered by the same day offset that selected this notification; a rule
             // must also match MailDotyczy to act.
-            foreach (AutoTaskPowiadomienie pow in ((TimeTrackingCoreModule.AutoTaskRow)this.AutoTaskLog.AutoTask).PowiadomienieAutoTask
-                .Where<Core.AutoTaskPowiadomienie>((Func<Core.AutoTaskPowiadomienie, bool>)(x => x.Dni == this.ProcessObject.Dni)))
+            foreach (AutoTaskPowiadomienie pow in this.AutoTaskLog.AutoTask.PowiadomienieAutoTask
+                .Where<Core.AutoTaskPowiadomienie>(x => x.Dni == this.ProcessObject.Dni))
             {
-                int num;
                 try
                 {
                     if (pow.Operator == AutoTaskOperator.PoinformujKierownika && this.ProcessObject.MailDotyczy == pow.MailDotyczy)
@@ -40,18 +39,14 @@ namespace dorbenor.timetracking.AutoTaskProcess
                         if (this.ProcessObject.Kierownik == null)
                         {
                             this.AddLog($"Nie wysłano maila brak kierownika dla pracownika {this.ProcessObject.Pracownik}");
-                            AutoTaskLog autoTaskLog = this.AutoTaskLog;
-                            num = ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog).IloscBledow;
-                            ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog).IloscBledow = num + 1;
+                            ++this.AutoTaskLog.IloscBledow;
                             return false;
                         }
                         // The manager's email is not checked for emptiness here, unlike the
                         // medical-exam notification.
-                        pow.SendAdminEmail((object)this.ProcessObject, this.ProcessObject.Kierownik.EMAIL, "");
+                        pow.SendAdminEmail(this.ProcessObject, this.ProcessObject.Kierownik.EMAIL, "");
                         this.AddLog($"Wysłano maila do {this.ProcessObject.Kierownik} dla pracownika: {this.ProcessObject.Pracownik}");
-                        AutoTaskLog autoTaskLog1 = this.AutoTaskLog;
-                        num = ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog1).IloscPoprawnych;
-                        ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog1).IloscPoprawnych = num + 1;
+                        ++this.AutoTaskLog.IloscPoprawnych;
                         return true;
                     }
                     if (pow.Operator == AutoTaskOperator.PoinformujKierownikaHrbp && this.ProcessObject.MailDotyczy == pow.MailDotyczy)
@@ -60,9 +55,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                         if (this.ProcessObject.Kierownik == null)
                         {
                             this.AddLog($"Nie wysłano maila brak kierownika dla pracownika {this.ProcessObject.Pracownik}");
-                            AutoTaskLog autoTaskLog = this.AutoTaskLog;
-                            num = ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog).IloscBledow;
-                            ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog).IloscBledow = num + 1;
+                            ++this.AutoTaskLog.IloscBledow;
                             return false;
                         }
                         PracownikExt pracownikExt = StaticsTimeTrackingCoreModule.GetTimeTrackingCore(this.Session).PracownicyExt.WgHost[this.ProcessObject.Pracownik];
@@ -71,21 +64,17 @@ namespace dorbenor.timetracking.AutoTaskProcess
                         // commits.
                         if (pracownikExt?.HRBP == null)
                         {
-                            pow.SendAdminEmail((object)this.ProcessObject, this.ProcessObject.Kierownik.EMAIL, "");
+                            pow.SendAdminEmail(this.ProcessObject, this.ProcessObject.Kierownik.EMAIL, "");
                             this.AddLog($"Nie wysłano maila (w cc) do HRBP dla pracownika: {this.ProcessObject.Pracownik} brak ustawionego HRBP");
                             this.AddLog($"Wysłano maila do {this.ProcessObject.Kierownik} dla pracownika: {this.ProcessObject.Pracownik}");
-                            AutoTaskLog autoTaskLog1 = this.AutoTaskLog;
-                            num = ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog1).IloscBledow;
-                            ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog1).IloscBledow = num + 1;
+                            ++this.AutoTaskLog.IloscBledow;
                             return true;
                         }
                         // The HRBP address goes into the third argument, which the log describes
                         // as cc.
-                        pow.SendAdminEmail((object)this.ProcessObject, this.ProcessObject.Kierownik.EMAIL, pracownikExt.HRBP.EMAIL);
+                        pow.SendAdminEmail(this.ProcessObject, this.ProcessObject.Kierownik.EMAIL, pracownikExt.HRBP.EMAIL);
                         this.AddLog($"Wysłano maila do {this.ProcessObject.Kierownik} dla pracownika: {this.ProcessObject.Pracownik}");
-                        AutoTaskLog autoTaskLog2 = this.AutoTaskLog;
-                        num = ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog2).IloscPoprawnych;
-                        ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog2).IloscPoprawnych = num + 1;
+                        ++this.AutoTaskLog.IloscPoprawnych;
                         return true;
                     }
                 }
@@ -93,9 +82,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 {
                     this.AddLog("Nie wygenerowano proces");
                     this.AddLog($"{ex}");
-                    AutoTaskLog autoTaskLog = this.AutoTaskLog;
-                    num = ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog).IloscBledow;
-                    ((TimeTrackingCoreModule.AutoTaskLogRow)autoTaskLog).IloscBledow = num + 1;
+                    ++this.AutoTaskLog.IloscBledow;
                     return false;
                 }
             }
