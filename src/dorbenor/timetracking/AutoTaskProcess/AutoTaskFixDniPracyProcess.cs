@@ -33,7 +33,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
         protected override void GetProcessObjectList()
         {
             KalendModule kalendModule =
-                 KalendModule.GetInstance((ISessionable)this.Session);
+                 KalendModule.GetInstance(this.Session);
 
             //Lista wynikowa
             this.ProcessObjectList = new List<IRow>();

@@ -38,9 +38,9 @@ namespace dorbenor.timetracking.AutoTaskProcess
             // Employees who have left are skipped. The rest split into two paths: those not on a
             // payroll contract today, whose civil contracts are checked, and those who are, whose
             // payroll contract is checked.
-            foreach (Soneta.Kadry.Pracownik prac in KadryModule.GetInstance((Soneta.Business.ISessionable)base.Session).Pracownicy.WgKodu)
+            foreach (Soneta.Kadry.Pracownik prac in KadryModule.GetInstance(base.Session).Pracownicy.WgKodu)
             {
-                var phAkt = prac[(Date)Date.Today];
+                var phAkt = prac[Date.Today];
                 if (!phAkt.Etat.PracownikZwolniony)
                 {
                     if (!prac.JestZatrudnionyNaEtat(FromTo.Day(Date.Today)))

@@ -65,7 +65,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             OpenProces = new OpenProcesEmployeeNotification.OpenProcesEmployee();
             var condition = RowCondition.Contains("Aktualnosc", Date.Today) & RowCondition.Contains("Etat.Okres", Date.Today);
             var condition2 = new RowCondition.Exists("PracHistorie", "Pracownik", condition);
-            foreach (Soneta.Kadry.Pracownik prac in KadryModule.GetInstance((Soneta.Business.ISessionable)base.Session).Pracownicy.WgKodu[condition2])
+            foreach (Soneta.Kadry.Pracownik prac in KadryModule.GetInstance(base.Session).Pracownicy.WgKodu[condition2])
             {
                 var rows = new List<Soneta.Business.Row>();
                 // These five statuses count as open. The same set is used in the HR task, so
