@@ -94,7 +94,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 return false;
 
             List<Soneta.Kadry.Pracownik> pracownicy = new List<Soneta.Kadry.Pracownik>();
-            TypStruktury typStruktury = ((TimeTrackingCoreModule.TimeTrackingCoreConfigRow)session.TimeTrackingCoreConfig())
+            TypStruktury typStruktury = session.TimeTrackingCoreConfig()
                 .TypStruktury.ToTypStruktury();
             var pracownicyK = StrukturaWniosek.GetPodwładniKierPublikacja(kierownik, typStruktury).ToList();
             foreach (var pracownik in pracownicyK)
