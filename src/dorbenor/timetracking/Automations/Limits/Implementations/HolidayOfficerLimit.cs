@@ -52,10 +52,10 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                 var count = worker.Session.KalendModule().Nieobecnosci.Cast<Nieobecnosc>()
                     .Count(x => x.Pracownik == worker && x.Definicja.Limit == _officerLimitDefinition && x.Okres.Contains(Date.Now));
 
-                var d1 = Helpers.RetrievePendingOfficerApprovals(worker, officerLimit);
+                var pendingApprovals = Helpers.RetrievePendingOfficerApprovals(worker, officerLimit);
                 // Allowance minus absences already recorded against this limit today and pending
                 // officer approvals; the result can go negative.
-                officerLimit.Limit = workedYears - count - d1;
+                officerLimit.Limit = workedYears - count - pendingApprovals;
 
                 var latestGradeDate = Helpers.RetrieveLatestGradeDate(worker);
                 var wholeYear = Helpers.ActualWholeYearPeriod(date);
