@@ -172,12 +172,12 @@ namespace dorbenor.timetracking.Workers
 
 
             // The lookup can edit but cannot add, update or remove rows.
-            var l = new View(timeTrackingModule.ZamianyStref.WgData, timeTrackingModule.ZamianyStref[intsList.ToArray()])
+            var view = new View(timeTrackingModule.ZamianyStref.WgData, timeTrackingModule.ZamianyStref[intsList.ToArray()])
             { AllowNew = false, AllowEdit = true, AllowUpdate = false, AllowRemove = false };
 
-            var x = new Soneta.Business.LookupInfo.EnumerableItem("T", l, "Caption");
-            x.ComboBox = false;
-            return x;
+            var lookupItem = new Soneta.Business.LookupInfo.EnumerableItem("T", view, "Caption");
+            lookupItem.ComboBox = false;
+            return lookupItem;
         }
     }
 }
