@@ -39,14 +39,14 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
             if (_holidayAvpLimitDefinition == null) return;
             if (_officerLimitDefinition == null) return;
 
-            var limits = worker.Session.KalendModule();
+            var kalendModule = worker.Session.KalendModule();
             var wholeYear = Helpers.ActualWholeYearPeriod(date);
 
-            var existingSubtableAvp = limits.LimNieobecnosci.WgPracownik[worker][new FieldCondition.Equal("Definicja.Nazwa", _holidayAvpLimitDefinition.Nazwa) & 
+            var existingSubtableAvp = kalendModule.LimNieobecnosci.WgPracownik[worker][new FieldCondition.Equal("Definicja.Nazwa", _holidayAvpLimitDefinition.Nazwa) & 
                  new FieldCondition.GreaterEqual("Okres.To", wholeYear.From) & 
                  new FieldCondition.LessEqual("Okres.From", wholeYear.To)];
 
-            var existingSubtableOfficer = limits.LimNieobecnosci.WgPracownik[worker][new FieldCondition.Equal("Definicja.Nazwa", _officerLimitDefinition.Nazwa) & 
+            var existingSubtableOfficer = kalendModule.LimNieobecnosci.WgPracownik[worker][new FieldCondition.Equal("Definicja.Nazwa", _officerLimitDefinition.Nazwa) & 
                  new FieldCondition.GreaterEqual("Okres.To", wholeYear.From) & 
                  new FieldCondition.LessEqual("Okres.From", wholeYear.To)];
 
@@ -81,7 +81,7 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                     intersectedOkresy.Add(intersectionOkres);
             }
 
-            var limits2 = new List<LimitPrac>();
+            var limits = new List<LimitPrac>();
             int counter = 0;
             LimitPrac aktualny = new LimitPrac();
 
@@ -143,23 +143,23 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                             // When a grade change follows an earlier row, the previous non-officer
                             // row is cut to end the day before the change, or at its own
                             // employment end if that day falls outside the worker's employment.
-                            if (limits2.Count > 0)
+                            if (limits.Count > 0)
                             {
-                                var limitPracWithPreviousGrade = limits2.FirstOrDefault(x => x.Id == aktualny.Id);
+                                var limitPracWithPreviousGrade = limits.FirstOrDefault(x => x.Id == aktualny.Id);
                                 if (limitPracWithPreviousGrade != null)
                                 {
                                     var previousDate = worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.Contains(date2.AddDays(-1)) ? date2.AddDays(-1) : worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.To;
                                     if (limitPracWithPreviousGrade.TypLimitu != "Dzień wolny officer (dni)")
                                     {
-                                        limits2.FirstOrDefault(x => x.Id == aktualny.Id).Okres = new FromTo(limitPracWithPreviousGrade.Okres.From, previousDate);
+                                        limits.FirstOrDefault(x => x.Id == aktualny.Id).Okres = new FromTo(limitPracWithPreviousGrade.Okres.From, previousDate);
                                     }
                                 }
                             }
                             // Skips a row identical in type, period and days to one already
                             // planned.
-                            if (!limits2.Any(x => x.TypLimitu == limitPrac.TypLimitu && x.Okres == limitPrac.Okres && x.Dni == limitPrac.Dni))
+                            if (!limits.Any(x => x.TypLimitu == limitPrac.TypLimitu && x.Okres == limitPrac.Okres && x.Dni == limitPrac.Dni))
                             {
-                                limits2.Add(limitPrac);
+                                limits.Add(limitPrac);
                                 aktualny = limitPrac;
                             }
                         }
@@ -177,25 +177,25 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                                 limitPrac.Okres = new FromTo(date2, item.To);
                                 limitPrac.Id = counter;
 
-                                if (limits2.Count > 1)
+                                if (limits.Count > 1)
                                 {
-                                    var limitPracWithPreviousGrade = limits2.FirstOrDefault(x => x.Id == aktualny.Id);
+                                    var limitPracWithPreviousGrade = limits.FirstOrDefault(x => x.Id == aktualny.Id);
                                     if (limitPracWithPreviousGrade != null)
                                     {
                                         var previousDate = worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.Contains(date2.AddDays(-1)) ? date2.AddDays(-1) : worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.To;
                                         if (limitPracWithPreviousGrade.TypLimitu != "Dzień wolny officer (dni)")
                                         {
-                                            limits2.FirstOrDefault(x => x.Id == aktualny.Id).Okres = new FromTo(limitPracWithPreviousGrade.Okres.From, previousDate);
+                                            limits.FirstOrDefault(x => x.Id == aktualny.Id).Okres = new FromTo(limitPracWithPreviousGrade.Okres.From, previousDate);
                                         }
                                     }
                                 }
 
-                                if (!limits2.Any(x => x.TypLimitu == limitPrac.TypLimitu && x.Okres == limitPrac.Okres && x.Dni == limitPrac.Dni))
+                                if (!limits.Any(x => x.TypLimitu == limitPrac.TypLimitu && x.Okres == limitPrac.Okres && x.Dni == limitPrac.Dni))
                                 {
                                     // Days are computed only once the row is known to be new.
                                     limitPrac.Dni = GetAvp(worker, item);
                                     limitPrac.DniOfficer = GetWnioskiOfficer(worker, item);
-                                    limits2.Add(limitPrac);
+                                    limits.Add(limitPrac);
                                     aktualny = limitPrac;
                                 }
                             }
@@ -204,13 +204,13 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                 }
             }
 
-            foreach (var item in limits2)
+            foreach (var item in limits)
             {
                 if (item.TypLimitu == "Dzień wolny officer (dni)")
                 {
                     // When the worker also has an AVP-and-above row this year, the officer days
                     // granted are reversed in Zmiana and only the days already used are kept.
-                    if (limits2.Any(x => x.TypLimitu == "Dzień wolny - AVP & Wyżej"))
+                    if (limits.Any(x => x.TypLimitu == "Dzień wolny - AVP & Wyżej"))
                     {
                         DefinicjaLimitu officerDefinition = _session.KalendModule().DefinicjeLimitow.WgNazwy[item.TypLimitu];
 
