@@ -1021,20 +1021,20 @@ namespace dorbenor.timetracking.Weryfikatory
       // Sums the hours of partial-day absences on the request's day and compares them with the
       // day's planned norm.
       IEnumerable items = wniosek.Pracownik.Czasy.KalkPracy.Nieobecnosci(new FromTo(wniosek.Dzien, wniosek.Dzien), true);
-      double num1 = 0.0;
-      foreach (object obj in items)
+      double czasNieobecnosci = 0.0;
+      foreach (object okres in items)
       {
-        if (obj is Nieobecnosc record && record.Definicja.TypOkresu == TypOkresuNieobecności.Całodniowe && !record.Całodzienna())
-          num1 += record.Czas.TotalHours;
+        if (okres is Nieobecnosc record && record.Definicja.TypOkresu == TypOkresuNieobecności.Całodniowe && !record.Całodzienna())
+          czasNieobecnosci += record.Czas.TotalHours;
       }
-      double num2 = wniosek.Pracownik.Czasy.KalkPlanu.Norma(new FromTo(wniosek.Dzien, wniosek.Dzien)).Czas.TotalHours;
+      double normaDnia = wniosek.Pracownik.Czasy.KalkPlanu.Norma(new FromTo(wniosek.Dzien, wniosek.Dzien)).Czas.TotalHours;
       // With no partial absence on the day there is nothing to compare, and the request passes.
-      if (num1 == 0.0)
+      if (czasNieobecnosci == 0.0)
         return;
       // Any difference from the norm rejects. For example, a 3 h absence on an 8 h day throws, and
       // only an absence totalling exactly 8 h passes. The exact double comparison has no
       // tolerance.
-      if (Math.Abs(num1 - num2) > 0.0)
+      if (Math.Abs(czasNieobecnosci - normaDnia) > 0.0)
         throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_JestnieobecnoscGodzinowaVerifier));
     }
     /// <summary>
@@ -1088,24 +1088,24 @@ namespace dorbenor.timetracking.Weryfikatory
       RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
       rowCondition2 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany) | (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.DoAnulowania);
       View<OdpracowanieWyjsciaPrywatnego> view = tt.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition2].CreateView();
-      Time zero1 = Time.Zero;
-      Time zero3 = Time.Zero;
+      Time czasWyjsc = Time.Zero;
+      Time czasOdpracowany = Time.Zero;
       // A private exit whose zones already have transfer positions is treated as settled and is
       // not added to the amount owed.
       foreach (WyjsciePrywatne record in source.Where(x => x != wniosek))
       {
-        bool flag = false;
+        bool rozliczone = false;
         foreach (WniosekStrefa wniosekStrefa in (IEnumerable)record.NadgodzinyStrefa)
         {
           if (tt.PozPrzeniesStref.WgStrefa[wniosekStrefa].Any())
-            flag = true;
+            rozliczone = true;
         }
-        if (!flag)
-          zero1 += record.Czas;
+        if (!rozliczone)
+          czasWyjsc += record.Czas;
       }
       foreach (OdpracowanieWyjsciaPrywatnego odpracowanieWyjsciaPrywatnego in view.Where(x => x != wniosek))
-        zero3 += odpracowanieWyjsciaPrywatnego.Czas;
-      Time zero4 = Time.Zero;
+        czasOdpracowany += odpracowanieWyjsciaPrywatnego.Czas;
+      Time czasPrzeniesien = Time.Zero;
       RowCondition rowCondition3 = RowCondition.ContainsIn("DataOkres", (object)wniosek.OkresRoliczeniowy);
       rowCondition3 &= (RowCondition)new FieldCondition.Equal("Pracownik", (object)((IWniosekPracownik)wniosek).Pracownik);
       rowCondition3 &= (RowCondition)new FieldCondition.Equal("ZamianaStref.TypZamiany", (object)TypZamiany.Zadeklarowane);
@@ -1113,11 +1113,11 @@ namespace dorbenor.timetracking.Weryfikatory
       foreach (PozycjaPrzeniesStref key in tt.PozPrzeniesStref.WgStrefa[rowCondition3].ToList<PozycjaPrzeniesStref>())
       {
         if (!tt.PozPrzeniesStref.WgPozycjaPrzenies[key].Any())
-          zero4 += key.PrzeniesionyCzas;
+          czasPrzeniesien += key.PrzeniesionyCzas;
       }
       // The check continues only when owed time exceeds what was worked off. For example, 2 h of
       // exits plus 1 h of transfers against 2 h worked off leaves 1 h owed.
-      if (zero1 + zero4 <= zero3)
+      if (czasWyjsc + czasPrzeniesien <= czasOdpracowany)
         return;
       // Owed time blocks the request only on a day that is free in the employee's plan.
       if (((KalkulatorBase)((IWniosekPracownik)wniosek).Pracownik.Czasy.KalkPlanu)[dzien].Definicja.Typ == TypDnia.Wolny)
@@ -1155,25 +1155,25 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       View<OdpracowanieWyjsciaPrywatnego> view = timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView();
-      Time zero1 = Time.Zero;
-      Time zero2 = Time.Zero;
-      Time zero3 = Time.Zero;
+      Time czasWyjsc = Time.Zero;
+      Time czasOdpracowany = Time.Zero;
+      Time czasPrzeniesien = Time.Zero;
       RowCondition rowCondition3 = (RowCondition)new FieldCondition.Contain("DataOkres", (object)wniosek.OkresRoliczeniowy);
       rowCondition3 &= (RowCondition)new FieldCondition.Equal("Pracownik", (object)wniosek.Pracownik);
       rowCondition3 &= (RowCondition)new FieldCondition.Equal("ZamianaStref.TypZamiany", (object)TypZamiany.Zadeklarowane);
       foreach (PozycjaPrzeniesStref record in TimeTrackingModule.GetInstance(wniosek.Session).PozPrzeniesStref.WgStrefa[rowCondition3])
-        zero3 += record.PrzeniesionyCzas;
+        czasPrzeniesien += record.PrzeniesionyCzas;
       foreach (WyjsciePrywatne wyjsciePrywatne in source)
-        zero1 += wyjsciePrywatne.Czas;
+        czasWyjsc += wyjsciePrywatne.Czas;
       // With no accepted exits and no declared transfers in the period, there is nothing to work
       // off.
-      if (zero1 + zero3 == Time.Zero)
+      if (czasWyjsc + czasPrzeniesien == Time.Zero)
         throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_BrakWyjsciaPrywatnegoDoOdpracowania));
       foreach (OdpracowanieWyjsciaPrywatnego odpracowanieWyjsciaPrywatnego in view)
-        zero2 += odpracowanieWyjsciaPrywatnego.Czas;
+        czasOdpracowany += odpracowanieWyjsciaPrywatnego.Czas;
       // The total worked off, including this request, may not exceed the exits and transfers to
       // work off. For example, 3 h owed and 3 h worked off passes, while 4 h is rejected.
-      if (zero1 + zero3 >= zero2)
+      if (czasWyjsc + czasPrzeniesien >= czasOdpracowany)
         return;
       throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_BrakWyjsciaPrywatnegoDoOdpracowania));
     }
@@ -1215,16 +1215,16 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void UjemnyBilans(RejestracjaNadgodzin wniosek)
     {
       // Both balances are computed by Bilans. The new request is measured against them.
-      Time time = Bilans.BilansCzas(wniosek, true, true);
-      int num = Bilans.BilansDni(wniosek, true, true);
+      Time bilansCzas = Bilans.BilansCzas(wniosek, true, true);
+      int bilansDni = Bilans.BilansDni(wniosek, true, true);
       // A request with zero computed days skips the days check. Otherwise it may not ask for more
       // days than the balance holds.
-      if (wniosek.WyliczoneDniDoOdbioru != 0 && wniosek.WyliczoneDniDoOdbioru > num)
+      if (wniosek.WyliczoneDniDoOdbioru != 0 && wniosek.WyliczoneDniDoOdbioru > bilansDni)
         throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_UjemnyBilans));
       // A zero time amount skips the time check, so day-only requests pass here.
       if (wniosek.CzasDoOdbioru == Time.Zero)
         return;
-      if (wniosek.CzasDoOdbioru > time)
+      if (wniosek.CzasDoOdbioru > bilansCzas)
         throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_UjemnyBilans));
     }
 
@@ -1238,8 +1238,8 @@ namespace dorbenor.timetracking.Weryfikatory
       RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
       View<WyjsciePrywatne> view1;
       View<OdpracowanieWyjsciaPrywatnego> view2;
-      Time time1;
-      Time time2;
+      Time czasWyjsc;
+      Time czasOdpracowany;
       // Requests already worked off, in full or in part, also count their own statuses when the
       // exits are summed.
       switch (((IWniosekStatus<StatusWniosku>)wniosek).StatusWniosku)
@@ -1261,16 +1261,16 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       view2 = timeTrackingModule.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition2].CreateView();
-      time1 = Time.Zero;
-      time2 = Time.Zero;
+      czasWyjsc = Time.Zero;
+      czasOdpracowany = Time.Zero;
       foreach (WyjsciePrywatne wyjsciePrywatne in view1)
-        time1 += wyjsciePrywatne.Czas;
+        czasWyjsc += wyjsciePrywatne.Czas;
       foreach (OdpracowanieWyjsciaPrywatnego odpracowanieWyjsciaPrywatnego in view2)
-        time2 += odpracowanieWyjsciaPrywatnego.Czas;
-      // time3 is the exit time left to work off. For example, 5 h of exits and 3 h worked off
+        czasOdpracowany += odpracowanieWyjsciaPrywatnego.Czas;
+      // doOdpracowania is the exit time left to work off. For example, 5 h of exits and 3 h worked off
       // leave 2 h, so a 3 h request gives −1 h and is rejected.
-      Time time3 = time1 - time2;
-      if (time3 >= Time.Zero && time3 - wniosek.Czas >= Time.Zero)
+      Time doOdpracowania = czasWyjsc - czasOdpracowany;
+      if (doOdpracowania >= Time.Zero && doOdpracowania - wniosek.Czas >= Time.Zero)
         return;
       throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_UjemnyBilans));
     }
