@@ -54,11 +54,10 @@ namespace dorbenor.timetracking.Weryfikatory
 
       foreach (dorbenor.timetracking.Model.WorkTimeIntern record2 in pracWTI[previousDayCondition].CreateView())
       {
-        // Despite its name, this holds the span of the previous-day request, not of the new one.
-        FromTime wniosekOdGodzDo = new FromTime(record2.OdGodz, record2.Czas);
+        FromTime poprzedniOdGodzDo = new FromTime(record2.OdGodz, record2.Czas);
         // Only previous-day requests whose span contains 24:00 can reach into this day. Requests
         // that end earlier in the evening are skipped.
-        if (wniosek.ID != record2.ID && wniosekOdGodzDo.Contain(new Time(24, 0)))
+        if (wniosek.ID != record2.ID && poprzedniOdGodzDo.Contain(new Time(24, 0)))
         {
           // The new request clashes when its start lies inside a window that begins at midnight
           // and has the part of the earlier request's Czas past 24:00 as its length.
