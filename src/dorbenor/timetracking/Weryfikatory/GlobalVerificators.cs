@@ -817,48 +817,48 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void IstniejeWniosekNiezaakceptowany(IWniosek wniosek)
     {
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
-      RowCondition roomie = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
-      roomie &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Zaakceptowany);
-      roomie &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.DoAnulowania);
-      roomie &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      roomie &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykorzystany);
-      roomie &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      roomie &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Odrzucony);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Zaakceptowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.DoAnulowania);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykorzystany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Odrzucony);
       // Only requests of the same concrete type as wniosek are inspected. Types not listed here
       // pass without a check.
       if (wniosek is RejestracjaNadgodzin)
       {
-        if (timeTrackingModule.RejNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
+        if (timeTrackingModule.RejNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Where(x => x != wniosek).Count() > 0)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is OdbiorNadgodzin)
       {
-        if (timeTrackingModule.OdbNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
+        if (timeTrackingModule.OdbNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Where(x => x != wniosek).Count() > 0)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is OdbiorNadgodzinKierownik)
       {
-        if (timeTrackingModule.OdbNadgodzinKier.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
+        if (timeTrackingModule.OdbNadgodzinKier.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Where(x => x != wniosek).Count() > 0)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is WyjsciePrywatne)
       {
-        if (timeTrackingModule.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
+        if (timeTrackingModule.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Where(x => x != wniosek).Count() > 0)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is OdpracowanieWyjsciaPrywatnego)
       {
-        if (timeTrackingModule.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
+        if (timeTrackingModule.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Where(x => x != wniosek).Count() > 0)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is PracaZdalna)
       {
-        if (timeTrackingModule.PraZdalna.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
+        if (timeTrackingModule.PraZdalna.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Where(x => x != wniosek).Count() > 0)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
       else if (wniosek is DzienWolnySwSobota)
       {
-        if (timeTrackingModule.PraZdalna.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Where(x => x != wniosek).Count() > 0)
+        if (timeTrackingModule.PraZdalna.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Where(x => x != wniosek).Count() > 0)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
     }
@@ -870,32 +870,32 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void IstniejeWniosekwDniu(IWniosek wniosek)
     {
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
-      RowCondition roomie = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
-      roomie &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      roomie &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
 
-      if (timeTrackingModule.RejNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Any())
+      if (timeTrackingModule.RejNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Any())
         throw new Exception(CoreTools.Translate(Strings.Ver_WniosekWdniu));
-      if (timeTrackingModule.OdbNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Any())
+      if (timeTrackingModule.OdbNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Any())
         throw new Exception(CoreTools.Translate(Strings.Ver_WniosekWdniu));
-      if (timeTrackingModule.OdbNadgodzinKier.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Any())
+      if (timeTrackingModule.OdbNadgodzinKier.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Any())
         throw new Exception(CoreTools.Translate(Strings.Ver_WniosekWdniu));
-      if (timeTrackingModule.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Any())
+      if (timeTrackingModule.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Any())
         throw new Exception(CoreTools.Translate(Strings.Ver_WniosekWdniu));
-      if (timeTrackingModule.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Any())
+      if (timeTrackingModule.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Any())
         throw new Exception(CoreTools.Translate(Strings.Ver_WniosekWdniu));
-      if (timeTrackingModule.PraZdalna.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][roomie].CreateView().Any())
+      if (timeTrackingModule.PraZdalna.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Any())
         throw new Exception(CoreTools.Translate(Strings.Ver_WniosekWdniu));
 
       // Also looks at hourly absence registrations, those with OdGodziny set, bounded by the day
       // of the request.
-      RowCondition condicja = (RowCondition)new FieldCondition.GreaterEqual("WnisekNieobecnosc.Okres.From", (object)wniosek.Dzien);
-      condicja &= (RowCondition)new FieldCondition.LessEqual("WnisekNieobecnosc.Okres.To", (object)wniosek.Dzien);
-      condicja &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      condicja &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      condicja &= (RowCondition)new FieldCondition.NotEqual("WnisekNieobecnosc.OdGodziny", (object)Time.Empty);
+      RowCondition nieobecnosciCondition = (RowCondition)new FieldCondition.GreaterEqual("WnisekNieobecnosc.Okres.From", (object)wniosek.Dzien);
+      nieobecnosciCondition &= (RowCondition)new FieldCondition.LessEqual("WnisekNieobecnosc.Okres.To", (object)wniosek.Dzien);
+      nieobecnosciCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      nieobecnosciCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
+      nieobecnosciCondition &= (RowCondition)new FieldCondition.NotEqual("WnisekNieobecnosc.OdGodziny", (object)Time.Empty);
 
-      if (timeTrackingModule.RejNieob.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][condicja].Any())
+      if (timeTrackingModule.RejNieob.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][nieobecnosciCondition].Any())
         throw new Exception(CoreTools.Translate(Strings.Ver_WniosekWdniu));
     }
     /// <summary>
