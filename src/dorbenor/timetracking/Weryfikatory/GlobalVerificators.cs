@@ -34,15 +34,15 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       // wyszukanie WTI z tego samego dnia
-      foreach (dorbenor.timetracking.Model.WorkTimeIntern record2 in pracWTI[rowCondition].CreateView())
+      foreach (dorbenor.timetracking.Model.WorkTimeIntern innyWniosek in pracWTI[rowCondition].CreateView())
       {
         // The ID comparison skips the request being validated, which can already sit in the table
         // when it is edited.
-        if (wniosek.ID != record2.ID && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
           // The clashing request's definition name is shown in Polish when the web user's language
           // is Polish, and in English otherwise.
-          string nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          string nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
@@ -52,18 +52,18 @@ namespace dorbenor.timetracking.Weryfikatory
       previousDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       previousDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
 
-      foreach (dorbenor.timetracking.Model.WorkTimeIntern record2 in pracWTI[previousDayCondition].CreateView())
+      foreach (dorbenor.timetracking.Model.WorkTimeIntern innyWniosek in pracWTI[previousDayCondition].CreateView())
       {
-        FromTime poprzedniOdGodzDo = new FromTime(record2.OdGodz, record2.Czas);
+        FromTime poprzedniOdGodzDo = new FromTime(innyWniosek.OdGodz, innyWniosek.Czas);
         // Only previous-day requests whose span contains 24:00 can reach into this day. Requests
         // that end earlier in the evening are skipped.
-        if (wniosek.ID != record2.ID && poprzedniOdGodzDo.Contain(new Time(24, 0)))
+        if (wniosek.ID != innyWniosek.ID && poprzedniOdGodzDo.Contain(new Time(24, 0)))
         {
           // The new request clashes when its start lies inside a window that begins at midnight
           // and has the part of the earlier request's Czas past 24:00 as its length.
-          if (new FromTime(Soneta.Types.Time.Zero, record2.Czas - (new Time(24, 0) - record2.OdGodz)).Contain(wniosek.OdGodz))
+          if (new FromTime(Soneta.Types.Time.Zero, innyWniosek.Czas - (new Time(24, 0) - innyWniosek.OdGodz)).Contain(wniosek.OdGodz))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
@@ -74,19 +74,19 @@ namespace dorbenor.timetracking.Weryfikatory
       nextDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       nextDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
 
-      foreach (dorbenor.timetracking.Model.WorkTimeIntern record2 in pracWTI[nextDayCondition].CreateView())
+      foreach (dorbenor.timetracking.Model.WorkTimeIntern innyWniosek in pracWTI[nextDayCondition].CreateView())
       {
         FromTime wniosekOdGodzDo = new FromTime(wniosek.OdGodz, wniosek.Czas);
         // The next-day check applies only when the new request itself reaches 24:00. A request
         // that ends before midnight cannot spill into the following day.
-        if (wniosek.ID != record2.ID && wniosekOdGodzDo.Contain(new Time(24, 0)))
+        if (wniosek.ID != innyWniosek.ID && wniosekOdGodzDo.Contain(new Time(24, 0)))
         {
           // The part of the new request that runs past midnight is its length minus the hours left
           // before 24:00. For example, 22:00 with Czas 4:00 leaves 4:00 − (24:00 − 22:00) = 2:00,
           // so a next-day request starting at 01:00 falls inside 0:00–2:00 and is rejected.
-          if (new FromTime(Soneta.Types.Time.Zero, wniosek.Czas - (new Time(24, 0) - wniosek.OdGodz)).Contain(record2.OdGodz))
+          if (new FromTime(Soneta.Types.Time.Zero, wniosek.Czas - (new Time(24, 0) - wniosek.OdGodz)).Contain(innyWniosek.OdGodz))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
@@ -111,69 +111,69 @@ namespace dorbenor.timetracking.Weryfikatory
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = tt.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView();
       // Filtering with x != wniosek and comparing IDs both exclude the request under validation.
       // The first compares the object, the second its stored identity.
-      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => x != wniosek))
+      foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => x != wniosek))
       {
         // The Dzien comparison repeats the row condition. Without it, a change to the condition
         // could let other days through.
-        if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien) && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdbiorNadgodzin record2 in (IEnumerable)tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
         // A full-day overtime pickup blocks the whole day, even when its hours do not intersect
         // the new request.
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)tt.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)tt.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (WyjsciePrywatne record2 in (IEnumerable)tt.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (WyjsciePrywatne innyWniosek in (IEnumerable)tt.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien) && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien) && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         // A business-trip free time of "0,5" day is matched against hours. Any other amount takes
         // the whole day, so the else branch rejects any request on that date.
-        if (record2.IloscDniOdbioruPodrozySluzbowej == "0,5")
+        if (innyWniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
-          if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && wniosekCzas.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+          if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
         else
         {
-          if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
+          if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
             throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
@@ -183,9 +183,9 @@ namespace dorbenor.timetracking.Weryfikatory
       RowCondition rowCondition2 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.Dzien);
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.DzienDrugiOdbioru)
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.DzienDrugiOdbioru)
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
       }
 
@@ -223,58 +223,58 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
+      foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
         // Hour overlaps are compared on every day of the period selected by the row condition.
-        if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
-        if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
-        if (wniosek.ID != record2.ID && record2.TypOdbioru == TypOdbioru.Calodniowy)
+        if (wniosek.ID != innyWniosek.ID && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
-        if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
-        if (wniosek.ID != record2.ID && record2.TypOdbioru == TypOdbioru.Calodniowy)
+        if (wniosek.ID != innyWniosek.ID && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (WyjsciePrywatne innyWniosek in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
-        if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
-        if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
-        if (record2.IloscDniOdbioruPodrozySluzbowej == "0,5")
+        if (innyWniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
-          if (wniosek.ID != record2.ID && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+          if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
@@ -282,7 +282,7 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           // A trip free time that is not half a day clashes with the absence whenever its day lies
           // in the absence period, whatever the hours.
-          if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien))
+          if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien))
             throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach));
         }
       }
@@ -293,11 +293,11 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition1 &= (RowCondition)new FieldCondition.GreaterEqual("DzienDrugiOdbioru", (object)wniosek.WnisekNieobecnosc.Okres.From);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
       {
-        if (wniosek.ID != record2.ID)
+        if (wniosek.ID != innyWniosek.ID)
         {
-          if (wniosek.WnisekNieobecnosc.Okres.Contains(record2.DzienDrugiOdbioru))
+          if (wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.DzienDrugiOdbioru))
             throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
@@ -313,66 +313,66 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = tt.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => x != wniosek))
+      foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien))
+        if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdbiorNadgodzin record2 in (IEnumerable)tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
         // This branch is only reached when the check above did not throw. Both conditions share
         // the same day test, so the request is already rejected earlier with the name-bearing
         // message.
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)tt.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)tt.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && record2.TypOdbioru == TypOdbioru.Calodniowy)
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (WyjsciePrywatne record2 in (IEnumerable)tt.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WyjsciePrywatne innyWniosek in (IEnumerable)tt.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien))
+        if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien))
+        if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         // A half-day trip still rejects here, with the name message. A longer trip rejects with
         // the full-day message.
-        if (record2.IloscDniOdbioruPodrozySluzbowej == "0,5")
+        if (innyWniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
-          if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
+          if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
-        else if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
+        else if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
       }
 
@@ -381,9 +381,9 @@ namespace dorbenor.timetracking.Weryfikatory
       RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.Dzien);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.DzienDrugiOdbioru)
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.DzienDrugiOdbioru)
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
       }
     }
@@ -400,113 +400,113 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
+      foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
         // Overtime registrations on the same day are rejected only for a free time longer than
         // half a day. A half-day free time may share the day with them.
         if (wniosek.IloscDniOdbioruPodrozySluzbowej != "0,5")
         {
-          if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien))
+          if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
-      foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         // For a half-day trip, an hour-based overtime pickup clashes only when the hours
         // intersect. A full-day pickup always clashes.
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
-          if (record2.TypOdbioru == TypOdbioru.Godzinowy)
+          if (innyWniosek.TypOdbioru == TypOdbioru.Godzinowy)
           {
-            if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+            if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
             {
-              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
               throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
             }
           }
-          else if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
+          else if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
             throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
         else
         {
           // For a trip longer than half a day, any pickup on that day rejects. Hour-based pickups
           // are named in the message, and full-day ones get the full-day message.
-          if (record2.TypOdbioru == TypOdbioru.Godzinowy)
+          if (innyWniosek.TypOdbioru == TypOdbioru.Godzinowy)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
-          if (record2.TypOdbioru == TypOdbioru.Godzinowy)
+          if (innyWniosek.TypOdbioru == TypOdbioru.Godzinowy)
           {
-            if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+            if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
             {
-              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
               throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
             }
           }
-          else if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
+          else if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
             throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
         else
         {
-          if (record2.TypOdbioru == TypOdbioru.Godzinowy)
+          if (innyWniosek.TypOdbioru == TypOdbioru.Godzinowy)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (WyjsciePrywatne innyWniosek in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         // For a half-day trip, private exits clash only when the hours overlap. For a longer trip,
         // any exit on the same day rejects.
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
-          if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+          if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien) && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
-        else if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
+        else if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach));
       }
-      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         // Working off a private exit is allowed on the same day as a half-day trip, but not
         // alongside a longer one.
         if (wniosek.IloscDniOdbioruPodrozySluzbowej != "0,5")
         {
-          if (wniosek.ID != record2.ID && !(wniosek.Dzien != record2.Dzien))
+          if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         // A half-day trip overlapping in hours is named first. Any other trip free time on the
         // same day rejects even without an hour overlap.
-        if (record2.IloscDniOdbioruPodrozySluzbowej == "0,5" && wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+        if (innyWniosek.IloscDniOdbioruPodrozySluzbowej == "0,5" && wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.Dzien)
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
@@ -515,11 +515,11 @@ namespace dorbenor.timetracking.Weryfikatory
       RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.Dzien);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID && wniosek.Dzien == record2.DzienDrugiOdbioru)
+        if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.DzienDrugiOdbioru)
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
@@ -538,26 +538,26 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
+      foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej != "0,5")
         {
-          if (wniosek.ID != record2.ID && !(wniosek.DzienDrugiOdbioru != record2.Dzien))
+          if (wniosek.ID != innyWniosek.ID && !(wniosek.DzienDrugiOdbioru != innyWniosek.Dzien))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
-      foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
-          if (record2.TypOdbioru == TypOdbioru.Godzinowy)
+          if (innyWniosek.TypOdbioru == TypOdbioru.Godzinowy)
           {
-            if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+            if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.Dzien && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
             {
-              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
               throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
             }
           }
@@ -568,74 +568,74 @@ namespace dorbenor.timetracking.Weryfikatory
             throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
           }
         }
-        else if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.Dzien)
+        else if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.Dzien)
         {
-          if (record2.TypOdbioru == TypOdbioru.Godzinowy)
+          if (innyWniosek.TypOdbioru == TypOdbioru.Godzinowy)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
-          if (record2.TypOdbioru == TypOdbioru.Godzinowy)
+          if (innyWniosek.TypOdbioru == TypOdbioru.Godzinowy)
           {
-            if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.Dzien && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+            if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.Dzien && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
             {
-              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
               throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
             }
           }
-          else if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.Dzien)
+          else if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.Dzien)
           {
             throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
           }
         }
-        else if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.Dzien)
+        else if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.Dzien)
         {
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (WyjsciePrywatne innyWniosek in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
-          if (wniosek.ID != record2.ID && !(wniosek.DzienDrugiOdbioru != record2.Dzien) && fromTime.IsIntersection(new FromTime(record2.OdGodz, record2.Czas)))
+          if (wniosek.ID != innyWniosek.ID && !(wniosek.DzienDrugiOdbioru != innyWniosek.Dzien) && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
-        else if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.Dzien)
+        else if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.Dzien)
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej != "0,5")
         {
-          if (wniosek.ID != record2.ID && !(wniosek.DzienDrugiOdbioru != record2.Dzien))
+          if (wniosek.ID != innyWniosek.ID && !(wniosek.DzienDrugiOdbioru != innyWniosek.Dzien))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
       }
       // Any other trip free time whose first day equals this trip's second day rejects, whatever
       // its length.
-      foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
-        if (wniosek.ID != record2.ID)
+        if (wniosek.ID != innyWniosek.ID)
         {
-          if (wniosek.DzienDrugiOdbioru == record2.Dzien)
+          if (wniosek.DzienDrugiOdbioru == innyWniosek.Dzien)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
@@ -647,11 +647,11 @@ namespace dorbenor.timetracking.Weryfikatory
         RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.DzienDrugiOdbioru);
         rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
         rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-        foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+        foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
         {
-          if (wniosek.ID != record2.ID && wniosek.DzienDrugiOdbioru == record2.DzienDrugiOdbioru)
+          if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.DzienDrugiOdbioru)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? record2.Definicja.Nazwa : record2.Definicja.NazwaEn;
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
             throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
           }
         }
@@ -671,14 +671,14 @@ namespace dorbenor.timetracking.Weryfikatory
         rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
         rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
         View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView();
-        foreach (RejestracjaNadgodzin record2 in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
+        foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
         {
-          if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien))
+          if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien))
           {
             // The message depends on the status of the clashing request. An accepted request, or
             // one awaiting cancellation, gets "request on that day". Any other status points to
             // requests not yet accepted.
-            switch (record2.StatusWniosku)
+            switch (innyWniosek.StatusWniosku)
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
@@ -688,13 +688,13 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (OdbiorNadgodzin record2 in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           // Overtime pickups are split by type so that a full-day pickup can report its own
           // message.
-          if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien) && record2.TypOdbioru != TypOdbioru.Calodniowy)
+          if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien) && innyWniosek.TypOdbioru != TypOdbioru.Calodniowy)
           {
-            switch (record2.StatusWniosku)
+            switch (innyWniosek.StatusWniosku)
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
@@ -703,9 +703,9 @@ namespace dorbenor.timetracking.Weryfikatory
                 throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
-          if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien) && record2.TypOdbioru == TypOdbioru.Calodniowy)
+          if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien) && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           {
-            switch (record2.StatusWniosku)
+            switch (innyWniosek.StatusWniosku)
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
@@ -715,11 +715,11 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (OdbiorNadgodzinKierownik record2 in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
-          if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien) && record2.TypOdbioru != TypOdbioru.Calodniowy)
+          if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien) && innyWniosek.TypOdbioru != TypOdbioru.Calodniowy)
           {
-            switch (record2.StatusWniosku)
+            switch (innyWniosek.StatusWniosku)
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
@@ -728,9 +728,9 @@ namespace dorbenor.timetracking.Weryfikatory
                 throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
             }
           }
-          if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien) && record2.TypOdbioru == TypOdbioru.Calodniowy)
+          if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien) && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           {
-            switch (record2.StatusWniosku)
+            switch (innyWniosek.StatusWniosku)
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
@@ -740,11 +740,11 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (WyjsciePrywatne record2 in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (WyjsciePrywatne innyWniosek in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
-          if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien))
+          if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien))
           {
-            switch (record2.StatusWniosku)
+            switch (innyWniosek.StatusWniosku)
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
@@ -754,11 +754,11 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (OdpracowanieWyjsciaPrywatnego record2 in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
-          if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien))
+          if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien))
           {
-            switch (record2.StatusWniosku)
+            switch (innyWniosek.StatusWniosku)
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
@@ -768,13 +768,13 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
-          if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.Dzien))
+          if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien))
           {
             // Trip free time also counts as settled when it is Wykorzystany or WOdbiorze. Those
             // statuses exist only for this type in the switches here.
-            switch (record2.StatusWniosku)
+            switch (innyWniosek.StatusWniosku)
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
@@ -791,11 +791,11 @@ namespace dorbenor.timetracking.Weryfikatory
         RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("DzienDrugiOdbioru", (object)wniosek.WnisekNieobecnosc.Okres);
         rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
         rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-        foreach (WolnePodrozSluzb record2 in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => (IRow)x != wniosek))
         {
-          if (wniosek.ID != record2.ID && wniosek.WnisekNieobecnosc.Okres.Contains(record2.DzienDrugiOdbioru))
+          if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.DzienDrugiOdbioru))
           {
-            switch (record2.StatusWniosku)
+            switch (innyWniosek.StatusWniosku)
             {
               case StatusWniosku.Zaakceptowany:
               case StatusWniosku.DoAnulowania:
