@@ -942,28 +942,28 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           // Only absences of a full-day type that are entered for part of the day have hours to
           // compare. True whole-day absences are left to the other verifiers.
-          if (okresNieobecności is Nieobecnosc record1 && record1.Definicja.TypOkresu == TypOkresuNieobecności.Całodniowe && !record1.Całodzienna())
+          if (okresNieobecności is Nieobecnosc nieobecnosc && nieobecnosc.Definicja.TypOkresu == TypOkresuNieobecności.Całodniowe && !nieobecnosc.Całodzienna())
           {
-            FromTime fromTime1 = new FromTime(record1.OdGodziny, record1.Czas);
-            FromTime fromTime2 = new FromTime(wniosek.OdGodz, wniosek.Czas);
-            if (fromTime1.IsIntersection(fromTime2))
+            FromTime czasNieobecnosci = new FromTime(nieobecnosc.OdGodziny, nieobecnosc.Czas);
+            FromTime czasWniosku = new FromTime(wniosek.OdGodz, wniosek.Czas);
+            if (czasNieobecnosci.IsIntersection(czasWniosku))
               throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_IstniejeWniosekNieobecnosc));
           }
         }
       }
-      else if (WPS is WolnePodrozSluzb record1)
+      else if (WPS is WolnePodrozSluzb podroz)
       {
         foreach (OkresNieobecności okresNieobecności in wniosek.Pracownik.Czasy.KalkPracy.Nieobecnosci(new FromTo(wniosek.Dzien, wniosek.Dzien), true))
         {
-          if (okresNieobecności is Nieobecnosc record2 && record2.Definicja.TypOkresu == TypOkresuNieobecności.Całodniowe && !record2.Całodzienna())
+          if (okresNieobecności is Nieobecnosc nieobecnosc && nieobecnosc.Definicja.TypOkresu == TypOkresuNieobecności.Całodniowe && !nieobecnosc.Całodzienna())
           {
             // A half-day trip clashes only on overlapping hours. A longer trip clashes with any
             // partial absence on that day.
-            if (record1.IloscDniOdbioruPodrozySluzbowej == "0,5")
+            if (podroz.IloscDniOdbioruPodrozySluzbowej == "0,5")
             {
-              FromTime fromTime1 = new FromTime(record2.OdGodziny, record2.Czas);
-              FromTime fromTime2 = new FromTime(wniosek.OdGodz, wniosek.Czas);
-              if (fromTime1.IsIntersection(fromTime2))
+              FromTime czasNieobecnosci = new FromTime(nieobecnosc.OdGodziny, nieobecnosc.Czas);
+              FromTime czasWniosku = new FromTime(wniosek.OdGodz, wniosek.Czas);
+              if (czasNieobecnosci.IsIntersection(czasWniosku))
                 throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_IstniejeWniosekNieobecnosc));
             }
             else
@@ -975,17 +975,17 @@ namespace dorbenor.timetracking.Weryfikatory
 
         // The second day is checked with the same rules. When DzienDrugiOdbioru is not set, the
         // single day is built from Date.Empty.
-        IEnumerable itemsDrugiDzien = wniosek.Pracownik.Czasy.KalkPracy.Nieobecnosci(new FromTo(record1.DzienDrugiOdbioru, record1.DzienDrugiOdbioru), true);
+        IEnumerable itemsDrugiDzien = wniosek.Pracownik.Czasy.KalkPracy.Nieobecnosci(new FromTo(podroz.DzienDrugiOdbioru, podroz.DzienDrugiOdbioru), true);
 
         foreach (OkresNieobecności okresNieobecności in itemsDrugiDzien)
         {
-          if (okresNieobecności is Nieobecnosc record2 && record2.Definicja.TypOkresu == TypOkresuNieobecności.Całodniowe && !record2.Całodzienna())
+          if (okresNieobecności is Nieobecnosc nieobecnosc && nieobecnosc.Definicja.TypOkresu == TypOkresuNieobecności.Całodniowe && !nieobecnosc.Całodzienna())
           {
-            if (record1.IloscDniOdbioruPodrozySluzbowej == "0,5")
+            if (podroz.IloscDniOdbioruPodrozySluzbowej == "0,5")
             {
-              FromTime fromTime1 = new FromTime(record2.OdGodziny, record2.Czas);
-              FromTime fromTime2 = new FromTime(wniosek.OdGodz, wniosek.Czas);
-              if (fromTime1.IsIntersection(fromTime2))
+              FromTime czasNieobecnosci = new FromTime(nieobecnosc.OdGodziny, nieobecnosc.Czas);
+              FromTime czasWniosku = new FromTime(wniosek.OdGodz, wniosek.Czas);
+              if (czasNieobecnosci.IsIntersection(czasWniosku))
                 throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_IstniejeWniosekNieobecnosc));
             }
             else
@@ -1362,23 +1362,23 @@ namespace dorbenor.timetracking.Weryfikatory
 
       foreach (OkresNieobecności okresNieobecności in items)
       {
-        if (okresNieobecności is Nieobecnosc record1 && record1.Definicja.TypOkresu == TypOkresuNieobecności.Całodniowe && !record1.Całodzienna())
+        if (okresNieobecności is Nieobecnosc nieobecnosc && nieobecnosc.Definicja.TypOkresu == TypOkresuNieobecności.Całodniowe && !nieobecnosc.Całodzienna())
         {
-          FromTime fromTime1 = new FromTime(record1.OdGodziny, record1.Czas);
+          FromTime czasNieobecnosci = new FromTime(nieobecnosc.OdGodziny, nieobecnosc.Czas);
 
           // Each set day is compared from its own start hour, with the request's full Czas as the
           // length.
           if (wniosek.Doba1 != null)
           {
-            var FromTime2 = new FromTime(wniosek.Doba1.Dzien.OdGodziny, wniosek.Czas);
-            if (fromTime1.IsIntersection(FromTime2))
+            var czasDoby = new FromTime(wniosek.Doba1.Dzien.OdGodziny, wniosek.Czas);
+            if (czasNieobecnosci.IsIntersection(czasDoby))
               return true;
           }
 
           if (wniosek.Doba2 != null)
           {
-            var FromTime2 = new FromTime(wniosek.Doba2.Dzien.OdGodziny, wniosek.Czas);
-            if (fromTime1.IsIntersection(FromTime2))
+            var czasDoby = new FromTime(wniosek.Doba2.Dzien.OdGodziny, wniosek.Czas);
+            if (czasNieobecnosci.IsIntersection(czasDoby))
               return true;
           }
         }
