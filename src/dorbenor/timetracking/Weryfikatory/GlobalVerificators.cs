@@ -111,7 +111,7 @@ namespace dorbenor.timetracking.Weryfikatory
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = tt.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView();
       // Filtering with x != wniosek and comparing IDs both exclude the request under validation.
       // The first compares the object, the second its stored identity.
-      foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => x != wniosek))
+      foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => x != wniosek))
       {
         // The Dzien comparison repeats the row condition. Without it, a change to the condition
         // could let other days through.
@@ -121,7 +121,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzin innyWniosek in tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
@@ -133,7 +133,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)tt.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzinKierownik innyWniosek in tt.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
@@ -143,7 +143,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (WyjsciePrywatne innyWniosek in (IEnumerable)tt.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (WyjsciePrywatne innyWniosek in tt.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien) && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
@@ -151,7 +151,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien) && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
@@ -159,7 +159,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         // A business-trip free time of "0,5" day is matched against hours. Any other amount takes
         // the whole day, so the else branch rejects any request on that date.
@@ -183,7 +183,7 @@ namespace dorbenor.timetracking.Weryfikatory
       RowCondition rowCondition2 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.Dzien);
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.DzienDrugiOdbioru)
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
@@ -223,7 +223,7 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
+      foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
         // Hour overlaps are compared on every day of the period selected by the row condition.
         if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
@@ -232,7 +232,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzin innyWniosek in timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
@@ -242,7 +242,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != innyWniosek.ID && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzinKierownik innyWniosek in timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
@@ -252,7 +252,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != innyWniosek.ID && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (WyjsciePrywatne innyWniosek in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (WyjsciePrywatne innyWniosek in timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
@@ -260,7 +260,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
@@ -268,7 +268,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (innyWniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
@@ -293,7 +293,7 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition1 &= (RowCondition)new FieldCondition.GreaterEqual("DzienDrugiOdbioru", (object)wniosek.WnisekNieobecnosc.Okres.From);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID)
         {
@@ -313,7 +313,7 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = tt.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => x != wniosek))
+      foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
         {
@@ -321,7 +321,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzin innyWniosek in tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
         {
@@ -334,7 +334,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)tt.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdbiorNadgodzinKierownik innyWniosek in tt.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
         {
@@ -344,7 +344,7 @@ namespace dorbenor.timetracking.Weryfikatory
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
       }
-      foreach (WyjsciePrywatne innyWniosek in (IEnumerable)tt.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WyjsciePrywatne innyWniosek in tt.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
         {
@@ -352,7 +352,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
         {
@@ -360,7 +360,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         // A half-day trip still rejects here, with the name message. A longer trip rejects with
         // the full-day message.
@@ -381,7 +381,7 @@ namespace dorbenor.timetracking.Weryfikatory
       RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.Dzien);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.DzienDrugiOdbioru)
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
@@ -400,7 +400,7 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
+      foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
         // Overtime registrations on the same day are rejected only for a free time longer than
         // half a day. A half-day free time may share the day with them.
@@ -413,7 +413,7 @@ namespace dorbenor.timetracking.Weryfikatory
           }
         }
       }
-      foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzin innyWniosek in timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         // For a half-day trip, an hour-based overtime pickup clashes only when the hours
         // intersect. A full-day pickup always clashes.
@@ -442,7 +442,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzinKierownik innyWniosek in timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
@@ -467,7 +467,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (WyjsciePrywatne innyWniosek in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (WyjsciePrywatne innyWniosek in timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         // For a half-day trip, private exits clash only when the hours overlap. For a longer trip,
         // any exit on the same day rejects.
@@ -482,7 +482,7 @@ namespace dorbenor.timetracking.Weryfikatory
         else if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach));
       }
-      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         // Working off a private exit is allowed on the same day as a half-day trip, but not
         // alongside a longer one.
@@ -495,7 +495,7 @@ namespace dorbenor.timetracking.Weryfikatory
           }
         }
       }
-      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         // A half-day trip overlapping in hours is named first. Any other trip free time on the
         // same day rejects even without an hour overlap.
@@ -515,7 +515,7 @@ namespace dorbenor.timetracking.Weryfikatory
       RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.Dzien);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.DzienDrugiOdbioru)
         {
@@ -538,7 +538,7 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
       rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
-      foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
+      foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej != "0,5")
         {
@@ -549,7 +549,7 @@ namespace dorbenor.timetracking.Weryfikatory
           }
         }
       }
-      foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzin innyWniosek in timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
@@ -578,7 +578,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdbiorNadgodzinKierownik innyWniosek in timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
@@ -600,7 +600,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
       }
-      foreach (WyjsciePrywatne innyWniosek in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (WyjsciePrywatne innyWniosek in timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej == "0,5")
         {
@@ -616,7 +616,7 @@ namespace dorbenor.timetracking.Weryfikatory
           throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
         }
       }
-      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
+      foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.IloscDniOdbioruPodrozySluzbowej != "0,5")
         {
@@ -629,7 +629,7 @@ namespace dorbenor.timetracking.Weryfikatory
       }
       // Any other trip free time whose first day equals this trip's second day rejects, whatever
       // its length.
-      foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
+      foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID)
         {
@@ -647,7 +647,7 @@ namespace dorbenor.timetracking.Weryfikatory
         RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.DzienDrugiOdbioru);
         rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
         rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-        foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
+        foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.DzienDrugiOdbioru)
           {
@@ -671,7 +671,7 @@ namespace dorbenor.timetracking.Weryfikatory
         rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
         rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
         View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView();
-        foreach (RejestracjaNadgodzin innyWniosek in (IEnumerable)rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
+        foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien))
           {
@@ -688,7 +688,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (OdbiorNadgodzin innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (OdbiorNadgodzin innyWniosek in timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           // Overtime pickups are split by type so that a full-day pickup can report its own
           // message.
@@ -715,7 +715,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (OdbiorNadgodzinKierownik innyWniosek in (IEnumerable)timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (OdbiorNadgodzinKierownik innyWniosek in timeTrackingModule.OdbNadgodzinKier.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien) && innyWniosek.TypOdbioru != TypOdbioru.Calodniowy)
           {
@@ -740,7 +740,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (WyjsciePrywatne innyWniosek in (IEnumerable)timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (WyjsciePrywatne innyWniosek in timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien))
           {
@@ -754,7 +754,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in (IEnumerable)timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien))
           {
@@ -768,7 +768,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
           }
         }
-        foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.Dzien))
           {
@@ -791,7 +791,7 @@ namespace dorbenor.timetracking.Weryfikatory
         RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("DzienDrugiOdbioru", (object)wniosek.WnisekNieobecnosc.Okres);
         rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
         rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-        foreach (WolnePodrozSluzb innyWniosek in (IEnumerable)timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => (IRow)x != wniosek))
+        foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.DzienDrugiOdbioru))
           {
