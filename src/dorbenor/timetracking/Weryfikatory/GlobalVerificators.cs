@@ -43,7 +43,7 @@ namespace dorbenor.timetracking.Weryfikatory
           // The clashing request's definition name is shown in Polish when the web user's language
           // is Polish, and in English otherwise.
           string nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
 
@@ -64,7 +64,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (new FromTime(Soneta.Types.Time.Zero, innyWniosek.Czas - (new Time(24, 0) - innyWniosek.OdGodz)).Contain(wniosek.OdGodz))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
       }
@@ -87,7 +87,7 @@ namespace dorbenor.timetracking.Weryfikatory
           if (new FromTime(Soneta.Types.Time.Zero, wniosek.Czas - (new Time(24, 0) - wniosek.OdGodz)).Contain(innyWniosek.OdGodz))
           {
             String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(wniosek.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
       }
@@ -117,16 +117,16 @@ namespace dorbenor.timetracking.Weryfikatory
         // could let other days through.
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien) && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
       foreach (OdbiorNadgodzin innyWniosek in tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
         // A full-day overtime pickup blocks the whole day, even when its hours do not intersect
         // the new request.
@@ -137,8 +137,8 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
@@ -147,16 +147,16 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien) && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
       foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien) && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
       foreach (WolnePodrozSluzb innyWniosek in tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
@@ -167,8 +167,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && wniosekCzas.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
         else
@@ -228,16 +228,16 @@ namespace dorbenor.timetracking.Weryfikatory
         // Hour overlaps are compared on every day of the period selected by the row condition.
         if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
       foreach (OdbiorNadgodzin innyWniosek in timeTrackingModule.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
         if (wniosek.ID != innyWniosek.ID && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
@@ -246,8 +246,8 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
         if (wniosek.ID != innyWniosek.ID && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
@@ -256,16 +256,16 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
       foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
       foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
@@ -274,8 +274,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.ID != innyWniosek.ID && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
         else
@@ -317,16 +317,16 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
       foreach (OdbiorNadgodzin innyWniosek in tt.OdbNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
         // This branch is only reached when the check above did not throw. Both conditions share
         // the same day test, so the request is already rejected earlier with the name-bearing
@@ -338,8 +338,8 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && innyWniosek.TypOdbioru == TypOdbioru.Calodniowy)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Var_WniosekCalodniowy));
@@ -348,16 +348,16 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
       foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in tt.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
       foreach (WolnePodrozSluzb innyWniosek in tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => x != wniosek))
@@ -368,8 +368,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
         else if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
@@ -408,8 +408,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
       }
@@ -423,8 +423,8 @@ namespace dorbenor.timetracking.Weryfikatory
           {
             if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
             {
-              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
             }
           }
           else if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
@@ -436,8 +436,8 @@ namespace dorbenor.timetracking.Weryfikatory
           // are named in the message, and full-day ones get the full-day message.
           if (innyWniosek.TypOdbioru == TypOdbioru.Godzinowy)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
@@ -450,8 +450,8 @@ namespace dorbenor.timetracking.Weryfikatory
           {
             if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
             {
-              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
             }
           }
           else if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
@@ -461,8 +461,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (innyWniosek.TypOdbioru == TypOdbioru.Godzinowy)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
@@ -475,8 +475,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien) && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
         else if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
@@ -490,8 +490,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.ID != innyWniosek.ID && !(wniosek.Dzien != innyWniosek.Dzien))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
       }
@@ -501,13 +501,13 @@ namespace dorbenor.timetracking.Weryfikatory
         // same day rejects even without an hour overlap.
         if (innyWniosek.IloscDniOdbioruPodrozySluzbowej == "0,5" && wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.Dzien)
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
 
@@ -519,8 +519,8 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.DzienDrugiOdbioru)
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
     }
@@ -544,8 +544,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.ID != innyWniosek.ID && !(wniosek.DzienDrugiOdbioru != innyWniosek.Dzien))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
       }
@@ -557,8 +557,8 @@ namespace dorbenor.timetracking.Weryfikatory
           {
             if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.Dzien && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
             {
-              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
             }
           }
           else
@@ -572,8 +572,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (innyWniosek.TypOdbioru == TypOdbioru.Godzinowy)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
           throw new Exception(CoreTools.Translate(Strings.Var_WniosekCalodniowy));
         }
@@ -586,8 +586,8 @@ namespace dorbenor.timetracking.Weryfikatory
           {
             if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.Dzien && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
             {
-              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+              String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+              throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
             }
           }
           else if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.Dzien)
@@ -606,14 +606,14 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.ID != innyWniosek.ID && !(wniosek.DzienDrugiOdbioru != innyWniosek.Dzien) && fromTime.IsIntersection(new FromTime(innyWniosek.OdGodz, innyWniosek.Czas)))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
         else if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.Dzien)
         {
-          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+          String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+          throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
         }
       }
       foreach (OdpracowanieWyjsciaPrywatnego innyWniosek in timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition].CreateView().Where(x => (IRow)x != wniosek))
@@ -622,8 +622,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.ID != innyWniosek.ID && !(wniosek.DzienDrugiOdbioru != innyWniosek.Dzien))
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
       }
@@ -635,8 +635,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.DzienDrugiOdbioru == innyWniosek.Dzien)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
       }
@@ -651,8 +651,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.DzienDrugiOdbioru)
           {
-            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(((View)rejestracjaNadgodzinView).Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
-            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, (object)nazwa)));
+            String nazwa = Object.Equals(GlobalHelpers.RetrieveWebUserLanguage(rejestracjaNadgodzinView.Session.Login.WebUserInstance.Host as Pracownik), CoreTools.CulturePL) ? innyWniosek.Definicja.Nazwa : innyWniosek.Definicja.NazwaEn;
+            throw new Exception(CoreTools.Translate(string.Format(dorbenor.timetracking.Strings.Var_IstniejeWniosekWPodanychGodzinach, nazwa)));
           }
         }
       }
