@@ -14,13 +14,13 @@ namespace dorbenor.timetracking.Weryfikatory
     /// </summary>
     public class NieobecnoscAkceptacjaZamknietyOkresVerifier : RowVerifier
     {
-        RejestracjaNieobecnosci lv;
+        RejestracjaNieobecnosci _wniosek;
         const string PropName = "Dzien";
 
-        public NieobecnoscAkceptacjaZamknietyOkresVerifier(RejestracjaNieobecnosci row) : base(row) { lv = row; }
+        public NieobecnoscAkceptacjaZamknietyOkresVerifier(RejestracjaNieobecnosci row) : base(row) { _wniosek = row; }
 
-        public string GetHREmail { get { return lv.Session.TimeTrackingCoreConfig().HREmail; } }
-        public string DzienBlokady { get { return GlobalHelper.DzienBlokady(lv.Session).ToString(); } }
+        public string GetHREmail { get { return _wniosek.Session.TimeTrackingCoreConfig().HREmail; } }
+        public string DzienBlokady { get { return GlobalHelper.DzienBlokady(_wniosek.Session).ToString(); } }
 
         public override string Description
         {
@@ -35,38 +35,38 @@ namespace dorbenor.timetracking.Weryfikatory
         public string KomunikatBledu { get; set; }
         protected override bool IsValid()
         {
-            TimeTrackingCoreConfig c = lv.Session.TimeTrackingCoreConfig();
+            TimeTrackingCoreConfig config = _wniosek.Session.TimeTrackingCoreConfig();
             // Two modes. Either a lock day counted relative to the month of the absence start, or
             // a plain rule that only absences from today onward are allowed.
-            if (!c.BlokadaWnioskuWedługBiezacegoMiesiaca)
+            if (!config.BlokadaWnioskuWedługBiezacegoMiesiaca)
             {
                 KomunikatBledu = String.Format(Strings.Ver_ClosedPeriodAcept, DzienBlokady, GetHREmail);
-                int b = dorbenor.timetracking.core.Helper.GlobalHelper.DzienBlokady(lv.Session);
-                Interpretacja i = dorbenor.timetracking.core.Helper.GlobalHelper.RodzajBlokady(lv.Session);
-                Date a = Date.SysToday;
-                switch (i)
+                int dniBlokady = dorbenor.timetracking.core.Helper.GlobalHelper.DzienBlokady(_wniosek.Session);
+                Interpretacja rodzajBlokady = dorbenor.timetracking.core.Helper.GlobalHelper.RodzajBlokady(_wniosek.Session);
+                Date dzisiaj = Date.SysToday;
+                switch (rodzajBlokady)
                 {
                     case Interpretacja.OdPierwszegoDnia:
                         // Example with lock day 5 and an absence starting 14 March: the request
                         // stays acceptable while today is before 6 March.
-                        return lv.WnisekNieobecnosc.Okres.From.FirstDayMonth() + b > a;
+                        return _wniosek.WnisekNieobecnosc.Okres.From.FirstDayMonth() + dniBlokady > dzisiaj;
                     case Interpretacja.DoOstatniegoDnia:
-                        // Counted back from month end. With b = 5 and a March start, today must be
+                        // Counted back from month end. With dniBlokady = 5 and a March start, today must be
                         // before 26 March.
-                        return lv.WnisekNieobecnosc.Okres.From.LastDayMonth() - b > a;
+                        return _wniosek.WnisekNieobecnosc.Okres.From.LastDayMonth() - dniBlokady > dzisiaj;
                     case Interpretacja.NastepnyDzienMiesiaca:
-                        // Counted into the following month. With b = 5 and a March start, today
+                        // Counted into the following month. With dniBlokady = 5 and a March start, today
                         // must be before 6 April.
-                        return lv.WnisekNieobecnosc.Okres.From.AddMonths(1).FirstDayMonth() + b > a;
+                        return _wniosek.WnisekNieobecnosc.Okres.From.AddMonths(1).FirstDayMonth() + dniBlokady > dzisiaj;
                     default:
                         return true;
                 }
             }
             else
             {
-                KomunikatBledu = string.Format(Strings.Ver_ClosedPeriodAceptWgMiesiaca, c.HREmail);
+                KomunikatBledu = string.Format(Strings.Ver_ClosedPeriodAceptWgMiesiaca, config.HREmail);
                 // An absence starting today is still allowed.
-                return lv.WnisekNieobecnosc.Okres.From >= Date.Today;
+                return _wniosek.WnisekNieobecnosc.Okres.From >= Date.Today;
             }
         }
 

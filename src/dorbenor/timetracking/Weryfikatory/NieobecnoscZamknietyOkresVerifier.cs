@@ -14,10 +14,10 @@ namespace dorbenor.timetracking.Weryfikatory
    /// </summary>
    public class NieobecnoscZamknietyOkresVerifier : RowVerifier
     {
-        private RejestracjaNieobecnosci lx;
+        private RejestracjaNieobecnosci _wniosek;
         const string PropName = "Dzien";
 
-        public NieobecnoscZamknietyOkresVerifier(RejestracjaNieobecnosci row) : base(row) { lx = row; }
+        public NieobecnoscZamknietyOkresVerifier(RejestracjaNieobecnosci row) : base(row) { _wniosek = row; }
 
         public override string Description
         {
@@ -37,37 +37,37 @@ namespace dorbenor.timetracking.Weryfikatory
 
         protected override bool IsValid()
         {
-            TimeTrackingCoreConfig c = lx.Session.TimeTrackingCoreConfig();
+            TimeTrackingCoreConfig config = _wniosek.Session.TimeTrackingCoreConfig();
             // The same lock-day rules as the acceptance check, but with a message that has no HR
             // contact in this mode.
-            if (!c.BlokadaWnioskuWedługBiezacegoMiesiaca)
+            if (!config.BlokadaWnioskuWedługBiezacegoMiesiaca)
             {
                 KomunikatBledu = Strings.Ver_ClosedPeriod;
-                int b = dorbenor.timetracking.core.Helper.GlobalHelper.DzienBlokady(lx.Session);
-                Interpretacja i = dorbenor.timetracking.core.Helper.GlobalHelper.RodzajBlokady(lx.Session);
-                Date a = Date.SysToday;
-                switch (i)
+                int dniBlokady = dorbenor.timetracking.core.Helper.GlobalHelper.DzienBlokady(_wniosek.Session);
+                Interpretacja rodzajBlokady = dorbenor.timetracking.core.Helper.GlobalHelper.RodzajBlokady(_wniosek.Session);
+                Date dzisiaj = Date.SysToday;
+                switch (rodzajBlokady)
                 {
                     case Interpretacja.OdPierwszegoDnia:
                         // With lock day 5, an absence starting in March can be entered only before
                         // 6 March.
-                        return lx.WnisekNieobecnosc.Okres.From.FirstDayMonth() + b > a;
+                        return _wniosek.WnisekNieobecnosc.Okres.From.FirstDayMonth() + dniBlokady > dzisiaj;
                     case Interpretacja.DoOstatniegoDnia:
-                        // With b = 5, an absence starting in March can be entered only before 26
+                        // With dniBlokady = 5, an absence starting in March can be entered only before 26
                         // March.
-                        return lx.WnisekNieobecnosc.Okres.From.LastDayMonth() - b > a;
+                        return _wniosek.WnisekNieobecnosc.Okres.From.LastDayMonth() - dniBlokady > dzisiaj;
                     case Interpretacja.NastepnyDzienMiesiaca:
-                        // With b = 5, an absence starting in March can be entered until 5 April.
-                        return lx.WnisekNieobecnosc.Okres.From.AddMonths(1).FirstDayMonth() + b > a;
+                        // With dniBlokady = 5, an absence starting in March can be entered until 5 April.
+                        return _wniosek.WnisekNieobecnosc.Okres.From.AddMonths(1).FirstDayMonth() + dniBlokady > dzisiaj;
                     default:
                         return true;
                 }
             }
             else
             {
-                KomunikatBledu = string.Format(Strings.Ver_ClosedPeriodWgMiesiaca, c.HREmail);
+                KomunikatBledu = string.Format(Strings.Ver_ClosedPeriodWgMiesiaca, config.HREmail);
                 // An absence that starts today still counts as open.
-                return lx.WnisekNieobecnosc.Okres.From >= Date.Today;
+                return _wniosek.WnisekNieobecnosc.Okres.From >= Date.Today;
             }
 
         }
