@@ -75,8 +75,7 @@ public class CzasWNormieDobowejVerifier : RowVerifier
         if (dzienPlanu != null) return dzienPlanu;
         var pracHistoriaRow = pracownik[date];
         var kalendarzItem = pracHistoriaRow.Etat.Kalendarz;
-        var item = kalendarzItem.Dni[date];
-        return item;
+        return kalendarzItem.Dni[date];
     }
 
     public override VerifierType Type => VerifierType.IndependentVerifier;
