@@ -36,9 +36,9 @@ public class PodzielnikiZmianaEtatUmowaVerifier : RowVerifier<ZmianaEtatUmowa>
             }
             // The symbol is built from the part of the salon before the first ';' plus the
             // subcategory symbol. For example, "S01;Name" with "K2" gives "S01-K2".
-            string str1 = zat.Salon.Split(';')[0];
-            string str2 = zat.Podkategoria.Symbol;
-            string symbolPodzielnika = string.Join("-", str1, str2);
+            string salonId = zat.Salon.Split(';')[0];
+            string symbolPodkategorii = zat.Podkategoria.Symbol;
+            string symbolPodzielnika = string.Join("-", salonId, symbolPodkategorii);
             ElemSlownika elem =
                 elementySlownika
                 .OfType<ElemSlownika>()
