@@ -69,14 +69,14 @@ namespace dorbenor.timetracking.Weryfikatory
             // The requested period is added when at least one end is set.
             if (Row.OkresZatrudnieniaOd != Date.Empty || Row.OkresZatrudnieniaDo != Date.Empty)
                 miesiaceDniList.Add(this.GetMiesiaceDni(new FromTo(Row.OkresZatrudnieniaOd, Row.OkresZatrudnieniaDo)));
-            MiesiaceDni miesiaceDni1 = new MiesiaceDni();
-            decimal num = Math.Floor((Decimal)miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) / new Decimal(30));
-            miesiaceDni1.Miesiace = miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Miesiace)) + (int)num;
-            decimal d = num * new Decimal(30);
-            miesiaceDni1.Dni = miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) - (int)d;
+            MiesiaceDni suma = new MiesiaceDni();
+            decimal miesiaceZDni = Math.Floor((Decimal)miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) / new Decimal(30));
+            suma.Miesiace = miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Miesiace)) + (int)miesiaceZDni;
+            decimal dniWMiesiacach = miesiaceZDni * new Decimal(30);
+            suma.Dni = miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) - (int)dniWMiesiacach;
             // Stored so that Data33 can build the message from the same total.
-            this.MiesiaceDni = miesiaceDni1;
-            return miesiaceDni1;
+            this.MiesiaceDni = suma;
+            return suma;
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace dorbenor.timetracking.Weryfikatory
         private MiesiaceDni GetMiesiaceDni(FromTo okres)
         {
             MiesiaceDni miesiaceDni = new MiesiaceDni();
-            int num = 0;
+            int dni = 0;
             Date date = new Date(2016, 2, 22);
             if (okres.To < date)
                 return miesiaceDni;
@@ -96,7 +96,7 @@ namespace dorbenor.timetracking.Weryfikatory
             {
                 // First partial month counts the days after the start day: starting on 20 March
                 // gives 31 - 20 = 11.
-                num += fromTo.From.LastDayMonth().Day - fromTo.From.Day;
+                dni += fromTo.From.LastDayMonth().Day - fromTo.From.Day;
                 if (fromTo.From.AddMonths(1).FirstDayMonth() <= fromTo.To)
                     fromTo = new FromTo(fromTo.From.AddMonths(1).FirstDayMonth(), fromTo.To);
                 else if (fromTo.To != fromTo.To.LastDayMonth())
@@ -110,11 +110,11 @@ namespace dorbenor.timetracking.Weryfikatory
             {
                 // Last partial month counts its days up to and including the end day: ending on 10
                 // June adds 10.
-                num += fromTo.To.Day;
+                dni += fromTo.To.Day;
                 fromTo = new FromTo(fromTo.From, fromTo.To.AddMonths(-1).LastDayMonth());
             }
             miesiaceDni.Miesiace = fromTo.Months;
-            miesiaceDni.Dni = num;
+            miesiaceDni.Dni = dni;
             return miesiaceDni;
         }
 

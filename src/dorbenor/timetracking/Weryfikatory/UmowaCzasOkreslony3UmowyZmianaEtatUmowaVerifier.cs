@@ -19,20 +19,20 @@ namespace dorbenor.timetracking.Weryfikatory
         {
             if (Row.RodzajUmowy != 3)
                 return true;
-            int valueOrDefault = 0;
+            int iloscUmow = 0;
             // Working-time changes do not add a contract, so they are not counted against the
             // limit.
             if (Row.TypWnioskuHr == TypWnioskuHr.ZmianaEtatu)
                 return true;
             else
-                valueOrDefault = new StatystykaZatrudnieniaWorker()
+                iloscUmow = new StatystykaZatrudnieniaWorker()
                 {
                     Pracownik = this.Row.Pracownik
                 }.IlośćUmówNaCzasOkreślony20160222;
 
             // The request itself is counted as one more contract: two existing ones pass and three
             // fail.
-            return valueOrDefault + 1 <= 3;
+            return iloscUmow + 1 <= 3;
         }
 
         public override VerifierType Type

@@ -66,13 +66,13 @@ namespace dorbenor.timetracking.Weryfikatory
                 miesiaceDniList.Add(this.GetMiesiaceDni(okres));
             if (Row.OkresZatrudnieniaOd != Date.Empty && Row.OkresZatrudnieniaDo != Date.Empty)
                 miesiaceDniList.Add(this.GetMiesiaceDni(new FromTo(Row.OkresZatrudnieniaOd, Row.OkresZatrudnieniaDo)));
-            MiesiaceDni miesiaceDni1 = new MiesiaceDni();
-            decimal num = Math.Floor((Decimal)miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) / new Decimal(30));
-            miesiaceDni1.Miesiace = miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Miesiace)) + (int)num;
-            decimal d = num * new Decimal(30);
-            miesiaceDni1.Dni = miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) - (int)d;
-            this.MiesiaceDni = miesiaceDni1;
-            return miesiaceDni1;
+            MiesiaceDni suma = new MiesiaceDni();
+            decimal miesiaceZDni = Math.Floor((Decimal)miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) / new Decimal(30));
+            suma.Miesiace = miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Miesiace)) + (int)miesiaceZDni;
+            decimal dniWMiesiacach = miesiaceZDni * new Decimal(30);
+            suma.Dni = miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) - (int)dniWMiesiacach;
+            this.MiesiaceDni = suma;
+            return suma;
         }
 
         /// <summary>
@@ -82,11 +82,11 @@ namespace dorbenor.timetracking.Weryfikatory
         private MiesiaceDni GetMiesiaceDni(FromTo okres)
         {
             MiesiaceDni miesiaceDni = new MiesiaceDni();
-            int num = 0;
+            int dni = 0;
             if (okres.From != okres.From.FirstDayMonth())
             {
                 // A start on 10 April adds 30 - 10 = 20 days; the start day itself is not counted.
-                num += okres.From.LastDayMonth().Day - okres.From.Day;
+                dni += okres.From.LastDayMonth().Day - okres.From.Day;
                 if (okres.From.AddMonths(1).FirstDayMonth() <= okres.To)
                     okres = new FromTo(okres.From.AddMonths(1).FirstDayMonth(), okres.To);
             }
@@ -94,11 +94,11 @@ namespace dorbenor.timetracking.Weryfikatory
             {
                 // The end day is counted: ending on 15 May adds 15 days, and the end moves back to
                 // 30 April.
-                num += okres.To.Day;
+                dni += okres.To.Day;
                 okres = new FromTo(okres.From, okres.To.AddMonths(-1).LastDayMonth());
             }
             miesiaceDni.Miesiace = okres.Months;
-            miesiaceDni.Dni = num;
+            miesiaceDni.Dni = dni;
             return miesiaceDni;
         }
 
