@@ -67,10 +67,10 @@ namespace dorbenor.timetracking.Weryfikatory
             if (Row.OkresZatrudnieniaOd != Date.Empty && Row.OkresZatrudnieniaDo != Date.Empty)
                 miesiaceDniList.Add(this.GetMiesiaceDni(new FromTo(Row.OkresZatrudnieniaOd, Row.OkresZatrudnieniaDo)));
             MiesiaceDni suma = new MiesiaceDni();
-            decimal miesiaceZDni = Math.Floor((Decimal)miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) / new Decimal(30));
-            suma.Miesiace = miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Miesiace)) + (int)miesiaceZDni;
+            decimal miesiaceZDni = Math.Floor((Decimal)miesiaceDniList.Sum<MiesiaceDni>(x => x.Dni) / new Decimal(30));
+            suma.Miesiace = miesiaceDniList.Sum<MiesiaceDni>(x => x.Miesiace) + (int)miesiaceZDni;
             decimal dniWMiesiacach = miesiaceZDni * new Decimal(30);
-            suma.Dni = miesiaceDniList.Sum<MiesiaceDni>((Func<MiesiaceDni, int>)(x => x.Dni)) - (int)dniWMiesiacach;
+            suma.Dni = miesiaceDniList.Sum<MiesiaceDni>(x => x.Dni) - (int)dniWMiesiacach;
             this.MiesiaceDni = suma;
             return suma;
         }
@@ -114,7 +114,7 @@ namespace dorbenor.timetracking.Weryfikatory
         {
             get
             {
-                return string.Format(Strings.Ver_Umowa3Mc, (object)Data3.ToString());
+                return string.Format(Strings.Ver_Umowa3Mc, Data3.ToString());
             }
         }
     }
