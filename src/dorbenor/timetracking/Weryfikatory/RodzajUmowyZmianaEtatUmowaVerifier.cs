@@ -28,7 +28,7 @@ public class RodzajUmowyZmianaEtatUmowaVerifier : ColVerifier<ZmianaEtatUmowa>
         // With no employee chosen, there is no current contract to compare, so the check passes.
         if (this.Row.Pracownik == null)
             return true;
-        RodzajUmowyNE ne = this.GetAktualnyRodzaj;
+        RodzajUmowyNE aktualnyRodzaj = this.GetAktualnyRodzaj;
         // A person on a full-time contract on the change date cannot be moved to a mandate or a
         // specific-task contract.
         if (NaEtacie() && (this.Row.RodzajUmowyNE == RodzajUmowyNE.ZLECENIE || this.Row.RodzajUmowyNE == RodzajUmowyNE.DZIELO))
@@ -39,8 +39,8 @@ public class RodzajUmowyZmianaEtatUmowaVerifier : ColVerifier<ZmianaEtatUmowa>
         
         // A person currently on a mandate or a specific-task contract must keep that same type. &&
         // binds tighter than ||, so each pair forms one condition.
-        if (NaUmowie() && ne == RodzajUmowyNE.ZLECENIE && this.Row.RodzajUmowyNE != RodzajUmowyNE.ZLECENIE 
-            || NaUmowie() && ne == RodzajUmowyNE.DZIELO && this.Row.RodzajUmowyNE != RodzajUmowyNE.DZIELO)
+        if (NaUmowie() && aktualnyRodzaj == RodzajUmowyNE.ZLECENIE && this.Row.RodzajUmowyNE != RodzajUmowyNE.ZLECENIE 
+            || NaUmowie() && aktualnyRodzaj == RodzajUmowyNE.DZIELO && this.Row.RodzajUmowyNE != RodzajUmowyNE.DZIELO)
         {
             Komunikat = Strings.Ver_RodzajUmowyZmianaEtatUmowaAktualne;
             return false;
@@ -94,14 +94,14 @@ public class RodzajUmowyZmianaEtatUmowaVerifier : ColVerifier<ZmianaEtatUmowa>
             {
                 // The first civil contract whose period contains that day is used. It is mapped to
                 // a type by its payroll element name.
-                var umow1 = this.Row.Pracownik.Umowy
+                var umowa = this.Row.Pracownik.Umowy
                     .FirstOrDefault(x => x.Okres.Contains(naDzien));
-                if (umow1 == null)
+                if (umowa == null)
                     return rodzajUmowyNe;
                 DefElementow defElementow = PlaceModule.GetInstance(this.Row.Session).DefElementow;
-                if (umow1.Element == defElementow["PIT-11.5.Umowa o dzieło (20% k.u.)"])
+                if (umowa.Element == defElementow["PIT-11.5.Umowa o dzieło (20% k.u.)"])
                     rodzajUmowyNe = RodzajUmowyNE.DZIELO;
-                else if (umow1.Element == defElementow["PIT-11.6.Umowa zlecenia (20% k.u.)"])
+                else if (umowa.Element == defElementow["PIT-11.6.Umowa zlecenia (20% k.u.)"])
                     rodzajUmowyNe = RodzajUmowyNE.ZLECENIE;
             }
             return rodzajUmowyNe;
@@ -127,8 +127,8 @@ public class RodzajUmowyZmianaEtatUmowaVerifier : ColVerifier<ZmianaEtatUmowa>
             return false;
         if (this.Row.Pracownik.JestZatrudnionyNaEtat(okres))
             return false;
-        var umow1 = this.Row.Pracownik.Umowy
+        var umowa = this.Row.Pracownik.Umowy
                     .FirstOrDefault(x => x.Okres.Contains(naDzien));
-        return umow1 != null;
+        return umowa != null;
     }
 }
