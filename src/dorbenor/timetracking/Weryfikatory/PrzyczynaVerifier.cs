@@ -11,9 +11,9 @@ namespace dorbenor.timetracking.Weryfikatory
     /// </summary>
     public class PrzyczynaVerifier : RowVerifier
     {
-        private IWniosek nb;
+        private IWniosek _wniosek;
 
-        public PrzyczynaVerifier(IWniosek row) : base(row) { nb = row; }
+        public PrzyczynaVerifier(IWniosek row) : base(row) { _wniosek = row; }
 
         private const String PropName = "Przyczyna";
         public override string Description
@@ -23,8 +23,8 @@ namespace dorbenor.timetracking.Weryfikatory
 
         protected override bool IsValid()
         {
-            nb = (IWniosek)Row;
-            return ((RejestracjaNadgodzin)nb).Przyczyna != null;
+            _wniosek = (IWniosek)Row;
+            return ((RejestracjaNadgodzin)_wniosek).Przyczyna != null;
         }
 
         public override VerifierType Type
