@@ -16,13 +16,13 @@ namespace dorbenor.timetracking.Weryfikatory
     /// </summary>
     public class Przerwa35HVerifier<T> : RowVerifier where T : IWniosek
     {
-        private IDoba<T> na;
+        private IDoba<T> _wniosek;
 
         public Przerwa35HVerifier(IDoba<T> row)
             : base(row)
         {
             _strefyDni = new List<Strefy>();
-            na = row;
+            _wniosek = row;
         }
 
         public override VerifierType Type
@@ -34,8 +34,8 @@ namespace dorbenor.timetracking.Weryfikatory
 
         protected override bool IsValid()
         {
-            if (na == null) return true;
-            Session session = ((ISessionable)na).Session;
+            if (_wniosek == null) return true;
+            Session session = ((ISessionable)_wniosek).Session;
             TimeTrackingConfig timeTrackingConfig = TimeTrackingConfig.GetTimeTrackingConfig(session);
 
             // The check can be switched off in the time-tracking configuration, and then every row
@@ -45,36 +45,36 @@ namespace dorbenor.timetracking.Weryfikatory
             if (_strefyDni == null) return true;
             _strefyDni.Clear();
 
-            if (na == null) return true;
+            if (_wniosek == null) return true;
 
             // Only a request whose first day exists and is not a working day is checked. A request
             // on a working day passes at once.
-            if (na?.Doba1 == null || na.Doba1.Dzien.Definicja.Typ == TypDnia.Pracy) return true;
+            if (_wniosek?.Doba1 == null || _wniosek.Doba1.Dzien.Definicja.Typ == TypDnia.Pracy) return true;
 
-            if (na.Doba1 != null) AddStrefy(na.Doba1);
-            else AddStrefy(na.Dzien);
+            if (_wniosek.Doba1 != null) AddStrefy(_wniosek.Doba1);
+            else AddStrefy(_wniosek.Dzien);
 
-            if (na.Doba2 != null) AddStrefy(na.Doba2);
-            else AddStrefy(na.Dzien.AddDays(1));
+            if (_wniosek.Doba2 != null) AddStrefy(_wniosek.Doba2);
+            else AddStrefy(_wniosek.Dzien.AddDays(1));
 
             // With one day or fewer collected, there is no gap between days to measure, so the row
             // passes.
             if (_strefyDni.Count <= 1) return true;
 
-            FromTo okres = GlobalHelpers.TeoretycznyOkresRozliczeniowy(na.Pracownik[na.Dzien].Etat.Kalendarz.Nadgodziny.Okres, na.Dzien.ToYearMonth());
-            Date dataRozpPracy = na.Pracownik[okres.From].Etat.DataRozpPracy;
-            Date sprawdzanyOkres2 = okres.From;
+            FromTo okres = GlobalHelpers.TeoretycznyOkresRozliczeniowy(_wniosek.Pracownik[_wniosek.Dzien].Etat.Kalendarz.Nadgodziny.Okres, _wniosek.Dzien.ToYearMonth());
+            Date dataRozpPracy = _wniosek.Pracownik[okres.From].Etat.DataRozpPracy;
+            Date poczatekOkresu = okres.From;
             // An employee who starts work on or after the end of the settlement period is not
             // checked. A later start moves the period's beginning to the start date.
             if (dataRozpPracy >= okres.To) return true;
             if (dataRozpPracy > okres.From && dataRozpPracy <= okres.To)
             {
-                sprawdzanyOkres2 = dataRozpPracy;
-                okres = new FromTo(sprawdzanyOkres2, okres.To);
+                poczatekOkresu = dataRozpPracy;
+                okres = new FromTo(poczatekOkresu, okres.To);
             }
             // Days of the week that have not been collected yet are added, so that every day in
             // the window has its zones.
-            FromTo fromTo = GetWeekFromDate(na.Dzien, sprawdzanyOkres2, okres);
+            FromTo fromTo = GetWeekFromDate(_wniosek.Dzien, poczatekOkresu, okres);
 
             foreach (Date dt in fromTo)
             {
@@ -98,21 +98,21 @@ namespace dorbenor.timetracking.Weryfikatory
         /// </summary>
         private void AddStrefy(Date data)
         {
-            DzienPracy dzienPracy = KalendModule.GetInstance(((ISessionable)na).Session).DniPracy.WgPracownik[na.Pracownik][data];
+            DzienPracy dzienPracy = KalendModule.GetInstance(((ISessionable)_wniosek).Session).DniPracy.WgPracownik[_wniosek.Pracownik][data];
             if (dzienPracy != null)
             {
-                var czyNieobednosc = na.Pracownik.Czasy.KalkPracy.Nieobecnosci(
+                var nieobecnosci = _wniosek.Pracownik.Czasy.KalkPracy.Nieobecnosci(
                     new FromTo(dzienPracy.Data, dzienPracy.Data), true).Cast<object>().ToList();
 
-                if (czyNieobednosc.CzyNieobecnoscCalodniowa())
-                    czyNieobednosc = new List<object>();
+                if (nieobecnosci.CzyNieobecnoscCalodniowa())
+                    nieobecnosci = new List<object>();
 
                 if (_strefyDni.Count(x => x.Data == dzienPracy.Data) == 0)
-                    _strefyDni.Add(new Strefy(dzienPracy, czyNieobednosc));
+                    _strefyDni.Add(new Strefy(dzienPracy, nieobecnosci));
             }
             else
             {
-                Dzien dzien = DzienPracyHelper.Dzien(na.Pracownik, data);
+                Dzien dzien = DzienPracyHelper.Dzien(_wniosek.Pracownik, data);
                 if (dzien == null)
                     return;
 
@@ -127,23 +127,23 @@ namespace dorbenor.timetracking.Weryfikatory
         /// </summary>
         private void AddStrefy<TWniosek>(Doba<TWniosek> doba) where TWniosek : IWniosek
         {
-            DzienPracy dzienPracy = KalendModule.GetInstance(((ISessionable)na).Session).DniPracy.WgPracownik[na.Pracownik][doba.Data];
+            DzienPracy dzienPracy = KalendModule.GetInstance(((ISessionable)_wniosek).Session).DniPracy.WgPracownik[_wniosek.Pracownik][doba.Data];
             if (dzienPracy != null)
             {
-                Dzien dzien = DzienPracyHelper.Dzien(na.Pracownik, doba.Data);
+                Dzien dzien = DzienPracyHelper.Dzien(_wniosek.Pracownik, doba.Data);
                 if (dzien == null)
                     return;
 
-                var czyNieobednosc = na.Pracownik.Czasy.KalkPracy.Nieobecnosci(new FromTo(dzienPracy.Data, dzienPracy.Data), true).Cast<object>().ToList();
-                if (czyNieobednosc.CzyNieobecnoscCalodniowa())
-                    czyNieobednosc = new List<object>();
+                var nieobecnosci = _wniosek.Pracownik.Czasy.KalkPracy.Nieobecnosci(new FromTo(dzienPracy.Data, dzienPracy.Data), true).Cast<object>().ToList();
+                if (nieobecnosci.CzyNieobecnoscCalodniowa())
+                    nieobecnosci = new List<object>();
 
                 if (_strefyDni.Count(x => x.Data == dzienPracy.Data) == 0)
-                    _strefyDni.Add(new Strefy(dzienPracy, czyNieobednosc, Add(doba)));
+                    _strefyDni.Add(new Strefy(dzienPracy, nieobecnosci, Add(doba)));
             }
             else
             {
-                Dzien dzien = DzienPracyHelper.Dzien(na.Pracownik, doba.Data);
+                Dzien dzien = DzienPracyHelper.Dzien(_wniosek.Pracownik, doba.Data);
 
                 if (dzien == null)
                     return;
@@ -183,18 +183,18 @@ namespace dorbenor.timetracking.Weryfikatory
             for (Date dt = tydzien.From; dt < tydzien.To; dt += 7)
             {
                 FromTo fromTo = GetWeekFromDate(dt, tydzien.From, sprawdzanyOkres);
-                bool flag = false;
+                bool znalezionoPrzerwe = false;
                 foreach (Date date in fromTo)
                 {
-                    DateTime dt1 = GetToDateTime(date, session, fromTo.From);
+                    DateTime koniecPracy = GetToDateTime(date, session, fromTo.From);
                     if (fromTo.Contains(date + 1) &&
-                        (GetFromDateTime(date + 1, session, fromTo.To) - dt1).TotalHours >= 35.0)
+                        (GetFromDateTime(date + 1, session, fromTo.To) - koniecPracy).TotalHours >= 35.0)
                     {
-                        flag = true;
+                        znalezionoPrzerwe = true;
                         break;
                     }
                 }
-                if (flag) return true;
+                if (znalezionoPrzerwe) return true;
             }
             return false;
         }
@@ -226,13 +226,13 @@ namespace dorbenor.timetracking.Weryfikatory
             FromTimes result = FromTimes.Empty;
 
             var list = strefy.Where(x => !x.IsDelate).OrderBy(x => x.From).ToArray();
-            foreach (StrefaEx zz in list)
+            foreach (StrefaEx strefa in list)
             {
-                DefinicjaStrefy byKod = DzienHelper.GetDefinicja(zz.KodStrefy, session);
-                if (byKod == null) continue;
-                if (!kodyNieobecnosciDoOdpoczynku.Contains(byKod.Kod)) continue;
-                if (zz.Time == Time.Zero || zz.From == Time.Empty) continue;
-                result = result.Add(new FromTime(zz.From, zz.Time));
+                DefinicjaStrefy definicja = DzienHelper.GetDefinicja(strefa.KodStrefy, session);
+                if (definicja == null) continue;
+                if (!kodyNieobecnosciDoOdpoczynku.Contains(definicja.Kod)) continue;
+                if (strefa.Time == Time.Zero || strefa.From == Time.Empty) continue;
+                result = result.Add(new FromTime(strefa.From, strefa.Time));
             }
 
             result = result.ToFlat();
