@@ -132,17 +132,17 @@ namespace dorbenor.timetracking.Weryfikatory
                 {
                     return;
                 }
-                var nb = wniosek.Pracownik.Czasy.KalkPracy.Nieobecnosci(new FromTo(dzienPracyRow.Data, dzienPracyRow.Data), true);
+                var nieobecnosci = wniosek.Pracownik.Czasy.KalkPracy.Nieobecnosci(new FromTo(dzienPracyRow.Data, dzienPracyRow.Data), true);
                 // A full-day absence is replaced by an empty list, so such a day adds no absence
                 // data to the zones.
-                if (DzienHelper.CzyNieobecnoscCalodniowa(nb))
+                if (DzienHelper.CzyNieobecnoscCalodniowa(nieobecnosci))
                 {
-                    nb = new List<Nieobecnosc>();
+                    nieobecnosci = new List<Nieobecnosc>();
                 }
                 // Only the first entry per date is kept; later calls for the same date do nothing.
                 if (StrefyDni.Count(x => x.Data == dzienPracyRow.Data) == 0)
                 {
-                    this.StrefyDni.Add(new Strefy(dzienPracyRow, nb, Add<T>(doba, dzien, dzienPracyRow)));
+                    this.StrefyDni.Add(new Strefy(dzienPracyRow, nieobecnosci, Add<T>(doba, dzien, dzienPracyRow)));
                 }
             }
             else
@@ -199,14 +199,14 @@ namespace dorbenor.timetracking.Weryfikatory
             var dzienPracyRow = KalendModule.GetInstance(wniosek.Session).DniPracy.WgPracownik[this.wniosek.Pracownik][data];
             if (dzienPracyRow != null)
             {
-                var nb = wniosek.Pracownik.Czasy.KalkPracy.Nieobecnosci(new FromTo(dzienPracyRow.Data, dzienPracyRow.Data), true);
-                if (DzienHelper.CzyNieobecnoscCalodniowa(nb))
+                var nieobecnosci = wniosek.Pracownik.Czasy.KalkPracy.Nieobecnosci(new FromTo(dzienPracyRow.Data, dzienPracyRow.Data), true);
+                if (DzienHelper.CzyNieobecnoscCalodniowa(nieobecnosci))
                 {
-                    nb = new List<Nieobecnosc>();
+                    nieobecnosci = new List<Nieobecnosc>();
                 }
                 if (StrefyDni.Count(x => x.Data == dzienPracyRow.Data) == 0)
                 {
-                    this.StrefyDni.Add(new Strefy(dzienPracyRow, nb));
+                    this.StrefyDni.Add(new Strefy(dzienPracyRow, nieobecnosci));
                 }
             }
             else
@@ -258,7 +258,7 @@ namespace dorbenor.timetracking.Weryfikatory
                 td = td2;
             }
 
-            var maxAdd = Time.Zero;
+            var najdluzszyOdpoczynek = Time.Zero;
             var lastEnd = dataStart;
             
             // Flattening merges overlapping zones, so the gap scan below never sees one interval
@@ -275,7 +275,7 @@ namespace dorbenor.timetracking.Weryfikatory
 
                 if (item.From > lastEnd)
                 {
-                    maxAdd = Time.Max(maxAdd, item.From - lastEnd);
+                    najdluzszyOdpoczynek = Time.Max(najdluzszyOdpoczynek, item.From - lastEnd);
                 }
 
                 // lastEnd only moves forward, so a short zone nested in a longer one cannot create
@@ -289,10 +289,10 @@ namespace dorbenor.timetracking.Weryfikatory
             // The stretch from the last zone's end to the window end also counts as rest.
             if (dataKoniec > lastEnd)
             {
-                maxAdd = Time.Max(maxAdd, dataKoniec - lastEnd);
+                najdluzszyOdpoczynek = Time.Max(najdluzszyOdpoczynek, dataKoniec - lastEnd);
             }
 
-            return maxAdd < Odpoczynek; 
+            return najdluzszyOdpoczynek < Odpoczynek; 
         }
 
 
@@ -300,17 +300,17 @@ namespace dorbenor.timetracking.Weryfikatory
         {
             // Only zones whose definition code is in this list count as work time; any other code
             // is ignored.
-            var possitive = new[] { "PN", "NDO", "PK", "OWP", "LB", "NP", "PND", "PNDW", "D", "PNt", "PKt", "OWP" };
+            var kodyPracy = new[] { "PN", "NDO", "PK", "OWP", "LB", "NP", "PND", "PNDW", "D", "PNt", "PKt", "OWP" };
             var result = FromTimes.Empty;
             foreach (StrefaEx item in strefy.Where(x => !x.IsDelate).OrderBy(x => x.From).ToArray())
             {
-                var sreaDef = DzienHelper.GetDefinicja(item.KodStrefy, session);
-                if (sreaDef == null)
+                var definicjaStrefy = DzienHelper.GetDefinicja(item.KodStrefy, session);
+                if (definicjaStrefy == null)
                 {
                     continue;
                 }
 
-                if (possitive.Contains(sreaDef.Kod))
+                if (kodyPracy.Contains(definicjaStrefy.Kod))
                 {
                     // Zones with zero length or no start time are skipped, as they add no occupied
                     // interval.
