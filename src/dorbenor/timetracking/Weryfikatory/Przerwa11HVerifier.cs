@@ -236,8 +236,6 @@ namespace dorbenor.timetracking.Weryfikatory
 
         private static bool Weryfikator11H(Strefy strefy, Strefy strefyPoprzedniDzien, Session session)
         {
-            var success = false;
-
             // Zones of the previous day that start after 24:00 move to this day, shifted back by
             // 24h. Example: 25:00 to 27:00 becomes 01:00 to 03:00.
             strefy = PrzeniesStrefyPracy(strefy, strefyPoprzedniDzien);
@@ -259,9 +257,7 @@ namespace dorbenor.timetracking.Weryfikatory
 
             // The gap is measured from the end of the last work on the previous day to the first
             // work on this day.
-            success = GetTime(lastFromTimes.To, actualFromTimes.From) < new Time(11, 0);
-            
-            return success;
+            return GetTime(lastFromTimes.To, actualFromTimes.From) < new Time(11, 0);
         }
 
         public static Strefy PrzeniesStrefyPracy(Strefy strefy, Strefy strefyPoprzedniDzien)
@@ -322,9 +318,7 @@ namespace dorbenor.timetracking.Weryfikatory
 
         private static string GenerateMsg(Date d)
         {
-            string msg = string.Format(Strings.Ver_11h, d);
-
-            return msg;
+            return string.Format(Strings.Ver_11h, d);
         }
 
         public override string Description => Komunikat();
