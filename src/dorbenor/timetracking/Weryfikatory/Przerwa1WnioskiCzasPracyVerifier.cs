@@ -47,8 +47,8 @@ namespace dorbenor.timetracking.Weryfikatory
             // by the same two statuses in the absence filter below.
             condition &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony);
             condition &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Zaakceptowany);
-            var onGod = mod.OdbNadgodzin.WgPracownik[condition].ToList();
-            foreach (var item in onGod)
+            var odbioryNadgodzin = mod.OdbNadgodzin.WgPracownik[condition].ToList();
+            foreach (var item in odbioryNadgodzin)
             {
                 // An hours-type pickup is skipped, and later pickups, private exits and absences
                 // are still tested.
@@ -59,8 +59,8 @@ namespace dorbenor.timetracking.Weryfikatory
                     return false;
             }
 
-            var onGodKier = mod.OdbNadgodzinKier.WgPracownik[condition].ToList();
-            foreach (var item in onGodKier)
+            var odbioryNadgodzinKier = mod.OdbNadgodzinKier.WgPracownik[condition].ToList();
+            foreach (var item in odbioryNadgodzinKier)
             {
                 // Same as for ordinary pickups: an hours-type manager pickup is skipped and the
                 // remaining checks still run.

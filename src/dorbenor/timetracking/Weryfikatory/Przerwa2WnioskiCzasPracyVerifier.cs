@@ -41,8 +41,8 @@ namespace dorbenor.timetracking.Weryfikatory
             condition &= new FieldCondition.Equal("Pracownik", Row.StartHour.Pracownik);
             condition &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony);
             condition &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Zaakceptowany);
-            var onGod = mod.OdbNadgodzin.WgPracownik[condition].ToList();
-            foreach (var item in onGod)
+            var odbioryNadgodzin = mod.OdbNadgodzin.WgPracownik[condition].ToList();
+            foreach (var item in odbioryNadgodzin)
             {
                 // An hours-type pickup is skipped and the later checks still run, as in the break 1
                 // check.
@@ -53,8 +53,8 @@ namespace dorbenor.timetracking.Weryfikatory
                     return false;
             }
 
-            var onGodKier = mod.OdbNadgodzinKier.WgPracownik[condition].ToList();
-            foreach (var item in onGodKier)
+            var odbioryNadgodzinKier = mod.OdbNadgodzinKier.WgPracownik[condition].ToList();
+            foreach (var item in odbioryNadgodzinKier)
             {
                 if (item.TypOdbioru == TypOdbioru.Godziny)
                     continue;
