@@ -22,7 +22,7 @@ namespace dorbenor.timetracking.Weryfikatory
         {
             // The next day's working-day start is the limit for the part of the work that spills
             // past midnight.
-            var DzienRozpoczecia =
+            var poczatekDobyNastepnegoDnia =
                 DzienPracyHelper.PoczatekDobyPracowniczej(_wniosek.Session, _wniosek.Pracownik, _wniosek.Dzien.AddDays(1));
             // Work that ends by 24:00 stays inside the day and always passes.
             if (_wniosek.OdGodz + _wniosek.Czas <= new Time(24, 0))
@@ -31,7 +31,7 @@ namespace dorbenor.timetracking.Weryfikatory
             }
             // Example: 20:00 plus 6h ends at 26:00, which is 02:00 the next day. That passes if
             // the next working day starts at 02:00 or later.
-            if (_wniosek.OdGodz + _wniosek.Czas - new Time(24, 0) <= DzienRozpoczecia)
+            if (_wniosek.OdGodz + _wniosek.Czas - new Time(24, 0) <= poczatekDobyNastepnegoDnia)
             {
                 return true;
             }
