@@ -68,10 +68,10 @@ namespace dorbenor.timetracking.Weryfikatory
         {
             var kalk = new KalkulatorPlanu(pracownik);
             kalk.LoadOkres(new FromTo(date, date));
-            var dzienPlanu = (DzienPlanu)((Pracownik)kalk.Pracownik).DniPlanu[date];
+            var dzienPlanu = (DzienPlanu)kalk.Pracownik.DniPlanu[date];
             if (dzienPlanu != null)
                 return dzienPlanu;
-            return ((KadryModule.PracHistoriaRow)pracownik[date]).Etat.Kalendarz.Dni[date];
+            return pracownik[date].Etat.Kalendarz.Dni[date];
         }
 
         public override VerifierType Type
