@@ -379,9 +379,9 @@ namespace dorbenor.timetracking.Weryfikatory
                 // The dictionary symbol is the part of the salon before the first ';', then '-',
                 // then the subcategory symbol. Example: a salon "S01;Name" with subcategory "K7"
                 // gives "S01-K7".
-                string? kolumna1 = item.Salon.Split(';')[0];
-                string? kolumna2 = item.Podkategoria.Symbol;
-                string symbolPodzielnika = kolumna1 + "-" + kolumna2;
+                string? salonId = item.Salon.Split(';')[0];
+                string? symbolPodkategorii = item.Podkategoria.Symbol;
+                string symbolPodzielnika = salonId + "-" + symbolPodkategorii;
 
                 // The whole dictionary is fetched and searched again for every entry.
                 ElemSlownika isCodeValid = ksiega.ElemSlownikow.GetElementySlownika("Podzielnik")
@@ -419,9 +419,9 @@ namespace dorbenor.timetracking.Weryfikatory
                 {
                     return false;
                 }
-                string? kolumna1 = item.Salon.Split(';')[0];
-                string? kolumna2 = item.Podkategoria.Symbol;
-                string symbolPodzielnika = kolumna1 + "-" + kolumna2;
+                string? salonId = item.Salon.Split(';')[0];
+                string? symbolPodkategorii = item.Podkategoria.Symbol;
+                string symbolPodzielnika = salonId + "-" + symbolPodkategorii;
                 ElemSlownika isCodeValid = ksiega.ElemSlownikow.GetElementySlownika("Podzielnik")
                                              .OfType<ElemSlownika>()
                                              .FirstOrDefault(el => el.Symbol == symbolPodzielnika);
@@ -453,9 +453,9 @@ namespace dorbenor.timetracking.Weryfikatory
                 {
                     return false;
                 }
-                string? kolumna1 = item.Salon.Split(';')[0];
-                string? kolumna2 = item.Podkategoria.Symbol;
-                string symbolPodzielnika = kolumna1 + "-" + kolumna2;
+                string? salonId = item.Salon.Split(';')[0];
+                string? symbolPodkategorii = item.Podkategoria.Symbol;
+                string symbolPodzielnika = salonId + "-" + symbolPodkategorii;
                 ElemSlownika isCodeValid = ksiega.ElemSlownikow.GetElementySlownika("Podzielnik")
                                              .OfType<ElemSlownika>()
                                              .FirstOrDefault(el => el.Symbol == symbolPodzielnika);
