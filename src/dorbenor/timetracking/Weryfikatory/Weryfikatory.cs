@@ -780,8 +780,8 @@ namespace dorbenor.timetracking.Weryfikatory
                 return true;
             }
 
-            FromTime fromTime1 = new FromTime(Row.Przerwa1OdGodziny, Row.Przerwa1Czas);
-            FromTime fromTime2;
+            FromTime czasPrzerwy = new FromTime(Row.Przerwa1OdGodziny, Row.Przerwa1Czas);
+            FromTime czasPlanowany;
 
             // Without a start hour on the row, the span comes from the plan day or the calendar
             // day. A day that is not a working day is not checked.
@@ -810,16 +810,16 @@ namespace dorbenor.timetracking.Weryfikatory
                     return true;
                 }
 
-                fromTime2 = new FromTime(day.OdGodziny, czas);
+                czasPlanowany = new FromTime(day.OdGodziny, czas);
 
             }
             else
             {
                 // With an entered start, the span is the planned time plus the lunch break.
-                fromTime2 = new FromTime(Row.OdGodziny, Row.ZaplanowanyCzas + Row.CzasLanchBreak);
+                czasPlanowany = new FromTime(Row.OdGodziny, Row.ZaplanowanyCzas + Row.CzasLanchBreak);
             }
 
-            return fromTime1.From >= fromTime2.From && fromTime1.To <= fromTime2.To;
+            return czasPrzerwy.From >= czasPlanowany.From && czasPrzerwy.To <= czasPlanowany.To;
 
         }
 
@@ -831,15 +831,15 @@ namespace dorbenor.timetracking.Weryfikatory
             KalkulatorPlanu kalkPlan = new KalkulatorPlanu(pracownik);
             kalkPlan.LoadOkres(new FromTo(date, date));
 
-            DzienPlanu objPlan = kalkPlan.Pracownik.DniPlanu[date];
-            if (objPlan != null)
+            DzienPlanu dzienPlanu = kalkPlan.Pracownik.DniPlanu[date];
+            if (dzienPlanu != null)
             {
-                return objPlan;
+                return dzienPlanu;
             }
 
-            DzienKalendarzaBase objDzienKalendarza = pracownik[date].Etat.Kalendarz.Dni[date];
+            DzienKalendarzaBase dzienKalendarza = pracownik[date].Etat.Kalendarz.Dni[date];
 
-            return objDzienKalendarza;
+            return dzienKalendarza;
         }
 
 
