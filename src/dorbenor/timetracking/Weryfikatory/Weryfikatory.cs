@@ -41,8 +41,7 @@ namespace dorbenor.timetracking.Weryfikatory
             {
                 {
 
-                    string message = string.Format(Strings.Ver_ClosedPeriodAcept, DzienBlokady, GetHrEmail); 
-                    return message;
+                    return string.Format(Strings.Ver_ClosedPeriodAcept, DzienBlokady, GetHrEmail); 
                 }
             }
         }
@@ -160,9 +159,8 @@ namespace dorbenor.timetracking.Weryfikatory
         {
             get
             {
-                var msg =
+                return
                     string.Format(Strings.Ver_SH_PoprzednieNieZamkniete, _miesiac);
-                return msg;
             }
         }
 
@@ -837,9 +835,7 @@ namespace dorbenor.timetracking.Weryfikatory
                 return dzienPlanu;
             }
 
-            DzienKalendarzaBase dzienKalendarza = pracownik[date].Etat.Kalendarz.Dni[date];
-
-            return dzienKalendarza;
+            return pracownik[date].Etat.Kalendarz.Dni[date];
         }
 
 
