@@ -34,34 +34,34 @@ namespace dorbenor.timetracking.Weryfikatory
             // means valid.
             if (typeof(T) == typeof(WyjsciePrywatne))
             {
-                var usr = module.WyjPrywatne.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
-                return usr != null;
+                var wniosek = module.WyjPrywatne.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
+                return wniosek != null;
             }
             if (typeof(T) == typeof(OdpracowanieWyjsciaPrywatnego))
             {
-                var usr = module.OdpWejPrywatne.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
-                return usr != null;
+                var wniosek = module.OdpWejPrywatne.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
+                return wniosek != null;
             }
             if (typeof(T) == typeof(RejestracjaNadgodzin))
             {
-                var usr = module.RejNadgodzin.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
-                return usr != null;
+                var wniosek = module.RejNadgodzin.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
+                return wniosek != null;
             }
             if (typeof(T) == typeof(OdbiorNadgodzin))
             {
-                var usr = module.OdbNadgodzin.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
-                return usr != null;
+                var wniosek = module.OdbNadgodzin.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
+                return wniosek != null;
             }
             // This branch searches the overtime pickup table, not a table of its own type.
             if (typeof(T) == typeof(DzienWolnySwSobota))
             {
-                var usr = module.OdbNadgodzin.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
-                return usr != null;
+                var wniosek = module.OdbNadgodzin.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
+                return wniosek != null;
             }
             if (typeof(T) == typeof(RejestracjaNieobecnosci))
             {
-                var usr = module.RejNieob.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
-                return usr != null;
+                var wniosek = module.RejNieob.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
+                return wniosek != null;
             }
             return true;
         }
