@@ -29,12 +29,12 @@ public class ZamknieteShVerifier : RowVerifier<OkresKarmienia>
         if (IsZadaniowy())
             return true;
 
-        var data = TimeTrackingModule.GetInstance(Row.Session);
+        var module = TimeTrackingModule.GetInstance(Row.Session);
         // The two conditions together mean OkresDzien equals DataDo exactly.
         RowCondition rc = new FieldCondition.LessEqual("OkresDzien", Row.DataDo);
         rc &= new FieldCondition.GreaterEqual("OkresDzien", Row.DataDo);
         rc &= new FieldCondition.Equal("StatusWniosku", StatusWniosku.Zaakceptowany);
-        var list = data.StartHours.WgPracownik[Row.DeklaracjaKarmienie.Pracownik][rc].CreateView().ToList<StartHour>();
+        var list = module.StartHours.WgPracownik[Row.DeklaracjaKarmienie.Pracownik][rc].CreateView().ToList<StartHour>();
         // An accepted StartHour on that day means the period is closed; its Okres is shown in the
         // message.
         if (list.Count > 0)
