@@ -66,11 +66,11 @@ namespace dorbenor.timetracking.Weryfikatory
                 // registration of the swapped zone, then checks every zone of that registration.
                 foreach (var zamiana in timeTrackingModule.ZamianyStrPracy.WgStrefaRozliczajaca[item].ToList())
                 {
-                    RejestracjaNadgodzin rn = zamiana.PozycjaZamianaStref.Strefa.RejestracjeNadgodzin;
+                    RejestracjaNadgodzin rejestracja = zamiana.PozycjaZamianaStref.Strefa.RejestracjeNadgodzin;
 
-                    foreach (var wniosek in timeTrackingModule.WnioskiStrefy.WgRejestracjeNadgodzin[rn].ToList())
+                    foreach (var strefaRejestracji in timeTrackingModule.WnioskiStrefy.WgRejestracjeNadgodzin[rejestracja].ToList())
                     {
-                        if (timeTrackingModule.PozZamianyStref.WgStrefa[wniosek].ToList()
+                        if (timeTrackingModule.PozZamianyStref.WgStrefa[strefaRejestracji].ToList()
                             .Any(poz => poz.RodzajZamiany == RodzajZamiany.Ewidencja))
                             return false;
                     }
