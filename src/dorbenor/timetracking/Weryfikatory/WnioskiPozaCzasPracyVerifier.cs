@@ -57,13 +57,13 @@ namespace dorbenor.timetracking.Weryfikatory
                     return false;
             }
 
-            foreach (OdbiorNadgodzinKierownik kierownik in module.OdbNadgodzinKier.WgPracownik[condition].ToList())
+            foreach (OdbiorNadgodzinKierownik odbiorKierownik in module.OdbNadgodzinKier.WgPracownik[condition].ToList())
             {
                 // As above, a whole-day manager pickup ends the whole check as valid.
-                if (kierownik.TypOdbioru == TypOdbioru.Całodzienny)
+                if (odbiorKierownik.TypOdbioru == TypOdbioru.Całodzienny)
                     return true;
 
-                FromTime odbior = new FromTime(kierownik.OdGodz, kierownik.Czas);
+                FromTime odbior = new FromTime(odbiorKierownik.OdGodz, odbiorKierownik.Czas);
                 if (!(wejscie.From <= odbior.From && wejscie.To >= odbior.To))
                     return false;
             }
