@@ -39,17 +39,17 @@ namespace dorbenor.timetracking.Weryfikatory
 
             // The year is taken from the request's end date. If the leave opening-balance date
             // falls in that year, counting starts from it.
-            var periodNa = FromTo.Year(absence.WnisekNieobecnosc.Okres.To.Year);
-            var pH = absence.WnisekNieobecnosc.Pracownik[absence.WnisekNieobecnosc.Okres.To];
-            if (periodNa.Contains(pH.WypoczynkowyBO.Data))
+            var okresLimitu = FromTo.Year(absence.WnisekNieobecnosc.Okres.To.Year);
+            var historia = absence.WnisekNieobecnosc.Pracownik[absence.WnisekNieobecnosc.Okres.To];
+            if (okresLimitu.Contains(historia.WypoczynkowyBO.Data))
             {
-                periodNa = new FromTo(pH.WypoczynkowyBO.Data, periodNa.To);
+                okresLimitu = new FromTo(historia.WypoczynkowyBO.Data, okresLimitu.To);
             }
 
-            int dni = Soneta.Kalend.KalendModule.GetInstance(absence.Session).Config.Nieobecności.UrlopWypoczynkowy.LimitUrlopuNaŻądanie;
+            int limitDni = Soneta.Kalend.KalendModule.GetInstance(absence.Session).Config.Nieobecności.UrlopWypoczynkowy.LimitUrlopuNaŻądanie;
             int wykorzystaneDni = 0;
             // Only on-demand annual leave already recorded in the period counts.
-            foreach (var item in kalk.Nieobecnosci(periodNa, true))
+            foreach (var item in kalk.Nieobecnosci(okresLimitu, true))
             {
                 if (item.Definicja.Przyczyna == Soneta.Kalend.PrzyczynaNieobecnosci.UrlopWypoczynkowy &&
                    item.Urlop.Przyczyna == Soneta.Kalend.PrzyczynaUrlopu.NaŻądanie)
@@ -64,7 +64,7 @@ namespace dorbenor.timetracking.Weryfikatory
             wykorzystaneDni += absence.WnisekNieobecnosc.IlośćDni;
 
 
-            if (wykorzystaneDni > dni)
+            if (wykorzystaneDni > limitDni)
                 return false;
 
             return true;
