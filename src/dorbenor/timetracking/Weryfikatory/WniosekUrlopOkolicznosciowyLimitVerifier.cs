@@ -37,11 +37,11 @@ namespace dorbenor.timetracking.Weryfikatory
 
             // The limit is read through reflection from a non-public "Limit" property. If it
             // cannot be found, the request fails rather than passing unchecked.
-            var mDI = absence.WnisekNieobecnosc.UrlopOkolicznosciowy.GetType().GetProperty("Limit", BindingFlags.Instance | BindingFlags.NonPublic);
-            if (mDI == null)
+            var wlasciwoscLimit = absence.WnisekNieobecnosc.UrlopOkolicznosciowy.GetType().GetProperty("Limit", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (wlasciwoscLimit == null)
                 return false;
 
-            var maxDays = (int)mDI.GetValue(absence.WnisekNieobecnosc.UrlopOkolicznosciowy);
+            var maxDays = (int)wlasciwoscLimit.GetValue(absence.WnisekNieobecnosc.UrlopOkolicznosciowy);
 
             Soneta.Kalend.KalkulatorPlanu kalkulator = new Soneta.Kalend.KalkulatorPlanu(absence.Pracownik);
 
@@ -61,7 +61,7 @@ namespace dorbenor.timetracking.Weryfikatory
                 string value = "";
                 // The same non-public limit feeds the message. With no limit, the message gets an
                 // empty value.
-                var days = (int?)(absence?.WnisekNieobecnosc?.UrlopOkolicznosciowy is { } uo2 ? uo2.GetType().GetProperty("Limit", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(absence?.WnisekNieobecnosc?.UrlopOkolicznosciowy) : null);
+                var days = (int?)(absence?.WnisekNieobecnosc?.UrlopOkolicznosciowy is { } urlop ? urlop.GetType().GetProperty("Limit", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(absence?.WnisekNieobecnosc?.UrlopOkolicznosciowy) : null);
                 if (days == 1)
                 {
                     value = Soneta.Tools.CoreTools.Translate("1 dzień");
