@@ -315,9 +315,9 @@ public class Przerwa35hVerifier<T> : RowVerifier
     private bool Sprawdz35HPrzerwaWtygodniu(FromTo tydzien, Session session, FromTo sprawdzanyOkres)//moze być kilka par, nie wiadomo gdzie zarejestrowane wejscie
     {
         FromTo okres = tydzien;
-        for (Date ddmin = okres.From; ddmin < okres.To; ddmin = ddmin + 7)
+        for (Date poczatekTygodnia = okres.From; poczatekTygodnia < okres.To; poczatekTygodnia = poczatekTygodnia + 7)
         {
-            FromTo tydzienDomniemany = GetWeekFromDate(ddmin, okres.From, sprawdzanyOkres, tydzien.Days);
+            FromTo tydzienDomniemany = GetWeekFromDate(poczatekTygodnia, okres.From, sprawdzanyOkres, tydzien.Days);
             bool minełoPonad35 = false;
             foreach (Date d in tydzienDomniemany)
             {
@@ -347,7 +347,7 @@ public class Przerwa35hVerifier<T> : RowVerifier
     /// <returns></returns>
     private static Soneta.Kalend.FromTimes GetFromTime(Strefy strefa, Session session)
     {
-        String[] sytfyUwzgledniane = new string[] { Constants.StrefyDnia.PN, Constants.StrefyDnia.NDO, Constants.StrefyDnia.PK, "OWP", Constants.StrefyDnia.LB, Constants.StrefyDnia.NP, Constants.StrefyDnia.PND, Constants.StrefyDnia.PNDW, Constants.StrefyDnia.D, Constants.StrefyDnia.PNt, Constants.StrefyDnia.PKt, "OWP" };
+        String[] strefyUwzgledniane = new string[] { Constants.StrefyDnia.PN, Constants.StrefyDnia.NDO, Constants.StrefyDnia.PK, "OWP", Constants.StrefyDnia.LB, Constants.StrefyDnia.NP, Constants.StrefyDnia.PND, Constants.StrefyDnia.PNDW, Constants.StrefyDnia.D, Constants.StrefyDnia.PNt, Constants.StrefyDnia.PKt, "OWP" };
         if (strefa == null)
             return Soneta.Kalend.FromTimes.Empty;
 
@@ -359,7 +359,7 @@ public class Przerwa35hVerifier<T> : RowVerifier
             if (strefaDef != null)
             {
 
-                if (sytfyUwzgledniane.Contains(strefaDef.Kod) && strefaEx.Time != Time.Zero && strefaEx.From != Time.Empty)
+                if (strefyUwzgledniane.Contains(strefaDef.Kod) && strefaEx.Time != Time.Zero && strefaEx.From != Time.Empty)
                     fromTimes = fromTimes.Add(new Soneta.Kalend.FromTime(strefaEx.From, strefaEx.Time));
             }
         }
