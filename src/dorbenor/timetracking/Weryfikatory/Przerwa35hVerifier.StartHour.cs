@@ -116,25 +116,25 @@ namespace dorbenor.timetracking.Weryfikatory
         /// </summary>
         private void AddStrefy(Date data)
         {
-            DzienPracy dzien = KalendModule.GetInstance(Row.Session).DniPracy.WgPracownik[Row.Pracownik][data];
-            if (dzien != null)
+            DzienPracy dzienPracy = KalendModule.GetInstance(Row.Session).DniPracy.WgPracownik[Row.Pracownik][data];
+            if (dzienPracy != null)
             {
-                List<object> nieobecnosci = ((KalkulatorPracyBase)Row.Pracownik.Czasy.KalkPracy).Nieobecnosci(new FromTo(dzien.Data, dzien.Data)).Cast<object>().ToList();
+                List<object> nieobecnosci = ((KalkulatorPracyBase)Row.Pracownik.Czasy.KalkPracy).Nieobecnosci(new FromTo(dzienPracy.Data, dzienPracy.Data)).Cast<object>().ToList();
                 // A full-day absence is dropped here, so the absence list is left empty for that
                 // day.
                 if (DzienHelper.CzyNieobecnoscCalodniowa(nieobecnosci))
                     nieobecnosci = new List<object>();
 
-                if (_strefyDni.Count(x => x.Data == dzien.Data) == 0)
-                    _strefyDni.Add(new Helper.Strefy(dzien, nieobecnosci));
+                if (_strefyDni.Count(x => x.Data == dzienPracy.Data) == 0)
+                    _strefyDni.Add(new Helper.Strefy(dzienPracy, nieobecnosci));
             }
             else
             {
-                Dzien dzien2 = Row.KalkulatorPracy[data];
-                if (dzien2 is null)
+                Dzien dzien = Row.KalkulatorPracy[data];
+                if (dzien is null)
                     return;
                 if (_strefyDni.Count(x => x.Data == data) == 0)
-                    _strefyDni.Add(new Helper.Strefy(dzien2, new List<Soneta.Kalend.Nieobecnosc>()));
+                    _strefyDni.Add(new Helper.Strefy(dzien, new List<Soneta.Kalend.Nieobecnosc>()));
             }
         }
         /// <summary>
@@ -143,32 +143,32 @@ namespace dorbenor.timetracking.Weryfikatory
         /// </summary>
         private void AddStrefy(DobaStartHour doba)
         {
-            DzienPracy dzien = KalendModule.GetInstance(Row.Session).DniPracy.WgPracownik[Row.Pracownik][doba.Data];
-            if (dzien != null)
+            DzienPracy dzienPracy = KalendModule.GetInstance(Row.Session).DniPracy.WgPracownik[Row.Pracownik][doba.Data];
+            if (dzienPracy != null)
             {
                 if (Row.KalkulatorPracy[doba.Data] is null)
                     return;
 
-                List<object> nieobecnosci = ((KalkulatorPracyBase)Row.Pracownik.Czasy.KalkPracy).Nieobecnosci(new FromTo(dzien.Data, dzien.Data)).Cast<object>().ToList();
+                List<object> nieobecnosci = ((KalkulatorPracyBase)Row.Pracownik.Czasy.KalkPracy).Nieobecnosci(new FromTo(dzienPracy.Data, dzienPracy.Data)).Cast<object>().ToList();
                 if (DzienHelper.CzyNieobecnoscCalodniowa(nieobecnosci))
                     nieobecnosci = new List<object>();
 
-                if (_strefyDni.Count(x => x.Data == dzien.Data) != 0)
+                if (_strefyDni.Count(x => x.Data == dzienPracy.Data) != 0)
                     return;
 
-                Helper.Strefy strefa = new Helper.Strefy(dzien, nieobecnosci, Add(doba));
+                Helper.Strefy strefa = new Helper.Strefy(dzienPracy, nieobecnosci, Add(doba));
                 strefa.ZamianaGodzinyRozpoczecia(doba.CzasDoba.From, Time.Empty, false);
 
                 _strefyDni.Add(strefa);
             }
             else
             {
-                Dzien dzien2 = Row.KalkulatorPracy[doba.Data];
-                if (dzien2 is null)
+                Dzien dzien = Row.KalkulatorPracy[doba.Data];
+                if (dzien is null)
                     return;
                 if (_strefyDni.Count(x => x.Data == doba.Data) != 0)
                     return;
-                Helper.Strefy strefa = new Helper.Strefy(dzien2, new List<Soneta.Kalend.Nieobecnosc>(), Add(doba));
+                Helper.Strefy strefa = new Helper.Strefy(dzien, new List<Soneta.Kalend.Nieobecnosc>(), Add(doba));
                 strefa.ZamianaGodzinyRozpoczecia(doba.CzasDoba.From, Time.Empty, false);
 
                 _strefyDni.Add(strefa);
@@ -237,8 +237,8 @@ namespace dorbenor.timetracking.Weryfikatory
                     // gap.
                     if (tydzien2.Contains(date + 1))
                     {
-                        double timeBetween1 = (GetFromDateTime(date + 1, session, tydzien2.To) - dateTimeTo).TotalHours;
-                        if (timeBetween1 >= 35)
+                        double godzinPrzerwy = (GetFromDateTime(date + 1, session, tydzien2.To) - dateTimeTo).TotalHours;
+                        if (godzinPrzerwy >= 35)
                         {
                             czyDluzszaRetenacja = true;
                             break;
