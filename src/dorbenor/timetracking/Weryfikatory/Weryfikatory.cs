@@ -680,19 +680,19 @@ namespace dorbenor.timetracking.Weryfikatory
         private static bool Weryfikator11H(Strefy strefy, Strefy strefyNex, Session session)
         {
 
-            FromTimes from = GetFromTime(strefy, session);
-            FromTimes to = GetFromTime(strefyNex, session);
-            if (from == FromTimes.Empty)
+            FromTimes czasPracy = GetFromTime(strefy, session);
+            FromTimes czasPracyNastepnegoDnia = GetFromTime(strefyNex, session);
+            if (czasPracy == FromTimes.Empty)
             {
                 return false;
             }
 
-            if (to == FromTimes.Empty)
+            if (czasPracyNastepnegoDnia == FromTimes.Empty)
             {
                 return false;
             }
 
-            return GetTime(from.To, to.From) < new Time(11, 0);
+            return GetTime(czasPracy.To, czasPracyNastepnegoDnia.From) < new Time(11, 0);
         }
 
         /// <summary>
