@@ -91,8 +91,8 @@ namespace dorbenor.timetracking.Weryfikatory
 
                 this.AddStrefy(doba);
 
-                var c = doba.CzasDoba;
-                if (c.Time > Time.Zero)
+                var czasDoby = doba.CzasDoba;
+                if (czasDoby.Time > Time.Zero)
                 {
                     // Only days with requested time are tested; the rest window starts from their
                     // zones.
