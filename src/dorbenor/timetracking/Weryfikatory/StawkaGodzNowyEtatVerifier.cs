@@ -44,7 +44,7 @@ namespace dorbenor.timetracking.Weryfikatory
             decimal stawkaMinimalna = Soneta.Place.PlaceModule.GetInstance(Row).Config.Wynagrodzenia.MinimalnaStawkaGodzinowa[date];
 
             // Gives the date the current minimum took effect, for the message.
-            var findDateFrom = ((CfgHistoryNodeProxy)Soneta.Place.PlaceModule.GetInstance(Row).Config.Wynagrodzenia.MinimalnaStawkaGodzinowa).FindDateFrom(date);
+            var findDateFrom = Soneta.Place.PlaceModule.GetInstance(Row).Config.Wynagrodzenia.MinimalnaStawkaGodzinowa.FindDateFrom(date);
 
             if (Row.StawkaGodzinowa.Value < stawkaMinimalna)
             {
