@@ -751,6 +751,15 @@ namespace dorbenor.timetracking.Helper
             Pracownik pracownik = KierownikHelper.PracownikZalogowany(session);
             if (pracownik == null)
                 return dniOdbioru;
+            return OtwarteWnioskiDniPracownika<T>(session, pracownik, kafelZaakceptowane);
+        }
+
+        /// <summary>
+        /// Sum of open days of type T for the given employee, in the period containing today.
+        /// </summary>
+        private static int OtwarteWnioskiDniPracownika<T>(Session session, Pracownik pracownik, bool kafelZaakceptowane = false) where T : IWniosek
+        {
+            int dniOdbioru = 0;
             FromTo okresRozliczeniowy = OkresRozliczeniowyPracownika.WyliczOkresRozliczeniowy(pracownik, Date.Today);
             if (okresRozliczeniowy == FromTo.Empty)
                 return dniOdbioru;
@@ -790,40 +799,6 @@ namespace dorbenor.timetracking.Helper
                 {
                     dniOdbioru += o.OdbieraneDni;
                 }
-            }
-            return dniOdbioru;
-        }
-
-        /// <summary>
-        /// Sum of open days of type T for the given employee, in the period containing today.
-        /// </summary>
-        private static int OtwarteWnioskiDniPracownika<T>(Session session, Pracownik pracownik, bool kafelZaakceptowane = false) where T : IWniosek
-        {
-            int dniOdbioru = 0;
-            FromTo okresRozliczeniowy = OkresRozliczeniowyPracownika.WyliczOkresRozliczeniowy(pracownik, Date.Today);
-            if (okresRozliczeniowy == FromTo.Empty)
-                return dniOdbioru;
-            RowCondition rc = new FieldCondition.Contain(nameof(RejestracjaNadgodzin.Dzien), okresRozliczeniowy);
-            rc &= new FieldCondition.Equal(nameof(RejestracjaNadgodzin.StatusWniosku), StatusWniosku.Zlozony)
-                  | new FieldCondition.Equal(nameof(RejestracjaNadgodzin.StatusWniosku), StatusWniosku.DoWiadomosci)
-                  | new FieldCondition.Equal(nameof(RejestracjaNadgodzin.StatusWniosku), StatusWniosku.DoPoprawy);
-            if (typeof(RejestracjaNadgodzin) == typeof(T))
-            {
-                foreach (var wr in TimeTrackingModule.GetInstance(session).RejNadgodzin.WgPracownik[pracownik][rc].ToList())
-                {
-                    if (!kafelZaakceptowane || wr.OdbiorNadgodzinSobota)
-                        dniOdbioru += wr.WyliczoneDniDoOdbioru;
-                }
-            }
-            if (typeof(OdbiorNadgodzin) == typeof(T))
-            {
-                foreach (var o in TimeTrackingModule.GetInstance(session).OdbNadgodzin.WgPracownik[pracownik][rc].ToList())
-                    dniOdbioru += o.OdbieraneDni;
-            }
-            if (typeof(OdbiorNadgodzinKierownik) == typeof(T))
-            {
-                foreach (var o in TimeTrackingModule.GetInstance(session).OdbNadgodzinKier.WgPracownik[pracownik][rc].ToList())
-                    dniOdbioru += o.OdbieraneDni;
             }
             return dniOdbioru;
         }
