@@ -661,18 +661,7 @@ namespace dorbenor.timetracking.Grafiki
         /// </summary>
         private bool BlokadaPlanNocne(Time odGodziny, Time czas)
         {
-            var gk = TimeTrackingModule.GetInstance(Pracownik.Session).GrafikiKal.WgKalendarz[Pracownik[Data].Etat.Kalendarz];
-            if (gk == null || !gk.BlokadaPlanNocne)
-                return false;
-
-            var zmiana = new FromTime(odGodziny, czas);
-            var nocne = Pracownik[Data].Etat.Kalendarz.Nocne;
-            var dlugoscNocy = nocne.Do - nocne.Od;
-            if (dlugoscNocy < Time.Zero)
-                dlugoscNocy += Time.Midnight;
-            var nocka = new FromTime(nocne.Od, dlugoscNocy);
-
-            return zmiana.IsIntersection(nocka);
+            return BlokadaPlanNocne(Pracownik, Data, odGodziny, czas);
         }
         /// <summary>
         /// Static twin of the instance lock, used by the bulk path. It reads the configuration of
