@@ -45,8 +45,6 @@ namespace dorbenor.timetracking.Weryfikatory
             if (_strefyDni == null) return true;
             _strefyDni.Clear();
 
-            if (_wniosek == null) return true;
-
             // Only a request whose first day exists and is not a working day is checked. A request
             // on a working day passes at once.
             if (_wniosek?.Doba1 == null || _wniosek.Doba1.Dzien.Definicja.Typ == TypDnia.Pracy) return true;
