@@ -59,8 +59,8 @@ namespace dorbenor.timetracking.Model
                 DataContext = "{ObiegowkaElem" + i + "}",
             };
 
-            RowContainer row1 = new RowContainer();
-            row1.Elements.Add(new FieldElement
+            RowContainer rozliczenieRow = new RowContainer();
+            rozliczenieRow.Elements.Add(new FieldElement
             {
                 CaptionHtml = "Pracownik został rozliczony",
                 OuterWidth = "220px",
@@ -68,7 +68,7 @@ namespace dorbenor.timetracking.Model
                 IsReadOnly = isReadonly ? "true" : "false",
                 EditValue = "{" + this.PropertyName(() => this.Rozliczony) + "}"
             });
-            row1.Elements.Add(new FieldElement
+            rozliczenieRow.Elements.Add(new FieldElement
             {
                 CaptionHtml = "Data rozliczenia",
                 OuterWidth = "210px",
@@ -76,7 +76,7 @@ namespace dorbenor.timetracking.Model
                 IsReadOnly = "true",
                 EditValue = "{" + this.PropertyName(() => this.DataRozliczenia) + "}"
             });
-            row1.Elements.Add(new FieldElement
+            rozliczenieRow.Elements.Add(new FieldElement
             {
                 CaptionHtml = "Czas",
                 OuterWidth = "160px",
@@ -84,10 +84,10 @@ namespace dorbenor.timetracking.Model
                 IsReadOnly = "true",
                 EditValue = "{" + this.PropertyName(() => this.CzasRozliczenia) + "}"
             });
-            obiegowkaGroup.Elements.Add(row1);
+            obiegowkaGroup.Elements.Add(rozliczenieRow);
 
-            RowContainer row2 = new RowContainer();
-            row2.Elements.Add(new FieldElement
+            RowContainer uwagiRow = new RowContainer();
+            uwagiRow.Elements.Add(new FieldElement
             {
                 CaptionHtml = "Uwagi",
                 Height = "100px",
@@ -96,7 +96,7 @@ namespace dorbenor.timetracking.Model
                 IsReadOnly = isReadonly ? "true" : "false",
                 EditValue = "{" + this.PropertyName(() => this.Uwagi) + "}"
             });
-            obiegowkaGroup.Elements.Add(row2);
+            obiegowkaGroup.Elements.Add(uwagiRow);
 
             return obiegowkaGroup;
         }
