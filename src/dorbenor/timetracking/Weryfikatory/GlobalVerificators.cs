@@ -30,9 +30,9 @@ namespace dorbenor.timetracking.Weryfikatory
       // The new request's span on its own day. The two loops further down handle the hours that
       // cross midnight, because a single FromTime stops at the day boundary.
       FromTime wniosekCzas = new FromTime(wniosek.OdGodz, wniosek.Czas);
-      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       // wyszukanie WTI z tego samego dnia
       foreach (dorbenor.timetracking.Model.WorkTimeIntern innyWniosek in pracWTI[rowCondition].CreateView())
       {
@@ -48,9 +48,9 @@ namespace dorbenor.timetracking.Weryfikatory
       }
 
       // wyszukanie WTI z poprzedniego dnia
-      RowCondition previousDayCondition = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien.AddDays(-1));
-      previousDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      previousDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition previousDayCondition = (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien.AddDays(-1));
+      previousDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      previousDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
 
       foreach (dorbenor.timetracking.Model.WorkTimeIntern innyWniosek in pracWTI[previousDayCondition].CreateView())
       {
@@ -70,9 +70,9 @@ namespace dorbenor.timetracking.Weryfikatory
       }
 
       // wyszukanie WTI z następnego dnia
-      RowCondition nextDayCondition = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien.AddDays(1));
-      nextDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      nextDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition nextDayCondition = (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien.AddDays(1));
+      nextDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      nextDayCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
 
       foreach (dorbenor.timetracking.Model.WorkTimeIntern innyWniosek in pracWTI[nextDayCondition].CreateView())
       {
@@ -102,12 +102,12 @@ namespace dorbenor.timetracking.Weryfikatory
       var tt = TimeTrackingModule.GetInstance(wniosek.Session);
       FromTime wniosekCzas = new FromTime(wniosek.OdGodz, wniosek.Czas);
 
-      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       // Rejected requests are also left out here. The other checks in this class exclude only
       // deleted and cancelled ones, so a rejected request still blocks there.
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Odrzucony);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = tt.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView();
       // Filtering with x != wniosek and comparing IDs both exclude the request under validation.
       // The first compares the object, the second its stored identity.
@@ -180,9 +180,9 @@ namespace dorbenor.timetracking.Weryfikatory
 
       // A business-trip free time can cover a second day stored in DzienDrugiOdbioru. That day is
       // always treated as taken whole, so no hour comparison is made.
-      RowCondition rowCondition2 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.Dzien);
-      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition2 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", wniosek.Dzien);
+      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       foreach (WolnePodrozSluzb innyWniosek in tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.DzienDrugiOdbioru)
@@ -218,10 +218,10 @@ namespace dorbenor.timetracking.Weryfikatory
 
       // The From and To bounds together select requests with Dzien inside the absence period, both
       // ends included.
-      RowCondition rowCondition = (RowCondition)new FieldCondition.LessEqual("Dzien", (object)wniosek.WnisekNieobecnosc.Okres.To);
-      rowCondition &= (RowCondition)new FieldCondition.GreaterEqual("Dzien", (object)wniosek.WnisekNieobecnosc.Okres.From);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.LessEqual("Dzien", wniosek.WnisekNieobecnosc.Okres.To);
+      rowCondition &= (RowCondition)new FieldCondition.GreaterEqual("Dzien", wniosek.WnisekNieobecnosc.Okres.From);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
       foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
@@ -289,10 +289,10 @@ namespace dorbenor.timetracking.Weryfikatory
 
       // Second days of trips are matched against the absence period separately, because they are
       // stored in DzienDrugiOdbioru rather than Dzien.
-      RowCondition rowCondition1 = (RowCondition)new FieldCondition.LessEqual("DzienDrugiOdbioru", (object)wniosek.WnisekNieobecnosc.Okres.To);
-      rowCondition1 &= (RowCondition)new FieldCondition.GreaterEqual("DzienDrugiOdbioru", (object)wniosek.WnisekNieobecnosc.Okres.From);
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition1 = (RowCondition)new FieldCondition.LessEqual("DzienDrugiOdbioru", wniosek.WnisekNieobecnosc.Okres.To);
+      rowCondition1 &= (RowCondition)new FieldCondition.GreaterEqual("DzienDrugiOdbioru", wniosek.WnisekNieobecnosc.Okres.From);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => (IRow)x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID)
@@ -309,9 +309,9 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void IstniejeWniosek(IWniosek wniosek)
     {
       var tt = TimeTrackingModule.GetInstance(wniosek.Session);
-      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = tt.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
       foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => x != wniosek))
       {
@@ -378,9 +378,9 @@ namespace dorbenor.timetracking.Weryfikatory
 
       // This second pass rejects the request when its day is the second day of a business-trip
       // free time.
-      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.Dzien);
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", wniosek.Dzien);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       foreach (WolnePodrozSluzb innyWniosek in tt.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.DzienDrugiOdbioru)
@@ -396,9 +396,9 @@ namespace dorbenor.timetracking.Weryfikatory
     {
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
       FromTime fromTime = new FromTime(wniosek.OdGodz, wniosek.Czas);
-      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
       foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
@@ -512,9 +512,9 @@ namespace dorbenor.timetracking.Weryfikatory
       }
 
       // The new trip's day must not be the second day of another trip free time.
-      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.Dzien);
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", wniosek.Dzien);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
       {
         if (wniosek.ID != innyWniosek.ID && wniosek.Dzien == innyWniosek.DzienDrugiOdbioru)
@@ -534,9 +534,9 @@ namespace dorbenor.timetracking.Weryfikatory
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
       FromTime fromTime = new FromTime(wniosek.OdGodz, wniosek.Czas);
       // The rows are selected by the second day. Every comparison below uses DzienDrugiOdbioru.
-      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.DzienDrugiOdbioru);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", wniosek.DzienDrugiOdbioru);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition].CreateView();
       foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
       {
@@ -644,9 +644,9 @@ namespace dorbenor.timetracking.Weryfikatory
       // with other trips is skipped.
       if (wniosek.DzienDrugiOdbioru != Date.Empty)
       {
-        RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", (object)wniosek.DzienDrugiOdbioru);
-        rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-        rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+        RowCondition rowCondition1 = (RowCondition)new FieldCondition.Equal("DzienDrugiOdbioru", wniosek.DzienDrugiOdbioru);
+        rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+        rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
         foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView().Where(x => x != wniosek))
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.DzienDrugiOdbioru == innyWniosek.DzienDrugiOdbioru)
@@ -667,9 +667,9 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
 
-        RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.WnisekNieobecnosc.Okres);
-        rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-        rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+        RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.WnisekNieobecnosc.Okres);
+        rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+        rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
         View<RejestracjaNadgodzin> rejestracjaNadgodzinView = timeTrackingModule.RejNadgodzin.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView();
         foreach (RejestracjaNadgodzin innyWniosek in rejestracjaNadgodzinView.Where(x => (IRow)x != wniosek))
         {
@@ -788,9 +788,9 @@ namespace dorbenor.timetracking.Weryfikatory
         }
 
         // Whole-day absences also clash with the second day of a trip free time.
-        RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("DzienDrugiOdbioru", (object)wniosek.WnisekNieobecnosc.Okres);
-        rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-        rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+        RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("DzienDrugiOdbioru", wniosek.WnisekNieobecnosc.Okres);
+        rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+        rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
         foreach (WolnePodrozSluzb innyWniosek in timeTrackingModule.WolnePodrSluzb.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView().Where(x => (IRow)x != wniosek))
         {
           if (wniosek.ID != innyWniosek.ID && wniosek.WnisekNieobecnosc.Okres.Contains(innyWniosek.DzienDrugiOdbioru))
@@ -817,13 +817,13 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void IstniejeWniosekNiezaakceptowany(IWniosek wniosek)
     {
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
-      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Zaakceptowany);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.DoAnulowania);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykorzystany);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Odrzucony);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Zaakceptowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.DoAnulowania);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykorzystany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony);
       // Only requests of the same concrete type as wniosek are inspected. Types not listed here
       // pass without a check.
       if (wniosek is RejestracjaNadgodzin)
@@ -870,9 +870,9 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void IstniejeWniosekwDniu(IWniosek wniosek)
     {
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
-      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
 
       if (timeTrackingModule.RejNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Any())
         throw new Exception(CoreTools.Translate(Strings.Ver_WniosekWdniu));
@@ -889,11 +889,11 @@ namespace dorbenor.timetracking.Weryfikatory
 
       // Also looks at hourly absence registrations, those with OdGodziny set, bounded by the day
       // of the request.
-      RowCondition nieobecnosciCondition = (RowCondition)new FieldCondition.GreaterEqual("WnisekNieobecnosc.Okres.From", (object)wniosek.Dzien);
-      nieobecnosciCondition &= (RowCondition)new FieldCondition.LessEqual("WnisekNieobecnosc.Okres.To", (object)wniosek.Dzien);
-      nieobecnosciCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      nieobecnosciCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      nieobecnosciCondition &= (RowCondition)new FieldCondition.NotEqual("WnisekNieobecnosc.OdGodziny", (object)Time.Empty);
+      RowCondition nieobecnosciCondition = (RowCondition)new FieldCondition.GreaterEqual("WnisekNieobecnosc.Okres.From", wniosek.Dzien);
+      nieobecnosciCondition &= (RowCondition)new FieldCondition.LessEqual("WnisekNieobecnosc.Okres.To", wniosek.Dzien);
+      nieobecnosciCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
+      nieobecnosciCondition &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      nieobecnosciCondition &= (RowCondition)new FieldCondition.NotEqual("WnisekNieobecnosc.OdGodziny", Time.Empty);
 
       if (timeTrackingModule.RejNieob.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][nieobecnosciCondition].Any())
         throw new Exception(CoreTools.Translate(Strings.Ver_WniosekWdniu));
@@ -1080,12 +1080,12 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void NieOdpracowaneWyjsciePrywatne(IWniosek wniosek, Date dzien)
     {
       var tt = GetInstance(wniosek.Session);
-      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
-      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
+      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
+      rowCondition1 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       View<WyjsciePrywatne> source = tt.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition1].CreateView();
-      RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
-      rowCondition2 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany) | (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.DoAnulowania);
+      RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
+      rowCondition2 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.Zaakceptowany) | (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.DoAnulowania);
       View<OdpracowanieWyjsciaPrywatnego> view = tt.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition2].CreateView();
       Time czasWyjsc = Time.Zero;
       Time czasOdpracowany = Time.Zero;
@@ -1105,9 +1105,9 @@ namespace dorbenor.timetracking.Weryfikatory
       foreach (OdpracowanieWyjsciaPrywatnego odpracowanieWyjsciaPrywatnego in view.Where(x => x != wniosek))
         czasOdpracowany += odpracowanieWyjsciaPrywatnego.Czas;
       Time czasPrzeniesien = Time.Zero;
-      RowCondition rowCondition3 = RowCondition.ContainsIn("DataOkres", (object)wniosek.OkresRoliczeniowy);
-      rowCondition3 &= (RowCondition)new FieldCondition.Equal("Pracownik", (object)((IWniosekPracownik)wniosek).Pracownik);
-      rowCondition3 &= (RowCondition)new FieldCondition.Equal("ZamianaStref.TypZamiany", (object)TypZamiany.Zadeklarowane);
+      RowCondition rowCondition3 = RowCondition.ContainsIn("DataOkres", wniosek.OkresRoliczeniowy);
+      rowCondition3 &= (RowCondition)new FieldCondition.Equal("Pracownik", ((IWniosekPracownik)wniosek).Pracownik);
+      rowCondition3 &= (RowCondition)new FieldCondition.Equal("ZamianaStref.TypZamiany", TypZamiany.Zadeklarowane);
       // Declared zone transfers without a linked transfer position also count as time still owed.
       foreach (PozycjaPrzeniesStref key in tt.PozPrzeniesStref.WgStrefa[rowCondition3].ToList<PozycjaPrzeniesStref>())
       {
@@ -1147,19 +1147,19 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void BrakWyjsciaPrywatnegoDoOdpracowania(OdpracowanieWyjsciaPrywatnego wniosek)
     {
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
-      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
-      rowCondition1 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany) | (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.DoAnulowania);
+      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
+      rowCondition1 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.Zaakceptowany) | (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.DoAnulowania);
       View<WyjsciePrywatne> source = timeTrackingModule.WyjPrywatne.WgPracownik[wniosek.Pracownik][rowCondition1].CreateView();
-      RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
-      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
+      RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
+      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
+      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
       View<OdpracowanieWyjsciaPrywatnego> view = timeTrackingModule.OdpWejPrywatne.WgPracownik[wniosek.Pracownik][rowCondition2].CreateView();
       Time czasWyjsc = Time.Zero;
       Time czasOdpracowany = Time.Zero;
       Time czasPrzeniesien = Time.Zero;
-      RowCondition rowCondition3 = (RowCondition)new FieldCondition.Contain("DataOkres", (object)wniosek.OkresRoliczeniowy);
-      rowCondition3 &= (RowCondition)new FieldCondition.Equal("Pracownik", (object)wniosek.Pracownik);
-      rowCondition3 &= (RowCondition)new FieldCondition.Equal("ZamianaStref.TypZamiany", (object)TypZamiany.Zadeklarowane);
+      RowCondition rowCondition3 = (RowCondition)new FieldCondition.Contain("DataOkres", wniosek.OkresRoliczeniowy);
+      rowCondition3 &= (RowCondition)new FieldCondition.Equal("Pracownik", wniosek.Pracownik);
+      rowCondition3 &= (RowCondition)new FieldCondition.Equal("ZamianaStref.TypZamiany", TypZamiany.Zadeklarowane);
       foreach (PozycjaPrzeniesStref record in TimeTrackingModule.GetInstance(wniosek.Session).PozPrzeniesStref.WgStrefa[rowCondition3])
         czasPrzeniesien += record.PrzeniesionyCzas;
       foreach (WyjsciePrywatne wyjsciePrywatne in source)
@@ -1234,7 +1234,7 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void UjemnyBilansAnulowanieWyjsciaPrywatnego(IWniosek wniosek)
     {
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
-      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
+      RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
       View<WyjsciePrywatne> view1;
       View<OdpracowanieWyjsciaPrywatnego> view2;
       Time czasWyjsc;
@@ -1245,20 +1245,20 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         case StatusWniosku.Odpracowany:
         case StatusWniosku.CzesciowoOdpracowany:
-          rowCondition1 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany);
-          rowCondition1 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.CzesciowoZaakceptowany);
-          rowCondition1 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Odpracowany);
-          rowCondition1 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.CzesciowoOdpracowany);
+          rowCondition1 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.Zaakceptowany);
+          rowCondition1 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.CzesciowoZaakceptowany);
+          rowCondition1 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.Odpracowany);
+          rowCondition1 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.CzesciowoOdpracowany);
           break;
         default:
-          rowCondition1 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany);
-          rowCondition1 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.CzesciowoZaakceptowany);
+          rowCondition1 &= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.Zaakceptowany);
+          rowCondition1 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.CzesciowoZaakceptowany);
           break;
       }
       view1 = timeTrackingModule.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition1].CreateView();
-      RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
-      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Anulowany);
-      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", (object)StatusWniosku.Wykasowany);
+      RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
+      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
+      rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
       view2 = timeTrackingModule.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition2].CreateView();
       czasWyjsc = Time.Zero;
       czasOdpracowany = Time.Zero;
@@ -1280,9 +1280,9 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void SprawdzenieObiorCalyDzien(IWniosek wniosek)
     {
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
-      RowCondition rowCondition = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
-      rowCondition &= (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
-      rowCondition &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
+      rowCondition &= (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien);
+      rowCondition &= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.Zaakceptowany);
       View<OdbiorNadgodzin> view = timeTrackingModule.OdbNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
       View<OdbiorNadgodzinKierownik> viewKier = timeTrackingModule.OdbNadgodzinKier.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
       foreach (OdbiorNadgodzin record in view.Where(x => x != wniosek).ToArray<Row>())
@@ -1305,9 +1305,9 @@ namespace dorbenor.timetracking.Weryfikatory
     public static void SprawdzenieWyjsciaiOdbioru(IWniosek wniosek)
     {
       var tt = GetInstance(wniosek.Session);
-      RowCondition rowCondition = (RowCondition)new FieldCondition.Contain("Dzien", (object)wniosek.OkresRoliczeniowy);
-      rowCondition &= (RowCondition)new FieldCondition.Equal("Dzien", (object)wniosek.Dzien);
-      rowCondition &= (RowCondition)new FieldCondition.Equal("StatusWniosku", (object)StatusWniosku.Zaakceptowany);
+      RowCondition rowCondition = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
+      rowCondition &= (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien);
+      rowCondition &= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.Zaakceptowany);
       View<OdbiorNadgodzin> view1 = tt.OdbNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
       View<OdbiorNadgodzinKierownik> view2 = tt.OdbNadgodzinKier.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
       View<WyjsciePrywatne> view3 = tt.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
