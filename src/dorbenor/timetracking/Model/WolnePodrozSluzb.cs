@@ -362,19 +362,19 @@ namespace dorbenor.timetracking.Model
         public void Przelicz(bool save = false, bool przeliczAkca = false)
         {
             if (this._dzien == Date.Empty) _dzien = this.Dzien;
-            var x = new Soneta.Kalend.FromTime(this.OdGodz, this.Czas);
-            var d = new Doba<WolnePodrozSluzb>(this, this._dzien, dorbenor.timetracking.Helper.DzienPracyHelper.PoczatekDobyPracowniczej(this.Session, this.Pracownik, this._dzien, this.OdGodzDay), this.Pracownik, x, null, null, false);
-            var de = d.Przekroczenie24(x);
+            var fromTime = new Soneta.Kalend.FromTime(this.OdGodz, this.Czas);
+            var doba = new Doba<WolnePodrozSluzb>(this, this._dzien, dorbenor.timetracking.Helper.DzienPracyHelper.PoczatekDobyPracowniczej(this.Session, this.Pracownik, this._dzien, this.OdGodzDay), this.Pracownik, fromTime, null, null, false);
+            var przekroczenie = doba.Przekroczenie24(fromTime);
             // A null split makes the comparison false, so the main part goes to Doba1.
-            if (d.Data > de?.Data)
+            if (doba.Data > przekroczenie?.Data)
             {
-                this.Doba1 = de;
-                this.Doba2 = d;
+                this.Doba1 = przekroczenie;
+                this.Doba2 = doba;
             }
             else
             {
-                this.Doba1 = d;
-                this.Doba2 = de;
+                this.Doba1 = doba;
+                this.Doba2 = przekroczenie;
             }
         }
         /// <summary>
