@@ -1045,7 +1045,7 @@ namespace dorbenor.timetracking.Weryfikatory
     /// <param name="czas"> Obiekt <see cref="Time"/> czas trwania pracy.</param>
     public static void ZawieraSieWNormieDobowejShVerifier(IWniosek wniosek, Dzien dzien, Time odGodziny, Time czas)
     {
-      FromTime fromTime1 = new FromTime(odGodziny, czas);
+      FromTime czasPracy = new FromTime(odGodziny, czas);
       // When day start-hour settings with a start time exist, they define the norm window.
       // Otherwise the calendar day's zones are used.
       DayStartHour daySH = DayStartHour.GetDaySH(wniosek.Pracownik, wniosek.Dzien);
@@ -1057,8 +1057,8 @@ namespace dorbenor.timetracking.Weryfikatory
           // kinds do not count as norm.
           if (!(strefa.Definicja.Kod != "PN"))
           {
-            FromTime fromTime2 = new FromTime(strefa.OdGodziny, strefa.Czas);
-            if (fromTime2.IsIntersection(fromTime1))
+            FromTime czasStrefy = new FromTime(strefa.OdGodziny, strefa.Czas);
+            if (czasStrefy.IsIntersection(czasPracy))
               throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_PracaWNormie));
           }
         }
@@ -1067,8 +1067,8 @@ namespace dorbenor.timetracking.Weryfikatory
       {
         // The norm window is OdGodziny plus CzasNorma. For example, 7:00 with 8:00 covers
         // 7:00–15:00, and a request from 14:00 intersects it.
-        FromTime fromTime2 = new FromTime(daySH.OdGodziny, daySH.CzasNorma);
-        if (fromTime2.IsIntersection(fromTime1))
+        FromTime czasNormy = new FromTime(daySH.OdGodziny, daySH.CzasNorma);
+        if (czasNormy.IsIntersection(czasPracy))
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_PracaWNormie));
       }
     }
