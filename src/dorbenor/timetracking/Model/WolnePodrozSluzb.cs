@@ -313,7 +313,7 @@ namespace dorbenor.timetracking.Model
         private StrefaPracy[] AddDoba(Doba<WolnePodrozSluzb> doba)
         {
             var strefyy = new List<StrefaPracy>();
-            var tt = (TimeTrackingModule)TimeTrackingModule.GetInstance(this.Session);
+            var tt = TimeTrackingModule.GetInstance(this.Session);
             Time czas = doba.Czas;
             Time from = doba.CzasDoba.From;
 
