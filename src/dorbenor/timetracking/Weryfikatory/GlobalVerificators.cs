@@ -1235,8 +1235,8 @@ namespace dorbenor.timetracking.Weryfikatory
     {
       TimeTrackingModule timeTrackingModule = TimeTrackingModule.GetInstance(wniosek.Session);
       RowCondition rowCondition1 = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
-      View<WyjsciePrywatne> view1;
-      View<OdpracowanieWyjsciaPrywatnego> view2;
+      View<WyjsciePrywatne> wyjsciePrywatneView;
+      View<OdpracowanieWyjsciaPrywatnego> odpracowanieWyjsciaView;
       Time czasWyjsc;
       Time czasOdpracowany;
       // Requests already worked off, in full or in part, also count their own statuses when the
@@ -1255,16 +1255,16 @@ namespace dorbenor.timetracking.Weryfikatory
           rowCondition1 |= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.CzesciowoZaakceptowany);
           break;
       }
-      view1 = timeTrackingModule.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition1].CreateView();
+      wyjsciePrywatneView = timeTrackingModule.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition1].CreateView();
       RowCondition rowCondition2 = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
       rowCondition2 &= (RowCondition)new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykasowany);
-      view2 = timeTrackingModule.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition2].CreateView();
+      odpracowanieWyjsciaView = timeTrackingModule.OdpWejPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition2].CreateView();
       czasWyjsc = Time.Zero;
       czasOdpracowany = Time.Zero;
-      foreach (WyjsciePrywatne wyjsciePrywatne in view1)
+      foreach (WyjsciePrywatne wyjsciePrywatne in wyjsciePrywatneView)
         czasWyjsc += wyjsciePrywatne.Czas;
-      foreach (OdpracowanieWyjsciaPrywatnego odpracowanieWyjsciaPrywatnego in view2)
+      foreach (OdpracowanieWyjsciaPrywatnego odpracowanieWyjsciaPrywatnego in odpracowanieWyjsciaView)
         czasOdpracowany += odpracowanieWyjsciaPrywatnego.Czas;
       // doOdpracowania is the exit time left to work off. For example, 5 h of exits and 3 h worked off
       // leave 2 h, so a 3 h request gives −1 h and is rejected.
@@ -1308,30 +1308,30 @@ namespace dorbenor.timetracking.Weryfikatory
       RowCondition rowCondition = (RowCondition)new FieldCondition.Contain("Dzien", wniosek.OkresRoliczeniowy);
       rowCondition &= (RowCondition)new FieldCondition.Equal("Dzien", wniosek.Dzien);
       rowCondition &= (RowCondition)new FieldCondition.Equal("StatusWniosku", StatusWniosku.Zaakceptowany);
-      View<OdbiorNadgodzin> view1 = tt.OdbNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
-      View<OdbiorNadgodzinKierownik> view2 = tt.OdbNadgodzinKier.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
-      View<WyjsciePrywatne> view3 = tt.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
+      View<OdbiorNadgodzin> odbiorNadgodzinView = tt.OdbNadgodzin.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
+      View<OdbiorNadgodzinKierownik> odbiorNadgodzinKierView = tt.OdbNadgodzinKier.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
+      View<WyjsciePrywatne> wyjsciePrywatneView = tt.WyjPrywatne.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView();
       // Pickups and private exits of that day are summed, excluding the request itself.
-      Time time = Time.Empty;
-      foreach (OdbiorNadgodzin record in view1.Where(x => x != wniosek).ToArray<Row>())
+      Time czasOdbiorowIWyjsc = Time.Empty;
+      foreach (OdbiorNadgodzin record in odbiorNadgodzinView.Where(x => x != wniosek).ToArray<Row>())
       {
         if (record.Dzien == wniosek.Dzien)
-          time += record.Czas;
+          czasOdbiorowIWyjsc += record.Czas;
       }
-      foreach (OdbiorNadgodzinKierownik record in view2.Where(x => x != wniosek).ToArray<Row>())
+      foreach (OdbiorNadgodzinKierownik record in odbiorNadgodzinKierView.Where(x => x != wniosek).ToArray<Row>())
       {
         if (record.Dzien == wniosek.Dzien)
-          time += record.Czas;
+          czasOdbiorowIWyjsc += record.Czas;
       }
-      foreach (WyjsciePrywatne record in view3.Where(x => x != wniosek).ToArray<Row>())
+      foreach (WyjsciePrywatne record in wyjsciePrywatneView.Where(x => x != wniosek).ToArray<Row>())
       {
         if (record.Dzien == wniosek.Dzien)
-          time += record.Czas;
+          czasOdbiorowIWyjsc += record.Czas;
       }
       PracHistoria pracHistoria = ((IWniosekPracownik)wniosek).Pracownik[wniosek.Dzien];
       // When they add up to exactly the daily norm for the employee's post on that day, no working
       // time is left. For example, 8 h of pickups and exits on an 8 h day reject the request.
-      if (time == KalkulatorKodeksowy.NormaWym(((KadryModule.PracHistoriaRow)pracHistoria).Etat.Wymiar, ((KadryModule.PracHistoriaRow)pracHistoria).Etat.Kalendarz.NormaDobowa, new FromTo(wniosek.Dzien, wniosek.Dzien)).Czas)
+      if (czasOdbiorowIWyjsc == KalkulatorKodeksowy.NormaWym(((KadryModule.PracHistoriaRow)pracHistoria).Etat.Wymiar, ((KadryModule.PracHistoriaRow)pracHistoria).Etat.Kalendarz.NormaDobowa, new FromTo(wniosek.Dzien, wniosek.Dzien)).Czas)
         throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_BrakPracywDniu));
     }
 
