@@ -94,21 +94,21 @@ namespace dorbenor.timetracking.Model
             List<dorbenor.timetracking.Model.StartHour> listaStartHour = new List<dorbenor.timetracking.Model.StartHour>();
             if(this.Pracownik != null)
             {
-                RowCondition row = new Soneta.Business.FieldCondition.Equal("StatusWniosku", StatusWniosku.DoAkceptacji);
+                RowCondition warunek = new Soneta.Business.FieldCondition.Equal("StatusWniosku", StatusWniosku.DoAkceptacji);
                 // During the first three days of a month the previous month stays open, e.g. on
                 // the 3rd of March the list starts at 1 February; from the 4th it starts at 1
                 // March.
                 if (Soneta.Types.Date.Today.Day < 4)
                 {
-                    var d = Soneta.Types.Date.Today; d = Soneta.Types.Date.Today.AddMonths(-1);
-                    Date dt = d.FirstDayMonth();
-                    row = row & new Soneta.Business.FieldCondition.GreaterEqual("OkresDzien", dt);
+                    var miesiacWstecz = Soneta.Types.Date.Today; miesiacWstecz = Soneta.Types.Date.Today.AddMonths(-1);
+                    Date poczatekPoprzedniegoMiesiaca = miesiacWstecz.FirstDayMonth();
+                    warunek = warunek & new Soneta.Business.FieldCondition.GreaterEqual("OkresDzien", poczatekPoprzedniegoMiesiaca);
                 }
                 else
                 {
-                    row = row & new Soneta.Business.FieldCondition.GreaterEqual("OkresDzien", Soneta.Types.Date.Today.FirstDayMonth());
+                    warunek = warunek & new Soneta.Business.FieldCondition.GreaterEqual("OkresDzien", Soneta.Types.Date.Today.FirstDayMonth());
                 }
-                listaStartHour = Module.StartHours.WgPracownik[this.Pracownik][row].CreateView().ToList<dorbenor.timetracking.Model.StartHour>();
+                listaStartHour = Module.StartHours.WgPracownik[this.Pracownik][warunek].CreateView().ToList<dorbenor.timetracking.Model.StartHour>();
                 listaStartHour = listaStartHour.Where(x => !x.WniosekTakeOver && x != this.StartHour).ToList();
             }
             
