@@ -1094,7 +1094,7 @@ namespace dorbenor.timetracking.Weryfikatory
       foreach (WyjsciePrywatne record in source.Where(x => x != wniosek))
       {
         bool rozliczone = false;
-        foreach (WniosekStrefa wniosekStrefa in (IEnumerable)record.NadgodzinyStrefa)
+        foreach (WniosekStrefa wniosekStrefa in record.NadgodzinyStrefa)
         {
           if (tt.PozPrzeniesStref.WgStrefa[wniosekStrefa].Any())
             rozliczone = true;
@@ -1186,7 +1186,7 @@ namespace dorbenor.timetracking.Weryfikatory
       // The calculator period is loaded before it is indexed by day, so that the day's zones are
       // available.
       kalkulatorBase.LoadOkres(new FromTo(wniosek.Dzien, wniosek.Dzien));
-      foreach (Dzien.Strefa strefa in (IEnumerable)kalkulatorBase[wniosek.Dzien])
+      foreach (Dzien.Strefa strefa in kalkulatorBase[wniosek.Dzien])
       {
         FromTime fromTime = new FromTime(strefa.OdGodziny, strefa.Czas);
         if (fromTime.IsIntersection(new FromTime(wniosek.OdGodz, wniosek.Czas)))
