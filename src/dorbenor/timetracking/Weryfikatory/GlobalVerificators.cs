@@ -1119,7 +1119,7 @@ namespace dorbenor.timetracking.Weryfikatory
       if (czasWyjsc + czasPrzeniesien <= czasOdpracowany)
         return;
       // Owed time blocks the request only on a day that is free in the employee's plan.
-      if (((KalkulatorBase)((IWniosekPracownik)wniosek).Pracownik.Czasy.KalkPlanu)[dzien].Definicja.Typ == TypDnia.Wolny)
+      if (((IWniosekPracownik)wniosek).Pracownik.Czasy.KalkPlanu[dzien].Definicja.Typ == TypDnia.Wolny)
         throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieodpracowaneWyjsciePrywatne));
     }
 
@@ -1136,7 +1136,7 @@ namespace dorbenor.timetracking.Weryfikatory
       // A balance of zero or less means no overtime is left to pick up.
       if (Bilans.BilansCzas(wniosek, false, true) <= Time.Zero)
         return;
-      if (((KalkulatorBase)((IWniosekPracownik)wniosek).Pracownik.Czasy.KalkPlanu)[dzien].Definicja.Typ == TypDnia.Wolny)
+      if (((IWniosekPracownik)wniosek).Pracownik.Czasy.KalkPlanu[dzien].Definicja.Typ == TypDnia.Wolny)
         throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieodebraneNadgodziny));
     }
 
@@ -1182,7 +1182,7 @@ namespace dorbenor.timetracking.Weryfikatory
     /// <param name="wniosek"> Obiekt <see cref="IWniosek"/> dziedziczący rejestracja wniosku.</param>
     public static void SprawdzenieCzyJestStrefaWPodanejGodzinie(IWniosek wniosek)
     {
-      KalkulatorBase kalkulatorBase = (KalkulatorBase)((IWniosekPracownik)wniosek).Pracownik.Czasy.KalkPracy;
+      KalkulatorBase kalkulatorBase = ((IWniosekPracownik)wniosek).Pracownik.Czasy.KalkPracy;
       // The calculator period is loaded before it is indexed by day, so that the day's zones are
       // available.
       kalkulatorBase.LoadOkres(new FromTo(wniosek.Dzien, wniosek.Dzien));
@@ -1331,7 +1331,7 @@ namespace dorbenor.timetracking.Weryfikatory
       PracHistoria pracHistoria = ((IWniosekPracownik)wniosek).Pracownik[wniosek.Dzien];
       // When they add up to exactly the daily norm for the employee's post on that day, no working
       // time is left. For example, 8 h of pickups and exits on an 8 h day reject the request.
-      if (czasOdbiorowIWyjsc == KalkulatorKodeksowy.NormaWym(((KadryModule.PracHistoriaRow)pracHistoria).Etat.Wymiar, ((KadryModule.PracHistoriaRow)pracHistoria).Etat.Kalendarz.NormaDobowa, new FromTo(wniosek.Dzien, wniosek.Dzien)).Czas)
+      if (czasOdbiorowIWyjsc == KalkulatorKodeksowy.NormaWym(pracHistoria.Etat.Wymiar, pracHistoria.Etat.Kalendarz.NormaDobowa, new FromTo(wniosek.Dzien, wniosek.Dzien)).Czas)
         throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_BrakPracywDniu));
     }
 
