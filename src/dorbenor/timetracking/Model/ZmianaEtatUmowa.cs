@@ -58,9 +58,9 @@ namespace dorbenor.timetracking.Model
         // Utworzenie obiektu
         public static IRow ZmianaEtatUmowaGeneruj(WFWorkflow workflow, Pracownik pracownik)
         {
-            TimeTrackingModule module = TimeTrackingModule.GetInstance(((Row)workflow).Session);
+            TimeTrackingModule module = TimeTrackingModule.GetInstance(workflow.Session);
 
-            dorbenor.timetracking.Core.DefWniosku definicja = dorbenor.timetracking.Core.StaticsTimeTrackingCoreModule.GetTimeTrackingCore(((Row)workflow).Session).DefWnioski.WgDefWfWorkflow[workflow.WorkflowDefinition];
+            dorbenor.timetracking.Core.DefWniosku definicja = dorbenor.timetracking.Core.StaticsTimeTrackingCoreModule.GetTimeTrackingCore(workflow.Session).DefWnioski.WgDefWfWorkflow[workflow.WorkflowDefinition];
             if (definicja == null)
                 throw new Exception("Brak definicji wniosku: (ZEU) - ZmianaEtatUmowa");
             ZmianaEtatUmowa wniosek = new ZmianaEtatUmowa(definicja, pracownik);
@@ -592,26 +592,26 @@ namespace dorbenor.timetracking.Model
             {
                 // Only salons listed in SalonyWydzialu are accepted. Any other value, including
                 // null, throws.
-                if (TimeTrackingModule.GetInstance(Session).SalonyWydzialu.WgSalon.Select<SalonWydzialu, string>((Func<SalonWydzialu, string>)(x => x.Salon)).ToList<string>().Contains(value))
+                if (TimeTrackingModule.GetInstance(Session).SalonyWydzialu.WgSalon.Select<SalonWydzialu, string>(x => x.Salon).ToList<string>().Contains(value))
                     base.Salon = value;
                 else
                     throw new Exception(Strings.Ver_Salon);
             }
         }
 
-        public object GetListSalon() => (object)TimeTrackingModule.GetInstance(Session).SalonyWydzialu.WgSalon.Select<SalonWydzialu, string>((Func<SalonWydzialu, string>)(x => x.Salon)).Distinct<string>().ToArray<string>();
+        public object GetListSalon() => TimeTrackingModule.GetInstance(Session).SalonyWydzialu.WgSalon.Select<SalonWydzialu, string>(x => x.Salon).Distinct<string>().ToArray<string>();
 
         public object GetListStanowisko()
         {
-            RowCondition condition = (RowCondition)new FieldCondition.Equal("Blokada", (object)false);
-            condition = condition & (RowCondition)new FieldCondition.NotEqual("Nazwa", (object)"BRAK DEFINICJI STANOWISKA");
+            RowCondition condition = (RowCondition)new FieldCondition.Equal("Blokada", false);
+            condition = condition & (RowCondition)new FieldCondition.NotEqual("Nazwa", "BRAK DEFINICJI STANOWISKA");
             List<DefinicjaStanowiska> list = ((Key<DefinicjaStanowiska>)HRModule.GetInstance(Session).DefStanowisk.WgNazwa)[condition].ToList<DefinicjaStanowiska>();
-            LookupInfo.EnumerableItem enumerableItem = new LookupInfo.EnumerableItem("T", (IEnumerable)list, new string[1]
+            LookupInfo.EnumerableItem enumerableItem = new LookupInfo.EnumerableItem("T", list, new string[1]
             {
                 "Nazwa"
             });
             ((LookupInfo.Item)enumerableItem).ComboBox = true;
-            return (object)enumerableItem;
+            return enumerableItem;
         }
 
 
@@ -961,9 +961,9 @@ namespace dorbenor.timetracking.Model
                 if (ZaPracownika == null)
                     return Currency.Empty;
 
-                RowCondition where = (RowCondition)new FieldCondition.Equal("Pracownik", (object)ZaPracownika);
-                where = where & (RowCondition)new FieldCondition.GreaterEqual("Data", (object)Date.Today.AddMonths(-12));
-                where = where & (RowCondition)new FieldCondition.LessEqual("Data", (object)Date.Today);
+                RowCondition where = (RowCondition)new FieldCondition.Equal("Pracownik", ZaPracownika);
+                where = where & (RowCondition)new FieldCondition.GreaterEqual("Data", Date.Today.AddMonths(-12));
+                where = where & (RowCondition)new FieldCondition.LessEqual("Data", Date.Today);
                 Key<Wyplata> key = ((Key<Wyplata>)PlaceModule.GetInstance(this.Session).Wyplaty.WgPracownik)[where];
 
                 // A single worker instance is reused and re-pointed at each payout inside Sum, so
@@ -1000,7 +1000,7 @@ namespace dorbenor.timetracking.Model
                     FromTo ft = new FromTo(Date.Today.AddMonths(-12), Date.Today);
 
                     RowCondition condition = RowCondition.IsIntersected("Okres", ft);
-                    condition &= (RowCondition)new FieldCondition.Equal("Pracownik", (object)ZaPracownika);
+                    condition &= (RowCondition)new FieldCondition.Equal("Pracownik", ZaPracownika);
                     // Only payroll elements whose name starts with "Premia" count as bonuses. Any
                     // element overlapping the last 12 months is included.
                     condition &= (RowCondition)new FieldCondition.Like("Nazwa", "Premia%");
@@ -1254,7 +1254,7 @@ namespace dorbenor.timetracking.Model
                     else
                         throw new Exception("Nieprawidłowy rodzaj rozliczenia na wniosku vs aktualna umowa");
                 }
-                ((HistoryFeature)Pracownik.Features["Zakład"])[TerminZmiany] = (object)Salon;
+                ((HistoryFeature)Pracownik.Features["Zakład"])[TerminZmiany] = Salon;
                 this.DodajPodzielniki(((KadryModule.UmowaHistoriaRow)historiaUmowa).Umowa);
             }
             else
@@ -1289,7 +1289,7 @@ namespace dorbenor.timetracking.Model
                 umowa.RodzajRozliczenia = RodzajeRozliczeniaUmowy.StalaStawka;
                 umowa.Last.Wartosc = Stawka;
             }
-            ((HistoryFeature)Pracownik.Features["Zakład"])[OkresZatrudnieniaOd] = (object)Salon;
+            ((HistoryFeature)Pracownik.Features["Zakład"])[OkresZatrudnieniaOd] = Salon;
             this.DodajPodzielniki((IZrodloPodzielnikaKosztow)umowa);
         }
 
@@ -1331,11 +1331,11 @@ namespace dorbenor.timetracking.Model
             ((KadryModule.PracHistoriaRow)etat).Etat.Stanowisko =  ((HRModule.DefinicjaStanowiskaRow)Stanowisko).Stanowisko;
             ((KadryModule.PracHistoriaRow)etat).Etat.Zaszeregowanie.Wymiar = Wymiar;
             ((KadryModule.PracHistoriaRow)etat).Etat.Zaszeregowanie.Stawka = Stawka;
-            ((HistoryFeature)Pracownik.Features["Zakład"])[TerminZmiany] = (object)Salon;
+            ((HistoryFeature)Pracownik.Features["Zakład"])[TerminZmiany] = Salon;
             // The split goes onto the employee, keyed by OkresZatrudnieniaOd inside
             // DodajPodzielniki, even though the new terms start at TerminZmiany.
             this.DodajPodzielniki(((KadryModule.PracHistoriaRow)etat).Pracownik);
-            ((KadryModule.PracHistoriaRow)etat).Features["PrzełożonyRef"] = (object)Wnioskujacy;
+            ((KadryModule.PracHistoriaRow)etat).Features["PrzełożonyRef"] = Wnioskujacy;
         }
 
         /// <summary>
@@ -1379,9 +1379,9 @@ namespace dorbenor.timetracking.Model
             ((KadryModule.PracHistoriaRow)etat).Etat.Stanowisko = ((HRModule.DefinicjaStanowiskaRow)Stanowisko).Stanowisko;
             ((KadryModule.PracHistoriaRow)etat).Etat.Zaszeregowanie.Wymiar = Wymiar;
             ((KadryModule.PracHistoriaRow)etat).Etat.Zaszeregowanie.Stawka = Stawka;
-            ((HistoryFeature)Pracownik.Features["Zakład"])[OkresZatrudnieniaOd] = (object)Salon;
+            ((HistoryFeature)Pracownik.Features["Zakład"])[OkresZatrudnieniaOd] = Salon;
             this.DodajPodzielniki(((KadryModule.PracHistoriaRow)etat).Pracownik);
-            ((KadryModule.PracHistoriaRow)etat).Features["PrzełożonyRef"] = (object)Wnioskujacy;
+            ((KadryModule.PracHistoriaRow)etat).Features["PrzełożonyRef"] = Wnioskujacy;
         }
 
         /// <summary>
@@ -1401,7 +1401,7 @@ namespace dorbenor.timetracking.Model
             DefinicjaPodzielnikaKosztow defPodzKoszt = coreModule.DefPodzKosztow.WgNazwy["Podzielnik"];
             // Only a divider with that definition is reused. Dividers with other definitions on
             // the same source are left alone.
-            PodzielnikKosztow podzielnikKosztow = zrudlo.Podzielniki.FirstOrDefault<PodzielnikKosztow>((Func<PodzielnikKosztow, bool>)(p => p.Definicja == defPodzKoszt));
+            PodzielnikKosztow podzielnikKosztow = zrudlo.Podzielniki.FirstOrDefault<PodzielnikKosztow>(p => p.Definicja == defPodzKoszt);
             
             HistoriaPodzielnika historiaPodzielnika;
             if (podzielnikKosztow == null)
@@ -1443,7 +1443,7 @@ namespace dorbenor.timetracking.Model
                 string salon = zmiana.Salon.Split(';')[0];
                 string symbol = zmiana.Podkategoria.Symbol;
                 string symbolPodzielnika = salon + "-" + symbol;
-                ElemSlownika elemSlownika = ksiegaModule.ElemSlownikow.GetElementySlownika("Podzielnik").OfType<ElemSlownika>().FirstOrDefault<ElemSlownika>((Func<ElemSlownika, bool>)(e => e.Symbol == symbolPodzielnika));
+                ElemSlownika elemSlownika = ksiegaModule.ElemSlownikow.GetElementySlownika("Podzielnik").OfType<ElemSlownika>().FirstOrDefault<ElemSlownika>(e => e.Symbol == symbolPodzielnika);
                 // Splits with no matching "Podzielnik" dictionary element are dropped without an
                 // error, so the stored total can be below 10000.
                 if (elemSlownika != null)
