@@ -1109,10 +1109,10 @@ namespace dorbenor.timetracking.Weryfikatory
       rowCondition3 &= (RowCondition)new FieldCondition.Equal("Pracownik", ((IWniosekPracownik)wniosek).Pracownik);
       rowCondition3 &= (RowCondition)new FieldCondition.Equal("ZamianaStref.TypZamiany", TypZamiany.Zadeklarowane);
       // Declared zone transfers without a linked transfer position also count as time still owed.
-      foreach (PozycjaPrzeniesStref key in tt.PozPrzeniesStref.WgStrefa[rowCondition3].ToList<PozycjaPrzeniesStref>())
+      foreach (PozycjaPrzeniesStref pozycjaPrzeniesStref in tt.PozPrzeniesStref.WgStrefa[rowCondition3].ToList<PozycjaPrzeniesStref>())
       {
-        if (!tt.PozPrzeniesStref.WgPozycjaPrzenies[key].Any())
-          czasPrzeniesien += key.PrzeniesionyCzas;
+        if (!tt.PozPrzeniesStref.WgPozycjaPrzenies[pozycjaPrzeniesStref].Any())
+          czasPrzeniesien += pozycjaPrzeniesStref.PrzeniesionyCzas;
       }
       // The check continues only when owed time exceeds what was worked off. For example, 2 h of
       // exits plus 1 h of transfers against 2 h worked off leaves 1 h owed.
