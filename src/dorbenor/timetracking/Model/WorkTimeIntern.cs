@@ -359,7 +359,7 @@ namespace dorbenor.timetracking.Model
         {
             get
             {
-                if (!object.Equals((object)_dzien, (object)base.Dzien))
+                if (!object.Equals(_dzien, base.Dzien))
                 {
                     this._dzien = base.Dzien;
                 }
@@ -460,7 +460,7 @@ namespace dorbenor.timetracking.Model
         public void RaisePropertyChanged(string propName)
         {
             if (this.PropertyChanged != null)
-            { this.PropertyChanged((object)this, new PropertyChangedEventArgs(propName)); }
+            { this.PropertyChanged(this, new PropertyChangedEventArgs(propName)); }
         }
 
         public void RaiseAllPropertyChanged()
