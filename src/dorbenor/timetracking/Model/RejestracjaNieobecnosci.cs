@@ -96,7 +96,7 @@ namespace dorbenor.timetracking.Model
         /// Chooses the Polish text when the session culture is Polish, the English text otherwise;
         /// empty when no definition or extension exists.
         /// </summary>
-        public MemoText OpisNieobecnosci => this.DefinicjaNieobecnosci != null && this.Session.GetKalendExt().DefNieobecnosciExt.WgHost[this.DefinicjaNieobecnosci] != null ? object.Equals((object)this.Session.GetCultureInfo(), (object)CoreTools.CulturePL) ? this.Session.GetKalendExt().DefNieobecnosciExt.WgHost[this.DefinicjaNieobecnosci].OpisPlNaWniosku : this.Session.GetKalendExt().DefNieobecnosciExt.WgHost[this.DefinicjaNieobecnosci].OpisEnNaWniosku : (MemoText)"";
+        public MemoText OpisNieobecnosci => this.DefinicjaNieobecnosci != null && this.Session.GetKalendExt().DefNieobecnosciExt.WgHost[this.DefinicjaNieobecnosci] != null ? object.Equals(this.Session.GetCultureInfo(), CoreTools.CulturePL) ? this.Session.GetKalendExt().DefNieobecnosciExt.WgHost[this.DefinicjaNieobecnosci].OpisPlNaWniosku : this.Session.GetKalendExt().DefNieobecnosciExt.WgHost[this.DefinicjaNieobecnosci].OpisEnNaWniosku : (MemoText)"";
 
         public new KodStPokrewienstwa OsobaStPokrewienstwa
         {
@@ -789,7 +789,7 @@ namespace dorbenor.timetracking.Model
         public View GetListDefinicjaNieobecnosci()
         {
             // Only absence definitions flagged for leave requests are offered.
-            RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("WniosekUrlopowy", (object)true);
+            RowCondition rowCondition = (RowCondition)new FieldCondition.Equal("WniosekUrlopowy", true);
             View view = this.Session.GetKalend().DefNieobecnosci.CreateView();
             view.Condition = rowCondition;
             return view;
