@@ -239,7 +239,7 @@ namespace dorbenor.timetracking.Model
                 if (umowa == null)
                     return rodzajUmowy;
 
-                DefElementow defElementow = PlaceModule.GetInstance((ISessionable)this.Session).DefElementow;
+                DefElementow defElementow = PlaceModule.GetInstance(this.Session).DefElementow;
                 // Civil contracts are told apart by their payroll element, looked up by its exact
                 // name. A contract with any other element yields Null.
                 if (umowa.Element == defElementow["PIT-11.5.Umowa o dzieło (20% k.u.)"])
@@ -300,7 +300,7 @@ namespace dorbenor.timetracking.Model
                     if (umowa == null)
                         return rodzajUmowy;
 
-                    DefElementow defElementow = PlaceModule.GetInstance((ISessionable)this.Session).DefElementow;
+                    DefElementow defElementow = PlaceModule.GetInstance(this.Session).DefElementow;
 
                     if (umowa.Element == defElementow["PIT-11.5.Umowa o dzieło (20% k.u.)"])
                         rodzajUmowy = RodzajUmowyNE.UmowaOdzielo;
@@ -1396,8 +1396,8 @@ namespace dorbenor.timetracking.Model
                 return;
             if (PominPodzielniki)
                 return;
-            CoreModule coreModule = CoreModule.GetInstance((ISessionable)this);
-            KsiegaModule ksiegaModule = KsiegaModule.GetInstance((ISessionable)this);
+            CoreModule coreModule = CoreModule.GetInstance(this);
+            KsiegaModule ksiegaModule = KsiegaModule.GetInstance(this);
             DefinicjaPodzielnikaKosztow defPodzKoszt = coreModule.DefPodzKosztow.WgNazwy["Podzielnik"];
             // Only a divider with that definition is reused. Dividers with other definitions on
             // the same source are left alone.
