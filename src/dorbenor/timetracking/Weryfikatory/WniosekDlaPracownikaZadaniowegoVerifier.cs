@@ -36,7 +36,7 @@ namespace dorbenor.timetracking.Weryfikatory
             // The employment record is taken as of the request day, so the calendar in force on
             // that day decides.
             var pracHistoriaRow = ((IWniosekPracownik)WniosekBase).Pracownik[WniosekBase.Dzien];
-            var kalendarz = ((KadryModule.PracHistoriaRow)pracHistoriaRow).Etat.Kalendarz;
+            var kalendarz = pracHistoriaRow.Etat.Kalendarz;
             var kalendarzRow = (Row)kalendarz;
             var typKalendarza = kalendarzRow.Features.GetString("TypKalendarza");
 
