@@ -23,7 +23,7 @@ public class PodzielnikiZmianaEtatUmowaVerifier : RowVerifier<ZmianaEtatUmowa>
         
         KsiegaModule kmodule = KsiegaModule.GetInstance(this.Row);
 
-        var elementySlownika = (IEnumerable)kmodule.ElemSlownikow.GetElementySlownika("Podzielnik");
+        var elementySlownika = kmodule.ElemSlownikow.GetElementySlownika("Podzielnik");
         
         foreach (var zat in this.Row.PodzelnikZmiana)
         {
