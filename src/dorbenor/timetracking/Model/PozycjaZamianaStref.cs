@@ -31,7 +31,7 @@ public class PozycjaZamianaStref : TimeTrackingModule.PozycjaZamianaStrefRow
         {
             if (Strefa == null)
                 return dorbenor.timetracking.Enums.RodzajZamianyStrefa.WyborOkresu;
-            var rodzaj1 = dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny;
+            var rodzajDni = dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny;
             // Days and time are both summed over the same linked rows; with no rows both stay
             // zero.
             var suma = Module.ZamianyStrPracy.WgPozycjaZamianaStref[this].Sum(x => x.RozliczoneDni);
@@ -42,41 +42,41 @@ public class PozycjaZamianaStref : TimeTrackingModule.PozycjaZamianaStrefRow
             // overtime days and the summed time equals its overtime time exactly.
             if (RozliczonoDni && Strefa.DniNadgodziny <= suma && Strefa.CzasNadgodziny == time)
             {
-                rodzaj1 = dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny;
+                rodzajDni = dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny;
             }
             else if (Strefa.DniNadgodziny > 0)
             {
-                rodzaj1 = dorbenor.timetracking.Enums.RodzajZamianyStrefa.NieRozliczony;
+                rodzajDni = dorbenor.timetracking.Enums.RodzajZamianyStrefa.NieRozliczony;
             }
             else
             {
-                rodzaj1 = dorbenor.timetracking.Enums.RodzajZamianyStrefa.WyborOkresu;
+                rodzajDni = dorbenor.timetracking.Enums.RodzajZamianyStrefa.WyborOkresu;
             }
 
-            var rodzaj2 = dorbenor.timetracking.Enums.RodzajZamianyStrefa.WyborOkresu;
+            var rodzajCzas = dorbenor.timetracking.Enums.RodzajZamianyStrefa.WyborOkresu;
             {
                 // Exact equality, so 8h of overtime settled as 7h59 stays unsettled; with zero
                 // overtime and no rows this also matches.
                 if (Strefa.CzasNadgodziny == time)
                 {
-                    rodzaj2 = dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny;
+                    rodzajCzas = dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny;
                 }
                 else if (time != Soneta.Types.Time.Zero)
                 {
-                    rodzaj2 = dorbenor.timetracking.Enums.RodzajZamianyStrefa.NieRozliczony;
+                    rodzajCzas = dorbenor.timetracking.Enums.RodzajZamianyStrefa.NieRozliczony;
                 }
                 else
                 {
-                    rodzaj2 = dorbenor.timetracking.Enums.RodzajZamianyStrefa.WyborOkresu;
+                    rodzajCzas = dorbenor.timetracking.Enums.RodzajZamianyStrefa.WyborOkresu;
                 }
             }
 
             // NieRozliczony on either side wins; WyborOkresu on the days side defers to the time
             // side.
-            switch (rodzaj1)
+            switch (rodzajDni)
             {
                 case dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny:
-                    switch (rodzaj2)
+                    switch (rodzajCzas)
                     {
                         case dorbenor.timetracking.Enums.RodzajZamianyStrefa.NieRozliczony:
                             return dorbenor.timetracking.Enums.RodzajZamianyStrefa.NieRozliczony;
@@ -84,14 +84,14 @@ public class PozycjaZamianaStref : TimeTrackingModule.PozycjaZamianaStrefRow
                             return dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny;
                     }
                 case dorbenor.timetracking.Enums.RodzajZamianyStrefa.NieRozliczony:
-                    if (rodzaj2 == dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny)
+                    if (rodzajCzas == dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny)
                         return dorbenor.timetracking.Enums.RodzajZamianyStrefa.NieRozliczony;
                     else
                     {
                         return dorbenor.timetracking.Enums.RodzajZamianyStrefa.NieRozliczony;
                     }
                 case dorbenor.timetracking.Enums.RodzajZamianyStrefa.WyborOkresu:
-                    switch (rodzaj2)
+                    switch (rodzajCzas)
                     {
                         case dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny:
                             return dorbenor.timetracking.Enums.RodzajZamianyStrefa.Bezplatny;
