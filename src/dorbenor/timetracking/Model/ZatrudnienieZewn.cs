@@ -596,15 +596,15 @@ namespace dorbenor.timetracking.Model
                     // 10000.
                     var symbolPodzielnika = string.Join('-', filialCommon, kategoriaCommon);
 
-                    var podzielnik2 = glModule.ElemSlownikow.GetElementySlownika(@"Podzielnik").OfType<ElemSlownika>()
+                    var elemSlownika = glModule.ElemSlownikow.GetElementySlownika(@"Podzielnik").OfType<ElemSlownika>()
                         .FirstOrDefault(e => e.Symbol == symbolPodzielnika);
 
-                    if (podzielnik2 != null)
+                    if (elemSlownika != null)
                     {
                         var elemPodzielnikow = new ElementPodzielnika(historiaPodzielnika);
                         costModule.ElemPodzielnikow.AddRow(elemPodzielnikow);
                         elemPodzielnikow.Wspolczynnik = Convert.ToDouble(elementValue);
-                        elemPodzielnikow.ElementPodzialowy = podzielnik2;
+                        elemPodzielnikow.ElementPodzialowy = elemSlownika;
                     }
                 }
             }
