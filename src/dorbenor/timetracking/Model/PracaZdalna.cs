@@ -447,9 +447,9 @@ namespace dorbenor.timetracking.Model
 
             // The remote zone gets the hours and start time of this part only, and is linked to
             // the request so the check above can find it later.
-            var strefa2 = drp.DodajStrefe("PZD", doba.CzasDoba.Time, doba.CzasDoba.From);
-            WniosekStrefa.AddWnioskeStrefa(strefa2, this);
-            list.Add(strefa2);
+            var strefaZdalna = drp.DodajStrefe("PZD", doba.CzasDoba.Time, doba.CzasDoba.From);
+            WniosekStrefa.AddWnioskeStrefa(strefaZdalna, this);
+            list.Add(strefaZdalna);
             return list.ToArray();
         }
 
