@@ -14,10 +14,10 @@ namespace dorbenor.timetracking.Weryfikatory
     /// </summary>
     public class NiepelnosprawnyNadgodzinyVerifier : RowVerifier
     {
-        IWniosek ly;
+        IWniosek _wniosek;
         const string PropName = "Dzien";
 
-        public NiepelnosprawnyNadgodzinyVerifier(IWniosek row) : base(row) { ly = row; }
+        public NiepelnosprawnyNadgodzinyVerifier(IWniosek row) : base(row) { _wniosek = row; }
 
         public override string Description
         {
@@ -27,10 +27,10 @@ namespace dorbenor.timetracking.Weryfikatory
         protected override bool IsValid()
         {
             // The disability record is read as of the request day.
-            FromTo o = ly.Pracownik[ly.Dzien].StopienNiepelnosp.Okres;
+            FromTo okresStopnia = _wniosek.Pracownik[_wniosek.Dzien].StopienNiepelnosp.Okres;
             // Passes when there is no degree, or when the degree's validity period does not cover
             // the request day.
-            return ly.Pracownik[ly.Dzien].StopienNiepelnosp.Stopien == StNiepełnosprawności.BezStopniaNiepełnosprawności || !o.Contains(ly.Dzien);
+            return _wniosek.Pracownik[_wniosek.Dzien].StopienNiepelnosp.Stopien == StNiepełnosprawności.BezStopniaNiepełnosprawności || !okresStopnia.Contains(_wniosek.Dzien);
         }
 
         public override VerifierType Type
