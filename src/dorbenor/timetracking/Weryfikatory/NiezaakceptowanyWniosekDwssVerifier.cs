@@ -13,10 +13,10 @@ namespace dorbenor.timetracking.Weryfikatory
     /// </summary>
     public class NiezaakceptowanyWniosekDwssVerifier : RowVerifier
     {
-        IWniosek lz;
+        IWniosek _wniosek;
         const string PropName = "DzienSob";
 
-        public NiezaakceptowanyWniosekDwssVerifier(IWniosek row) : base(row) { lz = row; }
+        public NiezaakceptowanyWniosekDwssVerifier(IWniosek row) : base(row) { _wniosek = row; }
 
         public override string Description
         {
@@ -28,18 +28,18 @@ namespace dorbenor.timetracking.Weryfikatory
             bool invalid = true;
             // Handles the employee and manager variants separately, because each kind is kept in
             // its own table.
-            if (this.lz is DzienWolnySwSobota d)
+            if (this._wniosek is DzienWolnySwSobota d)
             {
                 RowCondition cond = new FieldCondition.Equal(nameof(DzienWolnySwSobota.StatusWniosku), StatusWniosku.Nowy);
                 // The check runs on a row of the same table, so the row itself is skipped in its own
                 // lookup.
-                invalid = !TimeTrackingModule.GetInstance(lz.Session).DzienWolnySwSob.WgPracownikDzienSob[d.Pracownik, d.DzienSob][cond].Any(r => !Object.Equals(r, d));
+                invalid = !TimeTrackingModule.GetInstance(_wniosek.Session).DzienWolnySwSob.WgPracownikDzienSob[d.Pracownik, d.DzienSob][cond].Any(r => !Object.Equals(r, d));
             }
-            else if(this.lz.GetType() == typeof(DzienWolnySwKierownik))
+            else if(this._wniosek.GetType() == typeof(DzienWolnySwKierownik))
             {
-                DzienWolnySwKierownik kier = (DzienWolnySwKierownik)this.lz;
+                DzienWolnySwKierownik kier = (DzienWolnySwKierownik)this._wniosek;
                 RowCondition cond = new FieldCondition.Equal(nameof(DzienWolnySwKierownik.StatusWniosku), StatusWniosku.Nowy);
-                invalid = !TimeTrackingModule.GetInstance(lz.Session).DzienWolnySwKier.WgPracownikDzienSob[kier.Pracownik, kier.DzienSob][cond].Any(r => !Object.Equals(r, kier));
+                invalid = !TimeTrackingModule.GetInstance(_wniosek.Session).DzienWolnySwKier.WgPracownikDzienSob[kier.Pracownik, kier.DzienSob][cond].Any(r => !Object.Equals(r, kier));
             }
                 // Other request types pass.
                 return invalid;                        
