@@ -12,9 +12,9 @@ namespace dorbenor.timetracking.Weryfikatory
    /// </summary>
    public class NadgodzinSobotaSwietoVerifier : RowVerifier
     {
-        RejestracjaNadgodzin lt;
+        RejestracjaNadgodzin rejestracja;
 
-        public NadgodzinSobotaSwietoVerifier(RejestracjaNadgodzin row) : base(row) { lt = row; }
+        public NadgodzinSobotaSwietoVerifier(RejestracjaNadgodzin row) : base(row) { rejestracja = row; }
 
         public override string Description
         {
@@ -26,13 +26,13 @@ namespace dorbenor.timetracking.Weryfikatory
 
         protected override bool IsValid()
         {
-            if (!TimeTrackingConfig.GetTimeTrackingConfig(lt.Session).KomunikatSobotaSwietoNadgodzin)
+            if (!TimeTrackingConfig.GetTimeTrackingConfig(rejestracja.Session).KomunikatSobotaSwietoNadgodzin)
                 return true;
-            KalkulatorPlanu kalkulator = new KalkulatorPlanu(lt.Pracownik);
+            KalkulatorPlanu kalkulator = new KalkulatorPlanu(rejestracja.Pracownik);
             // The plan is loaded for this single day only, so that the calculator indexer below
             // has data for it.
-            kalkulator.LoadOkres(new FromTo(lt.Dzien, lt.Dzien));
-            Dzien d = kalkulator[lt.Dzien];
+            kalkulator.LoadOkres(new FromTo(rejestracja.Dzien, rejestracja.Dzien));
+            Dzien d = kalkulator[rejestracja.Dzien];
             // Any working day passes, whatever day of the week it falls on.
             if (d.Definicja.Typ == TypDnia.Pracy)
                 return true;
