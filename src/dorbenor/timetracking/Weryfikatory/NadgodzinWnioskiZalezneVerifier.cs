@@ -13,9 +13,9 @@ namespace dorbenor.timetracking.Weryfikatory
     /// </summary>
     public class NadgodzinWnioskiZalezneVerifier : RowVerifier
     {
-        RejestracjaNadgodzin lu;
+        RejestracjaNadgodzin rejestracja;
 
-        public NadgodzinWnioskiZalezneVerifier(RejestracjaNadgodzin row) : base(row) { lu = row; }
+        public NadgodzinWnioskiZalezneVerifier(RejestracjaNadgodzin row) : base(row) { rejestracja = row; }
 
         public override string Description
         {
@@ -27,12 +27,12 @@ namespace dorbenor.timetracking.Weryfikatory
 
         protected override bool IsValid()
         {
-            TimeTrackingModule module = TimeTrackingModule.GetInstance(lu.Session);
-            var view = module.RejPodNadgodzin.WgWniosekGlowny[lu].CreateView();
+            TimeTrackingModule module = TimeTrackingModule.GetInstance(rejestracja.Session);
+            var view = module.RejPodNadgodzin.WgWniosekGlowny[rejestracja].CreateView();
             // Only subordinate requests that are neither cancelled nor rejected block acceptance.
             // Pending and accepted ones both count.
             foreach (RejestracjaNadgodzinPodrzedne w in view)
-                if (w.RejestracjeNadgodzin.Dzien == lu.Dzien && w.RejestracjeNadgodzin.StatusWniosku != StatusWniosku.Anulowany && w.RejestracjeNadgodzin.StatusWniosku != StatusWniosku.Odrzucony)
+                if (w.RejestracjeNadgodzin.Dzien == rejestracja.Dzien && w.RejestracjeNadgodzin.StatusWniosku != StatusWniosku.Anulowany && w.RejestracjeNadgodzin.StatusWniosku != StatusWniosku.Odrzucony)
                     return false;
 
             return true;
