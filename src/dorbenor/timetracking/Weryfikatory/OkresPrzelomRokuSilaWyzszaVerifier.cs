@@ -11,10 +11,10 @@ namespace dorbenor.timetracking.Weryfikatory
    /// </summary>
    public class OkresPrzelomRokuSilaWyzszaVerifier : RowVerifier
     {
-        private RejestracjaNieobecnosci lw;
+        private RejestracjaNieobecnosci _wniosek;
         const string PropName = "Dzien";
 
-        public OkresPrzelomRokuSilaWyzszaVerifier(RejestracjaNieobecnosci row) : base(row) { lw = row; }
+        public OkresPrzelomRokuSilaWyzszaVerifier(RejestracjaNieobecnosci row) : base(row) { _wniosek = row; }
 
         public override string Description
         {
@@ -27,10 +27,10 @@ namespace dorbenor.timetracking.Weryfikatory
         protected override bool IsValid()
         {
             // Matching is by exact definition name, so other absences always pass.
-            if (lw.DefinicjaNieobecnosci.Nazwa == "Zwolnienie od pracy - siła wyższa (dni)" || lw.DefinicjaNieobecnosci.Nazwa == "Zwolnienie od pracy - siła wyższa(godz.)")
+            if (_wniosek.DefinicjaNieobecnosci.Nazwa == "Zwolnienie od pracy - siła wyższa (dni)" || _wniosek.DefinicjaNieobecnosci.Nazwa == "Zwolnienie od pracy - siła wyższa(godz.)")
             {
                 // Example: a request for 31 Dec–2 Jan fails, while one for 2–5 Jan passes.
-                return lw.WnisekNieobecnosc.Okres.From.Year == lw.WnisekNieobecnosc.Okres.To.Year;
+                return _wniosek.WnisekNieobecnosc.Okres.From.Year == _wniosek.WnisekNieobecnosc.Okres.To.Year;
             }
             else
                 return true;
