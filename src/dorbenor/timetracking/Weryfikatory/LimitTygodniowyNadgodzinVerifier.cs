@@ -16,9 +16,9 @@ namespace dorbenor.timetracking.Weryfikatory
    /// </summary>
    public class LimitTygodniowyNadgodzinVerifier : RowVerifier
     {
-        RejestracjaNadgodzin lr;
+        RejestracjaNadgodzin rejestracja;
 
-        public LimitTygodniowyNadgodzinVerifier(RejestracjaNadgodzin row) : base(row) { lr = row; }
+        public LimitTygodniowyNadgodzinVerifier(RejestracjaNadgodzin row) : base(row) { rejestracja = row; }
 
         public override string Description
         {
@@ -28,37 +28,37 @@ namespace dorbenor.timetracking.Weryfikatory
             }
         }
 
-        private Time Limit => TimeTrackingConfig.GetTimeTrackingConfig(lr.Session).LimitTygodniowyNadgodzin;
+        private Time Limit => TimeTrackingConfig.GetTimeTrackingConfig(rejestracja.Session).LimitTygodniowyNadgodzin;
 
         protected override bool IsValid()
         {
             // In the non-enforcing mode the check always passes, and Type reports it only as a
             // warning.
-            TimeTrackingConfig ttc = TimeTrackingConfig.GetTimeTrackingConfig(lr.Session);
+            TimeTrackingConfig ttc = TimeTrackingConfig.GetTimeTrackingConfig(rejestracja.Session);
             if (ttc.WeryfikatorLimitTygodniowyNadgodzin == Enums.TypWeryfikatora.bez_wymuszenia)
                 return true;
             Time limit = ttc.LimitTygodniowyNadgodzin;
             Time suma = Time.Zero;
-            TimeTrackingModule module = TimeTrackingModule.GetInstance(lr.Session);
-            FromTo okres = GetWeekFromDate(lr.Dzien, lr.OkresRoliczeniowy);
+            TimeTrackingModule module = TimeTrackingModule.GetInstance(rejestracja.Session);
+            FromTo okres = GetWeekFromDate(rejestracja.Dzien, rejestracja.OkresRoliczeniowy);
             RowCondition cond = new FieldCondition.LessEqual("Dzien", okres.To) &
                                 new FieldCondition.GreaterEqual("Dzien", okres.From) &
                                 new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany) &
                                 new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony);
             // Cancelled and rejected requests do not count. The row being verified is skipped here
             // and added once at the end, so an edited row is never counted twice.
-            var rejestracje = module.RejNadgodzin.WgPracownik[lr.Pracownik][cond].CreateView();
-            foreach (RejestracjaNadgodzin r in rejestracje.Where(x => x != lr))
+            var rejestracje = module.RejNadgodzin.WgPracownik[rejestracja.Pracownik][cond].CreateView();
+            foreach (RejestracjaNadgodzin r in rejestracje.Where(x => x != rejestracja))
                 suma += r.Czas;
             // Overtime already booked on work days in the same week that counts toward the yearly
             // limit also uses up the weekly limit.
             RowCondition cond2 = new FieldCondition.LessEqual("Host.Data", okres.To) &
                                 new FieldCondition.GreaterEqual("Host.Data", okres.From) &
                                 new FieldCondition.NotEqual("NadgodzinyDoLimituRocznego", Time.Zero);
-            var dniPracy = KalendExtModule.GetInstance(lr.Session).DniPracyExt.WgPracownik[lr.Pracownik][cond2].CreateView();
+            var dniPracy = KalendExtModule.GetInstance(rejestracja.Session).DniPracyExt.WgPracownik[rejestracja.Pracownik][cond2].CreateView();
             foreach (DzienPracyExt d in dniPracy)
                 suma += d.NadgodzinyDoLimituRocznego;
-            suma += lr.Czas;
+            suma += rejestracja.Czas;
             if (suma == limit)
                 return true;
             return suma <= limit;
@@ -83,7 +83,7 @@ namespace dorbenor.timetracking.Weryfikatory
         {
             get
             {
-                switch (TimeTrackingConfig.GetTimeTrackingConfig(lr.Session).WeryfikatorLimitTygodniowyNadgodzin)
+                switch (TimeTrackingConfig.GetTimeTrackingConfig(rejestracja.Session).WeryfikatorLimitTygodniowyNadgodzin)
                 {
                     case TypWeryfikatora.bez_wymuszenia:
                         return VerifierType.Warning;
