@@ -590,15 +590,15 @@ public class ZmianaWakatu : TimeTrackingModule.ZmianaWakatuRow,
                 new FieldCondition.GreaterEqual("Data", Date.Today.AddMonths(-12)) &
                 new FieldCondition.LessEqual("Data", Date.Today);
 
-            var basic = PlaceModule.GetInstance(Session).Wyplaty.WgPracownik[condition];
+            var wyplaty = PlaceModule.GetInstance(Session).Wyplaty.WgPracownik[condition];
 
-            Wyplata.PITInfoWorker sum = new Wyplata.PITInfoWorker();
+            Wyplata.PITInfoWorker worker = new Wyplata.PITInfoWorker();
             // One PITInfoWorker is reused; each payout is assigned in turn and its taxable amount
             // summed.
-            var kwota = basic.Sum(x =>
+            var kwota = wyplaty.Sum(x =>
             {
-                sum.Wypłata = x;
-                return sum.DoOpodatkowania.Value;
+                worker.Wypłata = x;
+                return worker.DoOpodatkowania.Value;
             });
 
             if (kwota <= 0)
@@ -608,7 +608,7 @@ public class ZmianaWakatu : TimeTrackingModule.ZmianaWakatuRow,
 
             // Average per payout over the last 12 months, e.g. 3 payouts totalling 9000 give
             // 3000.00; a total of zero or less gives Zero, no employee gives Empty.
-            var result = kwota / basic.Count;
+            var result = kwota / wyplaty.Count;
 
             if (result <= 0)
             {
