@@ -337,14 +337,14 @@ namespace dorbenor.timetracking.Model
                 {
                     // The salon is read from the "Zakład" history feature: at the update date for
                     // a dated update, otherwise at its latest recorded date.
-                    var f = (HistoryFeature)Pracownik.Features["Zakład"];
-                    this.Salon = f[DataAktuazliacji].ToString();
+                    var zaklad = (HistoryFeature)Pracownik.Features["Zakład"];
+                    this.Salon = zaklad[DataAktuazliacji].ToString();
                 }
                 else
                 {
-                    var f = (HistoryFeature)Pracownik.Features["Zakład"];
-                    var date = f.Dates.LastOrDefault();
-                    this.Salon = f[date].ToString();
+                    var zaklad = (HistoryFeature)Pracownik.Features["Zakład"];
+                    var date = zaklad.Dates.LastOrDefault();
+                    this.Salon = zaklad[date].ToString();
                 }
 
             }
