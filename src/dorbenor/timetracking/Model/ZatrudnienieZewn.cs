@@ -410,9 +410,9 @@ namespace dorbenor.timetracking.Model
                 var vInfo = new ViewInfo();
                 vInfo.CreateView += delegate (object _, CreateViewEventArgs args)
                 {
-                    var v = TimeTrackingModule.GetInstance(this).PodzelnikiZatZew.WgZatrudnienieZewn[this].CreateView();
+                    var view = TimeTrackingModule.GetInstance(this).PodzelnikiZatZew.WgZatrudnienieZewn[this].CreateView();
 
-                    args.View = v;
+                    args.View = view;
                 };
                 return vInfo;
             }
