@@ -733,9 +733,9 @@ namespace dorbenor.timetracking.Model {
 			if(dzienPracy == null) {
 
 				if(currenDayStartHour == null) {
-					var dzienPracy1 = new Soneta.Kalend.DzienPracy(doba.Pracownik, doba.Data);
-					kadry.Kalend.DniPracy.AddRow(dzienPracy1);
-					dzienPracy = dzienPracy1;
+					var nowyDzienPracy = new Soneta.Kalend.DzienPracy(doba.Pracownik, doba.Data);
+					kadry.Kalend.DniPracy.AddRow(nowyDzienPracy);
+					dzienPracy = nowyDzienPracy;
 					foreach(Soneta.Kalend.Dzien.Strefa strefa in dzień)
 						dzienPracy.DodajStrefe(strefa.Definicja.Kod, strefa.Czas, strefa.OdGodziny);
 				}
@@ -756,10 +756,10 @@ namespace dorbenor.timetracking.Model {
 			if (doba.CzasDoba.Time == Time.Zero) {
 				return retValue.ToArray();
 			}
-			var strefa1 = dzienPracy.DodajStrefeNdo("ONG", doba.CzasDoba.Time, 
+			var strefaOdbioru = dzienPracy.DodajStrefeNdo("ONG", doba.CzasDoba.Time, 
 				doba.CzasDoba.From, Czas, OdbieraneDni);
-			WniosekStrefa.AddWnioskeStrefa(strefa1, this);
-			retValue.Add(strefa1);
+			WniosekStrefa.AddWnioskeStrefa(strefaOdbioru, this);
+			retValue.Add(strefaOdbioru);
 			return retValue.ToArray();
 		}
 
