@@ -118,13 +118,13 @@ namespace dorbenor.timetracking.Model
             var deklaracja = module.DeklKarmienia.WgPracownik[pracownik][condition].FirstOrDefault();
             if (deklaracja is null) throw new Exception("Brak deklaracji karmienia do zmiany");
             
-            var p = new OkresKarmienia(deklaracja, TypOkresuKarmienie.Przedłużenie, pracownik, workflow);
-            module.OkresyKarmienia.AddRow(p);
-            p.StatusWniosku = StatusWniosku.Wysłany;
-            p.WFWorkflow = workflow;
+            var przedluzenie = new OkresKarmienia(deklaracja, TypOkresuKarmienie.Przedłużenie, pracownik, workflow);
+            module.OkresyKarmienia.AddRow(przedluzenie);
+            przedluzenie.StatusWniosku = StatusWniosku.Wysłany;
+            przedluzenie.WFWorkflow = workflow;
        
 
-            return p;
+            return przedluzenie;
         }
     }
 }
