@@ -52,11 +52,11 @@ namespace dorbenor.timetracking.Weryfikatory
 
             // The current registration is excluded so that its own time is added only once, at the
             // end.
-            foreach (RejestracjaNadgodzin iii in timeTrackingModule.RejNadgodzin.WgPracownik
+            foreach (RejestracjaNadgodzin nadgodzinyWgPracownika in timeTrackingModule.RejNadgodzin.WgPracownik
                 [rejestracja.Pracownik][rowCondition]
                 .CreateView().Where(x => x != rejestracja))
             {
-                czasWeryfikacji += iii.Czas;
+                czasWeryfikacji += nadgodzinyWgPracownika.Czas;
             }
 
             RowCondition rowConditionExt = new FieldCondition.LessEqual("Host.Data", rejestracja.Dzien.LastDayMonth());
@@ -65,10 +65,10 @@ namespace dorbenor.timetracking.Weryfikatory
             rowConditionExt = rowConditionExt & new FieldCondition.NotEqual(
                                   "NadgodzinyDoLimituRocznego", Time.Zero);
 
-            foreach (DzienPracyExt iii in KalendExtModule.GetInstance(rejestracja.Session).DniPracyExt.WgPracownik
+            foreach (DzienPracyExt dzienPracyExt in KalendExtModule.GetInstance(rejestracja.Session).DniPracyExt.WgPracownik
                 [rejestracja.Pracownik][rowConditionExt].CreateView())
             {
-                czasWeryfikacji += iii.NadgodzinyDoLimituRocznego;
+                czasWeryfikacji += dzienPracyExt.NadgodzinyDoLimituRocznego;
             }
 
             czasWeryfikacji += rejestracja.Czas;
