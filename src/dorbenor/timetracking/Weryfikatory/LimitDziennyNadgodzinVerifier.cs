@@ -60,10 +60,10 @@ namespace dorbenor.timetracking.Weryfikatory
 
             // The current registration is excluded here and added once at the end, so editing it
             // never counts it twice.
-            foreach (RejestracjaNadgodzin iii in timeTrackingModule.RejNadgodzin.WgPracownik[rejestracja.Pracownik][rowCondition]
+            foreach (RejestracjaNadgodzin nadgodzinyWgPracownika in timeTrackingModule.RejNadgodzin.WgPracownik[rejestracja.Pracownik][rowCondition]
                 .CreateView().Where(x => x != rejestracja))
             {
-                czasWeryfikacji += iii.Czas;
+                czasWeryfikacji += nadgodzinyWgPracownika.Czas;
             }
 
             // Overtime already booked on the working day itself is added as well.
@@ -72,10 +72,10 @@ namespace dorbenor.timetracking.Weryfikatory
             rowConditionExt = rowConditionExt & new FieldCondition.NotEqual(
                                   "NadgodzinyDoLimituRocznego", Time.Zero);
 
-            foreach (DzienPracyExt x in KalendExtModule.GetInstance(rejestracja.Session).DniPracyExt.WgPracownik
+            foreach (DzienPracyExt dzienPracyExt in KalendExtModule.GetInstance(rejestracja.Session).DniPracyExt.WgPracownik
                 [rejestracja.Pracownik][rowConditionExt].CreateView())
             {
-                czasWeryfikacji += x.NadgodzinyDoLimituRocznego;
+                czasWeryfikacji += dzienPracyExt.NadgodzinyDoLimituRocznego;
             }
 
             czasWeryfikacji += rejestracja.Czas;
