@@ -394,15 +394,15 @@ namespace dorbenor.timetracking.Model
                 DataAkceptacji = Date.Today;
                 Przelicz(true);
 
-                List<StrefaPracy> picoOlejka = new List<StrefaPracy>();
+                List<StrefaPracy> dodaneStrefy = new List<StrefaPracy>();
                 // Parts with empty or zero time add no calendar zones.
                 if (Doba1 != null && !Time.IsEmptyOrZero(Doba1.Czas))
                 {
-                    picoOlejka.AddRange(AddDoba(Doba1));
+                    dodaneStrefy.AddRange(AddDoba(Doba1));
                 }
                 if (Doba2 != null && !Time.IsEmptyOrZero(Doba2.Czas))
                 {
-                    picoOlejka.AddRange(AddDoba(Doba2));
+                    dodaneStrefy.AddRange(AddDoba(Doba2));
                 }
                 t.Commit();
             }
@@ -444,19 +444,19 @@ namespace dorbenor.timetracking.Model
                 using (ITransaction t = base.Session.Logout(true))
                 {
                     WorkflowModule modWorkflow = WorkflowModule.GetInstance(Session);
-                    WFDefinition ustaw = modWorkflow.WFDefs.WgSymbolu["RW"];
+                    WFDefinition wfDefinition = modWorkflow.WFDefs.WgSymbolu["RW"];
                     // Without an "RW" workflow definition the request is committed unchanged: no
                     // validation, no acceptance, no calendar entries.
-                    if (ustaw == null)
+                    if (wfDefinition == null)
                     {
                         return null;
                     }
-                    WFWorkflow par = new WFWorkflow(ustaw);
-                    modWorkflow.WFWorkflows.AddRow(par);
-                    par.Name = "Ręczny wniosek operatora enova365";
-                    par.IsClosed = true;
+                    WFWorkflow wfWorkflow = new WFWorkflow(wfDefinition);
+                    modWorkflow.WFWorkflows.AddRow(wfWorkflow);
+                    wfWorkflow.Name = "Ręczny wniosek operatora enova365";
+                    wfWorkflow.IsClosed = true;
 
-                    WFWorkflow = par;
+                    WFWorkflow = wfWorkflow;
 
                     // As in WalidacjaDoAkceptacji, the day is checked on its own first, because
                     // the other verifiers need a date.
@@ -479,14 +479,14 @@ namespace dorbenor.timetracking.Model
                     OdGodz = odGodzReczny;
                     Przelicz();
 
-                    List<StrefaPracy> picoOlejka = new List<StrefaPracy>();
+                    List<StrefaPracy> dodaneStrefy = new List<StrefaPracy>();
                     if (Doba1 != null && !Time.IsEmptyOrZero(Doba1.Czas))
                     {
-                        picoOlejka.AddRange(AddDoba(Doba1));
+                        dodaneStrefy.AddRange(AddDoba(Doba1));
                     }
                     if (Doba2 != null && !Time.IsEmptyOrZero(Doba2.Czas))
                     {
-                        picoOlejka.AddRange(AddDoba(Doba2));
+                        dodaneStrefy.AddRange(AddDoba(Doba2));
                     }
 
                     t.CommitUI();
