@@ -21,12 +21,12 @@ public class IstniejeJuzDeklaracjaVerifier : RowVerifier<OkresKarmienia>
     {
         var fromTo = new FromTo(Row.DataOd, Row.DataDo);
         // The row's own period is excluded by Guid so it is not reported as overlapping itself.
-        var x = TimeTrackingModule.GetInstance(Row.Session).OkresyKarmienia.WgPracownik[Row.DeklaracjaKarmienie.Pracownik].ToArray()
+        var inneOkresy = TimeTrackingModule.GetInstance(Row.Session).OkresyKarmienia.WgPracownik[Row.DeklaracjaKarmienie.Pracownik].ToArray()
             .Where(x => x.Guid != Row.Guid).ToArray();
-        if (!x.Any())
+        if (!inneOkresy.Any())
             return true;
 
-        foreach (var okres in x)
+        foreach (var okres in inneOkresy)
         {
             _miesiac = fromTo.ToString();
             // The endpoints of other periods are tested against this range, and another period
