@@ -66,10 +66,10 @@ namespace dorbenor.timetracking.Weryfikatory
 
             // This is the window 06:00 to 10:00, given as start plus 4 hours, matching the range
             // accepted in IsValid.
-            FromTime from = new FromTime(new Time(6, 0), new Time(4, 0));
-            FromTime to = new FromTime(od, czas);
+            FromTime oknoStartu = new FromTime(new Time(6, 0), new Time(4, 0));
+            FromTime czasWniosku = new FromTime(od, czas);
 
-            return to.IsIntersection(from);
+            return czasWniosku.IsIntersection(oknoStartu);
         }
 
         /// <summary>
