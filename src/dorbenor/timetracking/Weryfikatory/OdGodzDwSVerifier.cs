@@ -38,16 +38,16 @@ namespace dorbenor.timetracking.Weryfikatory
                 return true;
 
             //sprawdznie czy istnieje przy konczacym sie dniu wykonania calej pracy przed start hour              
-            DayStartHour ssh = DayStartHour.GetDaySH(_wniosek.Pracownik, _wniosek.Dzien.AddDays(-1));
+            DayStartHour poprzedniDzienSH = DayStartHour.GetDaySH(_wniosek.Pracownik, _wniosek.Dzien.AddDays(-1));
             // A missing record for the previous day fails the check.
-            if (ssh == null)
+            if (poprzedniDzienSH == null)
                 return false;
 
             // A read-only start hour counts as already settled, so its value is not checked.
-            if (ssh.IsReadOnlyOdGodzinyDWSS)
+            if (poprzedniDzienSH.IsReadOnlyOdGodzinyDWSS)
                 return true;
 
-            if (ssh.OdGodziny == Time.Empty)
+            if (poprzedniDzienSH.OdGodziny == Time.Empty)
                 return false;
 
             return true;
