@@ -1067,11 +1067,11 @@ namespace dorbenor.timetracking.Model
 
             // Shares are stored as integer weights on a 10000 scale, so 25% becomes 0.25 × 10000 =
             // 2500 and the weights of a full split add up to 10000.
-            decimal integer = new decimal(10000);
+            decimal mnoznik = new decimal(10000);
             foreach (PodzielnikZmZat podzielnikZmianaZatrudnien in this.PodzielnikZmZat)
             {
                 Percent wspolczynik = podzielnikZmianaZatrudnien.Procent;
-                decimal wartoscWspolczynik = integer * wspolczynik;
+                decimal wartoscWspolczynik = mnoznik * wspolczynik;
                 // Only the text before the first ';' of the stored Salon is used, so "A;B" is
                 // written as salon "A" and joined with the subcategory symbol into "A-<symbol>".
                 var salon = podzielnikZmianaZatrudnien.Salon.Split(';')[0];
