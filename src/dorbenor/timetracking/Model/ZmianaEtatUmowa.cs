@@ -377,20 +377,20 @@ namespace dorbenor.timetracking.Model
         {
             get
             {
-                Currency zero = Currency.Empty;
+                Currency brakStawki = Currency.Empty;
 
                 FromTo okres = TerminZmiany == Date.Empty ? new FromTo(Date.Today, Date.Today) : new FromTo(TerminZmiany, TerminZmiany);
                 Date naDzien = TerminZmiany == Date.Empty ? Date.Today : TerminZmiany;
 
                 if (Pracownik == null)
-                    return zero;
+                    return brakStawki;
 
                 if (Pracownik.JestZatrudnionyNaEtat(okres))
                 {
                     if (((PracHistoria)Pracownik[naDzien]).Etat != null)
                         return ((PracHistoria)Pracownik[naDzien]).Etat.Zaszeregowanie.Stawka;
                     else
-                        return zero;
+                        return brakStawki;
 
                 }
                 else
@@ -399,7 +399,7 @@ namespace dorbenor.timetracking.Model
 
                     // For a contract, the value of its latest history entry is used. Without a
                     // contract the result is Currency.Empty, not zero.
-                    return umowa?.Last?.Wartosc ?? zero;
+                    return umowa?.Last?.Wartosc ?? brakStawki;
                 }
             }
         }
