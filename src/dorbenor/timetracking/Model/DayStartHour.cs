@@ -1302,18 +1302,18 @@ namespace dorbenor.timetracking.Model
 					return Time.Empty;
 				}
 				//Dla okresu karmienia z jednym dzieckiem czas przerwy na posiłek inny niż dla dwójki dzieci
-				Time czas = OkresKarmienia.LiczbaDzieci == 1 ? new Time(1, 0) : new Time(1, 30);
-				Time czas1 = OkresKarmienia.LiczbaDzieci == 1 ? new Time(0, 30) : new Time(0, 45);
+				Time czasJednejPrzerwy = OkresKarmienia.LiczbaDzieci == 1 ? new Time(1, 0) : new Time(1, 30);
+				Time czasPrzyDwochPrzerwach = OkresKarmienia.LiczbaDzieci == 1 ? new Time(0, 30) : new Time(0, 45);
 
 				if (ZaplanowanyCzas <= new Time(6, 0))
 				{
-					czas = OkresKarmienia.LiczbaDzieci == 1 ? new Time(0, 30) : new Time(0, 45);
-					czas1 = OkresKarmienia.LiczbaDzieci == 1 ? new Time(0, 30) : new Time(0, 45);
+					czasJednejPrzerwy = OkresKarmienia.LiczbaDzieci == 1 ? new Time(0, 30) : new Time(0, 45);
+					czasPrzyDwochPrzerwach = OkresKarmienia.LiczbaDzieci == 1 ? new Time(0, 30) : new Time(0, 45);
 				}
 
 				using (Session.Logout(true))
 				{
-					Przerwa1Czas = Przerwa2Czas == Time.Empty ? czas : czas1;
+					Przerwa1Czas = Przerwa2Czas == Time.Empty ? czasJednejPrzerwy : czasPrzyDwochPrzerwach;
 					return base.Przerwa1Czas;
 				}
 			}
