@@ -59,8 +59,8 @@ public class NieobecnoscPoCzasiePracyVerifier : RowVerifier<StartHour>
     {
         get
         {
-            var (row, nb, czasPrac) = PierwszaKolizja();
-            return row == null ? "" : String.Format(Strings.Ver_SH_NieobecnoscPoCzasiePracy, row.Data, nb.OdGodziny, nb.DoGodziny, czasPrac.From, czasPrac.To);
+            var (row, nieobecnosc, czasPrac) = PierwszaKolizja();
+            return row == null ? "" : String.Format(Strings.Ver_SH_NieobecnoscPoCzasiePracy, row.Data, nieobecnosc.OdGodziny, nieobecnosc.DoGodziny, czasPrac.From, czasPrac.To);
         }
     }
 
@@ -83,9 +83,9 @@ public class NieobecnoscPoCzasiePracyVerifier : RowVerifier<StartHour>
                 continue;
 
             var czasPrac = new FromTime(dzien.OdGodziny, dzien.ZaplanowanyCzas + dzien.CzasLanchBreak);
-            var nb = dzien.NieobecnoscPoCzasiePracy(czasPrac);
-            if (nb != null)
-                return (dzien, nb, czasPrac);
+            var nieobecnosc = dzien.NieobecnoscPoCzasiePracy(czasPrac);
+            if (nieobecnosc != null)
+                return (dzien, nieobecnosc, czasPrac);
         }
         return (null, null, default);
     }
