@@ -22,10 +22,10 @@ namespace dorbenor.timetracking.Weryfikatory
         {
             // The feature name is looked up by string, so renaming the feature definition silently
             // makes every checklist fail.
-            HistoryFeature f = (HistoryFeature)Row.Pracownik.Features["Zakład"];
+            HistoryFeature zaklad = (HistoryFeature)Row.Pracownik.Features["Zakład"];
             // A feature that exists but renders as empty text is treated the same as a missing
             // one.
-            return f != null && !string.IsNullOrEmpty(f.ToString());
+            return zaklad != null && !string.IsNullOrEmpty(zaklad.ToString());
         }
 
         public override VerifierType Type
