@@ -66,7 +66,7 @@ namespace dorbenor.timetracking.Model
             ZmianaEtatUmowa wniosek = new ZmianaEtatUmowa(definicja, pracownik);
             module.ZmianyEtatUmowa.AddRow(wniosek);
             wniosek.WFWorkflow=workflow;
-                        return(IRow)wniosek;
+                        return wniosek;
         }
 
         IDefinicjaDokumentu IDokument.Definicja => (IDefinicjaDokumentu)this.Definicja;
