@@ -29,12 +29,12 @@ namespace dorbenor.timetracking.Weryfikatory
         {
             // Rejected and cancelled checklists are excluded, so a new one can replace them. The
             // Odrzucony condition is added twice, which has no extra effect.
-            RowCondition r = new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony);
-            r = (RowCondition) (r & new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony));
-            r = (RowCondition) (r & new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany));
+            RowCondition rowCondition = new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony);
+            rowCondition = rowCondition & new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony);
+            rowCondition = rowCondition & new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
             // The row being verified is excluded from the count, so it never conflicts with itself
             // once saved.
-            return TimeTrackingModule.GetInstance(Row.Session).Obiegowki.WgPracownik[Row.Pracownik][r].ToList()
+            return TimeTrackingModule.GetInstance(Row.Session).Obiegowki.WgPracownik[Row.Pracownik][rowCondition].ToList()
                 .Count(x => x.DataRozwiazaniaUmowy == Row.DataRozwiazaniaUmowy && x != Row) <= 0;
         }
 
