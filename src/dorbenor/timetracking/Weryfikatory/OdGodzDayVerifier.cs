@@ -40,9 +40,9 @@ namespace dorbenor.timetracking.Weryfikatory
             if (_wniosek.Pracownik[_wniosek.Dzien].Etat.Kalendarz.SystemCzasuPracy == Kalendarz.SystemyCzasuPracy.Normalny)
                 return true;
 
-            Time gdText = _wniosek.OdGodzDay;
+            Time odGodzDay = _wniosek.OdGodzDay;
             // Bounds are inclusive, so exactly 06:00 and 10:00 pass.
-            if (gdText < new Time(6, 0)  || gdText > new Time(10, 0))
+            if (odGodzDay < new Time(6, 0)  || odGodzDay > new Time(10, 0))
                 return false;
 
             return true;
