@@ -32,7 +32,7 @@ namespace dorbenor.timetracking.Weryfikatory
             // A day without a defined norm fails outright.
             if(timeNormy == Time.Empty)
                 return false;
-            Time wlasc = Time.Zero;
+            Time czasOdbiorow = Time.Zero;
             TimeTrackingModule module = TimeTrackingModule.GetInstance(_wniosek.Session);
             // Rejected and cancelled pickups do not count toward the day's total.
             RowCondition additionalConditions = new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony);
@@ -43,9 +43,9 @@ namespace dorbenor.timetracking.Weryfikatory
             View<OdbiorNadgodzin> view = module.OdbNadgodzin.WgPracownik[_wniosek.Pracownik].CreateView();
             view.Condition = additionalConditions;
             foreach (OdbiorNadgodzin odbior in view)
-                wlasc += odbior.Czas;
+                czasOdbiorow += odbior.Czas;
 
-            return wlasc <= timeNormy;
+            return czasOdbiorow <= timeNormy;
         }
 
         /// <summary>
