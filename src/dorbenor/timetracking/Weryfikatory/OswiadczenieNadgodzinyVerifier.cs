@@ -38,9 +38,9 @@ namespace dorbenor.timetracking.Weryfikatory
         #region Methods
         protected override bool IsValid()
         {
-            var obecnoscY = BusinessModule.GetInstance(_wniosek).FeatureDefs.AsQuery().FirstOrDefault(x => x.Name == "Data aktualizacji świadczenia");
+            var definicjaCechy = BusinessModule.GetInstance(_wniosek).FeatureDefs.AsQuery().FirstOrDefault(x => x.Name == "Data aktualizacji świadczenia");
             // If the feature is not defined in the database, the check does not apply.
-            if (obecnoscY == null) return true;
+            if (definicjaCechy == null) return true;
 
             if (!_wniosek.Pracownik.Features.Exists("Data aktualizacji świadczenia")) return true;
             // A declaration whose update date is after its validity date gives no valid period and
