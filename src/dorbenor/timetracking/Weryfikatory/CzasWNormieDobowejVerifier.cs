@@ -47,15 +47,15 @@ public class CzasWNormieDobowejVerifier : RowVerifier
             return true;
         // An "LB" zone on the day extends the working time by its own length.
         var strefaDnia = day.Definicja?.Strefy.FirstOrDefault(x => x.Definicja.Kod == "LB");
-        var time = day.Czas;
+        var czasPracy = day.Czas;
         if (strefaDnia != null)
-            time += strefaDnia.Czas;
+            czasPracy += strefaDnia.Czas;
         // End of the working day: entry time plus working time, or the scheduled start plus
         // working time when no entry time is set. Example: start 8:00, time 8:00, LB 0:30 gives
         // 16:30.
-        var parametr = day.WejścieDo == Time.Empty ? day.OdGodziny + time : day.WejścieDo + time;
+        var koniecPracy = day.WejścieDo == Time.Empty ? day.OdGodziny + czasPracy : day.WejścieDo + czasPracy;
 
-        var czasPracownika = parametr - day.OdGodziny;
+        var czasPracownika = koniecPracy - day.OdGodziny;
         if (day.OdGodziny == Time.Empty)
             return true;
         var fromTimeKalk = new FromTime(day.OdGodziny, czasPracownika);
