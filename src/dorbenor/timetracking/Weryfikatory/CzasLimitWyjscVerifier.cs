@@ -17,7 +17,7 @@ public class CzasLimitWyjscVerifier : RowVerifier
 
     protected override bool IsValid()
     {
-        var moduldB = TimeTrackingModule.GetInstance(_wyjscie.Session);
+        var module = TimeTrackingModule.GetInstance(_wyjscie.Session);
 
         // The filter keeps only the request's own day within its settlement period, leaving out
         // rejected and cancelled requests.
@@ -26,7 +26,7 @@ public class CzasLimitWyjscVerifier : RowVerifier
         filter &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Odrzucony);
         filter &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
 
-        var view = moduldB.WyjPrywatne.WgPracownik[_wyjscie.Pracownik][filter].CreateView();
+        var view = module.WyjPrywatne.WgPracownik[_wyjscie.Pracownik][filter].CreateView();
 
         var czasWyjsc = Time.Zero;
 
