@@ -16,13 +16,13 @@ public class DzienOdbiorPrzedRejestracjaVerifier : RowVerifier
     {
         // The direct cast assumes the row is always an OdbiorNadgodzin; any other kind throws
         // here.
-        var setWniosku = (OdbiorNadgodzin)_wniosek;
-        if (setWniosku.IsWniosekPowiazany == false)
+        var odbior = (OdbiorNadgodzin)_wniosek;
+        if (odbior.IsWniosekPowiazany == false)
             return true;
-        if (setWniosku.WniosekPowiazany == null)
+        if (odbior.WniosekPowiazany == null)
             return true;
         // A pickup may fall on the registration day itself but never before it.
-        return setWniosku.WniosekPowiazany.Dzien <= setWniosku.Dzien;
+        return odbior.WniosekPowiazany.Dzien <= odbior.Dzien;
     }
 
     public override VerifierType Type => VerifierType.IndependentVerifier;
