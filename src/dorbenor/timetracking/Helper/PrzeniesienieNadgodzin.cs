@@ -58,21 +58,21 @@ namespace dorbenor.timetracking.Helper
                 {
                     break;
                 }
-                foreach (var item2 in item.NadgodzinyStrefa.Where(x => x.Kod == "NDO"))
+                foreach (var strefaNdo in item.NadgodzinyStrefa.Where(x => x.Kod == "NDO"))
                 {
-                    if (item2.CzasNadgodziny != Time.Zero)
+                    if (strefaNdo.CzasNadgodziny != Time.Zero)
                     {
                         // A zone that fits entirely is converted as a whole. A larger one is
                         // split: e.g. with 3h left and a 5h NDO zone, the zone keeps 2h and a 3h
                         // PSN zone is added.
-                        if (item2.CzasNadgodziny <= keyCzasPrzenoszoszony)
+                        if (strefaNdo.CzasNadgodziny <= keyCzasPrzenoszoszony)
                         {
-                            ZamienStrefe(item2, wniosek);
+                            ZamienStrefe(strefaNdo, wniosek);
                         }
-                        else if (item2.CzasNadgodziny > keyCzasPrzenoszoszony)
+                        else if (strefaNdo.CzasNadgodziny > keyCzasPrzenoszoszony)
                         {
                             //skraca strefe o czas przenoszony dodaj nowa strefe
-                            SkrocStrefe(item2, wniosek);
+                            SkrocStrefe(strefaNdo, wniosek);
                         }
                     }
                 }
@@ -141,35 +141,35 @@ namespace dorbenor.timetracking.Helper
                 {
                     break;
                 }
-                foreach (var item2 in item.NadgodzinyStrefa.Where(x => x.Kod == "NDO"))
+                foreach (var strefaNdo in item.NadgodzinyStrefa.Where(x => x.Kod == "NDO"))
                 {
                     // Hours are moved only while hours remain, since in this variant the loop can
                     // keep going just for days.
-                    if (item2.CzasNadgodziny != Time.Zero && keyCzasPrzenoszoszony > Time.Zero)
+                    if (strefaNdo.CzasNadgodziny != Time.Zero && keyCzasPrzenoszoszony > Time.Zero)
                     {
-                        if (item2.CzasNadgodziny <= keyCzasPrzenoszoszony)
+                        if (strefaNdo.CzasNadgodziny <= keyCzasPrzenoszoszony)
                         {
-                            ZamienStrefe(item2, wniosek);
+                            ZamienStrefe(strefaNdo, wniosek);
                         }
-                        else if (item2.CzasNadgodziny > keyCzasPrzenoszoszony)
+                        else if (strefaNdo.CzasNadgodziny > keyCzasPrzenoszoszony)
                         {
                             //skraca strefe o czas przenoszony dodaj nowa strefe
-                            SkrocStrefe(item2, wniosek);
+                            SkrocStrefe(strefaNdo, wniosek);
                         }
                     }
-                    if (item2.DniNadgodziny != 0 && keyDniPrzenoszoszony > 0)
+                    if (strefaNdo.DniNadgodziny != 0 && keyDniPrzenoszoszony > 0)
                     {
                         // A zone with days and no hours is converted whole. When it also has
                         // hours, the hour part stays as the zone and the remainder becomes a new
                         // PSN zone.
-                        if (item2.DniNadgodziny <= keyDniPrzenoszoszony && item2.CzasNadgodziny == Time.Zero)
+                        if (strefaNdo.DniNadgodziny <= keyDniPrzenoszoszony && strefaNdo.CzasNadgodziny == Time.Zero)
                         {
-                            ZamienStrefeDni(item2, wniosek);
+                            ZamienStrefeDni(strefaNdo, wniosek);
                         }
-                        else if (item2.DniNadgodziny <= keyDniPrzenoszoszony && item2.CzasNadgodziny >= Time.Zero)
+                        else if (strefaNdo.DniNadgodziny <= keyDniPrzenoszoszony && strefaNdo.CzasNadgodziny >= Time.Zero)
                         {
                             //skraca strefe o czas przenoszony dodaj nowa strefe
-                            ZamienStrefeDniSkroc(item2, wniosek);
+                            ZamienStrefeDniSkroc(strefaNdo, wniosek);
                         }
                     }
                 }
