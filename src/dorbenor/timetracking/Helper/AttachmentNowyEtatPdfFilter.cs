@@ -45,7 +45,7 @@ namespace dorbenor.timetracking.Helper
                 // Stored with the Graphic attachment type although only PDFs pass the filter.
                 var attachment = new Attachment(nowyEtat, AttachmentType.Graphic);
                 
-                ((Soneta.Business.Table)BusinessModule.GetInstance(nowyEtat.Session).Attachments).AddRow(attachment);
+                BusinessModule.GetInstance(nowyEtat.Session).Attachments.AddRow(attachment);
                 // Go passes null here, creating an attachment without content.
                 attachment.DataStream = nstream;
                 transaction.CommitUI();
