@@ -68,14 +68,14 @@ namespace dorbenor.timetracking.Helper
             // The To template is formatted twice, against the task and against the request, and
             // blank results are dropped before joining with semicolons.
             mail.Do = JoinAddresses(
-                ((string)szablon.DO).Format(parameters.Data),
-                ((string)szablon.DO).Format(wniosek)
+                szablon.DO.Format(parameters.Data),
+                szablon.DO.Format(wniosek)
             );
 
-            mail.DW = ((string)szablon.DW).Format(wniosek);
-            mail.UDW = ((string)szablon.UDW).Format(wniosek);
+            mail.DW = szablon.DW.Format(wniosek);
+            mail.UDW = szablon.UDW.Format(wniosek);
             mail.Temat = szablon.Temat.Format(wniosek);
-            mail.Tresc = ((string)szablon.Tresc).Format(wniosek);
+            mail.Tresc = szablon.Tresc.Format(wniosek);
 
             foreach (Attachment szablonAttachment in szablon.Attachments)
             {
