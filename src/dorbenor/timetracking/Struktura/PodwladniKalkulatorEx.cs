@@ -197,7 +197,7 @@ namespace dorbenor.timetracking.Struktura
         /// Resolved from MSession on every call, so it works on both the session and the context
         /// path.
         /// </summary>
-        protected KadryModule Module => KadryModule.GetInstance((ISessionable)this.MSession);
+        protected KadryModule Module => KadryModule.GetInstance(this.MSession);
 
         public List<Podwladny> Podwladni => this._mCalculator.Podwladni;
 
