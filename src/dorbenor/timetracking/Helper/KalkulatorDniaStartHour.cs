@@ -86,7 +86,7 @@ namespace dorbenor.timetracking.Helper
             if (Dzien == null)
                 return false;
 
-            foreach (IStrefa strefa in (IEnumerable<IStrefa>)this.Dzien)
+            foreach (IStrefa strefa in this.Dzien)
             {
                 if (strefa.Definicja.Kod == "LB")
                     return true;
@@ -292,7 +292,7 @@ namespace dorbenor.timetracking.Helper
             if (Dzien == null)
                 return czas;
 
-            foreach (IStrefa strefa in (IEnumerable<IStrefa>)this.Dzien)
+            foreach (IStrefa strefa in this.Dzien)
             {
                 // Uses the planned "LB" start only while the given time is still zero. A non-zero
                 // time is returned unchanged.
