@@ -118,9 +118,9 @@ namespace dorbenor.timetracking.Grafiki
         /// </summary>
         private static void UstawDzien(ref DzienPlanu dzienPlanu, Time odGodziny, Time czas, Time odGodzinyPrzerwa)
         {
-            var strefaLB = ((KalendModule.DefinicjaStrefyTable)KalendModule
+            var strefaLB = KalendModule
                     .GetInstance(dzienPlanu.Session)
-                    .DefinicjeStref)
+                    .DefinicjeStref
                 .WgKodu["LB"].FirstOrDefault();
 
             if (strefaLB == null)

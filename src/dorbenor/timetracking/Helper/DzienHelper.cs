@@ -93,7 +93,7 @@ namespace dorbenor.timetracking.Helper
         {
             // When several zone definitions share the code, the first is returned; when none
             // match, null.
-            return ((KalendModule.DefinicjaStrefyTable)KalendModule.GetInstance(session).DefinicjeStref).WgKodu[kod].FirstOrDefault<DefinicjaStrefy>();
+            return KalendModule.GetInstance(session).DefinicjeStref.WgKodu[kod].FirstOrDefault<DefinicjaStrefy>();
         }
 
         public static DzienKalendarzaBase GetDzienPlanu(Pracownik pracownik, Date date)

@@ -223,7 +223,7 @@ namespace dorbenor.timetracking.Helper
             Time praca = item.StrefaPracy.OdGodziny;
             Time czasStrefy = item.StrefaPracy.Czas;
             //przydziela strefe PSN
-            var psn = ((KalendModule.DefinicjaStrefyTable)KalendModule.GetInstance(item).DefinicjeStref).WgKodu["PSN"].FirstOrDefault();
+            var psn = KalendModule.GetInstance(item).DefinicjeStref.WgKodu["PSN"].FirstOrDefault();
             item.StrefaPracy.Definicja = psn;
             item.StrefaPracy.Praca.Czas = czasStrefy;
             item.StrefaPracy.Praca.OdGodziny = praca;
@@ -242,7 +242,7 @@ namespace dorbenor.timetracking.Helper
             {
                 var czas = item.CzasNadgodziny;
                 Time od = item.StrefaPracy.OdGodziny;
-                var psn = ((KalendModule.DefinicjaStrefyTable)KalendModule.GetInstance(item).DefinicjeStref).WgKodu["PSN"].FirstOrDefault();
+                var psn = KalendModule.GetInstance(item).DefinicjeStref.WgKodu["PSN"].FirstOrDefault();
                 item.StrefaPracy.Definicja = psn;
                 item.StrefaPracy.Praca.Czas = czas;
                 item.StrefaPracy.Features["NDOCzas"] = Time.Zero;
@@ -254,7 +254,7 @@ namespace dorbenor.timetracking.Helper
             {
                 // NDOCzas is read back from its text form.
                 Time czasNDOCzas = Time.Parse(item.StrefaPracy.Features["NDOCzas"].ToString());
-                var definicjaStrefyPSN = ((KalendModule.DefinicjaStrefyTable)KalendModule.GetInstance(item).DefinicjeStref).WgKodu["PSN"].CreateView().GetFirst();
+                var definicjaStrefyPSN = KalendModule.GetInstance(item).DefinicjeStref.WgKodu["PSN"].CreateView().GetFirst();
                 item.StrefaPracy.Praca.Czas = item.StrefaPracy.Praca.Czas - czasNDOCzas;
                 item.StrefaPracy.Features["NDOCzas"] = Time.Zero;
                 if (definicjaStrefyPSN == null)
@@ -284,7 +284,7 @@ namespace dorbenor.timetracking.Helper
             // the shortened one now ends.
             item.StrefaPracy.Praca.Czas -= keyCzasPrzenoszoszony;
             item.StrefaPracy.Features["NDOCzas"] = item.CzasNadgodziny - keyCzasPrzenoszoszony;
-            var definicjaStrefyPSN = ((KalendModule.DefinicjaStrefyTable)KalendModule.GetInstance(item).DefinicjeStref).WgKodu["PSN"].CreateView().GetFirst();
+            var definicjaStrefyPSN = KalendModule.GetInstance(item).DefinicjeStref.WgKodu["PSN"].CreateView().GetFirst();
             if (definicjaStrefyPSN == null)
             {
                 throw new Exception("Brak strefy o kodzie PSN");
@@ -313,7 +313,7 @@ namespace dorbenor.timetracking.Helper
             item.StrefaPracy.Praca.Czas = czasDodawany;
             item.StrefaPracy.Features["NDODni"] = 0;
 
-            var definicjaStrefyPSN = ((KalendModule.DefinicjaStrefyTable)KalendModule.GetInstance(item).DefinicjeStref).WgKodu["PSN"].CreateView().GetFirst();
+            var definicjaStrefyPSN = KalendModule.GetInstance(item).DefinicjeStref.WgKodu["PSN"].CreateView().GetFirst();
             if (definicjaStrefyPSN == null)
             {
                 throw new Exception("Brak strefy o kodzie PSN");
