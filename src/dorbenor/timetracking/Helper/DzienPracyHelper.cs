@@ -19,7 +19,7 @@ namespace dorbenor.timetracking.Helper
         /// </summary>
         public static Dzien Dzien(this Pracownik pracownik, Date data)
         {
-            KalkulatorBase kalk = (KalkulatorBase)pracownik.Czasy.KalkPracy;
+            KalkulatorBase kalk = pracownik.Czasy.KalkPracy;
             kalk.LoadOkres(new FromTo(data, data));
             return kalk[data];
         }
@@ -52,7 +52,7 @@ namespace dorbenor.timetracking.Helper
         /// </summary>
         public static Time PoczatekDobyPracowniczej(Session session, Pracownik pracownik, Date data)
         {
-            Dzien dzien = ((KalkulatorBase)pracownik.Czasy.KalkPracy)[data];
+            Dzien dzien = pracownik.Czasy.KalkPracy[data];
             switch (dzien.Definicja.Typ)
             {
                 case TypDnia.Free:
@@ -62,12 +62,12 @@ namespace dorbenor.timetracking.Helper
                     // calculator is used to get the norm start.
                     if (dzien.Tag is Nieobecnosc) //W dniu nieobecności dzień pracy nie jest wyliczonych
                     {
-                        dzien = ((KalkulatorBase)pracownik.Czasy.KalkPlanu)[data];
+                        dzien = pracownik.Czasy.KalkPlanu[data];
                     }
 
                     // A Working day that follows a Free day starts at the configured
                     // Sunday/holiday hour instead of its own first norm zone.
-                    if (((KalkulatorBase)pracownik.Czasy.KalkPracy)[data.AddDays(-1)].Definicja.Typ == TypDnia.Free)
+                    if (pracownik.Czasy.KalkPracy[data.AddDays(-1)].Definicja.Typ == TypDnia.Free)
                     {
                         return TimeTrackingConfig.GetTimeTrackingConfig(session).RozpoczeciePracyNiedzielaSwieto;
                     }
@@ -77,7 +77,7 @@ namespace dorbenor.timetracking.Helper
                     }
                 case TypDnia.Nonworking:
                     {
-                        if (((KalkulatorBase)pracownik.Czasy.KalkPracy)[data.AddDays(-1)].Definicja.Typ == TypDnia.Free)
+                        if (pracownik.Czasy.KalkPracy[data.AddDays(-1)].Definicja.Typ == TypDnia.Free)
                         {
                             return TimeTrackingConfig.GetTimeTrackingConfig(session).RozpoczeciePracyNiedzielaSwieto;
                         }
@@ -87,16 +87,16 @@ namespace dorbenor.timetracking.Helper
                         // loop has no lower bound, so it relies on the calculator returning a
                         // Working day somewhere earlier.
                         while (
-                            ((KalkulatorBase)pracownik.Czasy.KalkPracy)[noWolny].Definicja.Typ == TypDnia.Nonworking ||
-                            ((KalkulatorBase)pracownik.Czasy.KalkPracy)[noWolny].Definicja.Typ == TypDnia.Free)
+                            pracownik.Czasy.KalkPracy[noWolny].Definicja.Typ == TypDnia.Nonworking ||
+                            pracownik.Czasy.KalkPracy[noWolny].Definicja.Typ == TypDnia.Free)
                         {
                             noWolny = noWolny.AddDays(-1);
                         }
 
-                        Dzien dzienNoWolny = ((KalkulatorBase)pracownik.Czasy.KalkPracy)[noWolny];
+                        Dzien dzienNoWolny = pracownik.Czasy.KalkPracy[noWolny];
                         if (dzienNoWolny.Tag is Nieobecnosc) //W dniu nieobecności dzień pracy nie jest wyliczonych
                         {
-                            dzienNoWolny = ((KalkulatorBase)pracownik.Czasy.KalkPlanu)[noWolny];
+                            dzienNoWolny = pracownik.Czasy.KalkPlanu[noWolny];
                         }
 
                         return PoczatekPracyWNormie(dzienNoWolny);
@@ -108,7 +108,7 @@ namespace dorbenor.timetracking.Helper
 
         public static Time PoczatekDobyPracowniczej(Session session, Pracownik pracownik, Date data, Time odGodziny)
         {
-            Dzien dzien = ((KalkulatorBase)pracownik.Czasy.KalkPracy)[data];
+            Dzien dzien = pracownik.Czasy.KalkPracy[data];
             DayStartHour sh;
             sh = DayStartHour.GetDaySH(pracownik, data.AddDays(-1));
             // A start hour stored on the previous day overrides this day's start unless this day
@@ -125,11 +125,11 @@ namespace dorbenor.timetracking.Helper
                 case TypDnia.Working:
                     if (dzien.Tag is Nieobecnosc) //W dniu nieobecności dzień pracy nie jest wyliczonych
                     {
-                        dzien = ((KalkulatorBase)pracownik.Czasy.KalkPlanu)[data];
+                        dzien = pracownik.Czasy.KalkPlanu[data];
                     }
                     // Like the overload without a start hour, a Working day that follows a Free
                     // day starts at the configured Sunday/holiday hour.
-                    if (((KalkulatorBase)pracownik.Czasy.KalkPracy)[data.AddDays(-1)].Definicja.Typ == TypDnia.Free)
+                    if (pracownik.Czasy.KalkPracy[data.AddDays(-1)].Definicja.Typ == TypDnia.Free)
                     {
                         return TimeTrackingConfig.GetTimeTrackingConfig(session).RozpoczeciePracyNiedzielaSwieto;
                     }
@@ -139,23 +139,23 @@ namespace dorbenor.timetracking.Helper
                     }
                 case TypDnia.Nonworking:
                     {
-                        if (((KalkulatorBase)pracownik.Czasy.KalkPracy)[data.AddDays(-1)].Definicja.Typ == TypDnia.Free)
+                        if (pracownik.Czasy.KalkPracy[data.AddDays(-1)].Definicja.Typ == TypDnia.Free)
                         {
                             return TimeTrackingConfig.GetTimeTrackingConfig(session).RozpoczeciePracyNiedzielaSwieto;
                         }
                         //Szukam dnia, który nie jest wolny.
                         Date noWolny = data;
                         while (
-                            ((KalkulatorBase)pracownik.Czasy.KalkPracy)[noWolny].Definicja.Typ == TypDnia.Nonworking ||
-                            ((KalkulatorBase)pracownik.Czasy.KalkPracy)[noWolny].Definicja.Typ == TypDnia.Free)
+                            pracownik.Czasy.KalkPracy[noWolny].Definicja.Typ == TypDnia.Nonworking ||
+                            pracownik.Czasy.KalkPracy[noWolny].Definicja.Typ == TypDnia.Free)
                         {
                             noWolny = noWolny.AddDays(-1);
                         }
 
-                        Dzien dzienNoWolny = ((KalkulatorBase)pracownik.Czasy.KalkPracy)[noWolny];
+                        Dzien dzienNoWolny = pracownik.Czasy.KalkPracy[noWolny];
                         if (dzienNoWolny.Tag is Nieobecnosc) //W dniu nieobecności dzień pracy nie jest wyliczonych
                         {
-                            dzienNoWolny = ((KalkulatorBase)pracownik.Czasy.KalkPlanu)[noWolny];
+                            dzienNoWolny = pracownik.Czasy.KalkPlanu[noWolny];
                         }
 
                         return PoczatekPracyWNormie(dzienNoWolny);
@@ -316,7 +316,7 @@ namespace dorbenor.timetracking.Helper
         {
             Time czasOkresu = Time.Zero;
 
-            Dzien dzien = ((KalkulatorBase)pracownik.Czasy.KalkPracy)[data];
+            Dzien dzien = pracownik.Czasy.KalkPracy[data];
             // A missing day gives zero worked time, with no requests added.
             if (dzien == null)
             {
