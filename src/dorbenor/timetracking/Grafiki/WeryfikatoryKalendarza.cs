@@ -211,7 +211,7 @@ namespace dorbenor.timetracking.Grafiki
         {
             // A planned day for the employee takes precedence; otherwise the day comes from the
             // calendar of the employment contract valid on that date.
-            var day = (DzienPlanu)kp.Pracownik.DniPlanu[date];
+            var day = kp.Pracownik.DniPlanu[date];
             if (day != null)
                 return day;
             else
@@ -232,7 +232,7 @@ namespace dorbenor.timetracking.Grafiki
             // A fresh calculator loaded for this one day, for callers that have no KalkulatorPlanu
             // yet.
             kp.LoadOkres(new FromTo(date, date));
-            var day = (DzienPlanu)kp.Pracownik.DniPlanu[date];
+            var day = kp.Pracownik.DniPlanu[date];
             if (day != null)
                 return day;
             else
@@ -260,7 +260,7 @@ namespace dorbenor.timetracking.Grafiki
 
         public static FromTimes GetFromTime(Date d, KalkulatorPlanu kp, bool duty)
         {
-            var day = (Dzien)kp[d];
+            var day = kp[d];
             var result = FromTimes.Empty;
             foreach (var strefa in day)//dla dni pracy - oznaczonych jako nie wolne 
             {
@@ -269,7 +269,7 @@ namespace dorbenor.timetracking.Grafiki
                 if (strefa.Definicja != null && strefa.Definicja.Wchodzi && strefa.Definicja.Typ == TypStrefy.CzasPracy && strefa.Czas != Time.Zero && strefa.OdGodziny != Time.Empty)
                     result = result.Add(new FromTime(strefa));
             }
-            var kal = (DzienPlanu)kp.Pracownik.DniPlanu[d];
+            var kal = kp.Pracownik.DniPlanu[d];
             // Duty zones (code "D") are added from the plan day using their "Od godziny" feature,
             // because their start hour is not the zone's own.
             if (kal != null && duty)
@@ -285,14 +285,14 @@ namespace dorbenor.timetracking.Grafiki
 
         public static FromTimes GetFromTime(Date d, KalkulatorPlanu kp)
         {
-            var day = (Dzien)kp[d];
+            var day = kp[d];
             var result = FromTimes.Empty;
             foreach (var strefa in day)//dla dni pracy - oznaczonych jako nie wolne 
             {
                 if (strefa.Definicja != null && strefa.Definicja.Wchodzi && strefa.Definicja.Typ == TypStrefy.CzasPracy && strefa.Czas != Time.Zero && strefa.OdGodziny != Time.Empty)
                     result = result.Add(new FromTime(strefa));
             }
-            var kal = (DzienPlanu)kp.Pracownik.DniPlanu[d];
+            var kal = kp.Pracownik.DniPlanu[d];
             if (kal != null)
             {
                 // This overload always adds duty zones; it is the same as the three-argument form
@@ -615,16 +615,16 @@ namespace dorbenor.timetracking.Grafiki
                 msg2 = "Planed working hours relate to the next 24-hours period. 24-hours period starts at {0}.";
                 msg = "Planed working hours relate to the previous 24-hours period. 24-hours period end at {0}.";
             }
-            var day = (Dzien)kp[d];
+            var day = kp[d];
             // A day without a start hour is not checked; neighbours without a start hour are
             // skipped too.
             if (day.OdGodziny == Time.Empty)
                 return null;
-            var day2 = (Dzien)kp[d - 1];
+            var day2 = kp[d - 1];
             if (day2.OdGodziny != Time.Empty)
                 if (day2.OdGodziny > day.OdGodziny)
                     Append(ref result, string.Format(msg, day2.OdGodziny));
-            var day3 = (Dzien)kp[d + 1];
+            var day3 = kp[d + 1];
             if (day3.OdGodziny == Time.Empty)
                 return result;
             if (day.OdGodziny > day3.OdGodziny)
@@ -700,9 +700,9 @@ namespace dorbenor.timetracking.Grafiki
             var normaDobowa = new Time(8, 0);
             // The extension's daily overtime limit is used when a calendar extension exists,
             // otherwise the contract calendar's own value; 8h is only the initial value.
-            var kalExt = kp.Pracownik.Session.GetKalendExt().KalendarzeExt.WgHost[(KalendarzBase)kp.Pracownik[d].Etat.Kalendarz];
+            var kalExt = kp.Pracownik.Session.GetKalendExt().KalendarzeExt.WgHost[kp.Pracownik[d].Etat.Kalendarz];
             if (kalExt == null)
-                normaDobowa = ((Kalendarz)kp.Pracownik[d].Etat.Kalendarz).Nadgodziny.WartoscDobowa;
+                normaDobowa = kp.Pracownik[d].Etat.Kalendarz.Nadgodziny.WartoscDobowa;
             else
             {
                 normaDobowa = kalExt.NadgodzinyWartoscDobowa;
@@ -769,7 +769,7 @@ namespace dorbenor.timetracking.Grafiki
             var day = 0;
             var dayExpected = 0;
             var okresToCheck = FromTo.Empty;
-            var kalendarz = ((PracHistoria)kp.Pracownik[miesiac.FirstDay]).Etat.Kalendarz;
+            var kalendarz = kp.Pracownik[miesiac.FirstDay].Etat.Kalendarz;
             foreach (FromTo p in OkresRozliczeniowy(kp.Pracownik, miesiac.ToFromTo()))
             {
                 // Only settlement periods containing the whole month are checked, so a month where
@@ -786,10 +786,10 @@ namespace dorbenor.timetracking.Grafiki
                         var grafikiKal = TimeTrackingModule.GetInstance(kp.Pracownik).GrafikiKal;
                         for (; current <= okres.To; current++)
                         {
-                            var dzien = (Dzien)kp[current];
-                            var kalendarzDzien = grafikiKal.WgKalendarz[((PracHistoria)kp.Pracownik[current]).Etat.Kalendarz];
-                            var dzienZ = (Dzien)kZ[current];
-                            var dp = (DzienPlanu)kp.Pracownik.DniPlanu[current];
+                            var dzien = kp[current];
+                            var kalendarzDzien = grafikiKal.WgKalendarz[kp.Pracownik[current].Etat.Kalendarz];
+                            var dzienZ = kZ[current];
+                            var dp = kp.Pracownik.DniPlanu[current];
                             // Both branches count every "DW-Ś" day, whether it is planned or not;
                             // the comments only tell the cases apart.
                             if (dzien.Definicja.Kod == "DW-Ś" && dp == null)//pracownik niepracujący we wzorcowym święto
@@ -829,7 +829,7 @@ namespace dorbenor.timetracking.Grafiki
             var day = 0;
             var dayExpected = 0;
             var okresToCheck = FromTo.Empty;
-            var kalendarz = ((PracHistoria)kp.Pracownik[miesiac.FirstDay]).Etat.Kalendarz;
+            var kalendarz = kp.Pracownik[miesiac.FirstDay].Etat.Kalendarz;
             foreach (FromTo p in OkresRozliczeniowy(kp.Pracownik, miesiac.ToFromTo()))
             {
                 if (p.Contains(miesiac.ToFromTo()))
@@ -844,9 +844,9 @@ namespace dorbenor.timetracking.Grafiki
                         kZ.LoadOkres(okres);
                         for (; current <= okres.To; current++)
                         {
-                            var dzien = (Dzien)kp[current];
-                            var dzienZ = (Dzien)kZ[current];
-                            var dp = (DzienPlanu)kp.Pracownik.DniPlanu[current];
+                            var dzien = kp[current];
+                            var dzienZ = kZ[current];
+                            var dp = kp.Pracownik.DniPlanu[current];
                             if (dzien.Definicja.Kod == "DW-ŚS" && dp == null)//pracownik nie pracujący we wzorcowym święto
                                 dayExpected++;
                             if (dzien.Definicja.Kod == "DW-ŚS" && dp != null)//pracownik pracujący we wzorcowym święto
@@ -872,7 +872,7 @@ namespace dorbenor.timetracking.Grafiki
             var day = 0;
             var dayExpected = 0;
             var okresToCheck = FromTo.Empty;
-            var kalendarz = ((PracHistoria)kp.Pracownik[miesiac.FirstDay]).Etat.Kalendarz;
+            var kalendarz = kp.Pracownik[miesiac.FirstDay].Etat.Kalendarz;
             foreach (FromTo p in OkresRozliczeniowy(kp.Pracownik, miesiac.ToFromTo()))
             {
                 if (p.Contains(miesiac.ToFromTo()))
@@ -887,8 +887,8 @@ namespace dorbenor.timetracking.Grafiki
                         kZ.LoadOkres(okres);
                         for (; current <= okres.To; current++)
                         {
-                            var dzien = (Dzien)kp[current];
-                            var dzienZ = (Dzien)kZ[current];
+                            var dzien = kp[current];
+                            var dzienZ = kZ[current];
                             if (dzien.Definicja.Kod == "DW-N")
                                 dayExpected++;
                             // A worked Sunday counts only if the standard calendar marks it as
@@ -912,7 +912,7 @@ namespace dorbenor.timetracking.Grafiki
             var day = 0;
             var dayExpected = 0;
             var okresToCheck = FromTo.Empty;
-            var kalendarz = ((PracHistoria)kp.Pracownik[miesiac.FirstDay]).Etat.Kalendarz;
+            var kalendarz = kp.Pracownik[miesiac.FirstDay].Etat.Kalendarz;
             foreach (FromTo p in OkresRozliczeniowy(kp.Pracownik, miesiac.ToFromTo()))
             {
                 if (p.Contains(miesiac.ToFromTo()))
@@ -925,8 +925,8 @@ namespace dorbenor.timetracking.Grafiki
                     if (okres.Contains(miesiac.ToFromTo()))
                         for (; current <= okres.To; current++)
                         {
-                            var dzien = (Dzien)kp[current];
-                            var dzienZ = (Dzien)kZ[current];
+                            var dzien = kp[current];
+                            var dzienZ = kZ[current];
                             if (dzien.Definicja.Kod == "DW-S")
                                 dayExpected++;
                             // Saturdays that are holidays are left to the Saturday-holiday check,
@@ -951,7 +951,7 @@ namespace dorbenor.timetracking.Grafiki
             if (obiektEdyujacy == null)
                 return culture;
             else
-                return ((PracownikWebUserInfoWorker)new PracownikWebUserInfoWorker() { Pracownik = obiektEdyujacy }).UICulture;
+                return new PracownikWebUserInfoWorker() { Pracownik = obiektEdyujacy }.UICulture;
         }
     }
 }
