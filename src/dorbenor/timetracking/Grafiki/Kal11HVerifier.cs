@@ -108,7 +108,7 @@ namespace dorbenor.timetracking.Grafiki
         {
 	        // Needs KalkulatorPlanu, which only the four-argument constructor sets. The other
 	        // constructors leave it null, and this line then throws.
-	        var dzienPlanu = (DzienPlanu)KalkulatorPlanu.Pracownik.DniPlanu[date];
+	        var dzienPlanu = KalkulatorPlanu.Pracownik.DniPlanu[date];
 	        if (dzienPlanu != null) return dzienPlanu;
 	        return pracownik[date].Etat.Kalendarz.Dni[date];
         }

@@ -241,7 +241,7 @@ namespace dorbenor.timetracking.Grafiki
         public DzienKalendarzaBase GetDay(Date date, Pracownik pracownik)
         {
 
-            DzienPlanu dzP = (DzienPlanu)KalkulatorPlanu.Pracownik.DniPlanu[date];
+            DzienPlanu dzP = KalkulatorPlanu.Pracownik.DniPlanu[date];
             if (dzP != null)
             {
                 return dzP;

@@ -34,7 +34,7 @@ namespace dorbenor.timetracking.Grafiki
             // Loads a one-day period so that DniPlanu holds the entry for this date.
             kalk.LoadOkres( new FromTo( date, date ) );
 
-            DzienPlanu dzien = (DzienPlanu)kalk.Pracownik.DniPlanu[ date ];
+            DzienPlanu dzien = kalk.Pracownik.DniPlanu[ date ];
 
             if ( dzien != null )
             {
