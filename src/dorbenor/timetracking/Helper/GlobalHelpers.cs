@@ -129,7 +129,7 @@ namespace dorbenor.timetracking.Helper
 
             // ODwD returns holidays still open after requests and planned days off are deducted.
             // DwD returns every Saturday holiday in the period. Any other kind throws.
-            switch (((TimeTrackingCoreModule.DefWnioskuRow)iwniosek.Definicja).RodzajWnioskuDwss)
+            switch (iwniosek.Definicja.RodzajWnioskuDwss)
             {
                 case RodzajWnioskuDwss.ODwD:
                     foreach (Date item in okresRozliczeniowy)
@@ -250,7 +250,7 @@ namespace dorbenor.timetracking.Helper
         public static Date GetDateDWSSKalend(Pracownik pracownik, FromTo okresRozliczeniowy)
         {
             RowCondition condition = new FieldCondition.Equal("Definicja.Kod", "DW-ŚS");
-            var dpr = (DzienPlanu)pracownik.DniPlanu[okresRozliczeniowy][condition].GetFirst();
+            var dpr = pracownik.DniPlanu[okresRozliczeniowy][condition].GetFirst();
             
             return dpr?.Data ?? Date.Empty;
         }
