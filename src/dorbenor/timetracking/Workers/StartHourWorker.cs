@@ -67,7 +67,7 @@ namespace dorbenor.timetracking.Workers
                     // session owns and saves.
                     Context sessionLocal = Context.Empty.Clone(nowaSesja);
                     sessionLocal.Set(Params.Miesiac);
-                    Pracownik p = (Pracownik)nowaSesja[(GuidedRow)Params.Pracownik];
+                    Pracownik p = (Pracownik)nowaSesja[Params.Pracownik];
                     sessionLocal.Set(p);
                     WorkflowHelper.StartWorkFlow(sessionLocal, nowaSesja, "SH", p);
                     trans.Commit();
