@@ -66,7 +66,7 @@ namespace dorbenor.timetracking.Workers
 
                         foreach (var row in proces.DayStartHour)
                         {
-                            var walidator = ((RowBase)row).GetVerifiers(false);
+                            var walidator = row.GetVerifiers(false);
                             if (walidator.Error)
                             {
                                 bladWalidacji = true;
