@@ -59,36 +59,36 @@ namespace dorbenor.timetracking.Struktura
         {
             this.StrukturaPodległości = struktura;
             if (this.Module.Config.KadryNET.Ogólne.StrukturaPodległości == null)
-                this._mCalculator = (InnerKalkulatorPodwladniBaseEx)new InnerKalkulatorPodwladniCechy(this, przełożony);
+                this._mCalculator = new InnerKalkulatorPodwladniCechy(this, przełożony);
             else
-                this._mCalculator = (InnerKalkulatorPodwladniBaseEx)new InnerKalkulatorPodwladniStrukturaEx(this, przełożony);
+                this._mCalculator = new InnerKalkulatorPodwladniStrukturaEx(this, przełożony);
         }
 
         public PodwladniKalkulatorEx(Context context, StrukturaOrganizacyjna struktura, int przełożonyId) : this(context, struktura)
         {
             this.StrukturaPodległości = struktura;
             if (this.Module.Config.KadryNET.Ogólne.StrukturaPodległości == null)
-                this._mCalculator = (InnerKalkulatorPodwladniBaseEx)new InnerKalkulatorPodwladniCechy(this, przełożonyId);
+                this._mCalculator = new InnerKalkulatorPodwladniCechy(this, przełożonyId);
             else
-                this._mCalculator = (InnerKalkulatorPodwladniBaseEx)new InnerKalkulatorPodwladniStrukturaEx(this, przełożonyId);
+                this._mCalculator = new InnerKalkulatorPodwladniStrukturaEx(this, przełożonyId);
         }
 
         public PodwladniKalkulatorEx(Session session, StrukturaOrganizacyjna struktura, Pracownik przełożony) : this(session, struktura)
         {
             this.StrukturaPodległości = struktura;
             if (this.Module.Config.KadryNET.Ogólne.StrukturaPodległości == null)
-                this._mCalculator = (InnerKalkulatorPodwladniBaseEx)new InnerKalkulatorPodwladniCechy(this, przełożony);
+                this._mCalculator = new InnerKalkulatorPodwladniCechy(this, przełożony);
             else
-                this._mCalculator = (InnerKalkulatorPodwladniBaseEx)new InnerKalkulatorPodwladniStrukturaEx(this, przełożony);
+                this._mCalculator = new InnerKalkulatorPodwladniStrukturaEx(this, przełożony);
         }
 
         public PodwladniKalkulatorEx(Session session, StrukturaOrganizacyjna struktura, int przełożonyId) : this(session, struktura)
         {
             this.StrukturaPodległości = struktura;
             if (this.Module.Config.KadryNET.Ogólne.StrukturaPodległości == null)
-                this._mCalculator = (InnerKalkulatorPodwladniBaseEx)new InnerKalkulatorPodwladniCechy(this, przełożonyId);
+                this._mCalculator = new InnerKalkulatorPodwladniCechy(this, przełożonyId);
             else
-                this._mCalculator = (InnerKalkulatorPodwladniBaseEx)new InnerKalkulatorPodwladniStrukturaEx(this, przełożonyId);
+                this._mCalculator = new InnerKalkulatorPodwladniStrukturaEx(this, przełożonyId);
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace dorbenor.timetracking.Struktura
             if (wydzial != null)
             {
                 var objArray = this.PrzeliczWydzialy(wydzial);
-                condition &= (RowCondition)new FieldCondition.In("Etat.Wydzial", (object[])objArray);
+                condition &= (RowCondition)new FieldCondition.In("Etat.Wydzial", objArray);
             }
 
             // Exists over PracHistorie joined on Pracownik, so an employee qualifies when at least
@@ -144,7 +144,7 @@ namespace dorbenor.timetracking.Struktura
             if (wydzial != null)
             {
                 var objArray = this.PrzeliczWydzialy(wydzial);
-                condition &= (RowCondition)new FieldCondition.In("Wydzial", (object[])objArray);
+                condition &= (RowCondition)new FieldCondition.In("Wydzial", objArray);
             }
 
             return new RowCondition.Exists("Umowy", "Pracownik", condition);
@@ -175,7 +175,7 @@ namespace dorbenor.timetracking.Struktura
         public object[] PrzeliczWydzialy(Wydzial wydzial)
         {
             var source = new List<object>() { wydzial };
-            source.AddRange(wydzial.WszystkiePodwydziały.Cast<Wydzial>().Where<Wydzial>((Func<Wydzial, bool>)(w => !w.Blokada)));
+            source.AddRange(wydzial.WszystkiePodwydziały.Cast<Wydzial>().Where<Wydzial>(w => !w.Blokada));
             return source.ToArray();
         }
 
