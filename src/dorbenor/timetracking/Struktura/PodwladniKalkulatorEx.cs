@@ -103,8 +103,8 @@ namespace dorbenor.timetracking.Struktura
                             (RowCondition)new FieldCondition.NotEqual("Etat.Wydzial.Blokada", true);
             if (wydzial != null)
             {
-                var objArray = this.PrzeliczWydzialy(wydzial);
-                condition &= (RowCondition)new FieldCondition.In("Etat.Wydzial", objArray);
+                var wydzialy = this.PrzeliczWydzialy(wydzial);
+                condition &= (RowCondition)new FieldCondition.In("Etat.Wydzial", wydzialy);
             }
 
             // Exists over PracHistorie joined on Pracownik, so an employee qualifies when at least
@@ -143,8 +143,8 @@ namespace dorbenor.timetracking.Struktura
                             (RowCondition)new FieldCondition.NotEqual("Wydzial.Blokada", true);
             if (wydzial != null)
             {
-                var objArray = this.PrzeliczWydzialy(wydzial);
-                condition &= (RowCondition)new FieldCondition.In("Wydzial", objArray);
+                var wydzialy = this.PrzeliczWydzialy(wydzial);
+                condition &= (RowCondition)new FieldCondition.In("Wydzial", wydzialy);
             }
 
             return new RowCondition.Exists("Umowy", "Pracownik", condition);
