@@ -139,7 +139,7 @@ namespace dorbenor.timetracking.Grafiki
                 if (dzienPlanu.Definicja.Typ != TypDnia.Roboczy)
                     return;
 
-                var dzienKalendarza = (DzienKalendarza)pracownik[dzienPlanu.Data].Etat.Kalendarz.Dni[dzienPlanu.Data];
+                var dzienKalendarza = pracownik[dzienPlanu.Data].Etat.Kalendarz.Dni[dzienPlanu.Data];
                 dzienPlanu.Kopiuj(dzienKalendarza);
                 return;
             }
@@ -650,7 +650,7 @@ namespace dorbenor.timetracking.Grafiki
             if (!gk.BlokadaPlanSwieto)
                 return false;
 
-            return ((DzienKalendarza)Pracownik[Data].Etat.Kalendarz.Dni[Data]).Definicja.Typ == TypDnia.Swieto
+            return Pracownik[Data].Etat.Kalendarz.Dni[Data].Definicja.Typ == TypDnia.Swieto
                 && date.DayOfWeek != DayOfWeek.Saturday
                 && definicja.Typ == TypDnia.Roboczy;
         }
@@ -808,7 +808,7 @@ namespace dorbenor.timetracking.Grafiki
             var dzien = GetDay(data, prac);
 
             return
-                (((DzienKalendarza)prac[data].Etat.Kalendarz.Dni[data]).Definicja.Typ == TypDnia.Swieto
+                (prac[data].Etat.Kalendarz.Dni[data].Definicja.Typ == TypDnia.Swieto
                 && dzien.Data.DayOfWeek != DayOfWeek.Saturday
                 && definicja.Typ == TypDnia.Roboczy);
         }
