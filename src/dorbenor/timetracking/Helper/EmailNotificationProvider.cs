@@ -30,7 +30,7 @@ namespace dorbenor.timetracking.Helper
             if (task.TaskUser == null)// nieprzpisany nie ma sensu bo nie będzie wiadomo czy to matrix czy nie matrix 
                 return;
 
-            TaskRow parentTask = (TaskRow)task.Parent;
+            TaskRow parentTask = task.Parent;
             if (parentTask == null)
                 return;
 
@@ -96,7 +96,7 @@ namespace dorbenor.timetracking.Helper
                 }
             }
 
-            MailHelper.SendMessage((WiadomoscEmail)mail);
+            MailHelper.SendMessage(mail);
         }
 
         private static string JoinAddresses(params string[] addresses)
