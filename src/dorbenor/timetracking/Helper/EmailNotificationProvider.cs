@@ -34,21 +34,21 @@ namespace dorbenor.timetracking.Helper
             if (parentTask == null)
                 return;
 
-            WFWorkflow wf1 = (WFWorkflow)parentTask.WFWorkflow;
+            WFWorkflow workflow = (WFWorkflow)parentTask.WFWorkflow;
 
-            if (wf1 == null)
+            if (workflow == null)
                 return;
 
             IWniosekSimple wniosek = null;
             // Only the TSP and TSMP workflow definitions map to a request; any other symbol sends
             // no mail.
-            if (wf1.WorkflowDefinition.Symbol == "TSP")
+            if (workflow.WorkflowDefinition.Symbol == "TSP")
             {
-                wniosek = module.PubGrafiku.WgWFWorkflow[wf1];
+                wniosek = module.PubGrafiku.WgWFWorkflow[workflow];
             }
-            else if (wf1.WorkflowDefinition.Symbol == "TSMP")
+            else if (workflow.WorkflowDefinition.Symbol == "TSMP")
             {
-                wniosek = module.ZmodGrafiku.WgWFWorkflow[wf1];
+                wniosek = module.ZmodGrafiku.WgWFWorkflow[workflow];
             }
 
             if (wniosek == null)
