@@ -23,13 +23,13 @@ namespace dorbenor.timetracking.Grafiki
             }
             // Holidays are taken from every year the range touches.
             var swieta = Enumerable.Range(okres.From.Year, okres.To.Year - okres.From.Year + 1).SelectMany(y => Date.Holidays(y)).ToList();
-            int ni = swieta.Count((Date x) => x.DayOfWeek != DayOfWeek.Saturday && x.DayOfWeek != DayOfWeek.Sunday && okres.Contains(x));
+            int swietaWTygodniu = swieta.Count((Date x) => x.DayOfWeek != DayOfWeek.Saturday && x.DayOfWeek != DayOfWeek.Sunday && okres.Contains(x));
             // Each holiday on a Saturday takes a further working day off the norm.
-            int num = swieta.Count((Date x) => x.DayOfWeek == DayOfWeek.Saturday && okres.Contains(x));
-            int item = okres.Count((Date x) => x.DayOfWeek != DayOfWeek.Saturday && x.DayOfWeek != DayOfWeek.Sunday);
+            int swietaWSobote = swieta.Count((Date x) => x.DayOfWeek == DayOfWeek.Saturday && okres.Contains(x));
+            int dniPowszednie = okres.Count((Date x) => x.DayOfWeek != DayOfWeek.Saturday && x.DayOfWeek != DayOfWeek.Sunday);
             // Example: 22 weekdays, one weekday holiday and one Saturday holiday give 20 days and
             // 160 hours.
-            return new CzasDni(new Time(item * keyNormaDobowa.TotalMinutes - num * keyNormaDobowa.TotalMinutes - ni * keyNormaDobowa.TotalMinutes), item - num - ni);
+            return new CzasDni(new Time(dniPowszednie * keyNormaDobowa.TotalMinutes - swietaWSobote * keyNormaDobowa.TotalMinutes - swietaWTygodniu * keyNormaDobowa.TotalMinutes), dniPowszednie - swietaWSobote - swietaWTygodniu);
         }
 
         public static CzasDni Norma(YearMonth miesiąc)
