@@ -325,7 +325,7 @@ namespace dorbenor.timetracking.Grafiki
                 var per = p * okres;
                 kalendarz.LoadOkres(per);
                 var norma = kp.Norma(per).Czas;
-                var norma2 = Time.Empty;
+                var normaDozwolona = Time.Empty;
                 foreach (Date dp in per)
                 {
                     var et = kp.Pracownik[dp].Etat;
@@ -335,12 +335,12 @@ namespace dorbenor.timetracking.Grafiki
                     // working time; the employee's daily norm is scaled by the FTE fraction, e.g.
                     // 8h × 0.5 = 4h.
                     if (kalendarz[dp].Czas != Time.Zero)
-                        norma2 += nk * (double)wymiar;
+                        normaDozwolona += nk * wymiar;
                 }
                 var msg = Equals(GetJezykKierownika(kp.Pracownik), CoreTools.CulturePL) ? "{0} ({1}) W okresie rozliczeniowym {2} liczba zaplanowanych godzin pracy jest większa niż wynika to z przepisów prawa pracy o {3} godzin. Należy odpowiednio zmniejszyć ilość zaplanowanych godzin pracy w kolejnych miesiącach." : "{0} ({1}) In the settlement period {2} number of planned working hours exceeds number of hours in accordance with labour regulation {3} hours. Please decrease number of planned working hours in next months accordingly.";
                 // Only an excess is reported; the message gives planned minus allowed hours.
-                if (norma > norma2)
-                    Append(ref result, string.Format(msg, kp.Pracownik.NazwiskoImię, kp.Pracownik.Kod, per, norma - norma2));
+                if (norma > normaDozwolona)
+                    Append(ref result, string.Format(msg, kp.Pracownik.NazwiskoImię, kp.Pracownik.Kod, per, norma - normaDozwolona));
             }
 
             return result;
@@ -359,11 +359,11 @@ namespace dorbenor.timetracking.Grafiki
             var periods = OkresZatrudnienia(kp.Pracownik, okres);
             var norma = GetNormaOkres(periods.From, kp.Pracownik);
             var pracaPrac = new KalkulatorPracy(kp.Pracownik);
-            var norma2 = pracaPrac.Praca(periods).Czas;
+            var normaPracy = pracaPrac.Praca(periods).Czas;
 
             var msg = Equals(GetJezykKierownika(kp.Pracownik), CoreTools.CulturePL) ? "Zaplanowano normę ({0}) większą niż suma godzin w okresie rozliczeniowym {1} z definicji kalendarza ({2})" : "Number of planned working hours ({0}) exceeds maximum number of hours in  the settlement period {1} defined in the calendar ({2})";
-            if (norma2 > norma)
-                Append(ref result, string.Format(msg, norma2, periods, norma));
+            if (normaPracy > norma)
+                Append(ref result, string.Format(msg, normaPracy, periods, norma));
             return result;
         }
 
@@ -620,15 +620,15 @@ namespace dorbenor.timetracking.Grafiki
             // skipped too.
             if (day.OdGodziny == Time.Empty)
                 return null;
-            var day2 = kp[d - 1];
-            if (day2.OdGodziny != Time.Empty)
-                if (day2.OdGodziny > day.OdGodziny)
-                    Append(ref result, string.Format(msg, day2.OdGodziny));
-            var day3 = kp[d + 1];
-            if (day3.OdGodziny == Time.Empty)
+            var prevDay = kp[d - 1];
+            if (prevDay.OdGodziny != Time.Empty)
+                if (prevDay.OdGodziny > day.OdGodziny)
+                    Append(ref result, string.Format(msg, prevDay.OdGodziny));
+            var nextDay = kp[d + 1];
+            if (nextDay.OdGodziny == Time.Empty)
                 return result;
-            if (day.OdGodziny > day3.OdGodziny)
-                Append(ref result, string.Format(msg2, day3.OdGodziny));
+            if (day.OdGodziny > nextDay.OdGodziny)
+                Append(ref result, string.Format(msg2, nextDay.OdGodziny));
 
             return result;
         }
