@@ -538,13 +538,13 @@ namespace dorbenor.timetracking.Grafiki
             detprz = detprz & new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Złożony);
             detprz = detprz & new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.WymagaPracownikSystemowy);
 
-            var wnioskiDzienWolny1 = tt.DzienWolnySwSob.WgPracownikDzien[Pracownik, Data][detprz];
+            var wnioskiDzienWolnyWgDnia = tt.DzienWolnySwSob.WgPracownikDzien[Pracownik, Data][detprz];
 
-            var wnioskiDzienWolny2 = tt.DzienWolnySwSob.WgPracownikDzienSob[Pracownik, Data][detprz];
+            var wnioskiDzienWolnyWgSoboty = tt.DzienWolnySwSob.WgPracownikDzienSob[Pracownik, Data][detprz];
 
             var wnioskiDzienWolny = new List<DzienWolnySwSobota>();
-            wnioskiDzienWolny.AddRange(wnioskiDzienWolny1);
-            wnioskiDzienWolny.AddRange(wnioskiDzienWolny2);
+            wnioskiDzienWolny.AddRange(wnioskiDzienWolnyWgDnia);
+            wnioskiDzienWolny.AddRange(wnioskiDzienWolnyWgSoboty);
 
             return wnioskiDzienWolny.Any();
         }
@@ -767,15 +767,15 @@ namespace dorbenor.timetracking.Grafiki
         {
             var tt = TimeTrackingModule.GetInstance(prac.Session);
 
-            var wnioskiDzienWolny1 = tt.DzienWolnySwSob.WgPracownikDzien[prac, data];
+            var wnioskiDzienWolnyWgDnia = tt.DzienWolnySwSob.WgPracownikDzien[prac, data];
 
-            var wnioskiDzienWolny2 = tt.DzienWolnySwSob.WgPracownikDzienSob[prac, data];
+            var wnioskiDzienWolnyWgSoboty = tt.DzienWolnySwSob.WgPracownikDzienSob[prac, data];
 
             var wnioskiDzienWolny = new List<DzienWolnySwSobota>();
             wnioskiDzienWolny.AddRange(
-                wnioskiDzienWolny1.Where(x => x.StatusWniosku == StatusWniosku.NoweZlozony || x.StatusWniosku == StatusWniosku.UsuniętyZBazy || x.StatusWniosku == StatusWniosku.Bilans));
+                wnioskiDzienWolnyWgDnia.Where(x => x.StatusWniosku == StatusWniosku.NoweZlozony || x.StatusWniosku == StatusWniosku.UsuniętyZBazy || x.StatusWniosku == StatusWniosku.Bilans));
             wnioskiDzienWolny.AddRange(
-                wnioskiDzienWolny2.Where(x => x.StatusWniosku == StatusWniosku.NoweZlozony || x.StatusWniosku == StatusWniosku.UsuniętyZBazy || x.StatusWniosku == StatusWniosku.Bilans));
+                wnioskiDzienWolnyWgSoboty.Where(x => x.StatusWniosku == StatusWniosku.NoweZlozony || x.StatusWniosku == StatusWniosku.UsuniętyZBazy || x.StatusWniosku == StatusWniosku.Bilans));
 
             return wnioskiDzienWolny.Any();
         }
