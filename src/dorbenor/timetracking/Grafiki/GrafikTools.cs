@@ -23,7 +23,7 @@ namespace dorbenor.timetracking.Grafiki
         {
             var geted = new List<Pracownik>();
             var config = session.TimeTrackingCoreConfig();
-            var config2 = new TimeTrackinGrafikConfig(session);
+            var grafikConfig = new TimeTrackinGrafikConfig(session);
             var twModule = TimeTrackingModule.GetInstance(session);
             var kadryModule = KadryModule.GetInstance(session);
             
@@ -70,7 +70,7 @@ namespace dorbenor.timetracking.Grafiki
 
                 // Zerowe keeps every working-time fraction, Full keeps only 1/1 and Reduced keeps
                 // everything else. Any new enum value throws until it is added here.
-                switch (config2.TypEtatu)
+                switch (grafikConfig.TypEtatu)
                 {
                     case TypEtatu.Zerowe:
                         break;
