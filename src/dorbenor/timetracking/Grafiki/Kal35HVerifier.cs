@@ -105,24 +105,24 @@ namespace dorbenor.timetracking.Grafiki
             // range start, and the week's last day never matches.
             for (; dzien < tydz.To; dzien = dzien + 6)
             {
-                FromTo tydzien2 = GetWeekFromDate(dzien, tydz.From, sprawdzanyOkres);
-                bool flag = false;
-                foreach (Date element in tydzien2)
+                FromTo biezacyTydzien = GetWeekFromDate(dzien, tydz.From, sprawdzanyOkres);
+                bool jestPrzerwa35H = false;
+                foreach (Date element in biezacyTydzien)
                 {
-                    DateTime dToday = GetToDateTime(element, tydzien2.From, duty);
+                    DateTime dToday = GetToDateTime(element, biezacyTydzien.From, duty);
                     // Days whose next day falls outside the week are skipped, so no gap is
                     // measured across the week boundary.
-                    if (!tydzien2.Contains(element + 1))
+                    if (!biezacyTydzien.Contains(element + 1))
                     {
                         continue;
                     }
-                    if ((GetFromDateTime(element + 1, tydzien2.To, duty) - dToday).TotalHours >= 35.0)
+                    if ((GetFromDateTime(element + 1, biezacyTydzien.To, duty) - dToday).TotalHours >= 35.0)
                     {
-                        flag = true;
+                        jestPrzerwa35H = true;
                         break;
                     }
                 }
-                if (flag)
+                if (jestPrzerwa35H)
                 {
                     return true;
                 }
