@@ -635,12 +635,12 @@ namespace dorbenor.timetracking.Helper
             if (wiersze.Count == 0 || login == null) return;
 
             var czas = DateTime.Now;
-            var wiersze2 = wiersze.Select(p => Wiersz(stan, p.Zadanie, p.Definicja, nieudany, czas)).ToList();
+            var wpisyLogu = wiersze.Select(p => Wiersz(stan, p.Zadanie, p.Definicja, nieudany, czas)).ToList();
 
             // Server log lines are written before the table write and regardless of the
             // configuration switch, so they exist even when the table write fails or logging is
             // off.
-            foreach (var w in wiersze2)
+            foreach (var w in wpisyLogu)
             {
                 DoLoguSerwera($"{w.Wniosek}; pracownik {w.PracownikKod}; {w.DefinicjaPowiadomienia}; czy powiadomienie: {Podpis(w.Czy)}; " +
                     $"do {w.AdresatKod}; utworzone: {(w.Utworzone ? "tak" : "nie")}; " +
@@ -660,7 +660,7 @@ namespace dorbenor.timetracking.Helper
                     {
                         var logi = TimeTrackingModule.GetInstance(sesja).LogiPowiadomien;
                         var pracownicy = KadryModule.GetInstance(sesja).Pracownicy;
-                        foreach (var wiersz in wiersze2)
+                        foreach (var wiersz in wpisyLogu)
                         {
                             var log = new LogPowiadomien();
                             // The row is added before its fields are set, as rows of the business
