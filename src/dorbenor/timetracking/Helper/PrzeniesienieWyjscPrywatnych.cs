@@ -61,14 +61,14 @@ namespace dorbenor.timetracking.Helper
             //pobranie odpracowań wyjść prywatnych w ramach okresu rozliczeniowego
             OdpracowaniaWyjsciaPrywatnego.AddRange(module.OdpWejPrywatne.WgPracownik[Pracownik][con].Cast<IWniosek>().ToList());
             //warunek pobrania przeniesionych wyjść prywatnych
-            RowCondition con2 = new FieldCondition.Contain("DataOkres", OkresRozliczeniowy);
-            con2 &= new FieldCondition.Equal("Pracownik", Pracownik);
+            RowCondition conPrzeniesione = new FieldCondition.Contain("DataOkres", OkresRozliczeniowy);
+            conPrzeniesione &= new FieldCondition.Equal("Pracownik", Pracownik);
             // Only carried-over items from earlier zone changes of either kind are picked up. Both
             // kinds that this class writes qualify, so output from a previous run is read back as
             // input.
-            con2 &= new FieldCondition.Equal("RodzajZamiany", RodzajZamiany.NowyNowySrodowy)|new FieldCondition.Equal("RodzajZamiany",RodzajZamiany.NowyNowySrodowy2); 
+            conPrzeniesione &= new FieldCondition.Equal("RodzajZamiany", RodzajZamiany.NowyNowySrodowy)|new FieldCondition.Equal("RodzajZamiany",RodzajZamiany.NowyNowySrodowy2); 
             // pobranie przeniesionych wyjść prywatnych do odpracownia w ramach okresu rozliczeniowego
-            PrzeniesioneWyjsciaPrywatne = module.PozPrzeniesStref.WgStrefa[con2].ToList();
+            PrzeniesioneWyjsciaPrywatne = module.PozPrzeniesStref.WgStrefa[conPrzeniesione].ToList();
             //wyliczenie
             Przelicz();
             // Commits only the UI level. The rows added by the calculation stay pending until the
