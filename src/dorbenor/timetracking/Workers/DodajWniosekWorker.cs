@@ -127,10 +127,10 @@ namespace dorbenor.timetracking.Workers
                         trans.Commit();
                         return delegacja;
                     case TypWniosku.WolnePodrozeSluzbowe:
-                        Model.WolnePodrozSluzb delegacja2 = new WolnePodrozSluzb(coreModule.DefWnioski.WgSymbol["CWPS"], pracownik, true);
-                        module.WolnePodrSluzb.AddRow(delegacja2);
+                        Model.WolnePodrozSluzb wolnePodrozSluzb = new WolnePodrozSluzb(coreModule.DefWnioski.WgSymbol["CWPS"], pracownik, true);
+                        module.WolnePodrSluzb.AddRow(wolnePodrozSluzb);
                         trans.Commit();
-                        return delegacja2;
+                        return wolnePodrozSluzb;
                     default:
                         return null;
                 }
