@@ -159,9 +159,9 @@ namespace dorbenor.timetracking.Workers
 
             foreach (var zamianaStrefa in timeTrackingModule.ZamianyStref.WgData[condition])
             {
-                RowCondition condition1 = new FieldCondition.Equal("Strefa.Pracownik.ID", Pracownik.ID);
+                RowCondition conditionPracownik = new FieldCondition.Equal("Strefa.Pracownik.ID", Pracownik.ID);
 
-                if (timeTrackingModule.PozZamianyStref.WgZamianaStref[zamianaStrefa][condition1].Any())
+                if (timeTrackingModule.PozZamianyStref.WgZamianaStref[zamianaStrefa][conditionPracownik].Any())
                 {
                     lista.Add(zamianaStrefa);
                 }
