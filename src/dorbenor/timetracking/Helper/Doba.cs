@@ -229,8 +229,8 @@ namespace dorbenor.timetracking.Helper
 				{
 					// ft ends before this window starts, so all of ft moves to the previous day.
 					// For example, ft 2:00 for 3h becomes the previous day 26:00–29:00.
-					var to1 = new Time(24, 0) + ft.From;
-					var to = to1 + ft.Time;
+					var fromPoprzedni = new Time(24, 0) + ft.From;
+					var to = fromPoprzedni + ft.Time;
 					dft = new DateFromTime()
 					{
 						Data = Data.AddDays(-1),
@@ -286,8 +286,8 @@ namespace dorbenor.timetracking.Helper
 				}
 				else
 				{
-					var to1 = new Time(24, 0) + ft.From;
-					var to = to1 + ft.Time;
+					var fromPoprzedni = new Time(24, 0) + ft.From;
+					var to = fromPoprzedni + ft.Time;
 					dft = new DateFromTime()
 					{
 						Data = Data.AddDays(-1),
