@@ -226,9 +226,7 @@ namespace dorbenor.timetracking.Helper
             RowCondition structureLevelCondition = new FieldCondition.Equal("Poziom", structureLevel);
             // Only rows of manager type count, and the manager himself is removed from the result.
             structureLevelCondition &= new FieldCondition.Equal("TypStruktury", TypStruktury.Kierownik);
-            var strukturaWniosekList = module.StrukturyWniosek.WgKierownik[kierownik][structureLevelCondition].Cast<StrukturaWniosek>().Select(x => x.Pracownik).Where(x => x.ID != kierownik.ID).ToList();
-            
-            return strukturaWniosekList;
+            return module.StrukturyWniosek.WgKierownik[kierownik][structureLevelCondition].Cast<StrukturaWniosek>().Select(x => x.Pracownik).Where(x => x.ID != kierownik.ID).ToList();
         }
 
         /// <summary>
