@@ -175,15 +175,15 @@ namespace dorbenor.timetracking.Helper
                     // Each DW-ŚS day already planned in the period uses up one entitlement, so one
                     // Saturday holiday is dropped from the end of the list per such day, latest
                     // first. With 3 holidays and 1 planned day, 2 remain.
-                    int list = listaDat.Count;
+                    int zaplanowaneDni = listaDat.Count;
                     foreach (Date item in listaDat.OrderByDescending(x => x))
                     {
                         if (lista.Count == 0)
                             break;
                         DniSobotaSwieto left = lista.Last();
                         lista.Remove(left);
-                        list--;
-                        if (list == 0)
+                        zaplanowaneDni--;
+                        if (zaplanowaneDni == 0)
                             break;
                     }
 
