@@ -121,9 +121,9 @@ namespace dorbenor.timetracking.Helper
             }
             else
             {
-                var z = TimeTrackingModule.GetInstance(wniosek.Session).PozPrzeniesStref.WgPracownik[wniosek.Pracownik][ro];
+                var pozycje = TimeTrackingModule.GetInstance(wniosek.Session).PozPrzeniesStref.WgPracownik[wniosek.Pracownik][ro];
                 Time przeniesione = Time.Zero;
-                foreach (PozycjaPrzeniesStref p in z)
+                foreach (PozycjaPrzeniesStref p in pozycje)
                 {
                     przeniesione += p.PrzeniesionyCzas * config.MonoznikNadgodzin;
                 }
@@ -133,15 +133,15 @@ namespace dorbenor.timetracking.Helper
                 }
                 else
                 {
-                    Time a = wykorzystaneGodziny - przeniesione;
+                    Time nadwyzka = wykorzystaneGodziny - przeniesione;
                     // This branch runs only when the time used is greater than the transferred
-                    // time, so a is always positive here.
-                    if (a < Time.Zero)
+                    // time, so nadwyzka is always positive here.
+                    if (nadwyzka < Time.Zero)
                     {
                         return nadpracowaneGodziny;
                     }
                     else
-                        return (nadpracowaneGodziny - a);
+                        return (nadpracowaneGodziny - nadwyzka);
                 }
             }
 
@@ -242,9 +242,9 @@ namespace dorbenor.timetracking.Helper
             }
             else
             {
-                var z = TimeTrackingModule.GetInstance(wniosek.Session).PozPrzeniesStref.WgPracownik[wniosek.Pracownik][ro];
+                var pozycje = TimeTrackingModule.GetInstance(wniosek.Session).PozPrzeniesStref.WgPracownik[wniosek.Pracownik][ro];
                 int przeniesione = 0;
-                foreach (PozycjaPrzeniesStref p in z)
+                foreach (PozycjaPrzeniesStref p in pozycje)
                 {
                     przeniesione += p.PrzeniesioneDni;
                 }
@@ -254,12 +254,12 @@ namespace dorbenor.timetracking.Helper
                 }
                 else
                 {
-                    int a = dniOdbiorKier - przeniesione;
-                    // a is always positive here, because the branch runs only when the days taken
+                    int nadwyzka = dniOdbiorKier - przeniesione;
+                    // nadwyzka is always positive here, because the branch runs only when the days taken
                     // are greater than the transferred days.
-                    if (a < 0)
+                    if (nadwyzka < 0)
                         return dniOdbiorReg;
-                    return (dniOdbiorReg - a);
+                    return (dniOdbiorReg - nadwyzka);
                 }
             }
             return dniOdbiorReg - dniOdbiorKier;
