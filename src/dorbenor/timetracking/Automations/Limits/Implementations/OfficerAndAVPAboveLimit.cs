@@ -99,25 +99,25 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                 }
                 else
                 {
-                    foreach (var date1 in matchingDates)
+                    foreach (var gradeChangeDate in matchingDates)
                     {
                         // The period start is always included next to each change date, so the
                         // grade in force before the first change is also evaluated.
                         dates.Add(item.From);
 
-                        if (!dates.Contains(date1))
-                            dates.Add(date1);
+                        if (!dates.Contains(gradeChangeDate))
+                            dates.Add(gradeChangeDate);
                     }
                 }
 
                 string dodany = "";
-                foreach (var date2 in dates.Distinct())
+                foreach (var gradeDate in dates.Distinct())
                 {
                     // Every evaluated date gets a distinct id, which later lets the previous row
                     // be found again.
                     counter++;
 
-                    string kod = gradeHistory[date2].ToString();
+                    string kod = gradeHistory[gradeDate].ToString();
 
                     if (!string.IsNullOrEmpty(kod))
                     {
@@ -135,8 +135,8 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                             };
                             dodany = "Dzień wolny officer (dni)";
 
-                            limitPrac.Okres = new FromTo(date2, item.To);
-                            limitPrac.Dni = GetOfficer(worker, date2);
+                            limitPrac.Okres = new FromTo(gradeDate, item.To);
+                            limitPrac.Dni = GetOfficer(worker, gradeDate);
                             limitPrac.DniOfficer = GetWnioskiOfficer(worker, item);
                             limitPrac.Id = counter;
 
@@ -148,7 +148,7 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                                 var limitPracWithPreviousGrade = limits.FirstOrDefault(x => x.Id == aktualny.Id);
                                 if (limitPracWithPreviousGrade != null)
                                 {
-                                    var previousDate = worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.Contains(date2.AddDays(-1)) ? date2.AddDays(-1) : worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.To;
+                                    var previousDate = worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.Contains(gradeDate.AddDays(-1)) ? gradeDate.AddDays(-1) : worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.To;
                                     if (limitPracWithPreviousGrade.TypLimitu != "Dzień wolny officer (dni)")
                                     {
                                         limits.FirstOrDefault(x => x.Id == aktualny.Id).Okres = new FromTo(limitPracWithPreviousGrade.Okres.From, previousDate);
@@ -174,7 +174,7 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                                 };
                                 dodany = "Dzień wolny - AVP & Wyżej";
 
-                                limitPrac.Okres = new FromTo(date2, item.To);
+                                limitPrac.Okres = new FromTo(gradeDate, item.To);
                                 limitPrac.Id = counter;
 
                                 if (limits.Count > 1)
@@ -182,7 +182,7 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                                     var limitPracWithPreviousGrade = limits.FirstOrDefault(x => x.Id == aktualny.Id);
                                     if (limitPracWithPreviousGrade != null)
                                     {
-                                        var previousDate = worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.Contains(date2.AddDays(-1)) ? date2.AddDays(-1) : worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.To;
+                                        var previousDate = worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.Contains(gradeDate.AddDays(-1)) ? gradeDate.AddDays(-1) : worker[limitPracWithPreviousGrade.Okres.To].Etat.OkresZatrudnienia.To;
                                         if (limitPracWithPreviousGrade.TypLimitu != "Dzień wolny officer (dni)")
                                         {
                                             limits.FirstOrDefault(x => x.Id == aktualny.Id).Okres = new FromTo(limitPracWithPreviousGrade.Okres.From, previousDate);
