@@ -52,8 +52,8 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
 
             // Deleting first means a rerun does not stack duplicates, but any manual edits to
             // these rows are lost.
-            foreach (var lal in existingSubtableAvp) lal.Delete();
-            foreach (var lal in existingSubtableOfficer) lal.Delete();
+            foreach (var existingLimit in existingSubtableAvp) existingLimit.Delete();
+            foreach (var existingLimit in existingSubtableOfficer) existingLimit.Delete();
 
             var okresy = worker.Historia
                 .Where(x => x.Etat.OkresZatrudnienia.IsIntersected(wholeYear))
@@ -301,10 +301,10 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                 if (date == Date.Empty)
                     break;
 
-                var temp = gradeHistory[date].ToString();
-                if (!string.IsNullOrEmpty(temp))
+                var kod = gradeHistory[date].ToString();
+                if (!string.IsNullOrEmpty(kod))
                 {
-                    if (_avpAboveRange.IsInRange(int.Parse(temp)))
+                    if (_avpAboveRange.IsInRange(int.Parse(kod)))
                     {
                         if (date < earliestDate)
                             earliestDate = date;
@@ -325,10 +325,10 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
                 if (date == Date.Empty)
                     break;
 
-                var temp = gradeHistory[date].ToString();
-                if (!string.IsNullOrEmpty(temp))
+                var kod = gradeHistory[date].ToString();
+                if (!string.IsNullOrEmpty(kod))
                 {
-                    if (_officerGradeRange.IsInRange(int.Parse(temp)))
+                    if (_officerGradeRange.IsInRange(int.Parse(kod)))
                     {
                         if (date < officerMarker)
                             officerMarker = date;
@@ -410,9 +410,9 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
             RowCondition limitCondition = new FieldCondition.Equal("Definicja.Nazwa", "Dzień wolny - Officer");
             limitCondition &= new FieldCondition.GreaterEqual("Okres.From", okres.From);
             limitCondition &= new FieldCondition.LessEqual("Okres.To", okres.To);
-            var result2 = KalendModule.GetInstance(worker.Session).NieobecnosciIdx.WgPracownik[worker][limitCondition].Sum(x => x.Nieobecnosc.IlośćDni);
+            var absenceDays = KalendModule.GetInstance(worker.Session).NieobecnosciIdx.WgPracownik[worker][limitCondition].Sum(x => x.Nieobecnosc.IlośćDni);
 
-            return result + result2;
+            return result + absenceDays;
         }
 
         private class Range
