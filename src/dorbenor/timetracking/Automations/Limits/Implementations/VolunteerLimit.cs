@@ -12,11 +12,11 @@ public class VolunteerLimit : ILimitProcessor
 {
     private readonly DefinicjaLimitu _limitDefinition;
 
-    private Context ou;
+    private Context _context;
     
     public VolunteerLimit(AbsenceLimitsCache cache, Context context)
     {
-        ou = context;
+        _context = context;
         // The definition is looked up once by name, so every Calculate call for this processor
         // uses the same limit name and day count.
         _limitDefinition = cache.RetrieveLimitByName(AbsenceLimitsNames.Volunteer);
@@ -48,15 +48,15 @@ public class VolunteerLimit : ILimitProcessor
         
         List<FromTo> periods = new List<FromTo>();
         
-        foreach (var period in historiaZatrudnień)
+        foreach (var historia in historiaZatrudnień)
         {
             // Skips a contract with an empty employment period, which has no days to clip to the
             // year.
-            if (period.Etat.OkresZatrudnienia == FromTo.Empty)
+            if (historia.Etat.OkresZatrudnienia == FromTo.Empty)
                 continue;
            
-            var from = period.Etat.OkresZatrudnienia.From;
-            var to = period.Etat.OkresZatrudnienia.To;
+            var from = historia.Etat.OkresZatrudnienia.From;
+            var to = historia.Etat.OkresZatrudnienia.To;
         
             // Clips each period to the year, e.g. a contract from mid-November of the previous
             // year to March gives January 1 to March.
@@ -76,12 +76,12 @@ public class VolunteerLimit : ILimitProcessor
         }
 
         var newLimits = new List<LimitPrac>();
-        foreach (var history in periods)
+        foreach (var period in periods)
         {
             var limitPrac = new LimitPrac
             {
                 TypLimitu = _limitDefinition.Nazwa,
-                Okres = history, // Validity period,
+                Okres = period, // Validity period,
                 Dni = _limitDefinition.Limit // Annual days limit
             };
 
@@ -94,10 +94,10 @@ public class VolunteerLimit : ILimitProcessor
         }
         foreach (var limitPrac in newLimits)
         {
-            var _LimitDefinition = kalendModule.DefinicjeLimitow.WgNazwy[limitPrac.TypLimitu];
+            var limitDefinition = kalendModule.DefinicjeLimitow.WgNazwy[limitPrac.TypLimitu];
             // The row is added to the table before its period and limit are set, and Przelicz runs
             // last, once those values are in place.
-            LimitNieobecnosciStd limit = new LimitNieobecnosciStd(worker, _LimitDefinition);
+            LimitNieobecnosciStd limit = new LimitNieobecnosciStd(worker, limitDefinition);
             kalendModule.LimNieobecnosci.AddRow(limit);
             limit.Okres = limitPrac.Okres;
             limit.Limit = limitPrac.Dni;
@@ -108,7 +108,7 @@ public class VolunteerLimit : ILimitProcessor
     private void CreateLimit(DefinicjaLimitu limitDefinition, Pracownik worker)
     {
         var processor = new NaliczanieLimitow();
-        var param = new NaliczanieLimitow.Params(ou);
+        var param = new NaliczanieLimitow.Params(_context);
         param.Definicja = limitDefinition;
         processor.Pars = param;
         processor.Pracownicy = new List<Pracownik> { worker };
