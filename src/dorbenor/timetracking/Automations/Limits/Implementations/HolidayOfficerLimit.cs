@@ -109,22 +109,22 @@ namespace dorbenor.timetracking.Automations.Limits.Implementations
         private int WorkedYearsAsOfficerGrade(Pracownik worker)
         {
             var gradeHistory = worker.Features.GetHistory("Grade Code");
-            var doc = Date.MaxValue;
+            var earliestDate = Date.MaxValue;
 
             // Data przejścia na Officera
             foreach (var date in gradeHistory.Dates)
             {
                 if (Helpers.RetrieveLevelByGradeCode(gradeHistory[date].ToString()) == OfficerGradeName)
                 {
-                    if (date < doc) doc = date;
+                    if (date < earliestDate) earliestDate = date;
                 }
             }
-            if (doc == Date.MaxValue)
-                doc = Date.Now;
+            if (earliestDate == Date.MaxValue)
+                earliestDate = Date.Now;
 
-            if (_currentDate.Year == doc.Year) return 0;
+            if (_currentDate.Year == earliestDate.Year) return 0;
 
-            return _currentDate.Year - doc.Year;
+            return _currentDate.Year - earliestDate.Year;
         }
 
 
