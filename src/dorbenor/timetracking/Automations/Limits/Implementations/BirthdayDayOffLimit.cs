@@ -98,13 +98,13 @@ public class BirthdayDayOffLimit : ILimitProcessor
 
                 var limitDefinition = kalendModule.DefinicjeLimitow.WgNazwy[restriction.TypLimitu];
 
-                LimitNieobecnosci days = new LimitNieobecnosciStd(worker, limitDefinition);
+                LimitNieobecnosci limit = new LimitNieobecnosciStd(worker, limitDefinition);
 
-                kalendModule.LimNieobecnosci.AddRow(days);
-                days.Okres = restriction.Okres;
+                kalendModule.LimNieobecnosci.AddRow(limit);
+                limit.Okres = restriction.Okres;
 
-                days.Limit = restriction.Dni;
-                days.Przelicz();
+                limit.Limit = restriction.Dni;
+                limit.Przelicz();
             }
         }
     }
