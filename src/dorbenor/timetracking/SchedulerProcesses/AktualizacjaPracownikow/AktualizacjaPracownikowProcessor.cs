@@ -77,9 +77,9 @@ namespace dorbenor.timetracking.SchedulerProcesses.AktualizacjaPracownikow
         protected void UpdateSamAccount(Pracownik worker, FileDataModelBase node)
         {
             var samAccount = node.GetValue("SamAccountName");
-            // Despite its name, true here means the account is enabled; true unlocks the account,
-            // any other value including a missing one locks it.
-            Boolean disabled = node.GetValue<Boolean>("Enabled");
+            // True means the account is enabled; true unlocks the account, any other value
+            // including a missing one locks it.
+            Boolean enabled = node.GetValue<Boolean>("Enabled");
             var accountWorker = new PracownikWebUserInfoWorker { Pracownik = worker };
 
             // An existing account is renamed only when the export has a non-empty, different name;
@@ -101,7 +101,7 @@ namespace dorbenor.timetracking.SchedulerProcesses.AktualizacjaPracownikow
                 LogInfo($"The web account added for user {worker}. Account name: {samAccount}");
             }
 
-            if (disabled == true)
+            if (enabled == true)
             {
                 if (accountWorker.AccountLocked)
                 {
