@@ -23,10 +23,10 @@ namespace dorbenor.timetracking.SchedulerProcesses.GenerowanieFormatekPremiowych
                 throw new Exception($"Given path ({sourcePath}) does not exists.".Translate());
             }
 
-            DirectoryInfo d = new DirectoryInfo(sourcePath);
+            DirectoryInfo sourceDirectory = new DirectoryInfo(sourcePath);
 
             // Only .xlsx and .xlsm files are read, compared case-insensitively.
-            foreach (FileInfo file in d.GetFiles().Where(x => _extensions.Contains(x.Extension.ToLower())).ToArray())
+            foreach (FileInfo file in sourceDirectory.GetFiles().Where(x => _extensions.Contains(x.Extension.ToLower())).ToArray())
             {
                 // Files whose names start with "PremieHandlowcy", in any case, use the sales
                 // sheet; all others use the summary sheet.
