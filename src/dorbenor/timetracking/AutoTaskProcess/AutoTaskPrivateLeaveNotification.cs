@@ -46,7 +46,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 RowCondition.Contains("Aktualnosc", Date.Today) & RowCondition.Contains("Etat.Okres", Date.Today));
             foreach (Pracownik pracownik in KadryModule.GetInstance(Session).Pracownicy.WgKodu[conditionHistorie])
             {
-                FromTo okreszatr = ((PracHistoria)pracownik[Date.Today]).Etat.OkresZatrudnienia;
+                FromTo okreszatr = pracownik[Date.Today].Etat.OkresZatrudnienia;
                 // A worker with no employment period is skipped, since the day filter below would
                 // have nothing to match.
                 if (okreszatr == FromTo.Empty)
