@@ -101,7 +101,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             }
             // Uses the employment record as of today, not as of the checked day, so a transfer
             // changes which partners receive the notice.
-            var wydzial = ((PracHistoriaRow)pracownik[Date.Today]).Etat?.Wydzial;
+            var wydzial = pracownik[Date.Today].Etat?.Wydzial;
             if (wydzial == null)
             {
                 return hrbpy;

@@ -99,7 +99,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             }
             // The employment record is read as of today; it has no null check on Etat, unlike the
             // first notice.
-            var wydzial = ((PracHistoriaRow)pracownik[Date.Today]).Etat.Wydzial;
+            var wydzial = pracownik[Date.Today].Etat.Wydzial;
             if (wydzial == null)
             {
                 return hrbpy;
