@@ -42,7 +42,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             {
                 if (this.Session.GetBusiness().FeatureDefs.WgRuntimeInfoProject.Any(x => x.Name == "DzienSLSN" && x.TableName == "CfgNodes"))
                 {
-                    var dzien = ((Row)this.Session.GetBusiness().CfgNodes.Root).Features.GetDate("DzienSLSN");
+                    var dzien = this.Session.GetBusiness().CfgNodes.Root.Features.GetDate("DzienSLSN");
                     if (dzien != Date.Empty) return dzien;
                     return Date.Today;
                 }
