@@ -37,7 +37,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 new FieldCondition.Equal("StatusWniosku", StatusWniosku.Wyliczono);
             // Less than today: a request whose period starts today is picked up on a later run.
             rc = rc & new FieldCondition.Less("WnisekNieobecnosc.Okres.From", Soneta.Types.Date.Today);
-            ProcessObjectList = ((Soneta.Business.Key<RejestracjaNieobecnosci>)tt.RejNieob.WgPracownik)[rc].Cast<IRow>().ToList();
+            ProcessObjectList = tt.RejNieob.WgPracownik[rc].Cast<IRow>().ToList();
         }
 
         public override string ToString()
