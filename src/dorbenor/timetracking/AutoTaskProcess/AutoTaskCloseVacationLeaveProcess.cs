@@ -73,12 +73,12 @@ namespace dorbenor.timetracking.AutoTaskProcess
                         this.AutoTaskLog.IloscBledow++;
                         return false;
                     }
-                    foreach (NieobecnośćIdx Item in ProcessObject.WnisekNieobecnosc.Nieobecności)
+                    foreach (NieobecnośćIdx nieobecnoscIdx in ProcessObject.WnisekNieobecnosc.Nieobecności)
                     {
                         // An absence that already has settlement elements blocks the cancellation,
                         // because undoing the acceptance would change an absence that has been
                         // settled.
-                        if(Item.Nieobecnosc.Elementy.Any())
+                        if(nieobecnoscIdx.Nieobecnosc.Elementy.Any())
                         {
                             this.AddLog($"Nie zamknieto anulowania wniosku o nieobecność {ProcessObject.Definicja.Nazwa.ToLower()}: {ProcessObject.Numer}, Pracownik: {ProcessObject.Pracownik} - nieobecność rozliczona", true, true);
                             this.AutoTaskLog.IloscBledow++;
@@ -98,8 +98,8 @@ namespace dorbenor.timetracking.AutoTaskProcess
             // The acceptance path runs only when no cancellation was closed in this call.
             if (!anulowanieZamkniete && ProcessObject.WFWorkflow != null)
             {
-                IWniosekAkceptacja dzNieobSImpW = ProcessObject as IWniosekAkceptacja;
-                if (dzNieobSImpW != null)
+                IWniosekAkceptacja wniosekAkceptacja = ProcessObject as IWniosekAkceptacja;
+                if (wniosekAkceptacja != null)
                 {
                     // A full-day absence already recorded in the request period blocks acceptance,
                     // so it is not booked twice.
@@ -116,7 +116,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                         {
                             // Acceptance happens before the workflow is closed, so if
                             // AkcjaZaakceptuj throws, the workflow stays open.
-                            dzNieobSImpW.AkcjaZaakceptuj();
+                            wniosekAkceptacja.AkcjaZaakceptuj();
                         }
                         catch( Exception e)
                         {
