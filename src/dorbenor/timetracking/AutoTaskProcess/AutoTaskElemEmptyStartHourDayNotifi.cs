@@ -28,13 +28,13 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
             // Opens a new log section for this record, naming the process number, employee and
             // day.
-            base.AddLog($"Proces: {((DayStartHour)ProcessObject).StartHour.Numer}, Pracownik: {((DayStartHour)ProcessObject).Pracownik}, Dzien: {((DayStartHour)ProcessObject).Data}", false, true);
+            base.AddLog($"Proces: {ProcessObject.StartHour.Numer}, Pracownik: {ProcessObject.Pracownik}, Dzien: {ProcessObject.Data}", false, true);
 
             // Sends only the notifications set with operator Przed, each to the employee's e-mail
             // address.
             foreach (AutoTaskPowiadomienie powiadomienie in AutoTaskLog.AutoTask.PowiadomienieAutoTask.Where(x => x.Operator == AutoTaskOperator.Przed))
             {
-                powiadomienie.SendAdminEmail(this.ProcessObject, ((DayStartHour)ProcessObject).Pracownik.EMAIL, "");
+                powiadomienie.SendAdminEmail(this.ProcessObject, ProcessObject.Pracownik.EMAIL, "");
             }
             
             // Counted as correct even when no notification matches, because the record still
