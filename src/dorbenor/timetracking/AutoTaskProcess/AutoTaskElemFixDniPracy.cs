@@ -39,17 +39,17 @@ namespace dorbenor.timetracking.AutoTaskProcess
             {
                 // A day with no such zone needs no recalculation and counts as correct with
                 // nothing changed.
-                if (((DzienPracy)this.ProcessObject).Strefy.ToArray().Count(x => strefyDoSpr.Contains(x.Definicja.Kod)) == 0)
+                if (this.ProcessObject.Strefy.ToArray().Count(x => strefyDoSpr.Contains(x.Definicja.Kod)) == 0)
                 {
                     AutoTaskLog.IloscPoprawnych++;
                     return true;
                 }
 
 
-                var startHour = TimeTrackingModule.GetInstance(((DzienPracy)this.ProcessObject).Session)
+                var startHour = TimeTrackingModule.GetInstance(this.ProcessObject.Session)
                     .DaysStartHour.WgPracownikDzien[
-                    ((DzienPracy)this.ProcessObject).Pracownik,
-                    ((DzienPracy)this.ProcessObject).Data]
+                    this.ProcessObject.Pracownik,
+                    this.ProcessObject.Data]
                     .FirstOrDefault();
 
                 // With no start-hour record for this employee and date, there is nothing to
@@ -75,8 +75,8 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
                 // Zones are logged before and after the recalculation, so the change can be
                 // compared in the log.
-                AddLog($"Proces: { ((DzienPracy)this.ProcessObject).Data}, Pracownik: {((DzienPracy)this.ProcessObject).Pracownik}", false, true);
-                AddLog($"Strefy dnia {((DzienPracy)this.ProcessObject).Data} przed przeliczeniem i poprawą. Czas pracy: {dp.DzienPracy.Czas}");
+                AddLog($"Proces: { this.ProcessObject.Data}, Pracownik: {this.ProcessObject.Pracownik}", false, true);
+                AddLog($"Strefy dnia {this.ProcessObject.Data} przed przeliczeniem i poprawą. Czas pracy: {dp.DzienPracy.Czas}");
 
 
                 var index = 0;
@@ -88,8 +88,8 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 AddLog("---------------------------------------------------------------------");
                 // The day is recalculated first and then saved in the session the caller commits.
                 dp.PrzeliczDzien();
-                dp.Zapisz(((DzienPracy)this.ProcessObject).Session);
-                AddLog($"Strefy dnia {((DzienPracy)this.ProcessObject).Data} po przeliczeniu i poprawie. Czas pracy: {dp.DzienPracy.Czas}");
+                dp.Zapisz(this.ProcessObject.Session);
+                AddLog($"Strefy dnia {this.ProcessObject.Data} po przeliczeniu i poprawie. Czas pracy: {dp.DzienPracy.Czas}");
                 AddLog("---------------------------------------------------------------------");
                 index = 0;
                 foreach (StrefaPracy strefa in dp.DzienPracy.Strefy.OrderBy(x => x.OdGodziny))
@@ -104,7 +104,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             {
                 // Any exception counts as an error. Returning false leaves this day's transaction
                 // uncommitted.
-                AddLog($"Nie można naprawić automatycznie dnia pracy: { ((DzienPracy)this.ProcessObject).Data}, Pracownik: {((DzienPracy)this.ProcessObject).Pracownik}. Wystąpiły błędy: {ex}.");
+                AddLog($"Nie można naprawić automatycznie dnia pracy: { this.ProcessObject.Data}, Pracownik: {this.ProcessObject.Pracownik}. Wystąpiły błędy: {ex}.");
                 AutoTaskLog.IloscBledow++;
                 return false;
             }
