@@ -112,7 +112,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             var active =
                 TimeTrackingModule
                     .GetInstance(this.Session)
-                    .OkresyKarmienia.WgDeklaracjaKarmienie[(DeklaracjaKarmienie)this.ProcessObject];
+                    .OkresyKarmienia.WgDeklaracjaKarmienie[this.ProcessObject];
             return active.Any(x => x.StatusWniosku != StatusWniosku.Rozliczona);
         }
 
@@ -121,7 +121,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             var active =
                 TimeTrackingModule
                     .GetInstance(this.Session)
-                    .OkresyKarmienia.WgDeklaracjaKarmienie[(DeklaracjaKarmienie)this.ProcessObject];
+                    .OkresyKarmienia.WgDeklaracjaKarmienie[this.ProcessObject];
             // True when any period of this declaration contains Dzien.
             return active.Any(x => x.Okres.Contains(Dzien));
         }
@@ -130,7 +130,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
             // Looks up the contract in force on Dzien and checks whether its range includes that
             // day.
-            return !((DeklaracjaKarmienie)this.ProcessObject).Pracownik[Dzien].Etat.Okres.Contains(Dzien);
+            return !this.ProcessObject.Pracownik[Dzien].Etat.Okres.Contains(Dzien);
         }
     }
 }
