@@ -87,7 +87,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             // An existing record keyed on employee and the first day of the month counts as a
             // duplicate, whatever its state.
             return TimeTrackingModule.GetInstance(Session)
-                .StartHours.WgPracownikOkres[(Pracownik)ProcessObject, Miesiac.FirstDay].CreateView().Count > 0;
+                .StartHours.WgPracownikOkres[ProcessObject, Miesiac.FirstDay].CreateView().Count > 0;
         }
 
 
@@ -101,7 +101,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             //sprawdzenie czy jest zwolniony w okresie od ... do ... 
             foreach (Date date in Miesiac.ToFromTo())
             {
-                if (((Pracownik)ProcessObject)[date].Etat.Okres.Contains(date))
+                if (ProcessObject[date].Etat.Okres.Contains(date))
                 {
                     return false;
                 }
@@ -120,7 +120,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             int[] kalIds = core.DefWnioskiKal.WgDefWniosku[sh].Select(x => x.Kalendarz.ID).ToArray();
             foreach (Date date in Miesiac.ToFromTo())
             {
-                if (kalIds.Contains(((Pracownik)ProcessObject)[date].Etat.Kalendarz.ID))
+                if (kalIds.Contains(ProcessObject[date].Etat.Kalendarz.ID))
                 {
                     return false;
                 }
