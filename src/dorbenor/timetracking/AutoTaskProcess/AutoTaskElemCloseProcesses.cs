@@ -29,53 +29,53 @@ namespace dorbenor.timetracking.AutoTaskProcess
             var poprawne = this.AutoTaskLog.IloscPoprawnych;
             try
             {
-                IWniosek iw = GlobalHelpers.GetTypeIWniosek(this.ProcessObject);
+                IWniosek wniosek = GlobalHelpers.GetTypeIWniosek(this.ProcessObject);
                 // Rows that do not map to a request type are skipped without logging or counting.
-                if (iw == null) { return false; }
+                if (wniosek == null) { return false; }
 
                 // A pending cancellation takes priority over the main workflow, so a request is
                 // never accepted and cancelled in the same run.
-                if (iw.AnulowanieWFWorkflow != null && iw is IWniosekAnulowanieAkceptacja)
+                if (wniosek.AnulowanieWFWorkflow != null && wniosek is IWniosekAnulowanieAkceptacja)
                 {
                     // The workflow is closed before the action runs.
-                    WorkflowHelper.CloseWfWorkflow(iw.AnulowanieWFWorkflow, TaskProgress.Wykonane);
-                    (iw as IWniosekAnulowanieAkceptacja).AkcjaAnulujAkceptacja();
-                    this.AddLog($"Zamknięto automatycznie proces Anulowanie {iw.Definicja.Nazwa.ToLower()}: {iw.Numer}, Pracownik: {iw.Pracownik}", false, true);
+                    WorkflowHelper.CloseWfWorkflow(wniosek.AnulowanieWFWorkflow, TaskProgress.Wykonane);
+                    (wniosek as IWniosekAnulowanieAkceptacja).AkcjaAnulujAkceptacja();
+                    this.AddLog($"Zamknięto automatycznie proces Anulowanie {wniosek.Definicja.Nazwa.ToLower()}: {wniosek.Numer}, Pracownik: {wniosek.Pracownik}", false, true);
                     this.AutoTaskLog.IloscPoprawnych++;
                 }
-                else if (iw.WFWorkflow != null)
+                else if (wniosek.WFWorkflow != null)
                 {
 
-                    if (iw is IWniosekAkceptacja)
+                    if (wniosek is IWniosekAkceptacja)
                     {
-                        WorkflowHelper.CloseWfWorkflow(iw.WFWorkflow, TaskProgress.Wykonane);
-                        (iw as IWniosekAkceptacja).AkcjaZaakceptuj();
-                        this.AddLog($"Zamknięto automatycznie proces {iw.Definicja.Nazwa}: {iw.Numer}, Pracownik: {iw.Pracownik}", false, false);
+                        WorkflowHelper.CloseWfWorkflow(wniosek.WFWorkflow, TaskProgress.Wykonane);
+                        (wniosek as IWniosekAkceptacja).AkcjaZaakceptuj();
+                        this.AddLog($"Zamknięto automatycznie proces {wniosek.Definicja.Nazwa}: {wniosek.Numer}, Pracownik: {wniosek.Pracownik}", false, false);
                         this.AutoTaskLog.IloscPoprawnych++;
                     }
                 }
                 // Notifications go out even when neither workflow branch applied.
-                foreach (var pod in this.AutoTaskLog.AutoTask.PowiadomienieAutoTask)
+                foreach (var powiadomienie in this.AutoTaskLog.AutoTask.PowiadomienieAutoTask)
                 {
 
-                    switch (pod.Operator)
+                    switch (powiadomienie.Operator)
                     {
                         case dorbenor.timetracking.Enums.AutoTaskOperator.Pracownik:
-                            pod.SendAdminEmail(iw, iw.Pracownik.EMAIL);
+                            powiadomienie.SendAdminEmail(wniosek, wniosek.Pracownik.EMAIL);
                             break;
                         case dorbenor.timetracking.Enums.AutoTaskOperator.Kierownik:
-                            pod.SendAdminEmail(iw, iw.Kierownik.EMAIL);
+                            powiadomienie.SendAdminEmail(wniosek, wniosek.Kierownik.EMAIL);
                             break;
                         case dorbenor.timetracking.Enums.AutoTaskOperator.PodwojnyKierownik:
                             // Despite the operator name, this sends to the employee and the
                             // double-acceptance manager.
-                            pod.SendAdminEmail(iw, iw.Pracownik.EMAIL, iw.KierownikPodwojnaAkceptacja.EMAIL);
+                            powiadomienie.SendAdminEmail(wniosek, wniosek.Pracownik.EMAIL, wniosek.KierownikPodwojnaAkceptacja.EMAIL);
                             break;
                         case dorbenor.timetracking.Enums.AutoTaskOperator.Obydwoma:
-                            pod.SendAdminEmail(iw, iw.Kierownik.EMAIL, iw.Pracownik.EMAIL);
+                            powiadomienie.SendAdminEmail(wniosek, wniosek.Kierownik.EMAIL, wniosek.Pracownik.EMAIL);
                             break;
                         case dorbenor.timetracking.Enums.AutoTaskOperator.Administratorem:
-                            pod.SendAdminEmail(iw, pod.AutoTask.AdresEmailHr);
+                            powiadomienie.SendAdminEmail(wniosek, powiadomienie.AutoTask.AdresEmailHr);
                             break;
                         default:
                             break;
