@@ -51,15 +51,15 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
             // Absence requests are selected instead by their period ending on or before the last
             // day of the month, so earlier unfinished absences are included too.
-            RowCondition rc2 = new FieldCondition.LessEqual("WnisekNieobecnosc.Okres.To", this.Miesiac.ToFromTo().To);
+            RowCondition rcNieobecnosci = new FieldCondition.LessEqual("WnisekNieobecnosc.Okres.To", this.Miesiac.ToFromTo().To);
 
-            rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
-            rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykonany);
-            rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Niezaakceptowany);
-            rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.AnulowanyBezAkceptacji);
-            rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.AnulowanieNiezaakceptowane);
-            rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.AnulowanieZAkceptowane);
-            rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Referencyjny);
+            rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Anulowany);
+            rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Wykonany);
+            rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Niezaakceptowany);
+            rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.AnulowanyBezAkceptacji);
+            rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.AnulowanieNiezaakceptowane);
+            rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.AnulowanieZAkceptowane);
+            rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Referencyjny);
 
             // In these modes requests still waiting for a manager are left untouched; only those
             // past that step are closed.
@@ -69,8 +69,8 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 rc &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.OczekujacyKierownika);
                 rc &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.OczekujacyWstepnieKierownik);
 
-                rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.OczekujacyKierownika);
-                rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.OczekujacyWstepnieKierownik);
+                rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.OczekujacyKierownika);
+                rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.OczekujacyWstepnieKierownik);
 
                 wnioski.AddRange(module.RejNadgodzin.WgDefinicja[rc].CreateView());
                 wnioski.AddRange(module.OdbNadgodzin.WgDefinicja[rc].CreateView());
@@ -78,7 +78,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 wnioski.AddRange(module.WyjPrywatne.WgDefinicja[rc].CreateView());
                 wnioski.AddRange(module.OdpWejPrywatne.WgDefinicja[rc].CreateView());
                 wnioski.AddRange(module.PraZdalna.WgDefinicja[rc].CreateView());
-                wnioski.AddRange(module.RejNieob.WgDefinicja[rc2].CreateView());
+                wnioski.AddRange(module.RejNieob.WgDefinicja[rcNieobecnosci].CreateView());
                 wnioski.AddRange(module.WorkTimeInterns.WgDefinicja[rc].CreateView());
                 wnioski.AddRange(module.DzienWolnySwSob.WgDefinicja[rc].CreateView());
             }
@@ -90,8 +90,8 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 rc &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.ZaakceptowanyWstepnie);
                 rc &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Zaakceptowany);
 
-                rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.ZaakceptowanyWstepnie);
-                rc2 &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Zaakceptowany);
+                rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.ZaakceptowanyWstepnie);
+                rcNieobecnosci &= new FieldCondition.NotEqual("StatusWniosku", StatusWniosku.Zaakceptowany);
 
                 wnioski.AddRange(module.RejNadgodzin.WgDefinicja[rc].CreateView());
                 wnioski.AddRange(module.OdbNadgodzin.WgDefinicja[rc].CreateView());
@@ -99,7 +99,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 wnioski.AddRange(module.WyjPrywatne.WgDefinicja[rc].CreateView());
                 wnioski.AddRange(module.OdpWejPrywatne.WgDefinicja[rc].CreateView());
                 wnioski.AddRange(module.PraZdalna.WgDefinicja[rc].CreateView());
-                wnioski.AddRange(module.RejNieob.WgDefinicja[rc2].CreateView());
+                wnioski.AddRange(module.RejNieob.WgDefinicja[rcNieobecnosci].CreateView());
                 wnioski.AddRange(module.WorkTimeInterns.WgDefinicja[rc].CreateView());
                 wnioski.AddRange(module.DzienWolnySwSob.WgDefinicja[rc].CreateView());
             }
