@@ -28,7 +28,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                     DataZmiany = ProcessObject.DataZmiany,
                     CzasZmiany = ProcessObject.CzasZmiany,
                     StatusWniosku = ProcessObject.StatusWniosku,
-                    Wniosek = (ProcessObject as ZmianyWniosek).WniosekBase(),
+                    Wniosek = ProcessObject.WniosekBase(),
                 };
                 tt.ZmianyIWnioski.AddRow(zmieniajacy);
                 // Deleted only after the copy is added. An exception skips the delete, and the log
