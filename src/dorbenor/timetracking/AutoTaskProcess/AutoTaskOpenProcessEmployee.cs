@@ -64,8 +64,8 @@ namespace dorbenor.timetracking.AutoTaskProcess
             base.ProcessObjectList = new List<IRow>();
             OpenProces = new OpenProcesEmployeeNotification.OpenProcesEmployee();
             var condition = RowCondition.Contains("Aktualnosc", Date.Today) & RowCondition.Contains("Etat.Okres", Date.Today);
-            var condition2 = new RowCondition.Exists("PracHistorie", "Pracownik", condition);
-            foreach (Soneta.Kadry.Pracownik prac in KadryModule.GetInstance(base.Session).Pracownicy.WgKodu[condition2])
+            var conditionHistorie = new RowCondition.Exists("PracHistorie", "Pracownik", condition);
+            foreach (Soneta.Kadry.Pracownik prac in KadryModule.GetInstance(base.Session).Pracownicy.WgKodu[conditionHistorie])
             {
                 var rows = new List<Soneta.Business.Row>();
                 // These five statuses count as open. The same set is used in the HR task, so
