@@ -159,11 +159,11 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
                     try
                     {
-                        var temp = obiekt;
+                        var obiektWSesji = obiekt;
                         if (obiekt is GuidedRow)
-                            temp = loginSession[(GuidedRow)obiekt];
+                            obiektWSesji = loginSession[(GuidedRow)obiekt];
 
-                        ProcessOneObiect(temp, loginSession);
+                        ProcessOneObiect(obiektWSesji, loginSession);
                     }
                     catch (Exception ex)
                     {
