@@ -22,14 +22,14 @@ namespace dorbenor.timetracking.AutoTaskProcess
             {
                 var log = new Log("Zmianana stref pracy", true);
                 ZamianaStref zamianaStref = null;
-                var session = TimeTrackingModule.GetInstance(Session);
+                var module = TimeTrackingModule.GetInstance(Session);
 
                 // This transaction is never committed here; it is passed into PrzeliczPracownika,
                 // which receives it for each employee.
                 using (var transactionGlobal = Session.Logout(true))
                 {
                     zamianaStref = new ZamianaStref();
-                    session.ZamianyStref.AddRow(zamianaStref);
+                    module.ZamianyStref.AddRow(zamianaStref);
 
                     zamianaStref.AddLog(log, "Zmianana stref pracy Start", true);
 
