@@ -34,17 +34,17 @@ namespace dorbenor.timetracking.AutoTaskProcess.NotyfikacjeNieobecnosci
             {
                 // A notification entry fires when its Dni is 0, meaning every day, or when it
                 // matches today's day of the month, e.g. Dni 15 fires only on the 15th.
-                foreach ( var email in AutoTaskLog.AutoTask.PowiadomienieAutoTask.Where( x => x.Dni == 0 || x.Dni == Date.Today.Day ) )
+                foreach ( var powiadomienie in AutoTaskLog.AutoTask.PowiadomienieAutoTask.Where( x => x.Dni == 0 || x.Dni == Date.Today.Day ) )
                 {
                     //Jeżeli to jest wysłanie maila do pracownika
-                    if ( email.Operator == AutoTaskOperator.PowiadomPracownika )
+                    if ( powiadomienie.Operator == AutoTaskOperator.PowiadomPracownika )
                     {
                         // The empty line in the log marks where this manager's entry starts.
                         AddLog( "", false, true );
                         // The email goes to the manager's address from the employee record, not to
                         // the employee.
                         wyslano = true;
-                        email.SendAdminEmail( ProcessObject, ProcessObject.Kierownik.EMAIL );
+                        powiadomienie.SendAdminEmail( ProcessObject, ProcessObject.Kierownik.EMAIL );
                         AddLog( $"Wysłano maila do {ProcessObject.Kierownik} dla pracownika:", false, false );
                         AddLog( ProcessObject.NieobecnosciString ?? "", false, false );
                     }
