@@ -92,7 +92,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                     SickLeaveSecendNotification syncPracownik = new SickLeaveSecendNotification();
                     syncPracownik.Pracownik = nieobecnosc.Pracownik;
                     syncPracownik.Kierownik = KierownikHelper.GetKierownik(nieobecnosc.Pracownik);
-                    Date ostDHP = Date.Empty;
+                    Date dataPoprzedniejNieobecnosci = Date.Empty;
                     // Only absences of the same definition intersecting the twelve months up to
                     // Dzien are considered, so a chain never reaches further back than that.
                     var columnFilter = RowCondition.IsIntersected("Nieobecnosc.Okres", new FromTo(Dzien.AddMonths(-12), Dzien));
@@ -103,24 +103,24 @@ namespace dorbenor.timetracking.AutoTaskProcess
                     syncPracownik.ListaNieobecnosci = new List<Nieobecnosc>();
                     bool wDniPracujacym = false;
                     bool drugaNotyfikacja = false;
-                    // Walks newest first. ostDHP holds the start of the chain built so far, so
+                    // Walks newest first. dataPoprzedniejNieobecnosci holds the start of the chain built so far, so
                     // each older absence is judged against the one just after it.
-                    foreach (var okres in nieobecnościIdxTable.OrderByDescending(x => x.Okres.From))
+                    foreach (var nieobPracownika in nieobecnościIdxTable.OrderByDescending(x => x.Okres.From))
                     {
                         // An earlier absence already flagged for a second notice ends the walk. It
                         // and anything older are not counted.
-                        if (kalendExt.NieobecnosciExt.WgHost[okres.Nieobecnosc] != null && kalendExt.NieobecnosciExt.WgHost[okres.Nieobecnosc].DrugaNotyfikacjaZwolnienie)
+                        if (kalendExt.NieobecnosciExt.WgHost[nieobPracownika.Nieobecnosc] != null && kalendExt.NieobecnosciExt.WgHost[nieobPracownika.Nieobecnosc].DrugaNotyfikacjaZwolnienie)
                         {
                             drugaNotyfikacja = true;
                             // Finds whether any working day lies in the gap between the flagged
                             // absence and the next one.
-                            var next = nieobecnościIdxTable.GetNext(okres);
+                            var next = nieobecnościIdxTable.GetNext(nieobPracownika);
                             if (next != null)
                             {
                                 // Adjacent absences (To + 1 == next From) have no gap to check.
-                                if (okres.Okres.To != next.Okres.From - 1)
+                                if (nieobPracownika.Okres.To != next.Okres.From - 1)
                                 {
-                                    FromTo diff = new FromTo(okres.Okres.To + 1, next.Okres.From - 1);
+                                    FromTo diff = new FromTo(nieobPracownika.Okres.To + 1, next.Okres.From - 1);
                                     KalkulatorPracy kalkulatoNext = new KalkulatorPracy(nieobecnosc.Pracownik);
                                     kalkulatoNext.LoadOkres(diff);
                                     foreach (var wDniu in diff)
@@ -138,21 +138,21 @@ namespace dorbenor.timetracking.AutoTaskProcess
                             // found.
                             break;
                         }
-                        syncPracownik.ListaNieobecnosci.Add(okres.Nieobecnosc);
+                        syncPracownik.ListaNieobecnosci.Add(nieobPracownika.Nieobecnosc);
                         // The absence covering Dzien counts in Dni only up to Dzien, but in full
                         // in DniWszystkie. Example: 1st to 20th with Dzien on the 10th adds 10 to
                         // Dni and 20 to DniWszystkie.
-                        if (okres.Okres.Contains(Dzien))
+                        if (nieobPracownika.Okres.Contains(Dzien))
                         {
-                            syncPracownik.Dni += new FromTo(okres.Okres.From, Dzien).Days;
-                            syncPracownik.DniWszystkie += okres.Okres.Days;
-                            ostDHP = okres.Okres.From;
+                            syncPracownik.Dni += new FromTo(nieobPracownika.Okres.From, Dzien).Days;
+                            syncPracownik.DniWszystkie += nieobPracownika.Okres.Days;
+                            dataPoprzedniejNieobecnosci = nieobPracownika.Okres.From;
                         }
-                        else if (okres.Okres.To.AddDays(1) == ostDHP)
+                        else if (nieobPracownika.Okres.To.AddDays(1) == dataPoprzedniejNieobecnosci)
                         {
-                            syncPracownik.Dni += okres.Okres.Days;
-                            syncPracownik.DniWszystkie += okres.Okres.Days;
-                            ostDHP = okres.Okres.From;
+                            syncPracownik.Dni += nieobPracownika.Okres.Days;
+                            syncPracownik.DniWszystkie += nieobPracownika.Okres.Days;
+                            dataPoprzedniejNieobecnosci = nieobPracownika.Okres.From;
                         }
                         else
                         {
@@ -160,19 +160,19 @@ namespace dorbenor.timetracking.AutoTaskProcess
                             // breaks the chain; otherwise the free days are counted too. Example:
                             // absence ends Friday, chain starts Monday, weekend free: 2 days
                             // added.
-                            FromTo diff = new FromTo(okres.Okres.To + 1, ostDHP - 1);
-                            int prace = 0;
-                            if (SprawdzJestPraca(okres.Pracownik, okres.Nieobecnosc, diff, ref prace))
+                            FromTo diff = new FromTo(nieobPracownika.Okres.To + 1, dataPoprzedniejNieobecnosci - 1);
+                            int iloscDniWolnych = 0;
+                            if (SprawdzJestPraca(nieobPracownika.Pracownik, nieobPracownika.Nieobecnosc, diff, ref iloscDniWolnych))
                             {
                                 // The absence stays in ListaNieobecnosci even though its days are
                                 // not counted.
                                 break;
                             }
-                            syncPracownik.Dni += prace;
-                            syncPracownik.Dni += okres.Okres.Days;
-                            syncPracownik.DniWszystkie += okres.Okres.Days;
-                            syncPracownik.DniWszystkie += prace;
-                            ostDHP = okres.Okres.From;
+                            syncPracownik.Dni += iloscDniWolnych;
+                            syncPracownik.Dni += nieobPracownika.Okres.Days;
+                            syncPracownik.DniWszystkie += nieobPracownika.Okres.Days;
+                            syncPracownik.DniWszystkie += iloscDniWolnych;
+                            dataPoprzedniejNieobecnosci = nieobPracownika.Okres.From;
                         }
 
                     }
