@@ -56,10 +56,10 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 foreach (DayStartHour item in ProcessObject.DayStartHour)
                 {
                     VerifiersException ex = item.GetVerifiers(false);
-                    if (((Soneta.Business.VerifiersException)ex).Error)
+                    if (ex.Error)
                 {
                         isError = true;
-                    foreach (Soneta.Business.Verifier vmess in ((Soneta.Business.VerifiersException)ex).Verifiers)
+                    foreach (Soneta.Business.Verifier vmess in ex.Verifiers)
                     {
                             AddLog(vmess.Description ?? "", false, false);
                     }
