@@ -97,8 +97,8 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
                     // The copy lets start hours be appended for the default level without touching
                     // `records`, whose count alone decides the other levels.
-                    var records2 = new List<Row>();
-                    records2.AddRange(records);
+                    var rows = new List<Row>();
+                    rows.AddRange(records);
                     var defaultKierownik = Session.TimeTrackingCoreConfig().DomyslnyKierownik;
                     // For the default manager level an object is built when either list is
                     // non-empty. For example, 0 requests and 2 start hours still notify, with
@@ -107,13 +107,13 @@ namespace dorbenor.timetracking.AutoTaskProcess
                     {
                         if (startHours.Count + records.Count > 0)
                         {
-                            records2.AddRange(startHours);
+                            rows.AddRange(startHours);
                             OpenProces = new OpenProcesManager()
                             {
                                 Kierownik = kierPoziom,
                                 PoziomStruktury = struktura,
                                 ListaPracownikowWgPoziomu = procesyLidra,
-                                Rows = records2
+                                Rows = rows
                             };
                         }
                         else continue;
@@ -129,7 +129,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                                 Kierownik = kierPoziom,
                                 PoziomStruktury = struktura,
                                 ListaPracownikowWgPoziomu = procesyLidra,
-                                Rows = records2
+                                Rows = rows
                             };
                         }
                         else continue;
