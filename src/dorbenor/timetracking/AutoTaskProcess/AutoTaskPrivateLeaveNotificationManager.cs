@@ -193,10 +193,10 @@ namespace dorbenor.timetracking.AutoTaskProcess
                         AddLog($"Pracownik: {ProcessObject.Pracownik} Wyjscia prywatne: {ProcessObject.TimeOffForPrivatePurposes} Odpracowania wyjścia prywantego: {ProcessObject.PrivateTimeWorkedOff}");
                         // For this operator the CC may be "line;matrix", just "line", or ";matrix"
                         // when only the matrix manager exists.
-                        var mailCc1 = GetMailCc(item.Operator);
-						if (mailCc1 != "")
+                        var mailCcKierownikow = GetMailCc(item.Operator);
+						if (mailCcKierownikow != "")
                         {
-                            item.SendAdminEmail(ProcessObject, ProcessObject.Pracownik.EMAIL, mailCc1);
+                            item.SendAdminEmail(ProcessObject, ProcessObject.Pracownik.EMAIL, mailCcKierownikow);
                         }
                         else
                         {
