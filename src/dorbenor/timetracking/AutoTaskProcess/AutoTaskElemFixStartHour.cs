@@ -32,12 +32,12 @@ namespace dorbenor.timetracking.AutoTaskProcess
             var exceptionFlag = false;
             var excep = new List<string>();
 
-            AddLog($"Proces: {((StartHour)this.ProcessObject).Numer}, Pracownik: {((StartHour)this.ProcessObject).Pracownik}", false, true);
+            AddLog($"Proces: {this.ProcessObject.Numer}, Pracownik: {this.ProcessObject.Pracownik}", false, true);
 
             try
             {
                 // Errors are collected per day, so one failing day doesn't stop the rest.
-                foreach (var hour in ((StartHour)this.ProcessObject).DayStartHour)
+                foreach (var hour in this.ProcessObject.DayStartHour)
                 {
                     try
                     {
@@ -66,7 +66,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 // true, so the caller commits the days that succeeded.
                 if (exceptionFlag)
                 {
-                    AddLog($"Nie można naprawić wszystkich din automatycznie dla procesu Start Hour: {((StartHour)this.ProcessObject).Numer}, Pracownik: {((StartHour)this.ProcessObject).Pracownik}.");
+                    AddLog($"Nie można naprawić wszystkich din automatycznie dla procesu Start Hour: {this.ProcessObject.Numer}, Pracownik: {this.ProcessObject.Pracownik}.");
                     AddLog($"Wystąpiły błędy:");
                     foreach (var e in excep)
                     {
@@ -77,7 +77,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 }
                 else
                 {
-                    AddLog($"Naprawiono automatycznie proces Start Hour: { ((StartHour)this.ProcessObject).Numer}, Pracownik: {((StartHour)this.ProcessObject).Pracownik}");
+                    AddLog($"Naprawiono automatycznie proces Start Hour: { this.ProcessObject.Numer}, Pracownik: {this.ProcessObject.Pracownik}");
                     AutoTaskLog.IloscPoprawnych++;
                 }            
             }
@@ -85,7 +85,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
             {
                 // An error outside the per-day loop returns false, so nothing in this record is
                 // committed.
-                AddLog($"Nie można naprawić automatycznie procesu Start Hour: { ((StartHour)this.ProcessObject).Numer}, Pracownik: {((StartHour)this.ProcessObject).Pracownik}. Wystąpiły błędy: {ex}.");
+                AddLog($"Nie można naprawić automatycznie procesu Start Hour: { this.ProcessObject.Numer}, Pracownik: {this.ProcessObject.Pracownik}. Wystąpiły błędy: {ex}.");
                 AutoTaskLog.IloscBledow++;
                 return false;
             }
