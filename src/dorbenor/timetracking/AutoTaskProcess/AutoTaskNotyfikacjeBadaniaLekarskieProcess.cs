@@ -121,7 +121,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 {
                     // A contract active today takes precedence: such a person is labelled a
                     // contractor even if an employment period also covers today.
-                    if (((KadryModule.PracownikRow)badanieLekarskie.Pracownik).Umowy.Any<Umowa>(x => x.Okres.Contains(Date.Today)))
+                    if (badanieLekarskie.Pracownik.Umowy.Any<Umowa>(x => x.Okres.Contains(Date.Today)))
                     {
                         // The same exam can yield several wrappers, one per matching offset, each
                         // carrying its own Dni.
@@ -131,7 +131,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                         badaniaLekarskie.TypZatrudnieniaEN = "Contractor";
                         badaniaLekarskieList.Add(badaniaLekarskie);
                     }
-                    else if (((KadryModule.PracHistoriaRow)badanieLekarskie.Pracownik[Date.Today]).Etat.Okres.Contains(Date.Today))
+                    else if (badanieLekarskie.Pracownik[Date.Today].Etat.Okres.Contains(Date.Today))
                     {
                         NotyfikacjaBadaniaLekarskie badaniaLekarskie = new NotyfikacjaBadaniaLekarskie(badanieLekarskie);
                         badaniaLekarskie.Dni = num;
