@@ -100,17 +100,17 @@ namespace dorbenor.timetracking.AutoTaskProcess
             KadryModule kadryModule = StaticsKadryModule.GetKadry(this.Session);
             // Collects the distinct day offsets of non-"Zawsze" rules; zero offsets are excluded,
             // so exams due today are never picked here.
-            IEnumerable<int> ints = this.AutoTask.PowiadomienieAutoTask
+            IEnumerable<int> dniPowiadomien = this.AutoTask.PowiadomienieAutoTask
                 .Where<Core.AutoTaskPowiadomienie>(x => x.Operator != AutoTaskOperator.Zawsze && x.Dni != 0)
                 .Select<Core.AutoTaskPowiadomienie, int>(x => x.Dni).Distinct<int>();
             List<NotyfikacjaBadaniaLekarskie> badaniaLekarskieList = new List<NotyfikacjaBadaniaLekarskie>();
 
-            foreach (int num in ints)
+            foreach (int dni in dniPowiadomien)
             {
                 List<BadanieLekarskie> badanieLekarskieList = new List<BadanieLekarskie>();
                 // Example: with an offset of 14, only exams whose due date is exactly 14 days from
                 // today are selected.
-                Date date = Date.Today.AddDays(num);
+                Date date = Date.Today.AddDays(dni);
                 // Keeps exams with no completion date that are not cancelled.
                 List<BadanieLekarskie> list = kadryModule.BadaniaLekarskie.WgTerminu[date][
                         new FieldCondition.Equal("Data", Date.Empty)
@@ -126,7 +126,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                         // The same exam can yield several wrappers, one per matching offset, each
                         // carrying its own Dni.
                         NotyfikacjaBadaniaLekarskie badaniaLekarskie = new NotyfikacjaBadaniaLekarskie(badanieLekarskie);
-                        badaniaLekarskie.Dni = num;
+                        badaniaLekarskie.Dni = dni;
                         badaniaLekarskie.TypZatrudnieniaPL = "Zleceniobiorca";
                         badaniaLekarskie.TypZatrudnieniaEN = "Contractor";
                         badaniaLekarskieList.Add(badaniaLekarskie);
@@ -134,7 +134,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                     else if (badanieLekarskie.Pracownik[Date.Today].Etat.Okres.Contains(Date.Today))
                     {
                         NotyfikacjaBadaniaLekarskie badaniaLekarskie = new NotyfikacjaBadaniaLekarskie(badanieLekarskie);
-                        badaniaLekarskie.Dni = num;
+                        badaniaLekarskie.Dni = dni;
                         badaniaLekarskie.TypZatrudnieniaPL = "Pracownik";
                         badaniaLekarskie.TypZatrudnieniaEN = "Employee";
                         badaniaLekarskieList.Add(badaniaLekarskie);
