@@ -40,23 +40,23 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 // The context and workflow are bound to the manager's session, not to the session
                 // passed to the process.
                 Context context = Context.Empty.Clone(ProcessObject.Kierownik.Session);
-                var publikacjaGrafiku = TimeTrackingModule.GetInstance(ProcessObject.Kierownik.Session);
+                var module = TimeTrackingModule.GetInstance(ProcessObject.Kierownik.Session);
                 var core = TimeTrackingCoreModule.GetInstance(ProcessObject.Kierownik.Session);
                 context.Set(ProcessObject.Kierownik);
                 WFWorkflow wnioskiWorkflow = WorkflowHelper.StartWorkFlow(context,
                     ProcessObject.Kierownik.Session, "TSP", ProcessObject.Kierownik);
 
-                var publingkaGrafiku = publikacjaGrafiku.PubGrafiku.WgWFWorkflow[wnioskiWorkflow];
-                publingkaGrafiku.Okres = base.ProcessObject.Okres;
+                var publikacjaGrafiku = module.PubGrafiku.WgWFWorkflow[wnioskiWorkflow];
+                publikacjaGrafiku.Okres = base.ProcessObject.Okres;
                 // The TSP definition's AddPracownicy flag picks which of the two methods adds
                 // workers to the new publication.
                 if (!core.DefWnioski.WgSymbol["TSP"].AddPracownicy)
                 {
-                    publingkaGrafiku.DodajPracownikowNoAdd();
+                    publikacjaGrafiku.DodajPracownikowNoAdd();
                 }
                 else
                 {
-                    publingkaGrafiku.DodajPracownikow();
+                    publikacjaGrafiku.DodajPracownikow();
                 }
 
                 AddLog($"Wygenerowano proces publikacji planu pracy dla {ProcessObject.Kierownik} w okresie {ProcessObject.Okres}.");
