@@ -151,6 +151,19 @@ namespace Tests
         }
 
         [Fact]
+        public void StartHourClosingWhoseManagerMailFailsIsCountedOnceAsAnError()
+        {
+            Run("add", "AutoTasks", "Symbol=SHG", "Nazwa=SHG", "TypZadania=GenerowanieStartHour");
+            StartHour("2026-12");
+            Run("edit", "Pracownicy", "2", "EMAIL=");
+            Run("add", "AutoTasks", "Symbol=SHC", "Nazwa=SHC", "TypZadania=ZamykanieStartHour");
+            Notify("SHC", "WgKierownika");
+
+            Assert.Contains("przetworzono 1 | OK 0 | pominięto 0 | błędy 1", Run("task", "SHC", "2026-12"));
+            Assert.Contains("StatusWniosku=Nowy", Run("list", "StartHours"));
+        }
+
+        [Fact]
         public void StartHourRepairRewritesTheWorkDaysOfTheAcceptedRequestOfTheMonth()
         {
             Run("add", "AutoTasks", "Symbol=SHG", "Nazwa=SHG", "TypZadania=GenerowanieStartHour");

@@ -32,6 +32,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
         {
              bool isError = false;
              List<string> erros = new List<string>();
+            var poprawne = this.AutoTaskLog.IloscPoprawnych;
             AddLog($"Proces: {ProcessObject.Numer}, Pracownik: {ProcessObject.Pracownik}", false, true);
              try
              {
@@ -140,6 +141,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 AddLog($"Nie można zamknąć automatycznie procesu Start Hour: {ProcessObject.Numer}, Pracownik: {ProcessObject.Pracownik}", false, false);
                 foreach (string s in erros)
                     AddLog(s ?? "", false, false);
+                this.AutoTaskLog.IloscPoprawnych = poprawne;
                 this.AutoTaskLog.IloscBledow++;
                 return false;
             }
