@@ -259,6 +259,23 @@ namespace Tests
         }
 
         [Fact]
+        public void BreastfeedingDeclarationOfADismissedEmployeeIsMarkedEndedAndLeftOutOfLaterRuns()
+        {
+            Run("add", "WFDefinitions", "Symbol=DK", "Name=DK");
+            Run("add", "DefWnioski", "Symbol=DK", "Nazwa=DK", "DefWfWorkflow=WFDefinitions:2");
+            Run("add", "StrukturyWniosek", "Pracownik=Pracownicy:1", "TypStruktury=WfUrlopWychowawczy");
+            Run("edit", "StrukturyWniosek", "3", "Kierownik=Pracownicy:2");
+            Run("add", "WFWorkflows", "definition=WFDefinitions:2");
+            Run("workflow", "GenerujWniosek", "WFWorkflows", "1", "DeklKarmienia", "Pracownicy:1");
+            Run("edit", "OkresyKarmienia", "1", "DataOd=" + Day(-183), "DataDo=" + Day(-1), "LiczbaDzieci=1");
+            Run("edit", "PracHistorie", "1", "Etat.Okres=2024-01-01.." + Day(-1));
+
+            Assert.Contains("Pracownik jes już zwolniony", Run("task", "DKA"));
+            Assert.Contains("ZakonczonoPrzerwe=True", Run("list", "DeklKarmienia"));
+            Assert.Contains("Elementów: 0", Run("task", "DKA"));
+        }
+
+        [Fact]
         public void ChangeRecordsMoveToTheCoreTable()
         {
             Run("add", "ZmianyWnioski", "Zmieniający=Pracownicy:2", "DataZmiany=2026-11-30", "CzasZmiany=10:00", "StatusWniosku=Zaakceptowany");

@@ -60,7 +60,7 @@ namespace dorbenor.timetracking.AutoTaskProcess
                 autotasklog.IloscPoprawnych = autotasklog.IloscPoprawnych + 1;
 
                 dkObject.ZakonczonoPrzerwe = true;
-                return false;
+                return true;
             }
 
             // A period that already covers Dzien means no second one is started.
