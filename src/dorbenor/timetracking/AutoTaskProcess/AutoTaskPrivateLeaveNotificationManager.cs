@@ -135,8 +135,8 @@ namespace dorbenor.timetracking.AutoTaskProcess
 
                     if (pracownicyWithPrivateTimeOff.Count > 0)
                     {
-                        // One shared object is created lazily and added again for every manager
-                        // with debtors, so the list may hold the same instance several times.
+                        // Each manager with debtors gets an object of his own with him and his
+                        // debtors; the shared object made here is not queued.
                         if (PrivateLeave == null)
                         {
                             PrivateLeave = new PrivateLeaveNotification<Row>();
