@@ -148,6 +148,19 @@ namespace Tests
         }
 
         [Fact]
+        public void A1_Overtime_PartTimersShortPartOnAWorkingDayIsPaidWhole()
+        {
+            var db = NewRequest("RN", "RejNadgodzin", "TypRejestracjiNadgodzin=Podstawowa");
+            var days = WorkDays(DateTime.Today.AddMonths(1)).ToList();
+            var monday = days.First(d => DateTime.Parse(d).DayOfWeek == DayOfWeek.Monday && days.Contains(DateTime.Parse(d).AddDays(1).ToString("yyyy-MM-dd")));
+            Ok(db, "edit", "StrefyKalendarza", "1", "Czas=04:00");
+            Ok(db, "edit", "PracHistorie", "1", "Etat.Wymiar=1/2");
+            Ok(db, "edit", "TimeTracConfig", "1", "RozpoczeciePracyNiedzielaSwieto=06:00", "DopełnienieNiepelnoetatowiec=08:00");
+            // Monday 22:00-06:00: 4h topping up to 8h paid, 4h off; Tuesday 06:00-07:00 is paid as the 1h entered
+            Assert.Contains("CzasDoOdbioru=04:00 CzasDoWyplaty=05:00", Ok(db, "edit", "RejNadgodzin", "1", "Dzien=" + monday, "OdGodz=22:00", "Czas=09:00"));
+        }
+
+        [Fact]
         public void A1_Overtime_WeeklyLimitHoldsOnTheLastDayOfAWeek()
         {
             // weeks are 7-day blocks from the settlement period's first day, so the 7th of a month ends the first one

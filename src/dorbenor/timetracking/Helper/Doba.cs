@@ -540,16 +540,16 @@ namespace dorbenor.timetracking.Helper
 		}
 
 		/// <summary>
-		/// When the entry is longer than the top-up, the top-up is returned. Otherwise the top-up
-		/// minus the entry is returned. For example, top-up 1.5h and entry 1h give 0.5h. An empty
-		/// entry gives zero.
+		/// When the entry is longer than the top-up, the top-up is returned. Otherwise the whole
+		/// entry is returned. For example, top-up 1.5h and entry 1h give 1h. An empty entry gives
+		/// zero.
 		/// </summary>
 		private Time CzasWyplataMin()
 		{
 			if (CzasDoba.Time - CzasDopelnienie() > Time.Zero)
 				return CzasDopelnienie();
 
-			return CzasDoba.Time > Time.Zero ? CzasDopelnienie() - CzasDoba.Time 
+			return CzasDoba.Time > Time.Zero ? CzasDoba.Time 
 				: Time.Zero;
 		}
 
