@@ -174,6 +174,19 @@ namespace Tests
         }
 
         [Fact]
+        public void A1_Overtime_TimeOffOnlySettingTurnsAPartTimersSaturdayPayoutToTimeOff()
+        {
+            var db = NewRequest("RN", "RejNadgodzin", "TypRejestracjiNadgodzin=Podstawowa");
+            var next = DateTime.Today.AddMonths(1);
+            var saturday = Enumerable.Range(1, 7).Select(i => new DateTime(next.Year, next.Month, i)).First(d => d.DayOfWeek == DayOfWeek.Saturday);
+            Ok(db, "edit", "PracHistorie", "1", "Etat.Wymiar=1/2");
+            // 10h over the 8h norm of a free Saturday, payout chosen while the setting was off
+            Ok(db, "edit", "RejNadgodzin", "1", $"Dzien={saturday:yyyy-MM-dd}", "OdGodz=08:00", "Czas=10:00", "RodzajAkcji=Wyplata");
+            Ok(db, "edit", "TimeTracConfig", "1", "NadgodzinyTylkoOdbior=true");
+            Assert.Contains("RodzajAkcji=Odbior", Ok(db, "edit", "RejNadgodzin", "1", "Czas=09:00"));
+        }
+
+        [Fact]
         public void A2_ManagerRequest_ZeroTimeStops_EmployeeAgreesManagerAccepts()
         {
             var db = NewRequest("RNP", "RejNadgodzin", "TypRejestracjiNadgodzin=ProsbaNabadgodziny");

@@ -440,6 +440,8 @@ namespace dorbenor.timetracking.Helper
 					{
 						if (CzasOdbiorWnioski + CzasDoba.Time - GetNormaDobowaPracownika(Pracownik, Data) <= Time.Zero)
 							this.RodzajOdbioru = RodzajAkcji.Odbior;
+						else if (TimeTrackingConfig.GetTimeTrackingConfig(Pracownik.Session).NadgodzinyTylkoOdbior)
+							this.RodzajOdbioru = RodzajAkcji.Odbior;
 					}
 					else if (TimeTrackingConfig.GetTimeTrackingConfig(Pracownik.Session).
 						NadgodzinyTylkoOdbior)
