@@ -20,13 +20,15 @@ namespace dorbenor.timetracking.Helper
     public class PrzeniesienieNadgodzin
     {
         /// <summary>
-        /// Remaining hours to move. It is static and shared by every call, so two requests handled
-        /// at the same time would overwrite each other's counter.
+        /// Remaining hours to move. It is static per thread, so two requests handled at the same
+        /// time in different sessions each keep their own counter.
         /// </summary>
+        [ThreadStatic]
         private static Time keyCzasPrzenoszoszony;
         /// <summary>
-        /// Remaining whole days to move, shared across calls in the same way as the hours counter.
+        /// Remaining whole days to move, kept per thread in the same way as the hours counter.
         /// </summary>
+        [ThreadStatic]
         private static int keyDniPrzenoszoszony;
 
         public static void PrzeniesNadgodziny(PrzeniesienieNadg wniosek)
