@@ -113,11 +113,16 @@ workflow WykonajAkcje DzienWolnySwSob 1 Walidacja
 workflow WykonajAkcje DzienWolnySwSob 1 DoAkceptacji
 workflow WykonajAkcje DzienWolnySwSob 1 OkKieWalid
 workflow WykonajAkcje DzienWolnySwSob 1 OkKie
-list DniKalendarza");
+list DniKalendarza
+add WFWorkflows WorkflowDefinition=WFDefinitions:1
+add DzienWolnySwSob definicja=DefWnioski:3 pracownik=Pracownicy:1 Dzien={D(Mon)} WFWorkflow=WFWorkflows:2
+workflow WykonajAkcje DzienWolnySwSob 1 AnulowanieDoAkceptacjiWalidacja");
             Assert.Contains("error: Należy podać datę soboty.", log);
-            Assert.Equal(1, log.Split("error:").Length - 1);
             Assert.Contains("StatusWniosku=zaakceptowana", log);
             Assert.Contains($"DniKalendarza:1 Plan=True Pracownik=Pracownicy:1 Data={D(Mon)} Definicja=DefinicjeDni:4", log);
+            // Its cancellation is refused while another free-Saturday request of that day waits.
+            Assert.EndsWith("error: W tym dniu istnieje niezaakceptowany wniosek.\n", log.ReplaceLineEndings("\n"));
+            Assert.Equal(2, log.Split("error:").Length - 1);
         }
 
         [Fact]

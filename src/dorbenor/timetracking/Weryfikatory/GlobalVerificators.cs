@@ -858,7 +858,7 @@ namespace dorbenor.timetracking.Weryfikatory
       }
       else if (wniosek is DzienWolnySwSobota)
       {
-        if (timeTrackingModule.PraZdalna.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Where(x => x != wniosek).Count() > 0)
+        if (timeTrackingModule.DzienWolnySwSob.WgPracownik[((IWniosekPracownik)wniosek).Pracownik][rowCondition].CreateView().Where(x => x != wniosek).Count() > 0)
           throw new Exception(CoreTools.Translate(dorbenor.timetracking.Strings.Ver_NieZaakceptowaneWnioski));
       }
     }
