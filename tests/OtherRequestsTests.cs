@@ -141,6 +141,20 @@ list DniKalendarza");
         }
 
         [Fact]
+        public void OnDemandLeaveCountsTheWorkingDaysOfAnEarlierOneOverAWeekend()
+        {
+            // An earlier on-demand leave Friday to Monday is 2 working days: with a limit of 4, one more day is allowed.
+            var fri = Mon.AddDays(4);
+            var log = Job(Definition("WN", 1) + $@"
+add DefNieobecnosci Kod=UW Nazwa=Urlop Przyczyna=UrlopWypoczynkowy
+add Nieobecnosci Pracownik=Pracownicy:1 Definicja=DefNieobecnosci:1 Okres={D(fri)}..{D(fri.AddDays(3))} PrzyczynaUrlopu=NaŻądanie
+workflow GenerujWniosek WFWorkflows 1 RejNieob Pracownicy:1
+edit RejNieob 1 DefinicjaNieobecnosci=DefNieobecnosci:1 WnisekNieobecnosc.Okres={D(fri.AddDays(5))}..{D(fri.AddDays(5))} WnisekNieobecnosc.UrlopWypoczynkowy.PrzyczynaUrlopu=NaŻądanie
+workflow WykonajAkcje RejNieob 1 Walidacja");
+            Assert.DoesNotContain("error:", log);
+        }
+
+        [Fact]
         public void InternWorkTimeOverEightHoursIsRefusedAndAcceptedTimeBecomesAWorkZone()
         {
             var log = Job(Definition("WTI", 1) + $@"

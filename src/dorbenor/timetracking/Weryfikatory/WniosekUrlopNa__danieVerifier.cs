@@ -54,8 +54,8 @@ namespace dorbenor.timetracking.Weryfikatory
                 if (item.Definicja.Przyczyna == Soneta.Kalend.PrzyczynaNieobecnosci.UrlopWypoczynkowy &&
                    item.Urlop.Przyczyna == Soneta.Kalend.PrzyczynaUrlopu.NaŻądanie)
                 {
-                    // Calendar days of each recorded absence are summed, not working days.
-                    wykorzystaneDni += item.Okres.Days;
+                    // Working days of each recorded absence are summed, from the employee's plan.
+                    wykorzystaneDni += kalk.KalkPlanu.Norma(item.Okres).Dni;
                 }
             }
             
