@@ -52,10 +52,9 @@ namespace dorbenor.timetracking.Weryfikatory
                 var wniosek = module.OdbNadgodzin.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
                 return wniosek != null;
             }
-            // This branch searches the overtime pickup table, not a table of its own type.
             if (typeof(T) == typeof(DzienWolnySwSobota))
             {
-                var wniosek = module.OdbNadgodzin.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
+                var wniosek = module.DzienWolnySwSob.WgAnulowanieWFWorkflow[workflow].FirstOrDefault();
                 return wniosek != null;
             }
             if (typeof(T) == typeof(RejestracjaNieobecnosci))
