@@ -17,13 +17,12 @@ public class DzienJestWolnyVerifier : RowVerifier
 
     protected override bool IsValid()
     {
+        if (_wniosek.Dzien == Soneta.Types.Date.Empty || ((IWniosekPracownik)_wniosek).Pracownik == null)
+            return true;
         // Only employees matched by IsKWKO or IsKWKOSpecial on that day must pick a day off;
         // everyone else passes.
         if (!KierownikHelper.IsKWKO(((IWniosekPracownik)_wniosek).Pracownik[_wniosek.Dzien]) &&
             !KierownikHelper.IsKWKOSpecial(((IWniosekPracownik)_wniosek).Pracownik[_wniosek.Dzien]))
-            return true;
-        // This guard comes after the employee is already indexed by the request day.
-        if (_wniosek.Dzien == Soneta.Types.Date.Empty || ((IWniosekPracownik)_wniosek).Pracownik == null)
             return true;
         // Valid only when the day is not a working day in the work calendar.
         return ((IWniosekPracownik)_wniosek).Pracownik.Czasy.KalkPracy[_wniosek.Dzien].Definicja.Typ != TypDnia.Pracy;
