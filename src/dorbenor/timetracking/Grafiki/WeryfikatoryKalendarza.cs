@@ -411,13 +411,16 @@ namespace dorbenor.timetracking.Grafiki
         public static DateTime GetFromDateTime(Date d, KalkulatorPlanu kp)
         {
             var f = GetFromTime(d, kp, false);
-            // Moves forward until a day with work; a period with no work after d never ends this
-            // loop.
-            while (f == FromTimes.Empty)
+            var koniec = kp.Pracownik[d].Etat.Okres.To;
+            // Moves forward until a day with work, at most to the end of the employment; with no
+            // work left the start is midnight after the last day looked at.
+            while (f == FromTimes.Empty && d < koniec)
             {
                 d = d.NextDay;
                 f = GetFromTime(d, kp, false);
             }
+            if (f == FromTimes.Empty)
+                return new DateTime(d.Year, d.Month, d.Day).AddDays(1);
             var start = (TimeSpan)f.From;
             // A start before midnight belongs to the previous calendar day.
             if (f.From < new Time(0, 0))
@@ -439,12 +442,16 @@ namespace dorbenor.timetracking.Grafiki
         public static DateTime GetToDateTime(Date d, KalkulatorPlanu kp)
         {
             var f = GetFromTime(d, kp, false);
-            // Moves backward until a day with work; the same empty-period risk applies in reverse.
-            while (f == FromTimes.Empty)
+            var poczatek = kp.Pracownik[d].Etat.Okres.From;
+            // Moves backward until a day with work, at most to the start of the employment; with
+            // no work before the end is midnight at the start of the last day looked at.
+            while (f == FromTimes.Empty && d > poczatek)
             {
                 d = d.PrevDay;
                 f = GetFromTime(d, kp, false);
             }
+            if (f == FromTimes.Empty)
+                return new DateTime(d.Year, d.Month, d.Day);
             if (f.To > new Time(24, 0))
                 d = d.NextDay;
             // An end of exactly 24:00 cannot be built as an hour, so 00:00 is used and one day is
