@@ -35,6 +35,11 @@ namespace Tests
             var list = Run("list", "Pracownicy");
             Assert.Contains("EMAIL=jan.k@firma.pl", list);
             Assert.DoesNotContain("x@y.pl", list);
+
+            // a quoted display name holding the separator stays one field
+            File.WriteAllText(csv, "\"EmployeeID\";\"DisplayName\";\"mail\"\n\"123\";\"Kowalski; Jan\";\"jan.kowalski@firma.pl\"\n");
+            Run("task", "AktualizacjaPracownikowProcessor", csv);
+            Assert.Contains("EMAIL=jan.kowalski@firma.pl", Run("list", "Pracownicy"));
         }
 
         [Fact]

@@ -19,7 +19,7 @@ namespace dorbenor.timetracking.SchedulerProcesses.AktualizacjaPracownikow
         protected FileDataModelBase(IReadOnlyList<string> headerLine, string node, char separator)
         {
             if (String.IsNullOrEmpty(node)) return;
-            string[] parsedNode = node.Split(separator);
+            string[] parsedNode = ModelMapper.SplitLine(node, separator);
             Node = new Dictionary<string, string>();
             for (int i = 0; i < headerLine.Count; i++)
             {

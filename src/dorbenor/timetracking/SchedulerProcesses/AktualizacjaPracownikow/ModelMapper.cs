@@ -26,16 +26,32 @@ namespace dorbenor.timetracking.SchedulerProcesses.AktualizacjaPracownikow
                 return Enumerable.Empty<T>();
             }
 
-            // Quotes are stripped from the whole text, so quoted fields containing the separator
-            // still split.
-            sourceData = sourceData.Replace("\"", string.Empty);
             // Rows split only on this machine's newline; a file with other line endings stays one
             // row.
             var rowsSplit = sourceData.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-            var headerLine = rowsSplit[0].Split(separator);
+            var headerLine = SplitLine(rowsSplit[0], separator);
             // Each row goes to a (string[], string, char) constructor of T; rows whose Node is
             // null are dropped, and the result is lazy.
             return rowsSplit.Skip(1).Select(x => (T)Activator.CreateInstance(typeof(T), headerLine, x, separator)).Where(x => x.Node != null);
+        }
+
+        /// <summary>
+        /// Splits a line on the separator outside double quotes and drops the quotes, so a quoted
+        /// field keeps a separator it holds.
+        /// </summary>
+        public static string[] SplitLine(string line, char separator)
+        {
+            var fields = new List<string>();
+            var field = new System.Text.StringBuilder();
+            var quoted = false;
+            foreach (var c in line)
+            {
+                if (c == '"') quoted = !quoted;
+                else if (c == separator && !quoted) { fields.Add(field.ToString()); field.Clear(); }
+                else field.Append(c);
+            }
+            fields.Add(field.ToString());
+            return fields.ToArray();
         }
     }
 }
