@@ -104,11 +104,10 @@ namespace dorbenor.timetracking.Model
                 var deklaracja = okresDo.FirstOrDefault();
                 // The child count is copied from the first other period, or 0 when there is none.
                 this.LiczbaDzieci = deklaracja?.LiczbaDzieci ?? 0;
-
-
-                // base.OnAdded runs only for extensions, not for start or ending periods.
-                base.OnAdded();
             }
+
+            // base.OnAdded runs for every period, after an extension has taken its dates.
+            base.OnAdded();
         }
 
         public static IRow OkresKarmieniaGeneruj(WFWorkflow workflow, Pracownik pracownik)
