@@ -20,7 +20,7 @@ namespace dorbenor.timetracking.Grafiki
 
         void Target(DzienKalendarzaBaseRow row, ref DefinicjaDnia def)
         {
-            DzienWolnyService.ZmianaDnia(row, "Before");
+            DzienWolnyService.ZmianaDnia(row);
         }
 
         public void BusinessCommit(Session session)
